@@ -1,0 +1,10 @@
+using UnityEngine;
+using Games.Table;
+using Login;
+using ProtobufPacket;
+
+/// <summary>
+/// Empty component; it holds no state or behaviour.
+/// </summary>
+public class ExamHistoryItem : MonoBehaviour {
+}

@@ -1,0 +1,14 @@
+using UnityEngine;
+using Games.GlobeDefine;
+using Games.LogicObj;
+using Games.BaseObj;
+
+public class GC_CANCEL_MMOUNT_Handler
+{
+	/// <summary>
+	/// Receives the cancel packet and does nothing with it.
+	/// </summary>
+	public static void ReceivePacket(ProtobufPacket.GC_CANCEL_MMOUNT packet)
+	{
+	}
+}

@@ -1,0 +1,12 @@
+using ProtobufPacket;
+
+public class GC_KXJFAWARD_DATA_Handler
+{
+    /// <summary>
+    /// Hands the award data to PlayerDataPool.HandlePacket.
+    /// </summary>
+    public static void ReceivePacket(GC_KXJFAWARD_DATA packet)
+    {
+        GameManager.PlayerDataPool.HandlePacket(packet);
+    }
+}

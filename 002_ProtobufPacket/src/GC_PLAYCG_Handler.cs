@@ -1,0 +1,13 @@
+using UnityEngine;
+using Games.Events;
+using Games.GlobeDefine;
+using Games.SkillSystem;
+
+public class GC_PLAYCG_Handler
+{
+    public static void ReceivePacket(ProtobufPacket.GC_PLAYCG packet)
+    {
+		// Plays the named cutscene.
+		CGPlayLogic.PlayCG(packet.CGName);
+    }
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class GC_PRESENT_WAITPAY_SYNC_Handler
+{
+    public static void ReceivePacket(ProtobufPacket.GC_PRESENT_WAITPAY_SYNC packet)
+    {
+        // Without a bill record the packet is discarded.
+        if (GameManager.PlayerDataPool.BillRecord == null)
+            return;
+
+        GameManager.PlayerDataPool.BillRecord.HandlePacket(packet);
+    }
+}

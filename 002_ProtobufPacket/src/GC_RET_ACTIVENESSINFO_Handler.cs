@@ -1,0 +1,17 @@
+/// <summary>
+/// GC_RET_ACTIVENESSINFO_Handler 的摘要说明 。
+
+/// </summary>
+public class GC_RET_ACTIVENESSINFO_Handler
+{
+	#region Public Methods
+
+	/// <summary>
+	/// static method.
+	/// </summary>
+	public static void ReceivePacket( ProtobufPacket.GC_RET_ACTIVENESSINFO packet )
+	{
+	}
+
+	#endregion
+}

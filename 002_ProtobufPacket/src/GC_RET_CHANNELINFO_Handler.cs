@@ -1,0 +1,18 @@
+/// <summary>
+/// GC_RET_CHANNELINFO_Handler 的摘要说明 。
+
+/// </summary>
+public class GC_RET_CHANNELINFO_Handler
+{
+	#region Public Methods
+
+	/// <summary>
+	/// static method.
+	/// </summary>
+	public static void ReceivePacket( ProtobufPacket.GC_RET_CHANNELINFO packet )
+	{
+        SceneData.UpdateSceneInst(packet);
+	}
+
+	#endregion
+}

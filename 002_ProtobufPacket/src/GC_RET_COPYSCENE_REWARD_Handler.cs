@@ -1,0 +1,11 @@
+using Games.GlobeDefine;
+using Games.Mission;
+using Games.VIP;
+
+public class GC_RET_COPYSCENE_REWARD_Handler
+{
+    public static void ReceivePacket(ProtobufPacket.GC_RET_COPYSCENE_REWARD packet)
+    {
+    }
+
+}

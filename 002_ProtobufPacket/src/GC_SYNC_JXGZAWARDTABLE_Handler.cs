@@ -1,0 +1,12 @@
+using ProtobufPacket;
+
+public class GC_SYNC_JXGZAWARDTABLE_Handler
+{
+    /// <summary>
+    /// Hands the whole packet to the player data pool. Nothing else runs here.
+    /// </summary>
+    public static void ReceivePacket(ProtobufPacket.GC_SYNC_JXGZAWARDTABLE packet)
+    {
+        GameManager.PlayerDataPool.HandlePacket(packet);
+    }
+}

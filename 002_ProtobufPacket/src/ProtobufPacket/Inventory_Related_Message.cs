@@ -1,0 +1,4 @@
+namespace ProtobufPacket
+{
+  using SilentOrbit.ProtocolBuffers;
+}

@@ -1,0 +1,11 @@
+namespace Spine {
+	/// <summary>
+	/// Lowercase names are kept as they are written in skeleton data.
+	/// </summary>
+	public enum BlendMode {
+	 	normal,
+	 	additive,
+	 	multiply,
+	 	screen
+	}
+}

@@ -1,0 +1,21 @@
+using System;
+
+namespace Games.Table
+{
+    [Serializable]
+    public partial class Tab_SkillEx
+    {
+        /// <summary>
+        /// Path of the tab-separated per-level skill effect table.
+        /// </summary>
+        private const string TAB_FILE_DATA = @"Table/SkillEx.txt";
+
+        /// <summary>
+        /// Used by LoadTable and in both load error messages for this table.
+        /// </summary>
+        public static string GetInstanceFile ()
+        {
+            return TAB_FILE_DATA;
+        }
+    }
+}
