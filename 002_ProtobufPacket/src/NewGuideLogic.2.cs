@@ -1,8 +1,5 @@
 using UnityEngine;
-using UnityEngine.UI;
 using System.Collections.Generic;
-using GameCfg;
-using Games.GameData;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Events;

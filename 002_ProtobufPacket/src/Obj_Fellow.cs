@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.ObjData;
 using Games.Scene;
 using Games.LogicObj;
 using Games.Table;

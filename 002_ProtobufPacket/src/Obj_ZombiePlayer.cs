@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.BigWorldModel;
 
 public class Obj_ZombiePlayer : Games.LogicObj.Obj_Player
 {

@@ -3,7 +3,6 @@ using System;
 using Games.GlobeDefine;
 using ProtobufPacket;
 using System.Xml.Serialization;
-using Games.Module;
 using Games.Table;
 using System.Collections.Generic;
 

@@ -348,7 +348,7 @@ public class RechargeWindow : MonoBehaviour{
         }
 
         PlatformHelper.PayResult makePayResult = PlatformHelper.MakePay(orderID);
-        if (makePayResult != PlatformHelper.PayResult.Succeed)
+        if (makePayResult != PlatformHelper.PayResult.SUCCESS)
         {
             string notice = StrDictionary.GetClientDictionaryString("#{5374}", (int)makePayResult);
             Utils.CentreNotice(notice);
@@ -397,7 +397,7 @@ public class RechargeWindow : MonoBehaviour{
 
         PlatformHelper.PayResult makePayResult = PlatformHelper.MakePay(payInfo);
         LogModule.FileLog(payInfo);
-        if (makePayResult != PlatformHelper.PayResult.Succeed)
+        if (makePayResult != PlatformHelper.PayResult.SUCCESS)
         {
             string notice = StrDictionary.GetClientDictionaryString("#{5374}", (int)makePayResult);
             Utils.CentreNotice(notice);

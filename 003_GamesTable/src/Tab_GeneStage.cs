@@ -34,7 +34,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_GeneStage.GetInstanceFile(), new TableManager.SerializableTable(Tab_GeneStage.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_GeneStage.GetInstanceFile(), new SerializableTable(Tab_GeneStage.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_GeneStage.GetInstanceFile());
 
 			return true;

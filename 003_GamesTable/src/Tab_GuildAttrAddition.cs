@@ -72,7 +72,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_GuildAttrAddition.GetInstanceFile(), new TableManager.SerializableTable(Tab_GuildAttrAddition.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_GuildAttrAddition.GetInstanceFile(), new SerializableTable(Tab_GuildAttrAddition.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_GuildAttrAddition.GetInstanceFile());
 
 			return true;

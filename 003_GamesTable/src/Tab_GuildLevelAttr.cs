@@ -36,7 +36,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_GuildLevelAttr.GetInstanceFile(), new TableManager.SerializableTable(Tab_GuildLevelAttr.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_GuildLevelAttr.GetInstanceFile(), new SerializableTable(Tab_GuildLevelAttr.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_GuildLevelAttr.GetInstanceFile());
 
 			return true;

@@ -66,7 +66,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_GuildMisBonus.GetInstanceFile(), new TableManager.SerializableTable(Tab_GuildMisBonus.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_GuildMisBonus.GetInstanceFile(), new SerializableTable(Tab_GuildMisBonus.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_GuildMisBonus.GetInstanceFile());
 
 			return true;

@@ -38,7 +38,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_GuildMisID.GetInstanceFile(), new TableManager.SerializableTable(Tab_GuildMisID.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_GuildMisID.GetInstanceFile(), new SerializableTable(Tab_GuildMisID.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_GuildMisID.GetInstanceFile());
 
 			return true;

@@ -54,7 +54,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_GuildWarBattleReward.GetInstanceFile(), new TableManager.SerializableTable(Tab_GuildWarBattleReward.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_GuildWarBattleReward.GetInstanceFile(), new SerializableTable(Tab_GuildWarBattleReward.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_GuildWarBattleReward.GetInstanceFile());
 
 			return true;

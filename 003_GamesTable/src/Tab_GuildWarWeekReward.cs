@@ -38,7 +38,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_GuildWarWeekReward.GetInstanceFile(), new TableManager.SerializableTable(Tab_GuildWarWeekReward.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_GuildWarWeekReward.GetInstanceFile(), new SerializableTable(Tab_GuildWarWeekReward.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_GuildWarWeekReward.GetInstanceFile());
 
 			return true;

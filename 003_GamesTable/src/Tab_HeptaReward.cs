@@ -88,7 +88,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if (!TableManager.ReaderPList(Tab_HeptaReward.GetInstanceFile(), new TableManager.SerializableTable(Tab_HeptaReward.SerializableTable), _tab))
+            if (!TableManager.ReaderPList(Tab_HeptaReward.GetInstanceFile(), new SerializableTable(Tab_HeptaReward.SerializableTable), _tab))
                 throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_HeptaReward.GetInstanceFile());
 
 			return true;

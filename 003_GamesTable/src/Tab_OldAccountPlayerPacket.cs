@@ -113,7 +113,7 @@ namespace Games.Table {
 		}
 		public static bool LoadTable( Dictionary<int , List<object>> _tab)
 		{
-			if(!TableManager.ReaderPList(GetInstanceFile(), new OnSerializableTable( SerializableTable ), _tab))
+			if(!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable( SerializableTable ), _tab))
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 			}

@@ -184,7 +184,7 @@ namespace Games.Table
         public static bool LoadTable( Dictionary<int,List<object>> _tab )
         {
             if ( !TableManager.ReaderPList( GetInstanceFile(),
-                new TableManager.SerializableTable( Tab_PowerUpTipsAttach.SerializableTable),_tab) )
+                new SerializableTable( Tab_PowerUpTipsAttach.SerializableTable),_tab) )
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

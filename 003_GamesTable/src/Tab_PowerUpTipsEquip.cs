@@ -132,7 +132,7 @@ namespace Games.Table
         public static bool LoadTable( Dictionary<int,List<object>> _tab )
         {
             if ( !TableManager.ReaderPList( GetInstanceFile(),
-                new TableManager.SerializableTable( Tab_PowerUpTipsEquip.SerializableTable),_tab) )
+                new SerializableTable( Tab_PowerUpTipsEquip.SerializableTable),_tab) )
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
             }

@@ -189,7 +189,7 @@ namespace Games.Table
 	    public static bool LoadTable(Dictionary<int, List<object>> _tab)
 	    {
 		    // A failed read throws, so this method only ever returns true.
-		    if(!TableManager.ReaderPList(GetInstanceFile(),new TableManager.SerializableTable(SerializableTable),_tab)){
+		    if(!TableManager.ReaderPList(GetInstanceFile(),new SerializableTable(SerializableTable),_tab)){
 			    throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
 		    }
 		    return true;

@@ -63,7 +63,7 @@ namespace Games.Table
 
         public static bool LoadTable(Dictionary<int, List<object>> _tab)
         {
-            if(!TableManager.ReaderPList(GetInstanceFile(), new TableManager.SerializableTable(SerializableTable), _tab))
+            if(!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(SerializableTable), _tab))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[]{GetInstanceFile()});
             }

@@ -633,7 +633,7 @@ namespace Games.Table
 		/// </summary>
 		public static bool LoadTable(Dictionary<int,System.Collections.Generic.List<object>> _tab)
 		{
-			if (! TableManager.ReaderPList(Tab_RefineLose.GetInstanceFile(), new TableManager.SerializableTable(Tab_RefineLose.SerializableTable), _tab))
+			if (! TableManager.ReaderPList(Tab_RefineLose.GetInstanceFile(), new SerializableTable(Tab_RefineLose.SerializableTable), _tab))
 				throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_RefineLose.GetInstanceFile());
 			return true;
 		}

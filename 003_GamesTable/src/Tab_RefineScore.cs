@@ -78,7 +78,7 @@ namespace Games.Table
 		
 		public static bool LoadTable(Dictionary<int,System.Collections.Generic.List<object>> _tab)
 		{
-			if (! TableManager.ReaderPList(Tab_RefineScore.GetInstanceFile(), new TableManager.SerializableTable(Tab_RefineScore.SerializableTable), _tab))
+			if (! TableManager.ReaderPList(Tab_RefineScore.GetInstanceFile(), new SerializableTable(Tab_RefineScore.SerializableTable), _tab))
 				throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_RefineScore.GetInstanceFile());
 			return true;
 		}

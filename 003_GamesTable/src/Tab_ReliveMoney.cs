@@ -84,7 +84,7 @@ namespace Games.Table
 		
 		public static bool LoadTable(Dictionary<int,System.Collections.Generic.List<object>> _tab)
 		{
-			if (! TableManager.ReaderPList(Tab_ReliveMoney.GetInstanceFile(), new TableManager.SerializableTable(Tab_ReliveMoney.SerializableTable), _tab))
+			if (! TableManager.ReaderPList(Tab_ReliveMoney.GetInstanceFile(), new SerializableTable(Tab_ReliveMoney.SerializableTable), _tab))
 				throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_ReliveMoney.GetInstanceFile());
 			return true;
 		}

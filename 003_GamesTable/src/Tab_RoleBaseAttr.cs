@@ -62,7 +62,7 @@ namespace Games.Table
 		
 		public static bool LoadTable(Dictionary<int,System.Collections.Generic.List<object>> _tab)
 		{
-			if (! TableManager.ReaderPList(Tab_RoleBaseAttr.GetInstanceFile(), new TableManager.SerializableTable(Tab_RoleBaseAttr.SerializableTable), _tab))
+			if (! TableManager.ReaderPList(Tab_RoleBaseAttr.GetInstanceFile(), new SerializableTable(Tab_RoleBaseAttr.SerializableTable), _tab))
 				throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_RoleBaseAttr.GetInstanceFile());
 			return true;
 		}

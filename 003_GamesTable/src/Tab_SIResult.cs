@@ -131,7 +131,7 @@ namespace Games.Table
 		
 		public static bool LoadTable(Dictionary<int,System.Collections.Generic.List<object>> _tab)
 		{
-			if (! TableManager.ReaderPList(Tab_SIResult.GetInstanceFile(), new TableManager.SerializableTable(Tab_SIResult.SerializableTable), _tab))
+			if (! TableManager.ReaderPList(Tab_SIResult.GetInstanceFile(), new SerializableTable(Tab_SIResult.SerializableTable), _tab))
 				throw TableException.ErrorReader("Load File{0} Fail!!!", Tab_SIResult.GetInstanceFile());
 			return true;
 		}

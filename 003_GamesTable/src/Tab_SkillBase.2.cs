@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 namespace Games.Table
 {
-    [Serializable]
     public partial class Tab_SkillBase
     {
         /// <summary>

@@ -69,7 +69,7 @@ namespace Games.Table {
         /// This either returns true or throws; a failed read is never reported as false.
         /// </summary>
         public static bool LoadTable(Dictionary<int, List<object>> _tab) {
-            if (!TableManager.ReaderPList(Tab_TalismanBloodRefineRand.GetInstanceFile(), new TableManager.SerializableTable(Tab_TalismanBloodRefineRand.SerializableTable), _tab)) {
+            if (!TableManager.ReaderPList(Tab_TalismanBloodRefineRand.GetInstanceFile(), new SerializableTable(Tab_TalismanBloodRefineRand.SerializableTable), _tab)) {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] { Tab_TalismanBloodRefineRand.GetInstanceFile() });
             }
             return true;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Games.Configs;
-using Games.Utils;
 
 namespace Games.Table
 {

@@ -91,7 +91,7 @@ namespace Games.Table
         {
             // ReaderPList reads the file and calls SerializableTable once per row, filling _tab. A
             // false result is turned into an exception, so this method never returns false.
-            if ((!TableManager.ReaderPList(Tab_TalismanSkillLevelUp.GetInstanceFile(), new TableManager.SerializableTable(Tab_TalismanSkillLevelUp.SerializableTable), _tab)))
+            if ((!TableManager.ReaderPList(Tab_TalismanSkillLevelUp.GetInstanceFile(), new SerializableTable(Tab_TalismanSkillLevelUp.SerializableTable), _tab)))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] {
                             Tab_TalismanSkillLevelUp.GetInstanceFile()});

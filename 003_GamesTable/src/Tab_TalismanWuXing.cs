@@ -182,7 +182,7 @@ namespace Games.Table
         {
             // ReaderPList calls SerializableTable once per row. A failed read becomes an
             // exception, so true is the only value this method returns.
-            if ((!TableManager.ReaderPList(Tab_TalismanWuXing.GetInstanceFile(), new TableManager.SerializableTable(Tab_TalismanWuXing.SerializableTable), _tab)))
+            if ((!TableManager.ReaderPList(Tab_TalismanWuXing.GetInstanceFile(), new SerializableTable(Tab_TalismanWuXing.SerializableTable), _tab)))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] {
                             Tab_TalismanWuXing.GetInstanceFile()});

@@ -208,7 +208,7 @@ namespace Games.Table
         {
             // ReaderPList calls SerializableTable for each row. A failed read becomes an
             // exception, so this method only ever returns true.
-            if ((!TableManager.ReaderPList(Tab_TalismanWuXingCumulation.GetInstanceFile(), new TableManager.SerializableTable(Tab_TalismanWuXingCumulation.SerializableTable), _tab)))
+            if ((!TableManager.ReaderPList(Tab_TalismanWuXingCumulation.GetInstanceFile(), new SerializableTable(Tab_TalismanWuXingCumulation.SerializableTable), _tab)))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] {
                             Tab_TalismanWuXingCumulation.GetInstanceFile()});

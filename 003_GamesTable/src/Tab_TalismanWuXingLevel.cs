@@ -567,7 +567,7 @@ namespace Games.Table
         {
             // ReaderPList calls SerializableTable once per row. A failure becomes an exception, so
             // the method returns true or throws.
-            if ((!TableManager.ReaderPList(Tab_TalismanWuXingLevel.GetInstanceFile(), new TableManager.SerializableTable(Tab_TalismanWuXingLevel.SerializableTable), _tab)))
+            if ((!TableManager.ReaderPList(Tab_TalismanWuXingLevel.GetInstanceFile(), new SerializableTable(Tab_TalismanWuXingLevel.SerializableTable), _tab)))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] {
                             Tab_TalismanWuXingLevel.GetInstanceFile()});

@@ -383,7 +383,7 @@ namespace Games.Table
         {
             // ReaderPList calls SerializableTable once per row. A failed read becomes an
             // exception, so true is the only return value.
-            if ((!TableManager.ReaderPList(Tab_TeamPlatform.GetInstanceFile(), new TableManager.SerializableTable(Tab_TeamPlatform.SerializableTable), _tab)))
+            if ((!TableManager.ReaderPList(Tab_TeamPlatform.GetInstanceFile(), new SerializableTable(Tab_TeamPlatform.SerializableTable), _tab)))
             {
                 throw TableException.ErrorReader("Load File{0} Fail!!!", new object[] {
                             Tab_TeamPlatform.GetInstanceFile()});

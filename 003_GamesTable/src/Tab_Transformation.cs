@@ -111,7 +111,7 @@ namespace Games.Table
 		/// </summary>
 		public static bool LoadTable(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<object>> _tab)
 		{
-			if (!TableManager.ReaderPList(GetInstanceFile(), new TableReaderDelegate.SerializableTable(Tab_Transformation.SerializableTable), _tab))
+			if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(Tab_Transformation.SerializableTable), _tab))
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", new object[]
 				{

@@ -72,7 +72,7 @@ namespace Games.Table
 		
 		public static bool LoadTable(System.Collections.Generic.Dictionary<int, System.Collections.Generic.List<object>> _tab)
 		{
-			if (!TableManager.ReaderPList(GetInstanceFile(), new TableReaderDelegate.SerializableTable(Tab_UnlockBackPack.SerializableTable), _tab))
+			if (!TableManager.ReaderPList(GetInstanceFile(), new SerializableTable(Tab_UnlockBackPack.SerializableTable), _tab))
 			{
 				throw TableException.ErrorReader("Load File{0} Fail!!!", new object[]
 				{

@@ -239,7 +239,7 @@ namespace Games.Table
  		public static bool LoadTable(Dictionary<int , List<object>> _tab)
  		{
  			// Failure throws instead of returning false, so the return value is always true.
- 			if(!TableManager.ReaderPList(GetInstanceFile() , new TableManager.SerializableTable(SerializableTable) , _tab))
+ 			if(!TableManager.ReaderPList(GetInstanceFile() , new SerializableTable(SerializableTable) , _tab))
  			{
  				throw TableException.ErrorReader("Load File{0} Fail!!!" , GetInstanceFile());
  			}
@@ -327,7 +327,7 @@ namespace Games.Table
 		}
  		public static bool LoadTable(Dictionary<int , List<object>> _tab)
  		{
- 			if(!TableManager.ReaderPList(GetInstanceFile() , new TableManager.SerializableTable(SerializableTable) , _tab))
+ 			if(!TableManager.ReaderPList(GetInstanceFile() , new SerializableTable(SerializableTable) , _tab))
  			{
  				throw TableException.ErrorReader("Load File{0} Fail!!!" , GetInstanceFile());
  			}
@@ -448,7 +448,7 @@ namespace Games.Table
 		}
  		public static bool LoadTable(Dictionary<int , List<object>> _tab)
  		{
- 			if(!TableManager.ReaderPList(GetInstanceFile() , new TableManager.SerializableTable(SerializableTable) , _tab))
+ 			if(!TableManager.ReaderPList(GetInstanceFile() , new SerializableTable(SerializableTable) , _tab))
  			{
  				throw TableException.ErrorReader("Load File{0} Fail!!!" , GetInstanceFile());
  			}
@@ -622,7 +622,7 @@ namespace Games.Table
 		}
  		public static bool LoadTable(Dictionary<int , List<object>> _tab)
  		{
- 			if(!TableManager.ReaderPList(GetInstanceFile() , new TableManager.SerializableTable(SerializableTable) , _tab))
+ 			if(!TableManager.ReaderPList(GetInstanceFile() , new SerializableTable(SerializableTable) , _tab))
  			{
  				throw TableException.ErrorReader("Load File{0} Fail!!!" , GetInstanceFile());
  			}
@@ -768,7 +768,7 @@ namespace Games.Table
 		}
  		public static bool LoadTable(Dictionary<int , List<object>> _tab)
  		{
- 			if(!TableManager.ReaderPList(GetInstanceFile() , new TableManager.SerializableTable(SerializableTable) , _tab))
+ 			if(!TableManager.ReaderPList(GetInstanceFile() , new SerializableTable(SerializableTable) , _tab))
  			{
  				throw TableException.ErrorReader("Load File{0} Fail!!!" , GetInstanceFile());
  			}
@@ -899,7 +899,7 @@ namespace Games.Table
 		}
  		public static bool LoadTable(Dictionary<int , List<object>> _tab)
  		{
- 			if(!TableManager.ReaderPList(GetInstanceFile() , new TableManager.SerializableTable(SerializableTable) , _tab))
+ 			if(!TableManager.ReaderPList(GetInstanceFile() , new SerializableTable(SerializableTable) , _tab))
  			{
  				throw TableException.ErrorReader("Load File{0} Fail!!!" , GetInstanceFile());
  			}

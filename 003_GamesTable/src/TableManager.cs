@@ -11,6 +11,8 @@ namespace Games.Table
         /// string it can use without a null check.
         /// </summary>
         private static string m_Key = string.Empty;
+        // The last value seen in each column, carried into continuation rows by ReaderPList.
+        private static string[] m_Value = null;
         /// <summary>
         /// Every table below follows one pattern. It is a static dictionary, created empty when the
         /// type is first initialized, that maps an entry id to a list of rows. A lookup made before

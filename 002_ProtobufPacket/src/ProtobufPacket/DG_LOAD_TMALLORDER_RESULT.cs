@@ -285,7 +285,7 @@ namespace ProtobufPacket
 			stream.WriteByte(10);
 			using (var ms = new MemoryStream())
 			{
-				global::_GDGPacketCheckData.Serialize(ms, instance.checkdata);
+				global::ProtobufPacket._GDGPacketCheckData.Serialize(ms, instance.checkdata);
 				uint size = (uint)ms.Length;
 				ProtocolParser.WriteUInt32(stream, size);
 				stream.Write(ms.GetBuffer(), 0, (int)size);

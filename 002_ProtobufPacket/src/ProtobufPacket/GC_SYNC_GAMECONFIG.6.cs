@@ -4,7 +4,6 @@ using SilentOrbit.ProtocolBuffers;
 
 namespace ProtobufPacket
 {	
-	[global::System.Serializable]
 	public partial class GC_SYNC_GAMECONFIG 
 	{
 		/// <summary>
@@ -44,7 +43,6 @@ namespace ProtobufPacket
 		}
 		
 		//field dailydraw
-		private bool m_dailydraw;
 		/// <summary>
 		/// Every field in this class uses the same pair: a value and a flag that records whether
 		/// the value was assigned. The flag starts false and only the setter makes it true, and
@@ -52,7 +50,6 @@ namespace ProtobufPacket
 		/// marks the field as present, so has_ is the only way to tell an explicit default from a
 		/// field that was never set.
 		/// </summary>
-		private bool m_isHave_dailydraw = false;
 		/// <summary>
 		/// Reports whether dailydraw was assigned. Check this before trusting the getter, which
 		/// returns false both when unset and when explicitly set to false.
@@ -78,8 +75,6 @@ namespace ProtobufPacket
 		}
 		
 		//field ddfreetime
-		private int m_ddfreetime;
-		private bool m_isHave_ddfreetime = false;
 		public bool has_ddfreetime
 		{
 			get
@@ -101,8 +96,6 @@ namespace ProtobufPacket
 		}
 		
 		//field ddcd
-		private int m_ddcd;
-		private bool m_isHave_ddcd = false;
 		public bool has_ddcd
 		{
 			get
@@ -120,8 +113,6 @@ namespace ProtobufPacket
 		}
 		
 		//field ddcost
-		private int m_ddcost;
-		private bool m_isHave_ddcost = false;
 		public bool has_ddcost
 		{
 			get
@@ -139,8 +130,6 @@ namespace ProtobufPacket
 		}
 		
 		//field ddchangepoolcost
-		private int m_ddchangepoolcost;
-		private bool m_isHave_ddchangepoolcost = false;
 		public bool has_ddchangepoolcost
 		{
 			get
@@ -158,8 +147,6 @@ namespace ProtobufPacket
 		}
 		
 		//field liveshowopen
-		private int m_liveshowopen;
-		private bool m_isHave_liveshowopen = false;
 		public bool has_liveshowopen
 		{
 			get
@@ -181,8 +168,6 @@ namespace ProtobufPacket
 		}
 		
 		//field liveshowpresentopen
-		private int m_liveshowpresentopen;
-		private bool m_isHave_liveshowpresentopen = false;
 		public bool has_liveshowpresentopen
 		{
 			get
@@ -200,8 +185,6 @@ namespace ProtobufPacket
 		}
 		
 		//field liveshowrosecost
-		private int m_liveshowrosecost;
-		private bool m_isHave_liveshowrosecost = false;
 		public bool has_liveshowrosecost
 		{
 			get
@@ -219,8 +202,6 @@ namespace ProtobufPacket
 		}
 		
 		//field liveshoweggcost
-		private int m_liveshoweggcost;
-		private bool m_isHave_liveshoweggcost = false;
 		public bool has_liveshoweggcost
 		{
 			get
@@ -238,8 +219,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openvip
-		private bool m_openvip;
-		private bool m_isHave_openvip = false;
 		public bool has_openvip
 		{
 			get
@@ -257,8 +236,6 @@ namespace ProtobufPacket
 		}
 		
 		//field opengem
-		private bool m_opengem;
-		private bool m_isHave_opengem = false;
 		public bool has_opengem
 		{
 			get
@@ -276,8 +253,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellow
-		private bool m_openfellow;
-		private bool m_isHave_openfellow = false;
 		public bool has_openfellow
 		{
 			get
@@ -295,8 +270,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellowskill
-		private bool m_openfellowskill;
-		private bool m_isHave_openfellowskill = false;
 		public bool has_openfellowskill
 		{
 			get
@@ -314,8 +287,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellowfly
-		private bool m_openfellowfly;
-		private bool m_isHave_openfellowfly = false;
 		public bool has_openfellowfly
 		{
 			get
@@ -333,8 +304,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellowpoint
-		private bool m_openfellowpoint;
-		private bool m_isHave_openfellowpoint = false;
 		public bool has_openfellowpoint
 		{
 			get
@@ -352,8 +321,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellowtrain
-		private bool m_openfellowtrain;
-		private bool m_isHave_openfellowtrain = false;
 		public bool has_openfellowtrain
 		{
 			get
@@ -371,8 +338,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellowstar
-		private bool m_openfellowstar;
-		private bool m_isHave_openfellowstar = false;
 		public bool has_openfellowstar
 		{
 			get
@@ -390,8 +355,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellowkiss
-		private bool m_openfellowkiss;
-		private bool m_isHave_openfellowkiss = false;
 		public bool has_openfellowkiss
 		{
 			get
@@ -409,8 +372,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openfellowpicture
-		private bool m_openfellowpicture;
-		private bool m_isHave_openfellowpicture = false;
 		public bool has_openfellowpicture
 		{
 			get
@@ -428,12 +389,10 @@ namespace ProtobufPacket
 		}
 		
 		//field forrefineopenscore
-		private int m_forrefineopenscore;
 		/// <summary>
 		/// Stored as an int, so a present value of 0 is a real setting and differs from an absent
 		/// field. has_forrefineopenscore tells the two apart.
 		/// </summary>
-		private bool m_isHave_forrefineopenscore = false;
 		public bool has_forrefineopenscore
 		{
 			get
@@ -451,8 +410,6 @@ namespace ProtobufPacket
 		}
 		
 		//field opensamsara
-		private bool m_opensamsara;
-		private bool m_isHave_opensamsara = false;
 		public bool has_opensamsara
 		{
 			get
@@ -470,8 +427,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openRefine
-		private bool m_openRefine;
-		private bool m_isHave_openRefine = false;
 		public bool has_openRefine
 		{
 			get
@@ -489,8 +444,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openPerfusion
-		private bool m_openPerfusion;
-		private bool m_isHave_openPerfusion = false;
 		public bool has_openPerfusion
 		{
 			get
@@ -508,8 +461,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openInherit
-		private bool m_openInherit;
-		private bool m_isHave_openInherit = false;
 		public bool has_openInherit
 		{
 			get
@@ -527,8 +478,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openEquipLevelUp
-		private bool m_openEquipLevelUp;
-		private bool m_isHave_openEquipLevelUp = false;
 		public bool has_openEquipLevelUp
 		{
 			get
@@ -546,8 +495,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openTalismanFunction
-		private bool m_openTalismanFunction;
-		private bool m_isHave_openTalismanFunction = false;
 		public bool has_openTalismanFunction
 		{
 			get
@@ -565,8 +512,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openTalismanJuqi
-		private bool m_openTalismanJuqi;
-		private bool m_isHave_openTalismanJuqi = false;
 		public bool has_openTalismanJuqi
 		{
 			get
@@ -584,8 +529,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openTalismanGuanmo
-		private bool m_openTalismanGuanmo;
-		private bool m_isHave_openTalismanGuanmo = false;
 		public bool has_openTalismanGuanmo
 		{
 			get
@@ -603,8 +546,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openTalismanBloodRefine
-		private bool m_openTalismanBloodRefine;
-		private bool m_isHave_openTalismanBloodRefine = false;
 		public bool has_openTalismanBloodRefine
 		{
 			get
@@ -622,8 +563,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openTalismanCollcet
-		private bool m_openTalismanCollcet;
-		private bool m_isHave_openTalismanCollcet = false;
 		public bool has_openTalismanCollcet
 		{
 			get
@@ -641,8 +580,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openTalismanInherit
-		private bool m_openTalismanInherit;
-		private bool m_isHave_openTalismanInherit = false;
 		public bool has_openTalismanInherit
 		{
 			get
@@ -660,8 +597,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openLiveSkill
-		private bool m_openLiveSkill;
-		private bool m_isHave_openLiveSkill = false;
 		public bool has_openLiveSkill
 		{
 			get
@@ -679,8 +614,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openSelfDefinitionPhoto
-		private bool m_openSelfDefinitionPhoto;
-		private bool m_isHave_openSelfDefinitionPhoto = false;
 		public bool has_openSelfDefinitionPhoto
 		{
 			get
@@ -698,8 +631,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openMonthCardSign
-		private bool m_openMonthCardSign;
-		private bool m_isHave_openMonthCardSign = false;
 		public bool has_openMonthCardSign
 		{
 			get
@@ -717,8 +648,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openFellowStarLevel
-		private int m_openFellowStarLevel;
-		private bool m_isHave_openFellowStarLevel = false;
 		public bool has_openFellowStarLevel
 		{
 			get
@@ -740,8 +669,6 @@ namespace ProtobufPacket
 		}
 		
 		//field opensamsarashow
-		private bool m_opensamsarashow;
-		private bool m_isHave_opensamsarashow = false;
 		public bool has_opensamsarashow
 		{
 			get
@@ -759,8 +686,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openbindphone
-		private bool m_openbindphone;
-		private bool m_isHave_openbindphone = false;
 		public bool has_openbindphone
 		{
 			get
@@ -778,8 +703,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openworldboss
-		private bool m_openworldboss;
-		private bool m_isHave_openworldboss = false;
 		public bool has_openworldboss
 		{
 			get
@@ -797,8 +720,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openheptaduel
-		private bool m_openheptaduel;
-		private bool m_isHave_openheptaduel = false;
 		public bool has_openheptaduel
 		{
 			get
@@ -816,8 +737,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openguildinfall
-		private bool m_openguildinfall;
-		private bool m_isHave_openguildinfall = false;
 		public bool has_openguildinfall
 		{
 			get
@@ -835,8 +754,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openguildrush
-		private bool m_openguildrush;
-		private bool m_isHave_openguildrush = false;
 		public bool has_openguildrush
 		{
 			get
@@ -854,8 +771,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenSNSFashion
-		private bool m_OpenSNSFashion;
-		private bool m_isHave_OpenSNSFashion = false;
 		public bool has_OpenSNSFashion
 		{
 			get
@@ -873,8 +788,6 @@ namespace ProtobufPacket
 		}
 		
 		//field SNSFashionStartTime
-		private long m_SNSFashionStartTime;
-		private bool m_isHave_SNSFashionStartTime = false;
 		public bool has_SNSFashionStartTime
 		{
 			get
@@ -896,8 +809,6 @@ namespace ProtobufPacket
 		}
 		
 		//field SNSFashionEndTime
-		private long m_SNSFashionEndTime;
-		private bool m_isHave_SNSFashionEndTime = false;
 		public bool has_SNSFashionEndTime
 		{
 			get
@@ -919,8 +830,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenSNSShare
-		private bool m_OpenSNSShare;
-		private bool m_isHave_OpenSNSShare = false;
 		public bool has_OpenSNSShare
 		{
 			get
@@ -938,8 +847,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenCDKEY
-		private bool m_OpenCDKEY;
-		private bool m_isHave_OpenCDKEY = false;
 		public bool has_OpenCDKEY
 		{
 			get
@@ -957,8 +864,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenPrayExp
-		private bool m_OpenPrayExp;
-		private bool m_isHave_OpenPrayExp = false;
 		public bool has_OpenPrayExp
 		{
 			get
@@ -976,8 +881,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenOldAccountPacket
-		private bool m_OpenOldAccountPacket;
-		private bool m_isHave_OpenOldAccountPacket = false;
 		public bool has_OpenOldAccountPacket
 		{
 			get
@@ -995,8 +898,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenZhenMoGuDong
-		private bool m_OpenZhenMoGuDong;
-		private bool m_isHave_OpenZhenMoGuDong = false;
 		public bool has_OpenZhenMoGuDong
 		{
 			get
@@ -1014,8 +915,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenFriendPointMileStone
-		private bool m_OpenFriendPointMileStone;
-		private bool m_isHave_OpenFriendPointMileStone = false;
 		public bool has_OpenFriendPointMileStone
 		{
 			get
@@ -1033,8 +932,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openGuild
-		private bool m_openGuild;
-		private bool m_isHave_openGuild = false;
 		public bool has_openGuild
 		{
 			get
@@ -1052,8 +949,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openGuildCity
-		private bool m_openGuildCity;
-		private bool m_isHave_openGuildCity = false;
 		public bool has_openGuildCity
 		{
 			get
@@ -1071,8 +966,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openFamily
-		private bool m_openFamily;
-		private bool m_isHave_openFamily = false;
 		public bool has_openFamily
 		{
 			get
@@ -1090,8 +983,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openPAMonthAccrual
-		private bool m_openPAMonthAccrual;
-		private bool m_isHave_openPAMonthAccrual = false;
 		public bool has_openPAMonthAccrual
 		{
 			get
@@ -1109,8 +1000,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openPAForeverAccrual
-		private bool m_openPAForeverAccrual;
-		private bool m_isHave_openPAForeverAccrual = false;
 		public bool has_openPAForeverAccrual
 		{
 			get
@@ -1128,8 +1017,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openPAGrowUp
-		private bool m_openPAGrowUp;
-		private bool m_isHave_openPAGrowUp = false;
 		public bool has_openPAGrowUp
 		{
 			get
@@ -1147,8 +1034,6 @@ namespace ProtobufPacket
 		}
 		
 		//field HongBaoMaxRobGcoinDaily
-		private int m_HongBaoMaxRobGcoinDaily;
-		private bool m_isHave_HongBaoMaxRobGcoinDaily = false;
 		public bool has_HongBaoMaxRobGcoinDaily
 		{
 			get
@@ -1170,8 +1055,6 @@ namespace ProtobufPacket
 		}
 		
 		//field HongBaoMaxSendGcoinWeek
-		private int m_HongBaoMaxSendGcoinWeek;
-		private bool m_isHave_HongBaoMaxSendGcoinWeek = false;
 		public bool has_HongBaoMaxSendGcoinWeek
 		{
 			get
@@ -1189,8 +1072,6 @@ namespace ProtobufPacket
 		}
 		
 		//field HongBaoMaxRobBindYuanBaoDaily
-		private int m_HongBaoMaxRobBindYuanBaoDaily;
-		private bool m_isHave_HongBaoMaxRobBindYuanBaoDaily = false;
 		public bool has_HongBaoMaxRobBindYuanBaoDaily
 		{
 			get
@@ -1208,8 +1089,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openDailySign
-		private bool m_openDailySign;
-		private bool m_isHave_openDailySign = false;
 		public bool has_openDailySign
 		{
 			get
@@ -1227,8 +1106,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openFellowSkillLevel
-		private int m_openFellowSkillLevel;
-		private bool m_isHave_openFellowSkillLevel = false;
 		public bool has_openFellowSkillLevel
 		{
 			get
@@ -1246,8 +1123,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openFellowTrainLevel
-		private int m_openFellowTrainLevel;
-		private bool m_isHave_openFellowTrainLevel = false;
 		public bool has_openFellowTrainLevel
 		{
 			get
@@ -1265,8 +1140,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openFellowKissLevel
-		private int m_openFellowKissLevel;
-		private bool m_isHave_openFellowKissLevel = false;
 		public bool has_openFellowKissLevel
 		{
 			get
@@ -1284,8 +1157,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openFellowTrainTabPageLevel
-		private int m_openFellowTrainTabPageLevel;
-		private bool m_isHave_openFellowTrainTabPageLevel = false;
 		public bool has_openFellowTrainTabPageLevel
 		{
 			get
@@ -1303,8 +1174,6 @@ namespace ProtobufPacket
 		}
 		
 		//field TeamFactorScope
-		private float m_TeamFactorScope;
-		private bool m_isHave_TeamFactorScope = false;
 		public bool has_TeamFactorScope
 		{
 			get
@@ -1326,8 +1195,6 @@ namespace ProtobufPacket
 		}
 		
 		//field dailydrawyuanbao
-		private bool m_dailydrawyuanbao;
-		private bool m_isHave_dailydrawyuanbao = false;
 		public bool has_dailydrawyuanbao
 		{
 			get
@@ -1345,8 +1212,6 @@ namespace ProtobufPacket
 		}
 		
 		//field SpiritsCardConvCount
-		private int m_SpiritsCardConvCount;
-		private bool m_isHave_SpiritsCardConvCount = false;
 		public bool has_SpiritsCardConvCount
 		{
 			get
@@ -1364,8 +1229,6 @@ namespace ProtobufPacket
 		}
 		
 		//field SpiritsFragConvCount
-		private int m_SpiritsFragConvCount;
-		private bool m_isHave_SpiritsFragConvCount = false;
 		public bool has_SpiritsFragConvCount
 		{
 			get
@@ -1383,8 +1246,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenShouChongWindow
-		private bool m_OpenShouChongWindow;
-		private bool m_isHave_OpenShouChongWindow = false;
 		public bool has_OpenShouChongWindow
 		{
 			get
@@ -1402,8 +1263,6 @@ namespace ProtobufPacket
 		}
 		
 		//field IsOpenAppScore
-		private bool m_IsOpenAppScore;
-		private bool m_isHave_IsOpenAppScore = false;
 		public bool has_IsOpenAppScore
 		{
 			get
@@ -1421,8 +1280,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openGuildAddtionLevel
-		private int m_openGuildAddtionLevel;
-		private bool m_isHave_openGuildAddtionLevel = false;
 		public bool has_openGuildAddtionLevel
 		{
 			get
@@ -1440,8 +1297,6 @@ namespace ProtobufPacket
 		}
 		
 		//field ShowTimeGoods
-		private bool m_ShowTimeGoods;
-		private bool m_isHave_ShowTimeGoods = false;
 		public bool has_ShowTimeGoods
 		{
 			get
@@ -1459,8 +1314,6 @@ namespace ProtobufPacket
 		}
 		
 		//field BuyStaminaNeedYuanBao
-		private int m_BuyStaminaNeedYuanBao;
-		private bool m_isHave_BuyStaminaNeedYuanBao = false;
 		public bool has_BuyStaminaNeedYuanBao
 		{
 			get
@@ -1478,8 +1331,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenFamilyFriendPointFactor
-		private bool m_OpenFamilyFriendPointFactor;
-		private bool m_isHave_OpenFamilyFriendPointFactor = false;
 		public bool has_OpenFamilyFriendPointFactor
 		{
 			get
@@ -1497,8 +1348,6 @@ namespace ProtobufPacket
 		}
 		
 		//field dailydrawchangepool
-		private bool m_dailydrawchangepool;
-		private bool m_isHave_dailydrawchangepool = false;
 		public bool has_dailydrawchangepool
 		{
 			get
@@ -1516,8 +1365,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openSNS
-		private bool m_openSNS;
-		private bool m_isHave_openSNS = false;
 		public bool has_openSNS
 		{
 			get
@@ -1535,8 +1382,6 @@ namespace ProtobufPacket
 		}
 		
 		//field MaxGemLevel
-		private int m_MaxGemLevel;
-		private bool m_isHave_MaxGemLevel = false;
 		public bool has_MaxGemLevel
 		{
 			get
@@ -1554,8 +1399,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openHuZhu
-		private bool m_openHuZhu;
-		private bool m_isHave_openHuZhu = false;
 		public bool has_openHuZhu
 		{
 			get
@@ -1573,8 +1416,6 @@ namespace ProtobufPacket
 		}
 		
 		//field dailydrawtentimes
-		private bool m_dailydrawtentimes;
-		private bool m_isHave_dailydrawtentimes = false;
 		public bool has_dailydrawtentimes
 		{
 			get
@@ -1592,8 +1433,6 @@ namespace ProtobufPacket
 		}
 		
 		//field appPushNotification
-		private bool m_appPushNotification;
-		private bool m_isHave_appPushNotification = false;
 		public bool has_appPushNotification
 		{
 			get
@@ -1611,8 +1450,6 @@ namespace ProtobufPacket
 		}
 		
 		//field dailydrawtentimescost
-		private int m_dailydrawtentimescost;
-		private bool m_isHave_dailydrawtentimescost = false;
 		public bool has_dailydrawtentimescost
 		{
 			get
@@ -1630,8 +1467,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openSwitchSkillLev
-		private int m_openSwitchSkillLev;
-		private bool m_isHave_openSwitchSkillLev = false;
 		public bool has_openSwitchSkillLev
 		{
 			get
@@ -1649,8 +1484,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openMaster
-		private int m_openMaster;
-		private bool m_isHave_openMaster = false;
 		public bool has_openMaster
 		{
 			get
@@ -1672,8 +1505,6 @@ namespace ProtobufPacket
 		}
 		
 		//field openMasterMission
-		private int m_openMasterMission;
-		private bool m_isHave_openMasterMission = false;
 		public bool has_openMasterMission
 		{
 			get
@@ -1694,8 +1525,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenGuildBox
-		private bool m_OpenGuildBox;
-		private bool m_isHave_OpenGuildBox = false;
 		public bool has_OpenGuildBox
 		{
 			get
@@ -1713,8 +1542,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxStartDay
-		private int m_GuildBoxStartDay;
-		private bool m_isHave_GuildBoxStartDay = false;
 		public bool has_GuildBoxStartDay
 		{
 			get
@@ -1736,8 +1563,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxStartTime
-		private int m_GuildBoxStartTime;
-		private bool m_isHave_GuildBoxStartTime = false;
 		public bool has_GuildBoxStartTime
 		{
 			get
@@ -1759,8 +1584,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxEndDay
-		private int m_GuildBoxEndDay;
-		private bool m_isHave_GuildBoxEndDay = false;
 		public bool has_GuildBoxEndDay
 		{
 			get
@@ -1778,8 +1601,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxEndTime
-		private int m_GuildBoxEndTime;
-		private bool m_isHave_GuildBoxEndTime = false;
 		public bool has_GuildBoxEndTime
 		{
 			get
@@ -1797,8 +1618,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxActiveTime
-		private int m_GuildBoxActiveTime;
-		private bool m_isHave_GuildBoxActiveTime = false;
 		public bool has_GuildBoxActiveTime
 		{
 			get
@@ -1816,8 +1635,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxFullMoneyRefix
-		private float m_GuildBoxFullMoneyRefix;
-		private bool m_isHave_GuildBoxFullMoneyRefix = false;
 		public bool has_GuildBoxFullMoneyRefix
 		{
 			get
@@ -1838,8 +1655,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxSendMoneyBoxMin
-		private int m_GuildBoxSendMoneyBoxMin;
-		private bool m_isHave_GuildBoxSendMoneyBoxMin = false;
 		public bool has_GuildBoxSendMoneyBoxMin
 		{
 			get
@@ -1861,8 +1676,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildBoxSendMoneyBoxMax
-		private int m_GuildBoxSendMoneyBoxMax;
-		private bool m_isHave_GuildBoxSendMoneyBoxMax = false;
 		public bool has_GuildBoxSendMoneyBoxMax
 		{
 			get
@@ -1884,8 +1697,6 @@ namespace ProtobufPacket
 		}
 		
 		//field MasterMissionMax
-		private int m_MasterMissionMax;
-		private bool m_isHave_MasterMissionMax = false;
 		public bool has_MasterMissionMax
 		{
 			get
@@ -1903,8 +1714,6 @@ namespace ProtobufPacket
 		}
 		
 		//field ApprenticeMissionMax
-		private int m_ApprenticeMissionMax;
-		private bool m_isHave_ApprenticeMissionMax = false;
 		public bool has_ApprenticeMissionMax
 		{
 			get
@@ -1922,8 +1731,6 @@ namespace ProtobufPacket
 		}
 		
 		//field isOpenMasterAndpupilLb
-		private int m_isOpenMasterAndpupilLb;
-		private bool m_isHave_isOpenMasterAndpupilLb = false;
 		public bool has_isOpenMasterAndpupilLb
 		{
 			get
@@ -1945,8 +1752,6 @@ namespace ProtobufPacket
 		}
 		
 		//field MasterAndPupilPurPageCount
-		private int m_MasterAndPupilPurPageCount;
-		private bool m_isHave_MasterAndPupilPurPageCount = false;
 		public bool has_MasterAndPupilPurPageCount
 		{
 			get
@@ -1964,8 +1769,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OrnamentRefineMinLevel
-		private int m_OrnamentRefineMinLevel;
-		private bool m_isHave_OrnamentRefineMinLevel = false;
 		public bool has_OrnamentRefineMinLevel
 		{
 			get
@@ -1983,8 +1786,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildWarWinCon
-		private int m_GuildWarWinCon;
-		private bool m_isHave_GuildWarWinCon = false;
 		public bool has_GuildWarWinCon
 		{
 			get
@@ -2002,8 +1803,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildWarDrawCon
-		private int m_GuildWarDrawCon;
-		private bool m_isHave_GuildWarDrawCon = false;
 		public bool has_GuildWarDrawCon
 		{
 			get
@@ -2021,8 +1820,6 @@ namespace ProtobufPacket
 		}
 		
 		//field GuildWarLoseCon
-		private int m_GuildWarLoseCon;
-		private bool m_isHave_GuildWarLoseCon = false;
 		public bool has_GuildWarLoseCon
 		{
 			get
@@ -2040,8 +1837,6 @@ namespace ProtobufPacket
 		}
 		
 		//field OpenSupDrawing
-		private int m_OpenSupDrawing;
-		private bool m_isHave_OpenSupDrawing = false;
 		public bool has_OpenSupDrawing
 		{
 			get

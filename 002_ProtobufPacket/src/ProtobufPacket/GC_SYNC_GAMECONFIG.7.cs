@@ -2,7 +2,6 @@ using System;
 
 namespace ProtobufPacket
 {
-	[Serializable]
 	public partial class GC_SYNC_GAMECONFIG
 	{
 		/// <summary>

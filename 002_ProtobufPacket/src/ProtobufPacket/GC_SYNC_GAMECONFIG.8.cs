@@ -1,5 +1,4 @@
 using ProtoBuf;
-using RENRELOR;
 namespace ProtobufPacket
 {
 	public partial class GC_SYNC_GAMECONFIG

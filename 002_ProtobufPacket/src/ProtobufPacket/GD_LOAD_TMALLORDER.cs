@@ -12,11 +12,11 @@ namespace ProtobufPacket
 	public class GD_LOAD_TMALLORDER
 	{
 		private bool m_isHave_checkdata;
-		private global::_GDGPacketCheckData m_checkdata;
+		private global::ProtobufPacket._GDGPacketCheckData m_checkdata;
 
 		public bool has_checkdata { get { return m_isHave_checkdata; } }
 
-		public global::_GDGPacketCheckData checkdata
+		public global::ProtobufPacket._GDGPacketCheckData checkdata
 		{
 			get { return m_checkdata; }
 			set
@@ -79,9 +79,9 @@ namespace ProtobufPacket
 						// A repeated field 1 merges into the existing nested object instead of
 						// replacing it, following the format's rule for embedded messages.
 						if(instance.checkdata == null)
-							instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+							instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					default:
 						// Unknown keys may span several bytes, so ReadKey gets the first byte plus
@@ -122,9 +122,9 @@ namespace ProtobufPacket
 				{
 					case 10:
 						if(instance.checkdata == null)
-							instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+							instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					default:
 						var key = ProtocolParser.ReadKey((byte)keyByte, stream);
@@ -161,9 +161,9 @@ namespace ProtobufPacket
 				{
 					case 10:
 						if(instance.checkdata == null)
-							instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+							instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					default:
 						var key = ProtocolParser.ReadKey((byte)keyByte, stream);
@@ -190,7 +190,7 @@ namespace ProtobufPacket
 			// written before its bytes.
 			using (var ms = new MemoryStream())
 			{
-				global::_GDGPacketCheckData.Serialize(ms, instance.checkdata);
+				global::ProtobufPacket._GDGPacketCheckData.Serialize(ms, instance.checkdata);
 				// ms.Length, not the buffer capacity, gives the byte count; GetBuffer may be
 				// longer than the data.
 				uint size = (uint)ms.Length;

@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using MsgPackServer;
-using ClientServerCommon;
 using SilentOrbit.ProtocolBuffers;
 namespace ProtobufPacket{
 /// <summary>

@@ -7,11 +7,11 @@ namespace ProtobufPacket {
 	public class GD_LOAD_BWPVP_EFFIGYINFO {
 		
 		private bool m_isHave_checkdata;
-		private global::_GDGPacketCheckData m_checkdata;
+		private global::ProtobufPacket._GDGPacketCheckData m_checkdata;
 		public bool has_checkdata{
 			get{return m_isHave_checkdata;}
 		}
-		public global::_GDGPacketCheckData checkdata
+		public global::ProtobufPacket._GDGPacketCheckData checkdata
 		{
 			get{ return m_checkdata;}
 			set{ 
@@ -69,9 +69,9 @@ namespace ProtobufPacket {
 						// any references to it held elsewhere stay valid. Repeated occurrences of
 						// the tag merge into the same object.
 						if(instance.checkdata == null)
-							instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+							instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					}
 				}
@@ -105,9 +105,9 @@ namespace ProtobufPacket {
                     case 10:
 					{
 						if(instance.checkdata == null)
-						instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+						instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					}
 				}
@@ -144,9 +144,9 @@ namespace ProtobufPacket {
                     case 10:
 					{
 						if(instance.checkdata == null)
-						instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+						instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					}
 				}
@@ -179,7 +179,7 @@ namespace ProtobufPacket {
 			// written before its content.
 			using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream())
 			{
-				global::_GDGPacketCheckData.Serialize(ms, instance.checkdata);
+				global::ProtobufPacket._GDGPacketCheckData.Serialize(ms, instance.checkdata);
 				uint bytesWritten = (uint)ms.Length;
 				SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, bytesWritten);
 				// GetBuffer returns the stream's internal array, which is usually longer than the
@@ -217,11 +217,11 @@ namespace ProtobufPacket {
 	public class DG_LOAD_BWPVP_EFFIGYINFO_RESULT {
 		
 		private bool m_isHave_checkdata;
-		private global::_GDGPacketCheckData m_checkdata;
+		private global::ProtobufPacket._GDGPacketCheckData m_checkdata;
 		public bool has_checkdata{
 			get{return m_isHave_checkdata;}
 		}
-		public global::_GDGPacketCheckData checkdata
+		public global::ProtobufPacket._GDGPacketCheckData checkdata
 		{
 			get{ return m_checkdata;}
 			set{ 
@@ -332,9 +332,9 @@ namespace ProtobufPacket {
                     case 10:
 					{
 						if(instance.checkdata == null)
-							instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+							instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					}
                     case 16:
@@ -391,9 +391,9 @@ namespace ProtobufPacket {
                     case 10:
 					{
 						if(instance.checkdata == null)
-						instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+						instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					}
                     case 16:
@@ -450,9 +450,9 @@ namespace ProtobufPacket {
                     case 10:
 					{
 						if(instance.checkdata == null)
-						instance.checkdata = global::_GDGPacketCheckData.DeserializeLengthDelimited(stream);
+						instance.checkdata = global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream);
 						else
-							global::_GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
+							global::ProtobufPacket._GDGPacketCheckData.DeserializeLengthDelimited(stream, instance.checkdata);
 						continue;
 					}
                     case 16:
@@ -503,7 +503,7 @@ namespace ProtobufPacket {
 			stream.WriteByte((byte)10);
 			using (global::System.IO.MemoryStream ms = new global::System.IO.MemoryStream())
 			{
-				global::_GDGPacketCheckData.Serialize(ms, instance.checkdata);
+				global::ProtobufPacket._GDGPacketCheckData.Serialize(ms, instance.checkdata);
 				uint bytesWritten = (uint)ms.Length;
 				SilentOrbit.ProtocolBuffers.ProtocolParser.WriteUInt32(stream, bytesWritten);
 				stream.Write(ms.GetBuffer(), 0, (int)bytesWritten);

@@ -3,9 +3,7 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
 using UnityEngine;
-using GameResource;
 using Games.Events;
-using Utils;
 
 namespace Skill
 {

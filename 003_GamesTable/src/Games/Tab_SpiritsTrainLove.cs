@@ -122,7 +122,7 @@ namespace Games
 			}
 			public static bool LoadTable(Dictionary<int, List<object>> _tab)
 			{
-				if (!TableManager.ReaderPList(Tab_SpiritsTrainLove.GetInstanceFile(), new TableManager.SerializableTable(Tab_SpiritsTrainLove.SerializableTable), _tab))
+				if (!TableManager.ReaderPList(Tab_SpiritsTrainLove.GetInstanceFile(), new SerializableTable(Tab_SpiritsTrainLove.SerializableTable), _tab))
 				{
 					throw TableException.ErrorReader("Load File{0} Fail!!!", new object[]
 					{

@@ -80,7 +80,7 @@ namespace Games
 			}
 			public static bool LoadTable(Dictionary<int, List<object>> _tab)
 			{
-				if (!TableManager.ReaderPList(Tab_StallFilter.GetInstanceFile(), new TableManager.SerializableTable(Tab_StallFilter.SerializableTable), _tab))
+				if (!TableManager.ReaderPList(Tab_StallFilter.GetInstanceFile(), new SerializableTable(Tab_StallFilter.SerializableTable), _tab))
 				{
 					throw TableException.ErrorReader("Load File{0} Fail!!!", new object[]
 					{

@@ -140,7 +140,7 @@ namespace Games
 			}
 			public static bool LoadTable(Dictionary<int, List<object>> _tab)
 			{
-				if (!TableManager.ReaderPList(Tab_StallView.GetInstanceFile(), new TableManager.SerializableTable(Tab_StallView.SerializableTable), _tab))
+				if (!TableManager.ReaderPList(Tab_StallView.GetInstanceFile(), new SerializableTable(Tab_StallView.SerializableTable), _tab))
 				{
 					throw TableException.ErrorReader("Load File{0} Fail!!!", new object[]
 					{

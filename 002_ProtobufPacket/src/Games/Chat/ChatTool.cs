@@ -2,17 +2,10 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using EClient;
-using Games.Friend;
 using Games.GlobeDefine;
-using Games.Guild;
 using Games.Item;
-using Games.Refining;
-using Games.Shop;
 using Games.Title;
 using Games.Table;
-using Games.LevelSeal;
-using Games.Assistant;
-using Games.Sword;
 
 namespace Games.Chat
 {

@@ -1,37 +1,17 @@
-using Games.DataCenter.Define;
-using Games.SafeDefine;
 
-using Games.PlayerInfo;
-using Games.MiraclePlatform;
 using Games.Item;
 using proto_struct.Item;
 using proto_struct.Chat;
-using Games.Mission.Sequence;
 using Games.Fellow;
 using Games.Network;
 using ProtoType;
 using Games.GlobeDefine;
-using Games.Talk;
 using Games.Team;
-using Games.MiniMap;
-using Games.NPCShop;
-using Games.EquipStrength;
-using Games.Trade;
-using Games.Stall;
 using Games.Mission;
-using Games.GameObjects;
-using Games.EquipSet;
 using Sdk;
 using Games.Rank;
-using Games.ResourcesManager;
-using Games.UserSet;
-using Shop;
-using Games.Copy;
-using Games.ShowTitle;
-using Games.Tutorial;
 using Games.Scene;
 using Games.Role;
-using Games.MasterPlayer;
 
 namespace Games.GlobeDefine
 {

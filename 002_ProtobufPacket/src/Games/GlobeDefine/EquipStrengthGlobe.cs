@@ -1,14 +1,9 @@
 using UnityEngine;
 using ProtoTable;
 using Games.Item;
-using Games.RefineItem;
 using Games.Table;
-using Games.PolishItem;
-using Games.ExchangeItem;
 
 using Network;
-using U3D_Render;
-using Games.ActorAttr;
 
 namespace Games.GlobeDefine
 {

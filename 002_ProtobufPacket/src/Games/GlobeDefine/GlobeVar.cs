@@ -1,9 +1,5 @@
 using Games.GameData;
-using Games.ItemChannel;
-using Games.ExchangeMode;
-using GameStruct;
 using UnityEngine;
-using table;
 
 namespace Games.GlobeDefine
 {
@@ -12,7 +8,7 @@ namespace Games.GlobeDefine
 	/// not const or readonly can be reassigned at runtime by any code, so reads see the current
 	/// value rather than the initializer.
 	/// </summary>
-	public class GlobeVar
+	public partial class GlobeVar
 	{
 		/// <summary>
 		/// Dictionary keys resolved through StrDictionary, indexed by attribute type in

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameStruct;
 
 namespace Games.GlobeDefine
 {

@@ -2,17 +2,14 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using U3D_Render;
 using UnityEngine;
 using Games;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Events;
-using Games.FellowSystem;
 using Games.Scene;
 using Games.Animation_Modle;
-using Games.MainPlayerAISequenceSpace;
 
 namespace Games.LogicObj
 {

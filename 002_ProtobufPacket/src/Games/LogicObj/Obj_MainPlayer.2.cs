@@ -6,11 +6,9 @@ using Games.Item;
 using Games.Chat;
 using Games.Mission;
 using Games.Table;
-using Games.SkillEffect;
 using Games.GlobeDefine;
 using Games.Skill;
 using System.Collections;
-using Games.LogicObj.Mail;
 
 namespace Games.LogicObj
 {

@@ -2,12 +2,10 @@ using UnityEngine;
 using System;
 using System.Collections.Generic;
 using Games.Item;
-using Games.Pet;
 using Games.Scene;
 using Games.Table;
 using Games.Team;
 using Games.GlobeDefine;
-using Games.MagicCircleCampagin;
 
 namespace Games.LogicObj
 {

@@ -8,8 +8,6 @@ using Games.Events;
 using ProtobufPacket;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.AutoFight;
-using Games.GoldStore;
 
 namespace Games.LogicObj
 {

@@ -3,21 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GameChars;
 using Games.Items;
 using Games.Table;
-using Games.SceneEffect;
-using Games.Bound;
 using Games.Scene;
 using Games.LogicObj;
-using Games.CityMap;
 using Games.Mission;
 using Games.Chat;
-using Games.EnemyWall;
 using GNET;
 using scmd = global::SceneCMD;
 
-using Module.ResLoader;
 using Module.Log;
 
 namespace Games.LogicObj

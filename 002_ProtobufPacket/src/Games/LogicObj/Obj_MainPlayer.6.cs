@@ -1,20 +1,10 @@
 using System.Collections;
-using Games.Barrage;
 using System.Collections.Generic;
 using UnityEngine;
-using Games.Obj;
-using Games.ItemOne;
-using Games.ItemOne.InnerClass;
 using Games.GlobeDefine;
-using Games.ItemOne.InnerClass.Equipment;
 using Games.Mail;
 using Games.Mission;
-using Games.Skills;
 using System;
-using Games.ClientCrash;
-using Games.LiveShow;
-using Games.WorldMap;
-using Games.Quest;
 using Games.Table;
 
 namespace Games.LogicObj

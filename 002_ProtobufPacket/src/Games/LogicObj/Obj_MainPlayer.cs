@@ -1,22 +1,13 @@
 using System;
 using UnityEngine;
 using Games.Skill;
-using Games.Cutscene;
 using Games.Table;
 using Games.Scene;
 using System.Collections;
 using System.Collections.Generic;
 using Games.Item;
-using Games.Combat;
-using Games.AutoNavigation;
-using Games.Battle;
-using Games.Item.Equip;
 using Games.GlobeDefine;
-using Games.Weapon;
-using Games.AI;
 using Games.LogicObj;
-using Games.LogicObj.Interaction;
-using Games.GlobeScript;
 using Network.Connection;
 
 namespace Games.LogicObj

@@ -8,7 +8,6 @@ using Games.Skill;
 using Games.Table;
 using Games.Scene;
 using Games.Item;
-using Games.AppraiseItem;
 using ProtobufPacket;
 
 namespace Games.LogicObj

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.SkillSystem;
 using Games.Scene;
 using Games.Table;
 using Games.GlobeDefine;

@@ -1,7 +1,6 @@
 namespace Games.OnLineAward
 {
     using ProtobufPacket;
-    using Games.RankingNS;
     using System.Collections.Generic;
     using UnityEngine;
 

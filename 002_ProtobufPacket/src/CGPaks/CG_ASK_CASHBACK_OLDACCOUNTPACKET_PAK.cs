@@ -1,0 +1,22 @@
+/// <summary>
+/// Wraps CG_ASK_CASHBACK_OLDACCOUNTPACKET; its message ID is MessageID.CGMessageID.CG_ASK_CASHBACK_OLDACCOUNTPACKET.
+/// </summary>
+public class CG_ASK_CASHBACK_OLDACCOUNTPACKET_PAK : ProtoPacket
+{
+    ProtobufPacket.CG_ASK_CASHBACK_OLDACCOUNTPACKET m_packet = new ProtobufPacket.CG_ASK_CASHBACK_OLDACCOUNTPACKET();
+
+    public ProtobufPacket.CG_ASK_CASHBACK_OLDACCOUNTPACKET data
+    {
+        get { return m_packet; }
+    }
+
+    public override System.Int16 GetMessageID()
+    {
+        return (System.Int16)MessageID.CGMessageID.CG_ASK_CASHBACK_OLDACCOUNTPACKET;
+    }
+
+    public override byte[] GetPacketArray()
+    {
+        return ProtobufPacket.CG_ASK_CASHBACK_OLDACCOUNTPACKET.SerializeToBytes(m_packet);
+    }
+}

@@ -1,0 +1,22 @@
+/// <summary>
+/// Wraps CG_ASK_COPYSCENE_REWARD; its message ID is MessageID.CGMessageID.CG_ASK_COPYSCENE_REWARD.
+/// </summary>
+public class CG_ASK_COPYSCENE_REWARD_PAK : ProtoPacket
+{
+    ProtobufPacket.CG_ASK_COPYSCENE_REWARD m_packet = new ProtobufPacket.CG_ASK_COPYSCENE_REWARD();
+
+    public ProtobufPacket.CG_ASK_COPYSCENE_REWARD data
+    {
+        get { return m_packet; }
+    }
+
+    public override System.Int16 GetMessageID()
+    {
+        return (System.Int16)MessageID.CGMessageID.CG_ASK_COPYSCENE_REWARD;
+    }
+
+    public override byte[] GetPacketArray()
+    {
+        return ProtobufPacket.CG_ASK_COPYSCENE_REWARD.SerializeToBytes(m_packet);
+    }
+}

@@ -1,0 +1,4 @@
+// The namespace Common, named by a using directive in the table files and holding no type they use.
+namespace Common
+{
+}

@@ -1,0 +1,4 @@
+// The namespace Games.Data, named by a using directive in the table files and holding no type they use.
+namespace Games.Data
+{
+}

@@ -1,0 +1,98 @@
+using System;
+using System.Collections.Generic;
+
+namespace Games.Table
+{
+    /// <summary>
+    /// One row of Table/TitleType.txt: one title type of the title window.
+    /// </summary>
+    [Serializable]
+    public class Tab_TitleType
+    {
+        private const string TAB_FILE_DATA = "Table/TitleType.txt";
+
+        /// <summary>
+        /// Column positions in a row. Column 1 is the description column and is never read.
+        /// </summary>
+        private enum _ID
+        {
+            INVLAID_INDEX = -1,
+            ID_ID = 0,
+            ID_TYPEDESC = 2,
+            ID_SHOWSORT = 3,
+            MAX_RECORD = 4,
+        }
+
+        /// <summary>
+        /// What an entry of the title window shows: a title type heading or a title.
+        /// </summary>
+        public enum ENUM_TYPE
+        {
+            TYPE_TITLETYPE = 0,
+            TYPE_TITLE = 1,
+        }
+
+        public static string GetInstanceFile() { return TAB_FILE_DATA; }
+
+        private int m_Id;
+        private string m_TypeDesc;
+        private int m_ShowSort;
+
+        public int Id
+        {
+            get { return m_Id; }
+        }
+
+        public string TypeDesc
+        {
+            get { return m_TypeDesc; }
+        }
+
+        /// <summary>
+        /// Sort order in the window; -1 sorts last.
+        /// </summary>
+        public int ShowSort
+        {
+            get { return m_ShowSort; }
+        }
+
+        /// <summary>
+        /// Returns true or throws; a failed read names the file in the TableException.
+        /// </summary>
+        public static bool LoadTable(Dictionary<int, List<object>> _tab)
+        {
+            if (!TableManager.ReaderPList(GetInstanceFile(), SerializableTable, _tab))
+            {
+                throw TableException.ErrorReader("Load File{0} Fail!!!", GetInstanceFile());
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A row with another cell count than MAX_RECORD throws before anything is parsed; rows
+        /// under one key are kept in file order.
+        /// </summary>
+        public static void SerializableTable(string[] valuesList, int skey, Dictionary<int, List<object>> _hash)
+        {
+            if (valuesList.Length != (int)_ID.MAX_RECORD)
+            {
+                throw TableException.ErrorReader("Load {0} error as CodeSize:{1} not Equal DataSize:{2}", GetInstanceFile(), _ID.MAX_RECORD, valuesList.Length);
+            }
+            Tab_TitleType _values = new Tab_TitleType();
+            _values.m_Id = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_ID]);
+            _values.m_TypeDesc = valuesList[(int)_ID.ID_TYPEDESC];
+            _values.m_ShowSort = TableManager.ConvertToInt32(valuesList[(int)_ID.ID_SHOWSORT]);
+
+            if (_hash.ContainsKey(skey))
+            {
+                _hash[skey].Add(_values);
+            }
+            else
+            {
+                List<object> _list = new List<object>();
+                _list.Add(_values);
+                _hash.Add(skey, _list);
+            }
+        }
+    }
+}

@@ -1,0 +1,104 @@
+// The start: does the Unity player's part for this client and no more. It sets the data
+// folders, builds the objects of the first scene and of each scene that Application.LoadLevel
+// asks for (its scene logic component and the widgets its public fields name), and runs the
+// player loop until the game quits or the frame count given on the command line runs out.
+// Scenes and prefabs are not written: each scene holds only its logic and blank widgets.
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+
+namespace Host
+{
+    public static class Program
+    {
+        // Usage: Game [--frames N] [--persistent DIR]
+        public static int Main(string[] args)
+        {
+            int frames = -1;
+            string persistent = null;
+            for (int i = 0; i + 1 < args.Length; i += 2)
+            {
+                if (args[i] == "--frames") frames = int.Parse(args[i + 1]);
+                else if (args[i] == "--persistent") persistent = args[i + 1];
+            }
+            string data = Path.Combine(FindRoot(), "data");
+            if (persistent == null)
+                persistent = Path.Combine(Path.GetTempPath(), "game-persistent");
+            Directory.CreateDirectory(persistent);
+            Start(data, persistent);
+            for (int n = 0; n != frames && !EnginePlayer.QuitRequested; n++)
+            {
+                EnginePlayer.Frame(1f / 30f);
+                System.Threading.Thread.Sleep(5);
+            }
+            return 0;
+        }
+
+        // Sets the data folders, hands scene loading to Scenes.Build and builds the launch scene.
+        public static void Start(string data, string persistent)
+        {
+            EnginePlayer.SetPaths(data, Path.Combine(data, "StreamingAssets"), persistent, Path.Combine(data, "Resources"));
+            EnginePlayer.SceneLoader = Scenes.Build;
+            Scenes.Build(0);
+        }
+
+        // The folder that holds data/: the working folder or one above the program.
+        static string FindRoot()
+        {
+            string dir = AppContext.BaseDirectory;
+            while (dir != null && !Directory.Exists(Path.Combine(dir, "data")))
+                dir = Path.GetDirectoryName(dir);
+            return dir ?? Directory.GetCurrentDirectory();
+        }
+    }
+
+    // Which scene logic each scene number holds (Games.GlobeDefine.SCENE_DEFINE).
+    public static class Scenes
+    {
+        public static void Build(int level)
+        {
+            Console.WriteLine("[host] scene " + level);
+            if (level == 0) Add("LaunchSceneLogic");
+            else if (level == 1) Add("LoginSceneLogic");
+            else if (level == 2) Add("SceneLoadingLogic");
+            else
+            {
+                Add("GameSceneLogic");
+                Add("setupAtsMobileVegetationShaders");
+            }
+        }
+
+        // A scene object holding one component, found by name so the start runs with the parts
+        // that are in the build; its GameObject and Component fields get blank widgets before Awake.
+        public static Component Add(string typeName)
+        {
+            Type type = typeof(Program).Assembly.GetType(typeName);
+            if (type == null)
+            {
+                Console.WriteLine("[host] " + typeName + " is not in the build");
+                return null;
+            }
+            GameObject go = new GameObject(typeName);
+            go.SetActive(false);
+            Component logic = go.AddComponent(type);
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
+            {
+                if (field.FieldType == typeof(GameObject))
+                {
+                    GameObject child = new GameObject(field.Name);
+                    child.transform.parent = go.transform;
+                    field.SetValue(logic, child);
+                }
+                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
+                {
+                    GameObject child = new GameObject(field.Name);
+                    child.transform.parent = go.transform;
+                    field.SetValue(logic, field.FieldType == typeof(Transform) ? child.transform : child.AddComponent(field.FieldType));
+                }
+            }
+            go.SetActive(true);
+            return logic;
+        }
+    }
+}

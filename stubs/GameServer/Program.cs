@@ -1,0 +1,172 @@
+// Game server stand-in (not the game's server): listens on 127.0.0.1, answers client messages
+// with the server messages a packet script names, and prints what each client sends. No game rules.
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Network;
+
+namespace GameServer
+{
+    public static class Program
+    {
+        static readonly object s_consoleLock = new object();
+
+        // Usage: GameServer --port N [--script FILE]
+        public static int Main(string[] args)
+        {
+            int port = -1;
+            string scriptPath = null;
+            for (int i = 0; i < args.Length; i++)
+            {
+                if (args[i] == "--port" && i + 1 < args.Length)
+                {
+                    int.TryParse(args[++i], out port);
+                }
+                else if (args[i] == "--script" && i + 1 < args.Length)
+                {
+                    scriptPath = args[++i];
+                }
+                else if (port < 0 && int.TryParse(args[i], out port))
+                {
+                }
+                else
+                {
+                    return Usage("unknown argument " + args[i]);
+                }
+            }
+            if (port <= 0 || port > 65535)
+            {
+                return Usage("a port is needed");
+            }
+
+            PacketScript script = new PacketScript();
+            try
+            {
+                if (scriptPath != null)
+                {
+                    script = PacketScript.Load(scriptPath);
+                    Check(script);
+                }
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("script: " + e.Message);
+                return 2;
+            }
+
+            TcpListener listener = new TcpListener(IPAddress.Loopback, port);
+            listener.Start();
+            Log("listening on 127.0.0.1:" + port + (scriptPath != null ? " with " + scriptPath : " (no script)"));
+            int clientNo = 0;
+            while (true)
+            {
+                TcpClient client = listener.AcceptTcpClient();
+                int no = ++clientNo;
+                Thread thread = new Thread(() => Serve(client, no, script));
+                thread.IsBackground = true;
+                thread.Start();
+            }
+        }
+
+        static int Usage(string why)
+        {
+            Console.Error.WriteLine(why);
+            Console.Error.WriteLine("usage: GameServer --port N [--script FILE]");
+            return 1;
+        }
+
+        // Every send is built once at start, so a wrong class or field shows before any client comes.
+        static void Check(PacketScript script)
+        {
+            foreach (KeyValuePair<string, List<ScriptSend>> rule in script.Rules)
+            {
+                short id;
+                if (rule.Key != PacketScript.ConnectTrigger && !Messages.TryClientID(rule.Key, out id))
+                {
+                    throw new FormatException("'on " + rule.Key + "': no client message with that ID or name");
+                }
+                foreach (ScriptSend send in rule.Value)
+                {
+                    Messages.Serialize(Messages.Build(send));
+                }
+            }
+        }
+
+        static void Serve(TcpClient client, int no, PacketScript script)
+        {
+            string who = "client " + no;
+            Log(who + " connected from " + client.Client.RemoteEndPoint);
+            Dictionary<short, string> triggers = new Dictionary<short, string>();
+            foreach (string trigger in script.Rules.Keys)
+            {
+                short id;
+                if (trigger != PacketScript.ConnectTrigger && Messages.TryClientID(trigger, out id))
+                {
+                    triggers[id] = trigger;
+                }
+            }
+            try
+            {
+                using (client)
+                {
+                    NetworkStream stream = client.GetStream();
+                    SendAll(stream, who, script.SendsFor(PacketScript.ConnectTrigger));
+                    short messageID;
+                    byte[] body;
+                    while (PacketFrame.Read(stream, out messageID, out body))
+                    {
+                        Type type;
+                        string text;
+                        if (Messages.ClientMessages.TryGetValue(messageID, out type))
+                        {
+                            try
+                            {
+                                text = type.Name + " " + Messages.Describe(Messages.Deserialize(type, body));
+                            }
+                            catch (Exception e)
+                            {
+                                text = type.Name + " (" + body.Length + " bytes, not decodable: " + e.Message + ")";
+                            }
+                        }
+                        else
+                        {
+                            text = "unknown message (" + body.Length + " bytes)";
+                        }
+                        Log(who + " <- " + messageID + " " + text);
+                        string trigger;
+                        if (triggers.TryGetValue(messageID, out trigger))
+                        {
+                            SendAll(stream, who, script.SendsFor(trigger));
+                        }
+                    }
+                }
+                Log(who + " disconnected");
+            }
+            catch (Exception e)
+            {
+                Log(who + " dropped: " + e.Message);
+            }
+        }
+
+        static void SendAll(NetworkStream stream, string who, List<ScriptSend> sends)
+        {
+            foreach (ScriptSend send in sends)
+            {
+                object message = Messages.Build(send);
+                byte[] frame = PacketFrame.Build(send.MessageID, Messages.Serialize(message));
+                stream.Write(frame, 0, frame.Length);
+                Log(who + " -> " + send.MessageID + " " + send.ClassName + " " + Messages.Describe(message));
+            }
+        }
+
+        static void Log(string line)
+        {
+            lock (s_consoleLock)
+            {
+                Console.WriteLine("[server] " + line);
+            }
+        }
+    }
+}

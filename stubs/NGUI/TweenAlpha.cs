@@ -1,0 +1,43 @@
+// Stand-in for the NGUI widget library (not NGUI): TweenAlpha, moves the alpha of the object's widget or panel from 'from' to 'to'.
+using UnityEngine;
+
+public class TweenAlpha : UITweener
+{
+	public float from = 1f;
+	public float to = 1f;
+
+	UIRect mRect;
+
+	UIRect cachedRect
+	{
+		get
+		{
+			if (mRect == null)
+			{
+				mRect = GetComponent<UIRect>();
+				if (mRect == null) mRect = GetComponentInChildren<UIRect>();
+			}
+			return mRect;
+		}
+	}
+
+	public float value
+	{
+		get { return cachedRect != null ? cachedRect.alpha : 1f; }
+		set { if (cachedRect != null) cachedRect.alpha = value; }
+	}
+
+	protected override void OnUpdate(float factor, bool isFinished) { value = Mathf.Lerp(from, to, factor); }
+
+	public static TweenAlpha Begin(GameObject go, float duration, float alpha)
+	{
+		TweenAlpha comp = UITweener.Begin<TweenAlpha>(go, duration);
+		comp.from = comp.value;
+		comp.to = alpha;
+		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		return comp;
+	}
+
+	public override void SetStartToCurrentValue() { from = value; }
+	public override void SetEndToCurrentValue() { to = value; }
+}

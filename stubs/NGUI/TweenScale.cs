@@ -1,0 +1,39 @@
+// Stand-in for the NGUI widget library (not NGUI): TweenScale, moves the local scale from 'from' to 'to'.
+using UnityEngine;
+
+public class TweenScale : UITweener
+{
+	public Vector3 from = Vector3.one;
+	public Vector3 to = Vector3.one;
+	public bool updateTable = false;
+
+	UITable mTable;
+
+	public Vector3 value
+	{
+		get { return transform.localScale; }
+		set { transform.localScale = value; }
+	}
+
+	protected override void OnUpdate(float factor, bool isFinished)
+	{
+		value = from * (1f - factor) + to * factor;
+		if (updateTable)
+		{
+			if (mTable == null) mTable = NGUITools.FindInParents<UITable>(gameObject);
+			if (mTable != null) mTable.repositionNow = true;
+		}
+	}
+
+	public static TweenScale Begin(GameObject go, float duration, Vector3 scale)
+	{
+		TweenScale comp = UITweener.Begin<TweenScale>(go, duration);
+		comp.from = comp.value;
+		comp.to = scale;
+		if (duration <= 0f) { comp.Sample(1f, true); comp.enabled = false; }
+		return comp;
+	}
+
+	public override void SetStartToCurrentValue() { from = value; }
+	public override void SetEndToCurrentValue() { to = value; }
+}
