@@ -71,7 +71,7 @@ public class AppScoreData
 			// running.
 			if (AppScoreData.m_bWaitingTip && Time.time - AppScoreData.m_itemGetTime > 30f)
 			{
-				if (NewGuide.gType != NewGuide.GuideType.None)
+				if (NewGuide.gType != GUIDE_TYPE.TYPE_NONE)
 				{
 					return;
 				}

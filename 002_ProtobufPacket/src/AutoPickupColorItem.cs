@@ -1,5 +1,4 @@
 using UnityEngine;
-using LinqTools;
 
 /// <summary>
 /// 自动拾取，颜色设置菜单栏

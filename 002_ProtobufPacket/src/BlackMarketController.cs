@@ -2,11 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.GameModes;
-using Games.Mail;
 using ProtobufPacket;
-using LuaInterface;
-using UtilityTool;
 
 /// <summary>
 /// Paged black-market shop window. The server sends the goods list, the player selects one item,

@@ -3,7 +3,6 @@ using Games.Table;
 using System.Collections.Generic;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Holoville.HOTween;
 
 /// <summary>
 /// Shows queued notices in two rows: row 1 holds the newest notice and row 0 the one before it. The

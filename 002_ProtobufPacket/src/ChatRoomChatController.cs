@@ -4,11 +4,7 @@ using Games.Chat;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Pk;
-using Games.Relation;
-using Games.Fellow;
 using Games.Table;
-using Games.Team;
-using Games.Mail;
 using ProtobufPacket;
 using Games.City;
 

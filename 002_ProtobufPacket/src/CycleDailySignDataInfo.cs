@@ -4,7 +4,6 @@ using UnityEngine;
 
 using Games;
 using Games.GlobeDefine;
-using DataCenter;
 using GCGame;
 using GCGame.Table;
 

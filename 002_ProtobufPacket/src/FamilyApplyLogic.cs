@@ -8,7 +8,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using SPELL;
 using Games.FamilyLogic;
-using Games.Mail;
 
 
 /// <summary>

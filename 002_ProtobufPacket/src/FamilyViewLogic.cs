@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using GameDefine;
 using GameDefine.LangDefine;
-using Games.Team;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;

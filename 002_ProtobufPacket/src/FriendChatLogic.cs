@@ -9,7 +9,6 @@ using Games.Role;
 using Games.Module;
 using Games.NewFunction;
 using Games.Table;
-using Games.Relation;
 using ProtobufPacket;
 
 public class FriendChatLogic : MonoBehaviour

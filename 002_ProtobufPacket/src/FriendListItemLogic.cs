@@ -1,9 +1,7 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
-using JaldeLio;
 using Games.Chat;
-using JaldeLio.Table;
 
 /// <summary>
 /// One row in the friends or recent-contacts list; rendering depends on whether the guid is in

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Table;
-using JaldeLio;
 using Games.Item;
 using Games.GlobeDefine;
 

@@ -1,5 +1,4 @@
 using Games.Table;
-using JaldeLio;
 using UnityEngine;
 using Games.LogicObj;
 using System.Collections.Generic;

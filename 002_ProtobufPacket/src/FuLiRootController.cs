@@ -5,7 +5,6 @@ using Games.LogicObj;
 using Games.GlobeDefine;
 using GameResource;
 using GameUtils;
-using CrashReport;
 using GameManager;
 
 public class FuLiRootController : MonoBehaviour

@@ -53,7 +53,7 @@ public class FuncBtnLock : MonoBehaviour {
 
         if (m_LockType == LockType.Master)
         {
-            m_bLocked = !Games.Role.MasterData.IsMasterShow();
+            m_bLocked = !MasterData.IsMasterShow();
             m_LockSprite.SetActive(m_bLocked);
             Utils.FadeToGray(m_bLocked, gameObject);
         }
@@ -78,7 +78,7 @@ public class FuncBtnLock : MonoBehaviour {
         
         if (m_LockType == LockType.Master)
         {
-            m_bLocked = !Games.Role.MasterData.IsMasterShow();
+            m_bLocked = !MasterData.IsMasterShow();
             m_LockSprite.SetActive(m_bLocked);
             Utils.FadeToGray(m_bLocked, gameObject);
         }

@@ -2,16 +2,13 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using GamePlayer;
 using Games.GlobeDefine;
-using Games.Mail;
 using System.IO;
 using Games;
 using Games.LogicObj;
 using Games.Table;
 using Games.Mission;
 using Games.OnLineAward;
-using Games.ChatRoom;
 
 public class FunctionButtonController : MonoBehaviour
 {

@@ -14,6 +14,6 @@ public class GC_FAMILY_RET_LIST_Handler
         }
 
 		if(null != FamilyListLogic.Instance())
-			FamilyListLogic.Instance().UpdateFamilyListData();
+			FamilyListLogic.Instance().UpdateFamilyListData(string.Empty);
 	}
 }

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Games.UiOpt;
 
 /// <summary>
 /// UI操作

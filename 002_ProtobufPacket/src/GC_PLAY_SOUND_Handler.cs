@@ -40,7 +40,7 @@ public class GC_PLAY_SOUND_Handler
 
         if( GameManager.CurActiveScene != null )
         {
-            GameManager.SoundManager.StopBGM( 0.0f );
+            GameManager.SoundManager.StopBGM();
 
             GameManager.CurActiveScene.PlaySceneMusic();
         }

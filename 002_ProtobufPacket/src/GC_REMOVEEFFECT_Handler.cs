@@ -10,7 +10,7 @@ public class GC_REMOVEEFFECT_Handler
             {
                 if (EffectCameraLogic.Instance() != null)
                 {
-                    EffectCameraLogic.Instance().StopSceneEffect(packet.effectId);
+                    EffectCameraLogic.Instance().StopSceneEffect(packet.effectId, false);
                 }
             }
             else

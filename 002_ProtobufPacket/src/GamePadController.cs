@@ -2,10 +2,8 @@ using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
 
-using Games.Global;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.AutoAI;
 using Games.Events;
 
 /// <summary>

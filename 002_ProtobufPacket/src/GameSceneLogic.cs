@@ -709,7 +709,7 @@ public class GameSceneLogic : MonoBehaviour
         // The int overload of Random.Range excludes the upper bound, so ids run from 1 to Count -
         // 1. An id with no table row falls back to the "Loading" text.
         int id = UnityEngine.Random.Range(1, maxID);
-        Tab_LoadingTips data = TableManager.GetLoadingTipsByID(id);
+        Tab_LoadingTips data = TableManager.GetLoadingTipsByID(id, 0);
         if (data == null)
         {
             labelCloudLoadingTip.text = "Loading";

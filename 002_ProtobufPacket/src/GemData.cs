@@ -308,7 +308,7 @@ public class GemData
         return int.MaxValue;
     }
 
-    public static bool IsGemIndexLevelOpen(int equipSlot, int gemIndex)
+    public static bool IsGemIndexLevelOpen(int equipSlot, int gemIndex = 0)
     {
         return MainPlayerLevel() >= GetGemOpenLevelByIndex(equipSlot, gemIndex);
     }

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.Table;
 using Games.GlobeDefine;
-using JaldeLio;
 using Games.Item;
 
 /// <summary>

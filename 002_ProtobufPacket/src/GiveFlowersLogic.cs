@@ -3,7 +3,6 @@ using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Table;
-using GInterface;
 using Games;
 using Games.Item;
 using team;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using Games;
 using Games.GlobeDefine;
-using Games.Mail;
 using Games.Item;
 using Games.LogicObj;
 

@@ -4,7 +4,6 @@ using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Chat;
-using GInterface;
 
 using Games;
 #endregion

@@ -41,9 +41,12 @@ public class KnapsackItem : MonoBehaviour
     private ClickMoney m_ClickMoneyFun = null;
     private PressFuc m_PressFun = null;
 
-    public ulong Guid
+    /// <summary>
+    /// Guid of the item shown, ulong.MaxValue for any other cell.
+    /// </summary>
+    public ulong Guid()
     {
-        get { return (m_Item != null) ? m_Item.Guid : ulong.MaxValue; }
+        return (m_Item != null && m_CellType == CellType.ITEM) ? m_Item.Guid : ulong.MaxValue;
     }
 
     public Games.Item.Item GetGameItem()

@@ -1,11 +1,8 @@
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Mission;
-using Games.Team;
 using GameCmd;
 using UnityEngine;
-using Games.Rank;
-using Games.Relation;
 using Games.Item;
 using Games.Stage;
 

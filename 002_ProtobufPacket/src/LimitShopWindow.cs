@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using DataCenter;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

@@ -1,8 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using GF.Image;
-using GF;
-using GF.Localization;
 using System;
 using Games.Item;
 using Games.Table;

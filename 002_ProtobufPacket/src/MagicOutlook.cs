@@ -3,14 +3,12 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using Games.GlobeDefine;
-using Games.GameData;
 using Games.Package;
 using Games.LogicObj;
 using GCGame.Table;
 using GCGame;
 using Games.Item;
 using Games.Table;
-using GCGame.Ini;
 
 public class MagicOutlook : MonoBehaviour
 {

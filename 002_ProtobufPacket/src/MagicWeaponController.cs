@@ -5,7 +5,6 @@ using Games.Item;
 using Games.Chat;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using DataCenter;
 using UnityEngine;
 
 public class MagicWeaponController : MonoBehaviour

@@ -2,7 +2,6 @@ using Games.Item;
 using Games.Chat;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using DataCenter;
 using UnityEngine;
 
 public class MagicWeaponListItem : MonoBehaviour

@@ -4,7 +4,6 @@ using Games;
 using Games.Item;
 using Games.LogicObj;
 using Games.Events;
-using Games.Skill;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.RunTime;

@@ -1,6 +1,7 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
+using GlobeDefine = Games.GlobeDefine;
 using ProtobufPacket;
 
 /// <summary>

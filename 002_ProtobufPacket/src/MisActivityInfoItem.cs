@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.ActivityInfo;
 using Games.Mission;
 using Games.GlobeDefine;
 using Games.Table;

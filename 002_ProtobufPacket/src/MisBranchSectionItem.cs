@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.ActivityInfo;
 
 
 public class MisBranchSectionItem : MonoBehaviour 

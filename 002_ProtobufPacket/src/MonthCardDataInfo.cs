@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.GoodsHandle;
 using ProtobufPacket;
 /// <summary>
 /// Client cache of the player's daily sign-in state. Day entries are keyed by their 1-based

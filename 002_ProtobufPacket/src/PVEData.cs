@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ProtobufPacket;
+using Games.GlobeDefine;
 
 /// <summary>
 /// Static client-side store for the offline ranked arena; every list is rebuilt from scratch by its

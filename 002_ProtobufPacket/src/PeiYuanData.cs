@@ -18,9 +18,9 @@ public class PeiYuanData
 	public static int OpenLevel = 150;
 	public static int PeiYuanCountMaxLimit = 100;
 
-	public int[] AttrCountMap = new int[(int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTRTYPE_COUNT];
+	public int[] AttrCountMap = new int[(int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTR_MAXNUM];
 	public Dictionary<int, int> AttrCountModifyMap = new Dictionary<int, int>();
-	public int[] AttrAdditionMap = new int[(int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTRTYPE_COUNT];
+	public int[] AttrAdditionMap = new int[(int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTR_MAXNUM];
 
 
 	/// <summary>

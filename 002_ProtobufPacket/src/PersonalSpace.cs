@@ -5,7 +5,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.SceneManage;
 using Games.LogicObj;
-using TelneTro.Data.Scheme;
 using Games.ItemUseLogic;
 using Games.Item;
 

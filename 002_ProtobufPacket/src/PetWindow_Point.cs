@@ -3,7 +3,6 @@ using System;
 using UnityEngine;
 using Games.Item;
 using Games.Hero;
-using Games.Schedule;
 
 public class PetWindow_Point : MonoBehaviour
 {

@@ -12,11 +12,11 @@ using UnityEngine;
 public class PlayerCommonData
 {
     // 公共变量池
-    static int[] m_CommonData = new int[(int)COMMONDATA.CD_NUMS];
+    static int[] m_CommonData = new int[(int)COMMONDATA.CD_MAX_NUM_DATA];
     /// <summary>
     /// BitArray starts with every flag false until the server sends a sync.
     /// </summary>
-    static BitArray m_CommonFlag = new BitArray((int)COMMONFLAG.CF_NUMS);
+    static BitArray m_CommonFlag = new BitArray((int)COMMONFLAG.CF_MAX_NUM_FLAG);
 
     static long[] m_CommonData64 = new long[256];
 
@@ -28,7 +28,7 @@ public class PlayerCommonData
     {
         if (m_CommonData != null)
         {
-            for (int i = 0; i < (int)COMMONDATA.CD_NUMS; i++)
+            for (int i = 0; i < (int)COMMONDATA.CD_MAX_NUM_DATA; i++)
             {
                 m_CommonData[i] = 0;
             }
@@ -41,7 +41,7 @@ public class PlayerCommonData
 
         if (m_CommonData64 != null)
         {
-            for ( int i = 0; i < (int)COMMONDATA64.CD64_NUMS; i++)
+            for ( int i = 0; i < (int)COMMONDATA64.CD_MAX_NUM_DATA64; i++)
             {
                 m_CommonData64[i] = 0;
             }
@@ -51,7 +51,7 @@ public class PlayerCommonData
     private static void SetCommonData(COMMONDATA CommonDataID, int nValue)
     {
         int CommonDataIndex = (int)CommonDataID;
-        if (CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA.CD_NUMS)
+        if (CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA.CD_MAX_NUM_DATA)
         {
             LogModule.DebugLog("SetCommonData: Index out of Range!!!");
             return;
@@ -65,7 +65,7 @@ public class PlayerCommonData
     public static int GetCommonData(COMMONDATA CommonDataID)
     {
         int CommonDataIndex = (int)CommonDataID;
-        if ( CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA.CD_NUMS)
+        if ( CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA.CD_MAX_NUM_DATA)
         {
             LogModule.DebugLog("GetCommonData: Index out of Range!!!");
             // An out-of-range ID returns -1 instead of throwing. Callers must not index with it.
@@ -77,7 +77,7 @@ public class PlayerCommonData
     private static void SetCommonFlag(COMMONFLAG CommonFlagID, bool bFlag)
     {
         int CommonFlagIndex = (int)CommonFlagID;
-        if (CommonFlagIndex < 0 || CommonFlagIndex >= (int)COMMONFLAG.CF_NUMS)
+        if (CommonFlagIndex < 0 || CommonFlagIndex >= (int)COMMONFLAG.CF_MAX_NUM_FLAG)
         {
             LogModule.ErrorLog("SetCommonFlag: Index out of Range!!!");
             return;
@@ -91,7 +91,7 @@ public class PlayerCommonData
     public static bool GetCommondFlag(COMMONFLAG CommonFlagID)
     {
         int CommonFlagIndex = (int)CommonFlagID;
-        if (CommonFlagIndex < 0 || CommonFlagIndex >= (int)COMMONFLAG.CF_NUMS)
+        if (CommonFlagIndex < 0 || CommonFlagIndex >= (int)COMMONFLAG.CF_MAX_NUM_FLAG)
         {
             LogModule.ErrorLog("SetCommonFlag: Index out of Range!!!");
             // An out-of-range ID reads as false rather than throwing.
@@ -103,7 +103,7 @@ public class PlayerCommonData
     private static void SetCommonData64(COMMONDATA64 CommonDataID, long nValue)
     {
         int CommonDataIndex = (int)CommonDataID;
-        if (CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA64.CD64_NUMS)
+        if (CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA64.CD_MAX_NUM_DATA64)
         {
             LogModule.DebugLog("SetCommonData64: Index out of Range!!!");
             return;
@@ -117,7 +117,7 @@ public class PlayerCommonData
     public static long GetCommonData64(COMMONDATA64 CommonDataID)
     {
         int CommonDataIndex = (int)CommonDataID;
-        if (CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA64.CD64_NUMS)
+        if (CommonDataIndex < 0 || CommonDataIndex >= (int)COMMONDATA64.CD_MAX_NUM_DATA64)
         {
             LogModule.DebugLog("GetCommonData64: Index out of Range!!!");
             // An out-of-range ID returns -1 instead of throwing.

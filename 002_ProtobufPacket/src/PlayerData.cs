@@ -366,7 +366,7 @@ public class PlayerData
     /// and -1 when the server has not sent any counts. Copy scene 29 is computed separately as 20
     /// minus the play count from common data, so 20 - 7 = 13.
     /// </summary>
-    public int GetCopySceneJoinCount(int nScene, bool bSolo)
+    public int GetCopySceneJoinCount(int nScene, bool bSolo = false)
     {
         Table.Tab_SceneClass SceneClassRecord = Table.TableManager.GetSceneClassByID(nScene, 0);
 		if(null == SceneClassRecord)

@@ -2,9 +2,7 @@ using System;
 using UnityEngine;
 
 using Games.GlobeDefine;
-using TelneTro.Data.GameMiscConfig;
 using Games.LogicObj;
-using TelneTro.Data.PatternIdentiferConfig;
 
 /// <summary>
 /// A single search-result row. It shows a found player and sends one friend request per

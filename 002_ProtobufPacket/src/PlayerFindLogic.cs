@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using GCGame;
-using Games.GameData;
 using Games.LogicObj;
 using UnityEngine;
 using UI_SocialLogic;

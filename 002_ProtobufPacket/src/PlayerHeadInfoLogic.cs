@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.Team;
 using Games.Item;
 using Games.Channel;
 using Games.GlobeDefine.ColorConfig;

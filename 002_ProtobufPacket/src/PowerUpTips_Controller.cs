@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using Games.LogicObj;
-using ClientCommon;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.MagicWeapon;
 
 /// <summary>
 /// Suggestion screen for upgrade areas. Each tab is one area; its name carries a met/unmet prefix

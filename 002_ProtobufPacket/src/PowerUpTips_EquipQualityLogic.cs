@@ -6,7 +6,6 @@ using Games.Item;
 using Games.Scene;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.Mail;
 
 /// <summary>
 /// Screen that compares the main player's equipped slots 0 to 5 with a recommended set drawn from

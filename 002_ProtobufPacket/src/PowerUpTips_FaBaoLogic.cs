@@ -1,13 +1,10 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.Item;
-using Games.MagicWeapon;
 using Games.Table;
 using Games.LogicObj;
-using Games.Mail;
 using Games.ProtocolAssist;
 using Games.GlobeDefine;
-using ProtocolBuffer;
 
 /// <summary>
 /// Advice panel for the equipped talisman: it builds a target talisman from table data and compares

@@ -6,11 +6,7 @@ using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.DropTable;
-using Games.Mail;
-using Games.GameData;
-using Games.MagicWeapon;
 using Games.Pocket;
-using Games.Rank;
 using Games.Vip;
 using Games.Soul;
 using Games.ExternEquip;
@@ -25,8 +21,6 @@ using Games.Asset;
 using Games.SkyCityPVP;
 using Games.XunZong;
 using Games.Gene;
-using MuGame;
-using ProtocolBuffer;
 
 /// <summary>
 /// Gene advice panel. It keeps its own static instance, which is set on enable and cleared on

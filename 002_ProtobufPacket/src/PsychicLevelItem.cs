@@ -1,6 +1,5 @@
 using UnityEngine;
 using GCGame.Table;
-using Globals;
 using GCGame;
 using Games.Table;
 

@@ -6,7 +6,6 @@ using Games.Message;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;
-using Games.Global;
 
 public class QianKunDaiController : MonoBehaviour
 {

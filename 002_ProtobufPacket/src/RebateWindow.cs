@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using System;
-using CoMDS2;
 
 /// <summary>
 /// Event screen for the server-wide spending and top-up promotions; shows either milestone steps or

@@ -3,7 +3,6 @@ using Games.LogicObj;
 using GCGame;
 using System;
 using UI_AvatarLogic;
-using Games.GameData;
 using UnityEngine;
 
 

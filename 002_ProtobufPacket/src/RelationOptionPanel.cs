@@ -1,5 +1,4 @@
 using UnityEngine;
-using GF.Asset;
 using Games;
 using Games.GlobeDefine;
 using Games.LogicObj;
@@ -535,7 +534,7 @@ public class RelationOptionPanel : MonoBehaviour
         packet.data.Guid = m_RelationInfo.Guid;
         packet.SendPacket();
         GameManager.PlayerDataPool.RecentContactList.DelRelation(m_RelationInfo.Guid);
-        Games.Chat.PersonalChatData.PlayerChatData.RemoveChatHistory(m_RelationInfo.Guid);
+        PersonalChatData.PlayerChatData.RemoveChatHistory(m_RelationInfo.Guid);
 
         if (m_relationConIns != null)
         {
@@ -664,7 +663,7 @@ public class RelationOptionPanel : MonoBehaviour
         if(null != ObjManager.MainPlayer)
         {
             // The last line of the private chat is sent along with the report.
-            string back_msgchat = Games.Chat.PersonalChatData.PlayerChatData.GetSingChatLastChatStr(m_RelationInfo.Guid);
+            string back_msgchat = PersonalChatData.PlayerChatData.GetSingChatLastChatStr(m_RelationInfo.Guid);
 
             ObjManager.MainPlayer.ReportOhterToGM(m_RelationInfo.Guid, m_RelationInfo.Name, back_msgchat, m_RelationInfo.Profession);
         }

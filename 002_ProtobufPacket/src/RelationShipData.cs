@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games;
-using Games.ChatLogic;
 using Games.Table;
 
 /// <summary>

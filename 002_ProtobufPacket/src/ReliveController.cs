@@ -1,7 +1,5 @@
 using System;
 using UnityEngine;
-using JeLib;
-using CSProtocol;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;

@@ -1,4 +1,3 @@
-using DeviceWithShaderNS;
 using UnityEngine;
 
 public class SceneObjChangeShader : MonoBehaviour

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using Games;
 using Games.Table;
-using Games.Mail;
 using Games.GlobeDefine;
 using UnityEngine;
 using ProtobufPacket;

@@ -1,5 +1,4 @@
 using Games.Item;
-using IxtaNo;
 using UnityEngine;
 
 /// <summary>

@@ -263,11 +263,11 @@ public class StallWindowSell : MonoBehaviour
     void UpdateMyFellowData()
     {
         Utils.CleanGrid(m_BackPackGrid.gameObject);
-        Games.Item.FellowPack pack = GameManager.PlayerDataPool.FellowPack;
+        FellowPack pack = GameManager.PlayerDataPool.FellowPack;
         int nCount = 0;
         for (int i = 0; i < pack.ContainerSize; i++)
         {
-            Games.Item.Fellow fellow = pack.GetFellow(i);
+            Fellow fellow = pack.GetFellow(i);
 
             if ((fellow != null) && (fellow.IsValid()) && (fellow.IsCanInStall()))
             {

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using Games.Item;
 
 /// <summary>
 /// Upgrade screen: lists talismans, shows the selected one's level, exp, bonus stats and pairing

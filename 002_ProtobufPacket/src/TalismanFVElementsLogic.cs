@@ -4,12 +4,10 @@ using UnityEngine;
 using GUIEvent;
 using Games.Item;
 using Games.GlobeDefine;
-using Games.Mail;
 using Games.Table;
 using Games.UserDefinedGuide;
 using Games.CommerceCity;
 using Games.LifeSkill;
-using Games.Skill;
 
 public class TalismanFVElementsLogic : MonoBehaviour
 {

@@ -2,7 +2,6 @@ using System;
 using GameCmd;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Team;
 using UnityEngine;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Team;
 using UnityEngine;
 
 /// <summary>

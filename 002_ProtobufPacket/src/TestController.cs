@@ -1,20 +1,9 @@
 using UnityEngine;
 using System;
-using Games.SubSystems;
 using Games.GlobeDefine;
-using Games.CapturePeople;
-using Games.TeamPanel;
-using Games.HintInterface;
-using Games.TransmitControl;
-using Games.Protocol;
 using Games.LogicObj;
-using Games.Stat;
 using enVersion = Games.GlobeDefine.GameDefine_Globe.VER;
-using Games.FxSystem;
-using Games.AttackShow;
-using Holoville.HOTween;
 using Games;
-using Games.Schedule;
 
 /// <summary>
 /// Test controller: buttons or WASD feed two raw axes, which become a camera-relative move

@@ -3,7 +3,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Table;
 using Games.Item;
-using Games.Mail;
 using ProtoBuf;
 
 /// <summary>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System;
-using ManagedCore;
 using System.Collections.Generic;
 using LitJson;
 using Games.GlobeDefine;

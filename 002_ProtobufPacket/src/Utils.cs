@@ -169,6 +169,31 @@ public class Utils
         HelpTipsController.ShowTips(StrDictionary.GetDicByID(nContentID), szTitle);
     }
 
+    // ---------------------------------------------------------------- auto path
+
+    /// <summary>
+    /// Auto path to a destination of the chat link path table (scene, position, flight, and the
+    /// NPC standing there, whose name becomes the path's target name).
+    /// </summary>
+    public static void AutoGoTo(int nGoToID)
+    {
+        Games.Table.Tab_ChatLinkPath dest = Games.Table.TableManager.GetChatLinkPathByID(nGoToID, 0);
+        if (null == dest || null == GameManager.AutoSearch)
+        {
+            LogModule.WarningLog("AutoGoTo: no destination " + nGoToID);
+            return;
+        }
+        GameManager.AutoSearch.BuildPath(new AutoSearchPoint(dest.SceneID, dest.PosX, dest.PosZ, dest.FlyStat == 1, dest.FlyHeight));
+        if (dest.DataID > 0 && null != GameManager.AutoSearch.Path)
+        {
+            Games.Table.Tab_NpcAttr npc = Games.Table.TableManager.GetNpcAttrByID(dest.DataID, 0);
+            if (null != npc)
+            {
+                GameManager.AutoSearch.Path.AutoSearchTargetName = npc.Name;
+            }
+        }
+    }
+
     // ---------------------------------------------------------------- time
 
     static readonly DateTime m_Epoch = new DateTime(1970, 1, 1, 0, 0, 0, DateTimeKind.Utc);

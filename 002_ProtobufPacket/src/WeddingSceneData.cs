@@ -1,27 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using Games.ChestData;
-using Games.MagicWeapon;
 using GameStruct;
 using ProtobufPacket;
 using Games.Login;
 using UnityEngine;
-using Games.Mail;
-using Games.Team;
-using Games.Currency;
 using Games.Chat;
-using Games.Relation;
-using GameSocket;
-using Games.Items;
-using Games.Achievement;
-using Games.LearnSkill;
-using Games.StateBuff;
-using Games.Rank;
-using GfxControl;
-using Games.RegionList;
 using Games.Role;
-using Games.PK;
 using Games.Table;
 
 

@@ -72,6 +72,21 @@ namespace GameServer
             }
         }
 
+        /// <summary>The message ID of a send: its own, or the ESERVER_MSG number of its class.</summary>
+        public static short ServerID(ScriptSend send)
+        {
+            if (send.MessageID != ScriptSend.IDByName)
+            {
+                return send.MessageID;
+            }
+            ESERVER_MSG id;
+            if (!Enum.TryParse<ESERVER_MSG>(send.ClassName, out id) || id == ESERVER_MSG.maxmessagesvalue)
+            {
+                throw new ArgumentException("line " + send.Line + ": " + send.ClassName + " is not a server message the client routes; give its ID");
+            }
+            return (short)id;
+        }
+
         public static Type FindMessageType(string className)
         {
             Type t = s_game.GetType("ProtobufPacket." + className);

@@ -9,6 +9,8 @@ namespace GameServer
     /// <summary>One server message to send: its ID, class name and the field values to set.</summary>
     public class ScriptSend
     {
+        public const short IDByName = -1;
+
         public short MessageID;
         public string ClassName;
         public List<KeyValuePair<string, string>> Fields = new List<KeyValuePair<string, string>>();
@@ -19,7 +21,8 @@ namespace GameServer
     /// A packet script. Lines:
     ///   on connect                 sends that follow go out when a client connects
     ///   on &lt;ID&gt; | on &lt;CG_NAME&gt;     sends that follow go out when that client message arrives
-    ///   send &lt;ID&gt; &lt;GC_CLASS&gt; f=v ...  one server message; more f=v may follow on indented lines
+    ///   send [&lt;ID&gt;] &lt;GC_CLASS&gt; f=v ...  one server message (without ID: its ESERVER_MSG number);
+    ///                              more f=v may follow on indented lines
     /// Values: 12, -3, 1.5, true, "text", [1,2,3], ["a","b"]. Paths: a.b=1 (nested message),
     /// list[0].name="x" (entry of a repeated message field). # starts a comment.
     /// </summary>
@@ -70,16 +73,30 @@ namespace GameServer
                     {
                         throw Error(source, i + 1, "send before any 'on' line");
                     }
-                    short id;
-                    if (tokens.Count < 3 || !short.TryParse(tokens[1], out id))
+                    if (tokens.Count < 2)
                     {
-                        throw Error(source, i + 1, "expected: send <server message ID> <class name> field=value ...");
+                        throw Error(source, i + 1, "expected: send [<server message ID>] <class name> field=value ...");
                     }
                     lastSend = new ScriptSend();
-                    lastSend.MessageID = id;
-                    lastSend.ClassName = tokens[2];
                     lastSend.Line = i + 1;
-                    AddFields(lastSend, tokens, 3, source, i + 1);
+                    short id;
+                    if (short.TryParse(tokens[1], out id))
+                    {
+                        if (tokens.Count < 3)
+                        {
+                            throw Error(source, i + 1, "expected a class name after the message ID");
+                        }
+                        lastSend.MessageID = id;
+                        lastSend.ClassName = tokens[2];
+                        AddFields(lastSend, tokens, 3, source, i + 1);
+                    }
+                    else
+                    {
+                        // No ID: the server message ID list (ESERVER_MSG) gives it by name.
+                        lastSend.MessageID = ScriptSend.IDByName;
+                        lastSend.ClassName = tokens[1];
+                        AddFields(lastSend, tokens, 2, source, i + 1);
+                    }
                     current.Add(lastSend);
                 }
                 else if (indented && lastSend != null)

@@ -89,7 +89,16 @@ namespace GameServer
                 }
                 foreach (ScriptSend send in rule.Value)
                 {
-                    Messages.Serialize(Messages.Build(send));
+                    Messages.ServerID(send);
+                    object message = Messages.Build(send);
+                    try
+                    {
+                        Messages.Serialize(message);
+                    }
+                    catch (Exception e)
+                    {
+                        throw new FormatException("line " + send.Line + ": " + send.ClassName + " does not serialize: " + e.Message);
+                    }
                 }
             }
         }
@@ -155,9 +164,10 @@ namespace GameServer
             foreach (ScriptSend send in sends)
             {
                 object message = Messages.Build(send);
-                byte[] frame = PacketFrame.Build(send.MessageID, Messages.Serialize(message));
+                short id = Messages.ServerID(send);
+                byte[] frame = PacketFrame.Build(id, Messages.Serialize(message));
                 stream.Write(frame, 0, frame.Length);
-                Log(who + " -> " + send.MessageID + " " + send.ClassName + " " + Messages.Describe(message));
+                Log(who + " -> " + id + " " + send.ClassName + " " + Messages.Describe(message));
             }
         }
 

@@ -61,7 +61,6 @@ public abstract class UITweener : MonoBehaviour
 		}
 	}
 
-	protected virtual void Start() { Update(); }
 
 	protected virtual void Update()
 	{

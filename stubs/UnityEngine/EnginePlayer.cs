@@ -47,6 +47,7 @@ namespace UnityEngine
                 if (mb.m_Started && mb.m_ActiveEnabled && !mb.m_Destroyed) Call(mb, "Update");
             RunInvokes();
             RunCoroutines(false);
+            RunEngineComponents(Time.deltaTime);
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                 if (mb.m_Started && mb.m_ActiveEnabled && !mb.m_Destroyed) Call(mb, "LateUpdate");
             RunCoroutines(true);
@@ -65,6 +66,7 @@ namespace UnityEngine
             s_Destroys.Clear();
             s_Coroutines.Clear();
             s_Invokes.Clear();
+            ClearEngineComponents();
             s_PendingLevel = -1;
             s_PendingLevelName = null;
             s_PendingLoads.Clear();

@@ -93,6 +93,7 @@ namespace UnityEngine
         {
             c.m_GameObject = this;
             ComponentList.Add(c);
+            EnginePlayer.ComponentAdded(c);
             MonoBehaviour mb = c as MonoBehaviour;
             if (mb != null)
             {

@@ -91,6 +91,7 @@ namespace UnityEngine
                 Component nc = (Component)Activator.CreateInstance(c.GetType(), true);
                 nc.m_GameObject = dst;
                 dst.ComponentList.Add(nc);
+                EnginePlayer.ComponentAdded(nc);
                 map[c] = nc;
             }
             foreach (Transform child in st.m_Children)

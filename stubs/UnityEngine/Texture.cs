@@ -61,7 +61,58 @@ namespace UnityEngine
             m_Pixels = new Color[Math.Max(0, m_Width * m_Height)];
             return true;
         }
-        public byte[] EncodeToPNG() { return m_Data; }
+        // PNG of the texture's pixels (RGBA, 8 bits, rows top to bottom).
+        public byte[] EncodeToPNG()
+        {
+            int w = Math.Max(1, m_Width), h = Math.Max(1, m_Height);
+            byte[] raw = new byte[h * (w * 4 + 1)];
+            int o = 0;
+            for (int y = h - 1; y >= 0; y--)
+            {
+                raw[o++] = 0;
+                for (int x = 0; x < w; x++)
+                {
+                    Color32 c = GetPixel(x, y);
+                    raw[o++] = c.r; raw[o++] = c.g; raw[o++] = c.b; raw[o++] = c.a;
+                }
+            }
+            System.IO.MemoryStream png = new System.IO.MemoryStream();
+            png.Write(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }, 0, 8);
+            byte[] ihdr = new byte[13];
+            PutInt(ihdr, 0, w); PutInt(ihdr, 4, h);
+            ihdr[8] = 8; ihdr[9] = 6;
+            Chunk(png, "IHDR", ihdr);
+            System.IO.MemoryStream z = new System.IO.MemoryStream();
+            using (System.IO.Compression.ZLibStream zs = new System.IO.Compression.ZLibStream(z, System.IO.Compression.CompressionLevel.Fastest, true))
+                zs.Write(raw, 0, raw.Length);
+            Chunk(png, "IDAT", z.ToArray());
+            Chunk(png, "IEND", new byte[0]);
+            return png.ToArray();
+        }
+        // The stand-in has one image encoder: the picture comes out PNG-encoded.
+        public byte[] EncodeToJPG() { return EncodeToPNG(); }
+        public byte[] EncodeToJPG(int quality) { return EncodeToPNG(); }
+        public void Compress(bool highQuality) { }
+
+        static void PutInt(byte[] b, int at, int v) { b[at] = (byte)(v >> 24); b[at + 1] = (byte)(v >> 16); b[at + 2] = (byte)(v >> 8); b[at + 3] = (byte)v; }
+        static void Chunk(System.IO.Stream s, string type, byte[] data)
+        {
+            byte[] len = new byte[4]; PutInt(len, 0, data.Length);
+            s.Write(len, 0, 4);
+            byte[] td = new byte[4 + data.Length];
+            for (int i = 0; i < 4; i++) td[i] = (byte)type[i];
+            Buffer.BlockCopy(data, 0, td, 4, data.Length);
+            s.Write(td, 0, td.Length);
+            uint crc = 0xFFFFFFFF;
+            foreach (byte b in td)
+            {
+                crc ^= b;
+                for (int k = 0; k < 8; k++) crc = (crc & 1) != 0 ? (crc >> 1) ^ 0xEDB88320 : crc >> 1;
+            }
+            crc ^= 0xFFFFFFFF;
+            byte[] c = new byte[4]; PutInt(c, 0, (int)crc);
+            s.Write(c, 0, 4);
+        }
         public Color GetPixel(int x, int y) { int i = y * m_Width + x; return i >= 0 && i < m_Pixels.Length ? m_Pixels[i] : Color.clear; }
         public void SetPixel(int x, int y, Color color) { int i = y * m_Width + x; if (i >= 0 && i < m_Pixels.Length) m_Pixels[i] = color; }
         public Color[] GetPixels() { return (Color[])m_Pixels.Clone(); }
@@ -77,6 +128,7 @@ namespace UnityEngine
     {
         public RenderTexture(int width, int height, int depth) { m_Width = width; m_Height = height; this.depth = depth; }
         public int depth { get; set; }
+        public int antiAliasing { get; set; } = 1;
         public static RenderTexture active { get; set; }
         public bool Create() { return true; }
         public void Release() { }

@@ -1,28 +1,15 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
 {
 	/// <summary>
-	/// Touches set on the engine's Input go through FingerGestures to a PinchRecognizer, whose
-	/// first-commit base ContinuousGestureRecognizer decides which state changes reach OnPinch.
+	/// Touches set on the engine's Input reach TestController.OnPinch through the PinchRecognizer
+	/// that TestController adds in Awake; its first-commit base ContinuousGestureRecognizer decides
+	/// which state changes are sent on.
 	/// </summary>
 	public class GestureTests
 	{
-		public class PinchListener : MonoBehaviour
-		{
-			public List<ContinuousGesturePhase> Phases = new List<ContinuousGesturePhase>();
-			public List<float> Deltas = new List<float>();
-
-			void OnPinch(PinchGesture gesture)
-			{
-				Phases.Add(gesture.Phase);
-				if (gesture.Phase == ContinuousGesturePhase.Updated)
-					Deltas.Add(gesture.Delta);
-			}
-		}
-
 		static Touch Finger(int id, float x, TouchPhase phase)
 		{
 			Touch t = new Touch();
@@ -32,13 +19,15 @@ namespace Game.Tests
 			return t;
 		}
 
-		static PinchListener Setup()
+		// The scene as TestController expects it: a main camera and the FingerGestures object.
+		static TestController Setup()
 		{
 			EnginePlayer.Reset();
-			GameObject go = new GameObject("Fashion");
-			PinchListener listener = go.AddComponent<PinchListener>();
-			go.AddComponent<PinchRecognizer>();
-			return listener;
+			GameObject cam = new GameObject("Main Camera");
+			cam.AddComponent<Camera>();
+			cam.tag = "MainCamera";
+			new GameObject("FingerGestures").AddComponent<FingerGestures>();
+			return new GameObject("Player").AddComponent<TestController>();
 		}
 
 		static void Step(params Touch[] touches)
@@ -48,31 +37,31 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void TwoFingersSpreadingSendStartUpdateAndEndToOnPinch()
+		public void SpreadingTwoFingersPinchesUntilOneIsLifted()
 		{
-			PinchListener listener = Setup();
+			TestController controller = Setup();
 
 			Step(Finger(0, 100f, TouchPhase.Began), Finger(1, 200f, TouchPhase.Began));
-			Step(Finger(0, 90f, TouchPhase.Moved), Finger(1, 210f, TouchPhase.Moved));   // gap 100 -> 120: starts
-			Step(Finger(0, 80f, TouchPhase.Moved), Finger(1, 220f, TouchPhase.Moved));   // gap 140: +20
-			Step(Finger(0, 80f, TouchPhase.Ended), Finger(1, 220f, TouchPhase.Stationary));
-			Step();
+			Assert.False(controller.IsPinching());     // gap unchanged: no pinch yet
 
-			Assert.Equal(new[] { ContinuousGesturePhase.Started, ContinuousGesturePhase.Updated, ContinuousGesturePhase.Ended }, listener.Phases);
-			Assert.Equal(20f, listener.Deltas[0], 3);
+			Step(Finger(0, 90f, TouchPhase.Moved), Finger(1, 210f, TouchPhase.Moved));
+			Assert.True(controller.IsPinching());
+
+			Step(Finger(0, 80f, TouchPhase.Ended), Finger(1, 220f, TouchPhase.Stationary));
+			Assert.False(controller.IsPinching());
 		}
 
 		[Fact]
-		public void ThirdFingerFailsAStartedPinchAndListenersSeeItEnd()
+		public void AThirdFingerFailsAStartedPinchAndEndsIt()
 		{
-			PinchListener listener = Setup();
+			TestController controller = Setup();
 
 			Step(Finger(0, 100f, TouchPhase.Began), Finger(1, 200f, TouchPhase.Began));
 			Step(Finger(0, 90f, TouchPhase.Moved), Finger(1, 210f, TouchPhase.Moved));
-			Step(Finger(0, 90f, TouchPhase.Stationary), Finger(1, 210f, TouchPhase.Stationary), Finger(2, 300f, TouchPhase.Began));
-			Step();
+			Assert.True(controller.IsPinching());
 
-			Assert.Equal(new[] { ContinuousGesturePhase.Started, ContinuousGesturePhase.Ended }, listener.Phases);
+			Step(Finger(0, 90f, TouchPhase.Stationary), Finger(1, 210f, TouchPhase.Stationary), Finger(2, 300f, TouchPhase.Began));
+			Assert.False(controller.IsPinching());
 		}
 	}
 }

@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using Network;
 using ProtobufPacket;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -160,6 +161,49 @@ namespace Game.Tests
             m_listener.Stop();
             NetworkLogic.Connect("127.0.0.1", port);
             Assert.Equal(NetworkLogic.NetEventType.ConnectFailed, WaitEvent().type);
+        }
+            [Fact]
+        public void NetManagerAnswersOnTheMainThreadAndReconnectsToTheSavedServer()
+        {
+            EnginePlayer.Reset();
+            NetManager net = new GameObject("GameManager").AddComponent<NetManager>();
+            Assert.Same(net, NetManager.Instance());
+            System.Collections.Generic.List<bool> results = new System.Collections.Generic.List<bool>();
+
+            net.ConnectToServer("127.0.0.1", Port, true, ok => results.Add(ok));
+            m_listener.AcceptTcpClient().Close();
+            System.Threading.Thread.Sleep(50);
+            Assert.Empty(results); // nothing until the player loop runs
+            FrameUntil(() => results.Count == 1);
+            Assert.True(results[0]);
+
+            // A big-world connect that fails leaves the saved game server in place.
+            TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+            closed.Start();
+            int closedPort = ((IPEndPoint)closed.LocalEndpoint).Port;
+            closed.Stop();
+            net.ReconnectToBigWorld("127.0.0.1", closedPort, ok => results.Add(ok));
+            FrameUntil(() => results.Count == 2);
+            Assert.False(results[1]);
+
+            net.ReconnectToServer(ok => results.Add(ok));
+            using (TcpClient again = m_listener.AcceptTcpClient())
+            {
+                FrameUntil(() => results.Count == 3);
+                Assert.True(results[2]);
+            }
+            EnginePlayer.Reset();
+        }
+
+        static void FrameUntil(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.ElapsedMilliseconds < 5000, "condition not met within 5 s");
+                EnginePlayer.Frame(0.02f);
+                System.Threading.Thread.Sleep(5);
+            }
         }
     }
 }

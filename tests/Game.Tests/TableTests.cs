@@ -24,6 +24,7 @@ namespace Game.Tests
 
         public TableTests()
         {
+            EnginePlayer.Reset();
             string data = Path.Combine(RepoRoot(), "data");
             m_Resources = Path.Combine(data, "Resources");
             m_Persistent = Path.Combine(Path.GetTempPath(), "tabletests-" + Guid.NewGuid().ToString("N"));
@@ -33,6 +34,7 @@ namespace Game.Tests
 
         public void Dispose()
         {
+            EnginePlayer.Reset();
             Directory.Delete(m_Persistent, true);
         }
 

@@ -73,6 +73,27 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GameConfigBuiltFromItsPiecesRoundTrips()
+        {
+            GC_SYNC_GAMECONFIG config = new GC_SYNC_GAMECONFIG();
+            config.dailydraw = true;
+            config.ddfreetime = 5;
+            config.TeamFactorScope = 1.5f;
+            config.SNSFashionEndTime = 1700000000000L;
+            config.IsZhuanSupDraw = 3;
+            config.StallReviewGMTime_Appeal = 7;
+
+            GC_SYNC_GAMECONFIG back = GC_SYNC_GAMECONFIG.Deserialize(GC_SYNC_GAMECONFIG.SerializeToBytes(config));
+
+            Assert.True(back.dailydraw);
+            Assert.Equal(5, back.ddfreetime);
+            Assert.Equal(1.5f, back.TeamFactorScope);
+            Assert.Equal(1700000000000L, back.SNSFashionEndTime);
+            Assert.Equal(3, back.IsZhuanSupDraw);
+            Assert.Equal(7, back.StallReviewGMTime_Appeal);
+        }
+
+        [Fact]
         public void ServerLoginReplyDecodesFromRuntimeBytes()
         {
             MemoryStream s = new MemoryStream();

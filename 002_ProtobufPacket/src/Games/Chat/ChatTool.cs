@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using EClient;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Title;

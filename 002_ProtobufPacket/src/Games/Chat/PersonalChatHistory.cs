@@ -70,16 +70,29 @@ namespace Games.Chat
         }
 
         /// <summary>
+        /// Text of the last line of the talk with the player (either side); "" when there is none.
+        /// </summary>
+        public string GetSingChatLastChatStr(ulong guid)
+        {
+            List<ChatItemPersonal> list = GetSingleChatList(guid);
+            if (list == null || list.Count == 0)
+            {
+                return string.Empty;
+            }
+            return list[list.Count - 1].Content;
+        }
+
+        /// <summary>
         /// Lines from the other player not read yet.
         /// </summary>
-        public int GetUnReadItemCount(ulong guid, ulong selfGuid)
+        public int GetUnReadItemCount(ulong guid, string selfGuid)
         {
             List<ChatItemPersonal> list = GetSingleChatList(guid);
             if (list == null)
             {
                 return 0;
             }
-            string self = selfGuid.ToString();
+            string self = selfGuid;
             int count = 0;
             for (int i = 0; i < list.Count; i++)
             {
@@ -153,13 +166,11 @@ namespace Games.Chat
             ChatItemPersonal newest;
             string key = GetNewestContactKey(ownerGuid, out newest);
             ulong guid;
-            ulong self;
             if (key == null || !UInt64.TryParse(key, out guid))
             {
                 return 0;
             }
-            UInt64.TryParse(ownerGuid, out self);
-            return GetUnReadItemCount(guid, self);
+            return GetUnReadItemCount(guid, ownerGuid);
         }
 
         /// <summary>

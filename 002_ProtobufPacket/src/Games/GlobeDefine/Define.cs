@@ -1,15 +1,8 @@
 
 using Games.Item;
-using proto_struct.Item;
-using proto_struct.Chat;
-using Games.Fellow;
 using Games.Network;
-using ProtoType;
 using Games.GlobeDefine;
-using Games.Team;
 using Games.Mission;
-using Sdk;
-using Games.Rank;
 using Games.Scene;
 using Games.Role;
 

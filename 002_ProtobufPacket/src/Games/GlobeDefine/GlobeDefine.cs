@@ -422,7 +422,9 @@ namespace Games.GlobeDefine
         ATTR_0_ADD = 101,
         ATTR_49_ADD = 150,
         ATTR_0_DEC = 201,
-        ATTR_49_DEC = 250
+        ATTR_49_DEC = 250,
+        DAMAGE_ATTR_TYPE_MIN = ATTR_0_ADD,
+        DAMAGE_ATTR_TYPE_MAX = ATTR_49_DEC
     }
     public enum DEVICE_CLASSIFY
     {

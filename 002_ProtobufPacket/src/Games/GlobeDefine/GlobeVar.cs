@@ -1,4 +1,3 @@
-using Games.GameData;
 using UnityEngine;
 
 namespace Games.GlobeDefine

@@ -7,7 +7,6 @@ using Games.Chat;
 using Games.Mission;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.Skill;
 using System.Collections;
 
 namespace Games.LogicObj

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Games.Item;
 using Games.Scene;
 using Games.Table;
-using Games.Team;
 using Games.GlobeDefine;
 
 namespace Games.LogicObj

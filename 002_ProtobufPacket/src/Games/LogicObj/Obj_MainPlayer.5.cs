@@ -3,14 +3,11 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.Items;
 using Games.Table;
 using Games.Scene;
 using Games.LogicObj;
 using Games.Mission;
 using Games.Chat;
-using GNET;
-using scmd = global::SceneCMD;
 
 using Module.Log;
 

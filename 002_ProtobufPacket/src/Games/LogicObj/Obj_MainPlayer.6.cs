@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.Mail;
 using Games.Mission;
 using System;
 using Games.Table;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Games.Skill;
 using Games.Table;
 using Games.Scene;
 using System.Collections;

@@ -2,9 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games;
 using Games.GlobeDefine;
-using Games.Items;
 using Games.LogicObj;
-using Games.Skill;
 using Games.Scene;
 
 namespace Games.LogicObj

@@ -4,7 +4,6 @@ using UnityEngine;
 using Games.Animation_Modle;
 using Games.GlobeDefine;
 using Games.Role;
-using Games.Skill;
 using Games.Table;
 using Games.Scene;
 using Games.Item;

@@ -4,11 +4,7 @@ using Games.LogicObj;
 using ProtobufPacket;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.Pet;
-using Games.FunctionSwitch;
-using Games.Story;
 using Games.Events;
-using Games.LegendaryBook;
 using UnityEngine;
 
 namespace Games.Mission
@@ -275,7 +271,7 @@ namespace Games.Mission
         /// </summary>
         /// <param name="nMisID">任务ID</param>
         /// <param name="nIndex">任务参数的索引</param>
-        public static int GetMisParam(int nMisID, int nIndex)
+        public static int GetMisParam(int nMisID, int nIndex = 0)
         {
             return m_MisList.GetMisParam(nMisID, nIndex);
         }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Games.Table;
-using Messager;
 
 namespace Games.Psychic
 {

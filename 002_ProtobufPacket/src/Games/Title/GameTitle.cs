@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.GameMessage;
 using ProtobufPacket;
 using ProtoBuf;
 using Games.Item;

@@ -1,4 +1,0 @@
-// Stand-in for the GfxControl library (not the library): named only by using directives (WeddingSceneData.cs ) and no member is called, so the namespace is declared empty.
-namespace GfxControl
-{
-}

@@ -1,4 +1,0 @@
-// Stand-in for the ProtoType protocol library (not the library): named only by using directives (Define.2.cs Define.cs ) and no member is called, so the namespace is declared empty.
-namespace ProtoType
-{
-}

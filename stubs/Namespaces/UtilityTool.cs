@@ -1,4 +1,0 @@
-// Stand-in for the UtilityTool helper library (not the library): named only by using directives (BlackMarketController.cs ) and no member is called, so the namespace is declared empty.
-namespace UtilityTool
-{
-}
