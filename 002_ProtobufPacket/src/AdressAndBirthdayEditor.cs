@@ -1,5 +1,4 @@
 using Games.GlobeDefine;
-using Games.LogicManager;
 using Games.Table;
 using System;
 using System.Collections.Generic;

@@ -1,8 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.MapTemplate;
 using Games;
-using Games.Formula;
 
 /// <summary>
 /// Bind-phone reward panel. It shows the masked phone tail, the claim button and, when config

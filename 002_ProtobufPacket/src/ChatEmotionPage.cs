@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.MapInfo;
 using Games.GlobeDefine;
 
 public class ChatEmotionPage : MonoBehaviour 

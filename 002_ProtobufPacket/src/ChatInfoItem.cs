@@ -6,7 +6,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Chat;
 using Games.LogicObj;
-using ProtobufPacket.GC_CHAT;
 
 /// <summary>
 /// One row in a chat list, filled either from a channel message or from a private-chat message; it

@@ -6,7 +6,6 @@ using Games.Item;
 using Games.Pk;
 using Games.Table;
 using ProtobufPacket;
-using Games.City;
 
 public class ChatRoomChatController : MonoBehaviour
 {

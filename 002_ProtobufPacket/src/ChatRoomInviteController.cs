@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.LogicObj;
-using Games.AudioSound;
 using ProtobufPacket;
 /// <summary>
 /// Popup inviting the player to a couple's broadcast room. It closes itself after 5 seconds.

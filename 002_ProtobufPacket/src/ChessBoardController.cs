@@ -1,9 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using ProtobufPacket;
-using Games.Excel;
 using Games.Table;
-using MissionSpace;
 
 /// <summary>
 /// Board event window. Progress and cost come from one packet and the cell states from another.

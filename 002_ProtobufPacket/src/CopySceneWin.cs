@@ -196,7 +196,7 @@ public class CopySceneWin : UnityEngine.MonoBehaviour
 
     public void OnClickAddFriend()
     {
-        Games.LogicObj.Obj_MainPlayer mainPlayer = Games.LogicObj.ObjManager.MainPlayer;
+        Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.MainPlayer;
         if (!(mainPlayer != null))
             return;
         mainPlayer.ReqAddFriendToTeam();

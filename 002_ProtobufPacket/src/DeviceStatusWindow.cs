@@ -1,6 +1,6 @@
 using System;
 using UnityEngine;
-using Games.GlobleDefine;
+using Games.GlobeDefine;
 
 /// <summary>
 /// Status bar refreshed on three timers: clock every 1 s, signal every 5 s, battery every 30 s. All

@@ -152,7 +152,7 @@ public class EffectLogic : MonoBehaviour
             return;
         }
 
-        GameObject effectObj = AssetManager.InstantiateObjToParent(effectRes, gameObject.transform, effectTab.EffectName);
+        GameObject effectObj = AssetManager.InstantiateObjToParent(effectRes as GameObject, gameObject.transform, effectTab.EffectName);
         if (null == effectObj)
         {
             return;

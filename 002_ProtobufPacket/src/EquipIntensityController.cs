@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using Games.Item;
 using Games.GlobeDefine;
-using Games.SiXiangZhenYan;
 
 /// <summary>
 /// Used for Equipment-Fortify-UI.

@@ -761,7 +761,7 @@ public class EquipPolish : MonoBehaviour
         }
 		
 		
-		Tab_PolishGain pGainTable = TableManager.GetPolishGainByID(mSelectedEquip.CurItem.mItem.GetPolishId());
+		Tab_PolishGain pGainTable = TableManager.GetPolishGainByID(mSelectedEquip.CurItem.mItem.GetPolishId(), 0);
 		if (pGainTable == null)
 		{
 			return;
@@ -1367,7 +1367,7 @@ public class EquipPolish : MonoBehaviour
             int nMaxLevel = 100;
             if (mSelectedEquip != null && mSelectedEquip.CurItem != null && mSelectedEquip.CurItem.mItem != null)
             {
-                Tab_PolishGain nGainTable = TableManager.GetPolishGainByID(mSelectedEquip.CurItem.mItem.GetPolishId());
+                Tab_PolishGain nGainTable = TableManager.GetPolishGainByID(mSelectedEquip.CurItem.mItem.GetPolishId(), 0);
                 if (nGainTable != null)
                     nMaxLevel = nGainTable.MaxLevel;
             }
@@ -1478,7 +1478,7 @@ public class EquipPolish : MonoBehaviour
 			return;
 		}
 
-		Tab_PolishGain pGainTable = TableManager.GetPolishGainByID(mSelectedEquip.CurItem.mItem.GetPolishId());
+		Tab_PolishGain pGainTable = TableManager.GetPolishGainByID(mSelectedEquip.CurItem.mItem.GetPolishId(), 0);
 		if (pGainTable == null)
 		{
 			return;
@@ -1520,7 +1520,7 @@ public class EquipPolish : MonoBehaviour
 		
 		// The cost row for the current level must exist here, unlike the one-lower fallback used
 		// for display.
-		Tab_PolishCost pPolishCostTable = TableManager.GetPolishCostByID(nCurPolish);
+		Tab_PolishCost pPolishCostTable = TableManager.GetPolishCostByID(nCurPolish, 0);
 		if (pPolishCostTable == null) {
             if (mIsInAutoPolish)
             {
@@ -1541,7 +1541,7 @@ public class EquipPolish : MonoBehaviour
                 return;
             }
 
-			Tab_CommonItem toolItem = TableManager.GetCommonItemByID(pPolishCostTable.NeedToolId);
+			Tab_CommonItem toolItem = TableManager.GetCommonItemByID(pPolishCostTable.NeedToolId, 0);
 			if (toolItem == null) {
 				return;
 			}

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
+using GlobeDefine = Games.GlobeDefine;
 
 public class EquipRefine : MonoBehaviour 
 {

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Games.LogicObj;
 using Games.Table;
-using Games.GlobleDefine;
+using Games.GlobeDefine;
 using ProtobufPacket;
 
 /// <summary>

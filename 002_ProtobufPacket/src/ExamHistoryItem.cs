@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Table;
-using Login;
 using ProtobufPacket;
 
 /// <summary>

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.LogicObj;
 using Games.Table;
-using Games.GlobleDefine;
+using Games.GlobeDefine;
 using ProtobufPacket;
 
 /// <summary>

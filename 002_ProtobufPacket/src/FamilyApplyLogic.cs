@@ -6,8 +6,6 @@ using Games;
 using Games.Chat;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using SPELL;
-using Games.FamilyLogic;
 
 
 /// <summary>

@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GameDefine;
-using GameDefine.LangDefine;
 using Games.Table;
 using Games.GlobeDefine;
 using Games.LogicObj;

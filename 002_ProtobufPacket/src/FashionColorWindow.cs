@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using ProtobufPacket;
-using Games.GlobleDefine;
+using Games.GlobeDefine;
 using Games.Table;
 using UnityEngine;
 

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Games.GlobleDefine;
+using Games.GlobeDefine;
 
 //时装排序类（新得的时装放在最前面）
 public class FashionCompare : IComparer<int>

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Item;
-using Games.Talisman;
 
 public class FastEquipTalismanItem : MonoBehaviour {
     public KnapsackItem m_packItem;

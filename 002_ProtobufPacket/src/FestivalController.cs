@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using System;
-using GameDefine;
 
 /// <summary>
 /// Festival window with one tab per event. Each tab is shown only while its event is open.

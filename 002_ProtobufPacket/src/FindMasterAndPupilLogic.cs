@@ -7,7 +7,6 @@ using System;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Events;
-using Games.RunTime;
 using UnityEngine;
 
 /// <summary>

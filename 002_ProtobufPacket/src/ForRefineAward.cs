@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.RefineSystem;
 using Games.Table;
 using ProtobufPacket;
 

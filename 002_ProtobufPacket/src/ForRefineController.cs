@@ -1,14 +1,12 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.RefineSystem;
 using Games.Table;
 using Games.Chat;
 using ProtobufPacket;
 
 using System;
 using System.Collections.Generic;
-using Games.SignInSystem;
 
 /// <summary>
 /// Refine panel shared by the operator, who picks gear and materials, and the viewer, who watches;

@@ -3,11 +3,8 @@ using System.Linq;
 using UnityEngine;
 using Games.Chat;
 using Games.GlobeDefine;
-using Games.ItemDesigner;
 using Games.LogicObj;
 using Games.Role;
-using Games.Module;
-using Games.NewFunction;
 using Games.Table;
 using ProtobufPacket;
 

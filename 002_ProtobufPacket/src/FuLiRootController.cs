@@ -1,11 +1,8 @@
 using Games;
-using GameUI;
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using GameResource;
 using GameUtils;
-using GameManager;
 
 public class FuLiRootController : MonoBehaviour
 {

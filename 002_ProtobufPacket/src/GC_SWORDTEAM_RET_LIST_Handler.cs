@@ -1,6 +1,5 @@
 using UnityEngine;
 using ProtobufPacket;
-using Games.SwordTeam;
 
 public class GC_SWORDTEAM_RET_LIST_Handler
 {

@@ -406,7 +406,7 @@ public class GameSceneLogic : MonoBehaviour
             }
         }
 
-        Tab_SceneClass runningSceneClass = TableManager.GetSceneClassByID(GameManager.RunningScene);
+        Tab_SceneClass runningSceneClass = TableManager.GetSceneClassByID(GameManager.RunningScene, 0);
         if ( runningSceneClass != null && runningSceneClass.Type == 2 && runningSceneClass.ChangeTab == 1)//runningSceneType == 2 开始进入队伍
         {
             // If the left-info panel does not exist yet, only the saved preference changes. The
@@ -595,7 +595,7 @@ public class GameSceneLogic : MonoBehaviour
             ObjManager.MainPlayer.BreakCollect();
         }
 
-        Tab_SceneClass lastSceneClass = TableManager.GetSceneClassByID(GameManager.LastSceneId);
+        Tab_SceneClass lastSceneClass = TableManager.GetSceneClassByID(GameManager.LastSceneId, 0);
         if (lastSceneClass != null && lastSceneClass.Type == 2 && lastSceneClass.ChangeTab == 1)
         {
             if (PlayerPreferenceData.LeftInfoTab != 0)
@@ -629,7 +629,7 @@ public class GameSceneLogic : MonoBehaviour
         }
     }
 
-    public void ShowLoadingWindow(bool bShow, bool bRightNow)
+    public void ShowLoadingWindow(bool bShow, bool bRightNow = false)
     {
 
         if (GameManager.IsUseLoadingEffect)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using Games.Env;
 using Games.Table;
 using Games.GlobeDefine;
 

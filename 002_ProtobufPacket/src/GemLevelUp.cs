@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.Item;
-using Games.Env;
 using Games.Table;
 using Games.GlobeDefine;
 

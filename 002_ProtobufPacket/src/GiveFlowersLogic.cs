@@ -5,7 +5,6 @@ using Games.GlobeDefine;
 using Games.Table;
 using Games;
 using Games.Item;
-using team;
 
 /// <summary>
 /// Panel for giving a bouquet to one target player. If the backpack holds fewer bouquets than

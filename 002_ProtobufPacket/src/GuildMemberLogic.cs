@@ -448,7 +448,7 @@ public class GuildMemberLogic : MonoBehaviour
         {
             if (IsShowReserveMember())
             {
-                if (GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.APPROVE_GUILD_MEMBER))
+                if (GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.JOIN))
                 {
                     ShowPopMenu(true);
                 }
@@ -487,7 +487,7 @@ public class GuildMemberLogic : MonoBehaviour
         }
 
         // Notice 707 is the no-authority message used across this screen.
-        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.KICK_MEMBER))
+        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.KICK))
         {
             Utils.CentreNotice(707);
             return;

@@ -71,7 +71,7 @@ public class GuildMemberPopMenu : MonoBehaviour
         if (m_bShowReservePopmenu)
         {
             if (null != ObjManager.MainPlayer
-                && GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.APPROVE_GUILD_MEMBER))
+                && GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.JOIN))
             {
                 m_AgreeBtn.SetActive(true);
                 m_DisagreeBtn.SetActive(true);
@@ -90,7 +90,7 @@ public class GuildMemberPopMenu : MonoBehaviour
 
             //编辑职位
             if (null != ObjManager.MainPlayer &&
-                 GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_MEMBER_JOB)
+                 GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_JOB)
                  && GuildInfo.GetMemberJob(ObjManager.MainPlayer.GUID) < m_CurItem.MemberInfo.Job)
             {
                 m_ChangeJobBtn.SetActive(true);
@@ -98,7 +98,7 @@ public class GuildMemberPopMenu : MonoBehaviour
 
             //踢出帮会
             if (null != ObjManager.MainPlayer &&
-                 GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.KICK_MEMBER)
+                 GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.KICK)
                  && GuildInfo.GetMemberJob(ObjManager.MainPlayer.GUID) < m_CurItem.MemberInfo.Job)
             {
                 m_KickBtn.SetActive(true);
@@ -184,7 +184,7 @@ public class GuildMemberPopMenu : MonoBehaviour
             return;
         }
 
-        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.KICK_MEMBER))
+        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.KICK))
         {
             Utils.CentreNotice(707);
             return;
@@ -251,7 +251,7 @@ public class GuildMemberPopMenu : MonoBehaviour
             return;
         }
 
-        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_MEMBER_JOB))
+        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_JOB))
         {
             Utils.CentreNotice(707);
             return;
@@ -278,7 +278,7 @@ public class GuildMemberPopMenu : MonoBehaviour
             return;
         }
 
-        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_MEMBER_JOB))
+        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_JOB))
         {
             Utils.CentreNotice(707);
             return;
@@ -305,7 +305,7 @@ public class GuildMemberPopMenu : MonoBehaviour
             return;
         }
 
-        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_MEMBER_JOB))
+        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_JOB))
         {
             Utils.CentreNotice(707);
             return;
@@ -332,7 +332,7 @@ public class GuildMemberPopMenu : MonoBehaviour
             return;
         }
 
-        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_MEMBER_JOB))
+        if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID, (int)GUILD_AUTHORITY.CHANGE_JOB))
         {
             Utils.CentreNotice(707);
             return;

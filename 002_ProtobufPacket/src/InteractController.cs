@@ -185,7 +185,7 @@ public class InteractController : MonoBehaviour
             return;            
         }
         
-        Games.Table.Tab_CharInteract interactData = Games.Table.TableManager.GetCharInteractByID(nType);
+        Games.Table.Tab_CharInteract interactData = Games.Table.TableManager.GetCharInteractByID(nType, 0);
         if (null == interactData)
         {
             Utils.CentreNotice(266, false); // 当前目标不是玩家

@@ -2,11 +2,9 @@ using UnityEngine;
 using System;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.ChatData;
 using Games.Table;
 using Games.Item;
 using System.Collections.Generic;
-using Games.GodWeaponData;
 
 public class ItemPrompt
 {
@@ -359,7 +357,7 @@ public class ItemPromptController : MonoBehaviour
                     Item talisWeaponItem = GameManager.PlayerDataPool.EquipPack.GetItem(9);
                     if (talisWeaponItem != null && talisWeaponItem.IsValid())
                     {
-                        Tab_MagicWeaponItem talisItem = TableManager.GetMagicWeaponItemByID(m_ItemPromptList[0].m_Item.DataID);
+                        Tab_MagicWeaponItem talisItem = TableManager.GetMagicWeaponItemByID(m_ItemPromptList[0].m_Item.DataID, 0);
                         if (talisItem != null && talisItem.IsTalismanCanBeTrained >= 0 && !GameManager.PlayerDataPool.TalismanList.GetTalisCollectStatusByItem(m_ItemPromptList[0].m_Item.DataID))
                         {
                             m_OpBtn.SetActive(true);

@@ -58,7 +58,7 @@ public class JieRiRootLogic : MonoBehaviour
 		// NPC row and the resulting path exist. The panel closes either way.
 		AutoSearchPoint searchPoint = new AutoSearchPoint(5, 68, 77);
 		GameManager.AutoSearch.BuildPath(searchPoint);
-		Games.Table.Tab_NpcAttr t_Npc = Games.Table.TableManager.GetNpcAttrByID(1582);
+		Games.Table.Tab_NpcAttr t_Npc = Games.Table.TableManager.GetNpcAttrByID(1582, 0);
 		if (t_Npc != null)
 		{
 			if (GameManager.AutoSearch.Path != null)

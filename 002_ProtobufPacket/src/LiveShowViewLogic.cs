@@ -1,15 +1,11 @@
 using System.Collections.Generic;
 using UnityEngine;
-using GameProtocol;
 using Games.LogicObj;
 using Games.Mission;
 using Games.Table;
 using Games.Scene;
-using Games.Operation;
-using Games.AutoBuffOperation;
 using Games.Events;
 using Games.GlobeDefine;
-using Games.EquipShow;
 using Games;
 
 /// <summary>

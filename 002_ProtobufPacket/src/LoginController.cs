@@ -304,7 +304,7 @@ public class LoginController : UIControllerBase<LoginController>
     public void ChangeCameraOffset(LoginModel loginmodel, int profession, int sextype)
     {
         int nOffsetId = GetLoginModelOffsetId(loginmodel, profession, sextype);
-        Tab_LoginModelOffset tLoginModelOffset = TableManager.GetLoginModelOffsetByID(nOffsetId);
+        Tab_LoginModelOffset tLoginModelOffset = TableManager.GetLoginModelOffsetByID(nOffsetId, 0);
         if (null == tLoginModelOffset)
         {
             return;

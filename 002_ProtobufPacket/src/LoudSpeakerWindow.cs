@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using Games.GlobeDefine;
-using Games.GameLogic;
-using Loading;
 using Games.Item;
 using Games.Table;
 using Games.Chat;

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Text;
 using Games.Chat;
 using Games.LogicObj;
-using GameLogic;
 
 public class LoveWallApply : MonoBehaviour
 {

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameLogic;
 using Games.LogicObj;
 using Games.Chat;
 

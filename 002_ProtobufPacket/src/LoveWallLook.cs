@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameLogic;
 
 public class LoveWallLook : MonoBehaviour
 {

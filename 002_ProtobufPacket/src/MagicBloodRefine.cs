@@ -3,8 +3,6 @@ using Games.GlobeDefine;
 using System;
 using Games.Item;
 using Games.Table;
-using Games.GoodsDetailInfo;
-using Games.HeroAI;
 
 /// <summary>
 /// Screen for strengthening the equipped treasure's bloodline traits, either by feeding a material

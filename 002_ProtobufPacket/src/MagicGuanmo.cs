@@ -1,4 +1,3 @@
-using Games.ClientInChat;
 using UnityEngine;
 
 public class MagicGuanmo : MonoBehaviour

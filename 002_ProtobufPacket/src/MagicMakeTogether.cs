@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using Games.Item;
 using Games.Table;
-using Games.UI;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using Games;

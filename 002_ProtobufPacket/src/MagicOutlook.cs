@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System;
 using Games.GlobeDefine;
-using Games.Package;
 using Games.LogicObj;
 using GCGame.Table;
 using GCGame;

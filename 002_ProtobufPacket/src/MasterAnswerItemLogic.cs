@@ -6,7 +6,6 @@ using Games.LogicObj;
 using Games.Events;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.RunTime;
 using ProtobufPacket;
 
 /// <summary>

@@ -1,7 +1,6 @@
 using UnityEngine;
 
 using Games.LogicObj;
-using Games.RunTime;
 using Games.Table;
 using Games;
 using System.Collections.Generic;

@@ -4,7 +4,6 @@ using Games.LogicObj;
 using Games.GlobeDefine;
 using ProtoBuf;
 using Games.Mission;
-using Games.Anim;
 
 public class MenuBarController :  MonoBehaviour
 {

@@ -385,7 +385,7 @@ public class MisSurpriseInfo : MonoBehaviour
         m_DecLabel.text = StrDictionary.GetClientString_WithNameSex(TempDesc);
 
         // 奖励ICON
-        Tab_MisBonus vMisBonus = TableManager.GetMisBonusByID(vMisBase.BonusID);
+        Tab_MisBonus vMisBonus = TableManager.GetMisBonusByID(vMisBase.BonusID, 0);
         if (null == vMisBonus)
         {
             return;
@@ -419,7 +419,7 @@ public class MisSurpriseInfo : MonoBehaviour
             {
                 int nItemID = vMisBonus.GetToolIDbyIndex(i);
                 int nItemNum = vMisBonus.GetToolNumbyIndex(i);
-                Tab_CommonItem vCommonItem = TableManager.GetCommonItemByID(nItemID);
+                Tab_CommonItem vCommonItem = TableManager.GetCommonItemByID(nItemID, 0);
                 if (vCommonItem != null)
                 {
                     m_AwardList[nCurrentIndex].gameObject.SetActive(true);
@@ -434,7 +434,7 @@ public class MisSurpriseInfo : MonoBehaviour
         {
             int nItemID = vMisBonus.GetProItemIDbyIndex(nPlayerProfession);
             int nItemNum = vMisBonus.GetProNumbyIndex(nPlayerProfession);
-            Tab_CommonItem vCommonItem = TableManager.GetCommonItemByID(nItemID);
+            Tab_CommonItem vCommonItem = TableManager.GetCommonItemByID(nItemID, 0);
             if (vCommonItem != null)
             {
                 m_AwardList[nCurrentIndex].gameObject.SetActive(true);
@@ -448,7 +448,7 @@ public class MisSurpriseInfo : MonoBehaviour
         {
             int nItemID = vMisBonus.GetItemIDbyIndex(vMisBonus.ChoosedID);
             int nItemNum = vMisBonus.GetItemNumbyIndex(vMisBonus.ChoosedID);
-            Tab_CommonItem vCommonItem = TableManager.GetCommonItemByID(nItemID);
+            Tab_CommonItem vCommonItem = TableManager.GetCommonItemByID(nItemID, 0);
             if (vCommonItem != null)
             {
                 m_AwardList[nCurrentIndex].gameObject.SetActive(true);

@@ -217,10 +217,10 @@ public class ObjManager
             otherPlayer.InitHeadInfo();
             AddPoolObj(otherPlayer.ServerID.ToString(), otherPlayer);
             otherPlayer.CanLogic = true;
-            Tab_RoleBaseAttr character = TableManager.GetRoleBaseAttrByID(initData.m_RoleBaseID);
+            Tab_RoleBaseAttr character = TableManager.GetRoleBaseAttrByID(initData.m_RoleBaseID, 0);
             if (null != character)
             {
-                Tab_CharModel chaModel = TableManager.GetCharModelByID(character.CharModelID);
+                Tab_CharModel chaModel = TableManager.GetCharModelByID(character.CharModelID, 0);
                 if (null != chaModel)
                 {
                     TestOtherPlayerVisible(otherPlayer, chaModel.ResPath, initData);
@@ -532,7 +532,7 @@ public class ObjManager
             return null;
         }
 
-        Tab_CharModel chaModel = TableManager.GetCharModelByID(info.m_BodyId);
+        Tab_CharModel chaModel = TableManager.GetCharModelByID(info.m_BodyId, 0);
         if (null == chaModel)
         {
             return null;

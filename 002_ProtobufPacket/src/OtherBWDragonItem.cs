@@ -5,7 +5,6 @@ using ProtoBuf;
 using ProtobufPacket;
 using GCGame;
 using GCGame.Table;
-using Games.Dragon;
 
 /// <summary>
 /// One row of the cross-world dragon ranking.

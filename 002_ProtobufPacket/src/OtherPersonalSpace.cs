@@ -3,7 +3,6 @@ using Games;
 using Games.Chat;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using U3D_Render.EffectSystem;
 using System.Collections.Generic;
 
 public class OtherPersonalSpace : MonoBehaviour 

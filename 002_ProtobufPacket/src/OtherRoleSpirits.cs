@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.GlobeDefine;
+using ProtobufPacket;
 /// <summary>
 /// Shows another player's spirit formations one at a time, with left/right arrows to page between
 /// them when the server sent more than one.

@@ -342,7 +342,7 @@ public class PVERankListItem : MonoBehaviour
         // A direct ranking challenge needs a VIP level row with IsChallengeRankTop equal to 1. An
         // unknown VIP level counts as not allowed.
         bool flag = false;
-        Games.Table.Tab_VipLevel VipLevel = Games.Table.TableManager.GetVipLevelByID(Player.VipLevel);
+        Games.Table.Tab_VipLevel VipLevel = Games.Table.TableManager.GetVipLevelByID(Player.VipLevel, 0);
         if (VipLevel != null)
         {
             if (VipLevel.IsChallengeRankTop == 1)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Games.GlobeDefine;
-using Games.Module;
 using Games.Table;
 using ProtobufPacket;
 using UnityEngine;

@@ -1,4 +1,3 @@
-using GameClient;
 using Games.Item;
 using UnityEngine;
 

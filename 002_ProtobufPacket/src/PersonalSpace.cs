@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using UnityEngine;
 
 using Games.GlobeDefine;
-using Games.SceneManage;
 using Games.LogicObj;
-using Games.ItemUseLogic;
 using Games.Item;
 
 /// <summary>

@@ -32,16 +32,16 @@ public class PetSkillItem : MonoBehaviour
 		
 		// The icon, colour and level only update when the skill, skill base and pet-skill rows all
 		// exist. Otherwise the previous visuals stay. The icon also needs the item row.
-		Tab_SkillEx skillEx = TableManager.GetSkillExByID(skillid);
+		Tab_SkillEx skillEx = TableManager.GetSkillExByID(skillid, 0);
 		if (skillEx != null)
 		{
-			Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.SkillBaseId);
+			Tab_SkillBase skillBase = TableManager.GetSkillBaseByID(skillEx.SkillBaseId, 0);
 			if (skillBase != null)
 			{
-				Tab_FellowSkill fellowskill = TableManager.GetFellowSkillByID(skillid);
+				Tab_FellowSkill fellowskill = TableManager.GetFellowSkillByID(skillid, 0);
 				if (fellowskill != null)
 				{
-					Tab_CommonItem commonItem = TableManager.GetCommonItemByID(fellowskill.ItemId);
+					Tab_CommonItem commonItem = TableManager.GetCommonItemByID(fellowskill.ItemId, 0);
 					if (commonItem != null)
 					{
 						Games.Item.Item.SetIcon(m_SkillIcon, commonItem.Atlas, commonItem.Icon);

@@ -3,7 +3,6 @@ using GameCmd;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.RelationChat;
 
 /// <summary>
 /// Pet detail tooltip with stats, skills, a rotatable 3D preview and an optional chat-link button.

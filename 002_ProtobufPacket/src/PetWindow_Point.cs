@@ -2,7 +2,6 @@ using Games.Table;
 using System;
 using UnityEngine;
 using Games.Item;
-using Games.Hero;
 
 public class PetWindow_Point : MonoBehaviour
 {

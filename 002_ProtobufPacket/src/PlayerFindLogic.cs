@@ -6,7 +6,6 @@ using Games.LogicObj;
 using UnityEngine;
 using UI_SocialLogic;
 using UI_AvatarLogic;
-using GUIUtilityLogic;
 
 /// <summary>
 /// Friend-search panel: name search and filtered recommendations, each gated by a cooldown stored

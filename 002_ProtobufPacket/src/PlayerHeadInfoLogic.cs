@@ -1,8 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.Channel;
-using Games.GlobeDefine.ColorConfig;
 
 /// <summary>
 /// Overhead name, title, VIP, PK, team and samsara wing display for a player.

@@ -5,21 +5,7 @@ using Games.LogicObj;
 using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.DropTable;
-using Games.Pocket;
-using Games.Vip;
-using Games.Soul;
-using Games.ExternEquip;
-using Games.Horse;
-using Games.RandomShop;
-using Games.AutoCombat;
-using Games.FreshServerProfessionRank;
-using Games.ActiveRank;
-using Games.SysOptionMenu;
 using Games.ProtocolAssist;
-using Games.Asset;
-using Games.SkyCityPVP;
-using Games.XunZong;
 using Games.Gene;
 
 /// <summary>

@@ -2,7 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using GCGame;
 using GCGame.Table;
-using Games.Message;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;

@@ -5,8 +5,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.Mount;
-using Games.StallSystem;
 using Games.Table;
 
 public class RankWindow : MonoBehaviour 

@@ -146,7 +146,7 @@ public class ShoppingMallItem : MonoBehaviour
             return;
         }
 
-        Games.Table.Tab_CommonItem end = Games.Table.TableManager.GetCommonItemByID(curItem.DataID);
+        Games.Table.Tab_CommonItem end = Games.Table.TableManager.GetCommonItemByID(curItem.DataID, 0);
         if (null == end)
         {
             return;
@@ -213,7 +213,7 @@ public class ShoppingMallItem : MonoBehaviour
     /// <param name="deleItemClick">点击物品的回调，不需要点击请传null</param>
     public void Init_Data_ByYuanBaoShopGoods(int goodsid, KnapsackItem.Click deleItemClick = null)
     {
-        Games.Table.Tab_YuanBaoShop end = Games.Table.TableManager.GetYuanBaoShopByID(goodsid);
+        Games.Table.Tab_YuanBaoShop end = Games.Table.TableManager.GetYuanBaoShopByID(goodsid, 0);
         if (null == end)
         {
             return;
@@ -401,7 +401,7 @@ public class ShoppingMallItem : MonoBehaviour
     {
         // An id missing from the item table logs a warning and returns before any label changes,
         // so name, price and currency icon keep the previous item's values.
-        Games.Table.Tab_CommonItem tabCommonData = Games.Table.TableManager.GetCommonItemByID(nItemId);
+        Games.Table.Tab_CommonItem tabCommonData = Games.Table.TableManager.GetCommonItemByID(nItemId, 0);
         if (tabCommonData == null)
         {
             LogModule.WarningLog("SystemShop Item Not Found In table:" + nItemId);

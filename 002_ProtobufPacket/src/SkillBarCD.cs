@@ -89,12 +89,12 @@ public class SkillBarCD : MonoBehaviour
             return;
         }
 
-        Games.Table.Tab_SkillEx tabSkillEx = Games.Table.TableManager.GetSkillExByID(skillexid);
+        Games.Table.Tab_SkillEx tabSkillEx = Games.Table.TableManager.GetSkillExByID(skillexid, 0);
         if (tabSkillEx == null)
         {
             return;
         }
-        Games.Table.Tab_SkillBase noUseSkillBase = Games.Table.TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId);
+        Games.Table.Tab_SkillBase noUseSkillBase = Games.Table.TableManager.GetSkillBaseByID(tabSkillEx.SkillBaseId, 0);
         if (noUseSkillBase == null)
         {
             return;
@@ -124,7 +124,7 @@ public class SkillBarCD : MonoBehaviour
         }
 
         // 技能CD
-        Games.Table.Tab_CoolDownTimeInfo tab_SKillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId);
+        Games.Table.Tab_CoolDownTimeInfo tab_SKillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId, 0);
         if (tab_SKillColdDownTime == null)
         {
             return;
@@ -134,7 +134,7 @@ public class SkillBarCD : MonoBehaviour
         m_SkillCDTime = (float)tab_SKillColdDownTime.CDTime / 1000.0f;
 
         // 公共CD
-        Games.Table.Tab_CoolDownTimeInfo tab_GenericSkillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(5);
+        Games.Table.Tab_CoolDownTimeInfo tab_GenericSkillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(5, 0);
         if (tab_GenericSkillColdDownTime == null)
         {
             return;
@@ -294,10 +294,10 @@ public class SkillBarCD : MonoBehaviour
                             // Whenever a slot becomes the longest, m_SkillCDTime takes that
                             // skill's full table length, so the fill ratio follows the same skill
                             // as the remaining time.
-                            Games.Table.Tab_SkillEx tabSkillEx = Games.Table.TableManager.GetSkillExByID(nextend_skill_id);
+                            Games.Table.Tab_SkillEx tabSkillEx = Games.Table.TableManager.GetSkillExByID(nextend_skill_id, 0);
                             if (tabSkillEx != null)
                             {
-                                Games.Table.Tab_CoolDownTimeInfo tab_SKillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId);
+                                Games.Table.Tab_CoolDownTimeInfo tab_SKillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId, 0);
                                 if (tab_SKillColdDownTime == null)
                                 {
                                     // A missing row abandons the whole tick and leaves the mask as
@@ -317,10 +317,10 @@ public class SkillBarCD : MonoBehaviour
                             if (fShareCDTime - fMaxCDTime > 0.0f)
                             {
                                 fMaxCDTime = fShareCDTime;
-                                Games.Table.Tab_SkillEx tabSkillEx = Games.Table.TableManager.GetSkillExByID(nextend_skill_id);
+                                Games.Table.Tab_SkillEx tabSkillEx = Games.Table.TableManager.GetSkillExByID(nextend_skill_id, 0);
                                 if (tabSkillEx != null)
                                 {
-                                    Games.Table.Tab_CoolDownTimeInfo tab_SKillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId);
+                                    Games.Table.Tab_CoolDownTimeInfo tab_SKillColdDownTime = Games.Table.TableManager.GetCoolDownTimeInfoByID(tabSkillEx.CDTimeId, 0);
                                     if (tab_SKillColdDownTime == null)
                                     {
                                         return;

@@ -1,5 +1,4 @@
 using System;
-using GameClient;
 using Games.GlobeDefine;
 using UnityEngine;
 

@@ -1,3 +1,4 @@
+using ProtobufPacket;
 public class SpiritsData
 {
 	private const int AddMatrixSoundID = 199;
@@ -199,7 +200,7 @@ public class SpiritsData
 
 	public static void UpdateMatrixIconInfo(ProtobufPacket.GC_SPIRITS_ADDMATRIXICON packet)
 	{
-		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(packet.matrixID);
+		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(packet.matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
 			return;
@@ -648,7 +649,7 @@ public class SpiritsData
 		{
 			return num;
 		}
-		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID);
+		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
 			return num;
@@ -726,7 +727,7 @@ public class SpiritsData
 		{
 			return dictionary;
 		}
-		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID);
+		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
 			return dictionary;
@@ -802,7 +803,7 @@ public class SpiritsData
 	public static int GetMatrixCombatValue(int matrixID, System.Collections.Generic.List<ProtobufPacket.OtherPlayerSpiritsData> spiritsDataList, System.Collections.Generic.List<int> matrixAttrLevels, int profession)
 	{
 		float num = 0f;
-		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID);
+		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
 			return 0;
@@ -860,7 +861,7 @@ public class SpiritsData
 		{
 			return num;
 		}
-		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID);
+		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
 			return num;
@@ -919,7 +920,7 @@ public class SpiritsData
 			{
 				continue;
 			}
-			Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(current2);
+			Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(current2, 0);
 			if (spiritsMatrixByID == null)
 			{
 				continue;
@@ -978,7 +979,7 @@ public class SpiritsData
 		while (enumerator.MoveNext())
 		{
 			int current = enumerator.Current;
-			Games.Table.Tab_Spirits spiritsByID = Games.Table.TableManager.GetSpiritsByID(current);
+			Games.Table.Tab_Spirits spiritsByID = Games.Table.TableManager.GetSpiritsByID(current, 0);
 			if (spiritsByID == null)
 			{
 				continue;
@@ -991,7 +992,7 @@ public class SpiritsData
 			{
 				int attrTypebyIndex = spiritsByID.GetAttrTypebyIndex(i);
 				int attrValueIDbyIndex = spiritsByID.GetAttrValueIDbyIndex(i);
-				Games.Table.Tab_SpiritsAttrLevelup spiritsAttrLevelupByID = Games.Table.TableManager.GetSpiritsAttrLevelupByID(attrValueIDbyIndex);
+				Games.Table.Tab_SpiritsAttrLevelup spiritsAttrLevelupByID = Games.Table.TableManager.GetSpiritsAttrLevelupByID(attrValueIDbyIndex, 0);
 				if (spiritsAttrLevelupByID == null)
 				{
 					continue;

@@ -131,7 +131,7 @@ public class SpiritsTrainWindow : MonoBehaviour
         objOldPropertiesGroup.SetActive(m_curSpiritsID < 0);
         labelGoldTotal.text = GameManager.PlayerDataPool.GetMoney_GoldCoin().ToString();
         labelGoldCost.text = StrDictionary.GetDicByID(3984);
-        Table.Tab_Spirits tSprites = Table.TableManager.GetSpiritsByID(m_curSpiritsID);
+        Table.Tab_Spirits tSprites = Table.TableManager.GetSpiritsByID(m_curSpiritsID, 0);
         // The rolled result belongs to one companion only; if it is for another companion, or
         // there is none, the hint is shown in its place.
         if (SpiritsData.trainInfo.spiritsID < 0 || m_curSpiritsID != SpiritsData.trainInfo.spiritsID)
@@ -174,7 +174,7 @@ public class SpiritsTrainWindow : MonoBehaviour
                     continue;
                 }
                 int loveID = SpiritsData.trainInfo.loveList[i].loveID;
-                Table.Tab_SpiritsTrainLove tLove = Table.TableManager.GetSpiritsTrainLoveByID(loveID);
+                Table.Tab_SpiritsTrainLove tLove = Table.TableManager.GetSpiritsTrainLoveByID(loveID, 0);
                 if (tLove == null)
                 {
                     objNewLove[i].gameObject.SetActive(false);
@@ -218,7 +218,7 @@ public class SpiritsTrainWindow : MonoBehaviour
                     continue;
                 }
                 int loveID = info.additionLoveList[i].loveID;
-                Table.Tab_SpiritsTrainLove tLove = Table.TableManager.GetSpiritsTrainLoveByID(loveID);
+                Table.Tab_SpiritsTrainLove tLove = Table.TableManager.GetSpiritsTrainLoveByID(loveID, 0);
                 if (tLove == null)
                 {
                     labelOrgLove[i].text = StrDictionary.GetDicByID(6177);

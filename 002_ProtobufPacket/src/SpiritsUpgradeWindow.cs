@@ -64,7 +64,7 @@ public class SpiritsUpgradeWindow : MonoBehaviour
 	/// </summary>
 	public void ShowSpirits(int spiritsID) {
         m_spiritsID = spiritsID;
-        Table.Tab_Spirits tSprites = Table.TableManager.GetSpiritsByID(m_spiritsID);
+        Table.Tab_Spirits tSprites = Table.TableManager.GetSpiritsByID(m_spiritsID, 0);
         if (tSprites == null)
             return;
         SpiritsInfo info = null;
@@ -87,7 +87,7 @@ public class SpiritsUpgradeWindow : MonoBehaviour
         else
         {
             labelUpgradeText.text = StrDictionary.GetDicByID(2741);
-            Table.Tab_SpiritsLevelupCost levelCost = Table.TableManager.GetSpiritsLevelupCostByID(info.orgLevel);
+            Table.Tab_SpiritsLevelupCost levelCost = Table.TableManager.GetSpiritsLevelupCostByID(info.orgLevel, 0);
             if (levelCost != null)
                 silverNeed = levelCost.Cost;
             labelLevelPrev.gameObject.SetActive(true);
@@ -115,7 +115,7 @@ public class SpiritsUpgradeWindow : MonoBehaviour
                 // An unowned companion shows 0 for current values instead of a table entry.
                 if (curLvIndex >= 0 && info.isOwned)
                 {
-                    Table.Tab_SpiritsAttrLevelup attrLevelup = Table.TableManager.GetSpiritsAttrLevelupByID(tSprites.GetAttrValueIDbyIndex(i));
+                    Table.Tab_SpiritsAttrLevelup attrLevelup = Table.TableManager.GetSpiritsAttrLevelupByID(tSprites.GetAttrValueIDbyIndex(i), 0);
                     if(attrLevelup != null)
                         attrValue = attrLevelup.GetAttrValuebyIndex(curLvIndex);
                 }
@@ -156,7 +156,7 @@ public class SpiritsUpgradeWindow : MonoBehaviour
                 objNewProperties[i].gameObject.SetActive(true);
                 int attrType = tSprites.GetAttrTypebyIndex(i);
                 int attrValue = 0;
-                Table.Tab_SpiritsAttrLevelup attrLevelup = Table.TableManager.GetSpiritsAttrLevelupByID(tSprites.GetAttrValueIDbyIndex(i));
+                Table.Tab_SpiritsAttrLevelup attrLevelup = Table.TableManager.GetSpiritsAttrLevelupByID(tSprites.GetAttrValueIDbyIndex(i), 0);
                 if (attrLevelup != null)
                     attrValue = attrLevelup.GetAttrValuebyIndex(info.isOwned ? curLvIndex + 1 : 0);
 
@@ -177,7 +177,7 @@ public class SpiritsUpgradeWindow : MonoBehaviour
         // one with no cost row sends nothing.
         if (info.isOwned)
         {
-            Table.Tab_SpiritsLevelupCost cost = Table.TableManager.GetSpiritsLevelupCostByID(info.orgLevel);
+            Table.Tab_SpiritsLevelupCost cost = Table.TableManager.GetSpiritsLevelupCostByID(info.orgLevel, 0);
             if (cost == null)
                 return;
             MessageBoxController.TryCostSilver(cost.Cost, DoLevelup, null);

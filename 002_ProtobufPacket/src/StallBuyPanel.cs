@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.Item;
-using Games.NewGuideData;
 using UnityEngine;
 
 /// <summary>

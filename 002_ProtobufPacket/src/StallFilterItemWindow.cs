@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GamePlayInput;
 using Games.GlobeDefine;
 using Games.Table;
 using UnityEngine;

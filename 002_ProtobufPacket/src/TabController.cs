@@ -5,6 +5,7 @@ using UnityEngine;
 /// A group of TabButtons below it, one highlighted at a time. ChangeTab asks delTabWillChange
 /// first (false keeps the current tab), then highlights the tab and calls delTabChanged. At Start
 /// the tab at startSelectTab (in hierarchy order; -1 for none) is chosen unless one already is.
+/// EnableClick(false) makes clicks on the tabs do nothing.
 /// </summary>
 public class TabController : MonoBehaviour
 {
@@ -16,6 +17,7 @@ public class TabController : MonoBehaviour
 	public int startSelectTab = 0;
 
 	TabButton m_HighlightTab = null;
+	bool m_bEnableClick = true;
 
 	void Start()
 	{
@@ -91,9 +93,17 @@ public class TabController : MonoBehaviour
 		m_HighlightTab = null;
 	}
 
+	/// <summary>
+	/// Whether clicks on the tabs change the tab (ChangeTab from code always does).
+	/// </summary>
+	public void EnableClick(bool bEnable)
+	{
+		m_bEnableClick = bEnable;
+	}
+
 	public void OnTabClicked(TabButton tab)
 	{
-		if (null != tab)
+		if (m_bEnableClick && null != tab)
 		{
 			ChangeTab(tab.name);
 		}

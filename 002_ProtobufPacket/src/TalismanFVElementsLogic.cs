@@ -1,13 +1,9 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using GUIEvent;
 using Games.Item;
 using Games.GlobeDefine;
 using Games.Table;
-using Games.UserDefinedGuide;
-using Games.CommerceCity;
-using Games.LifeSkill;
 
 public class TalismanFVElementsLogic : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;
-using GameManager;
 using System;
 using System.Collections;
 using System.Collections.Generic;

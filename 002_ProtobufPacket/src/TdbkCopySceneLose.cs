@@ -32,7 +32,7 @@ public class TdbkCopySceneLose : MonoBehaviour
             m_nSceneID = TianDiBaoKuResult.m_Packet.SceneId;
         }
 
-        Tab_SceneClass sceneclass = TableManager.GetSceneClassByID(m_nSceneID);
+        Tab_SceneClass sceneclass = TableManager.GetSceneClassByID(m_nSceneID, 0);
         // The scene name is shown only for scene class type 2. Other types leave the name blank.
         if (sceneclass != null && sceneclass.Type == 2)
         {

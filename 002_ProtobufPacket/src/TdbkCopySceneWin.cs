@@ -109,7 +109,7 @@ public class TdbkCopySceneWin : MonoBehaviour
             m_NextBtn.SetActive(m_nSceneID == 35 && m_nTier != MAX_TIER);
         }
 
-        Tab_SceneClass sceneclass = TableManager.GetSceneClassByID(m_nSceneID);
+        Tab_SceneClass sceneclass = TableManager.GetSceneClassByID(m_nSceneID, 0);
         if (sceneclass != null && sceneclass.Type == 2)
         {
             if (m_CopySceneName)
@@ -192,7 +192,7 @@ public class TdbkCopySceneWin : MonoBehaviour
         }
 
         int nextTier = m_nTier + 1;
-        Tab_TianDiBaoKuInfo temp = TableManager.GetTianDiBaoKuInfoByID(nextTier);
+        Tab_TianDiBaoKuInfo temp = TableManager.GetTianDiBaoKuInfoByID(nextTier, 0);
         if (temp == null)
         {
             return;

@@ -1,7 +1,6 @@
 using Games.Item;
 using Games.LogicObj;
 using Games.Table;
-using Games.Operate;
 using ProtobufPacket;
 using UnityEngine;
 

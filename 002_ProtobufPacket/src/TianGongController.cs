@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameLogic;
 using Games.Item;
 using Games.LogicObj;
 using Games.GlobeDefine;

@@ -866,7 +866,7 @@ public class ValentineMallWindow : MonoBehaviour
             // A mount preview uses the mount's own fake object, with the player's current avatar
             // riding it.
             int fakeObjId = charMount.FakeObjID;
-            m_PreviewFakeObj = ObjManager.CreateFakeObj(fakeObjId, avatarInfo, ObjManager.MainPlayer.Profession, "PreviewPlayer", null, (int)ObjType.OBJ_FAKE, ObjManager.MainPlayer.SexType, null, true);
+            m_PreviewFakeObj = ObjManager.CreateFakeObj(fakeObjId, avatarInfo, ObjManager.MainPlayer.Profession, "PreviewPlayer", null, (int)Obj.ObjLayer.FakeObj, ObjManager.MainPlayer.SexType, null, true);
 
             // 映射
             if (m_PreviewFakeObj != null && m_FakeSpin != null)
@@ -930,7 +930,7 @@ public class ValentineMallWindow : MonoBehaviour
 
             // 创建假的对象
             int fakeId = Obj_Char.GetYuanBaoShopPreviewFakeObjId(ObjManager.MainPlayer.Profession, ObjManager.MainPlayer.SexType);
-            m_PreviewFakeObj = ObjManager.CreateFakeObj(fakeId, avatarInfo, ObjManager.MainPlayer.Profession, "PreviewPlayer", null, (int)ObjType.OBJ_FAKE, ObjManager.MainPlayer.SexType, null, true);
+            m_PreviewFakeObj = ObjManager.CreateFakeObj(fakeId, avatarInfo, ObjManager.MainPlayer.Profession, "PreviewPlayer", null, (int)Obj.ObjLayer.FakeObj, ObjManager.MainPlayer.SexType, null, true);
 
             // 映射
             if (m_PreviewFakeObj != null && m_FakeSpin != null)

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Package;
 using Games.Item;
 using Games.Table;
 
@@ -266,7 +265,7 @@ public class VipLogic : MonoBehaviour
                     // whether extra A exists.
                     if (item1.IsValid())
                     {
-                        Tab_Spirits tabSp = TableManager.GetSpiritsByID(id);
+                        Tab_Spirits tabSp = TableManager.GetSpiritsByID(id, 0);
                         if (tabSp != null)
                         {
                             m_VipPrizeSpiritName_SpiritItem.text = tabSp.Name;
@@ -302,7 +301,7 @@ public class VipLogic : MonoBehaviour
                     }
                     else
                     {
-                        Tab_Spirits tabSp = TableManager.GetSpiritsByID(id);
+                        Tab_Spirits tabSp = TableManager.GetSpiritsByID(id, 0);
                         if (tabSp != null)
                         {
                             m_VipPrizeSpiritName_OnlySpirit.text = tabSp.Name;

@@ -6,14 +6,7 @@ using Games;
 using Games.GlobeDefine;
 using Games.Events;
 using Games.LogicObj;
-using Games.Pokedex;
-using Games.PetSamsara;
 using Games.Table;
-using Games.AutoFight;
-using Games.Message;
-using Games.ExploitSys;
-using Games.UI.Mission;
-using Games.ArmyCorps;
 /// <summary>
 /// 元宝商城
 /// </summary>

@@ -7,7 +7,7 @@ namespace Games.Table
     /// One row of Table/Recharge.txt describing a purchasable product.
     /// </summary>
     [Serializable]
-    public class Tab_Recharge
+    public partial class Tab_Recharge
     {
         // 数据文件名
         const string TAB_FILE_DATA = "Table/Recharge.txt";

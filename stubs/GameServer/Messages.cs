@@ -267,6 +267,10 @@ namespace GameServer
             {
                 return Enum.Parse(type, text);
             }
+            if (text == "now")
+            {
+                return Convert.ChangeType(DateTimeOffset.UtcNow.ToUnixTimeSeconds(), type, CultureInfo.InvariantCulture);
+            }
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
 

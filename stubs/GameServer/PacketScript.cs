@@ -20,15 +20,28 @@ namespace GameServer
     /// <summary>
     /// A packet script. Lines:
     ///   on connect                 sends that follow go out when a client connects
+    ///   on every &lt;seconds&gt;         sends that follow go out again and again while a client is connected
     ///   on &lt;ID&gt; | on &lt;CG_NAME&gt;     sends that follow go out when that client message arrives
     ///   send [&lt;ID&gt;] &lt;GC_CLASS&gt; f=v ...  one server message (without ID: its ESERVER_MSG number);
     ///                              more f=v may follow on indented lines
-    /// Values: 12, -3, 1.5, true, "text", [1,2,3], ["a","b"]. Paths: a.b=1 (nested message),
+    /// Values: 12, -3, 1.5, true, "text", [1,2,3], ["a","b"], now (the current Unix time in seconds,
+    /// for a number field). Paths: a.b=1 (nested message),
     /// list[0].name="x" (entry of a repeated message field). # starts a comment.
     /// </summary>
     public class PacketScript
     {
         public const string ConnectTrigger = "connect";
+        public const string EveryPrefix = "every ";
+
+        /// <summary>The period of an "on every N" trigger, or 0 for other triggers.</summary>
+        public static double EverySeconds(string trigger)
+        {
+            if (!trigger.StartsWith(EveryPrefix))
+            {
+                return 0;
+            }
+            return double.Parse(trigger.Substring(EveryPrefix.Length), System.Globalization.CultureInfo.InvariantCulture);
+        }
 
         // Trigger ("connect", a number, or a CG_ name) -> sends in order.
         public readonly Dictionary<string, List<ScriptSend>> Rules = new Dictionary<string, List<ScriptSend>>();
@@ -55,11 +68,20 @@ namespace GameServer
                 string head = tokens[0];
                 if (head == "on")
                 {
-                    if (tokens.Count != 2)
+                    string trigger;
+                    double seconds;
+                    if (tokens.Count == 3 && tokens[1] == "every" && double.TryParse(tokens[2], System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out seconds) && seconds > 0)
                     {
-                        throw Error(source, i + 1, "expected: on connect | on <client message ID or name>");
+                        trigger = EveryPrefix + tokens[2];
                     }
-                    string trigger = tokens[1];
+                    else if (tokens.Count == 2)
+                    {
+                        trigger = tokens[1];
+                    }
+                    else
+                    {
+                        throw Error(source, i + 1, "expected: on connect | on every <seconds> | on <client message ID or name>");
+                    }
                     if (!script.Rules.TryGetValue(trigger, out current))
                     {
                         current = new List<ScriptSend>();

@@ -83,7 +83,7 @@ namespace GameServer
             foreach (KeyValuePair<string, List<ScriptSend>> rule in script.Rules)
             {
                 short id;
-                if (rule.Key != PacketScript.ConnectTrigger && !Messages.TryClientID(rule.Key, out id))
+                if (rule.Key != PacketScript.ConnectTrigger && PacketScript.EverySeconds(rule.Key) == 0 && !Messages.TryClientID(rule.Key, out id))
                 {
                     throw new FormatException("'on " + rule.Key + "': no client message with that ID or name");
                 }
@@ -122,6 +122,14 @@ namespace GameServer
                 {
                     NetworkStream stream = client.GetStream();
                     SendAll(stream, who, script.SendsFor(PacketScript.ConnectTrigger));
+                    foreach (string trigger in script.Rules.Keys)
+                    {
+                        double seconds = PacketScript.EverySeconds(trigger);
+                        if (seconds > 0)
+                        {
+                            StartRepeating(client, stream, who, script.SendsFor(trigger), seconds);
+                        }
+                    }
                     short messageID;
                     byte[] body;
                     while (PacketFrame.Read(stream, out messageID, out body))
@@ -159,7 +167,42 @@ namespace GameServer
             }
         }
 
+        // Sends of an "on every N" rule, again every N seconds until the client is gone.
+        static void StartRepeating(TcpClient client, NetworkStream stream, string who, List<ScriptSend> sends, double seconds)
+        {
+            Thread thread = new Thread(() =>
+            {
+                try
+                {
+                    while (true)
+                    {
+                        Thread.Sleep(TimeSpan.FromSeconds(seconds));
+                        if (!client.Connected)
+                        {
+                            return;
+                        }
+                        SendAll(stream, who, sends);
+                    }
+                }
+                catch (Exception)
+                {
+                    // The connection went away; the reader reports it.
+                }
+            });
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
         static void SendAll(NetworkStream stream, string who, List<ScriptSend> sends)
+        {
+            // The reader's answers and the repeating sends share the stream: whole frames only.
+            lock (stream)
+            {
+                SendAllLocked(stream, who, sends);
+            }
+        }
+
+        static void SendAllLocked(NetworkStream stream, string who, List<ScriptSend> sends)
         {
             foreach (ScriptSend send in sends)
             {

@@ -6,6 +6,5 @@ namespace Spine {
 		public TextureWrap vWrap = TextureWrap.ClampToEdge;
 		/// <summary>What the TextureLoader made for this page.</summary>
 		public object rendererObject;
-		public int width, height;
 	}
 }

@@ -6,9 +6,5 @@ namespace Spine {
 		public Event (string name) {
 			Name = name;
 		}
-
-		override public string ToString () {
-			return Name;
-		}
 	}
 }

@@ -10,8 +10,6 @@ namespace UnityEngine
     public enum WrapMode { Default = 0, Once = 1, Clamp = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
     public enum PlayMode { StopSameLayer = 0, StopAll = 4 }
     public enum QueueMode { CompleteOthers = 0, PlayNow = 2 }
-    public enum AnimationBlendMode { Blend = 0, Additive = 1 }
-    public enum AnimationCullingType { AlwaysAnimate = 0, BasedOnRenderers = 1 }
 
     public class AnimationClip : Object
     {
@@ -39,7 +37,6 @@ namespace UnityEngine
         public int layer { get; set; }
         public bool enabled { get { return m_Enabled; } set { m_Enabled = value; } }
         public WrapMode wrapMode { get; set; }
-        public AnimationBlendMode blendMode { get; set; }
         public void AddMixingTransform(Transform mix) { }
         public void AddMixingTransform(Transform mix, bool recursive) { }
         public void RemoveMixingTransform(Transform mix) { }
@@ -54,7 +51,6 @@ namespace UnityEngine
         public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
         public bool animatePhysics { get; set; }
-        public AnimationCullingType cullingType { get; set; }
 
         public AnimationState this[string name] { get { return Find(name); } }
         AnimationState Find(string name) { return m_States.Find(s => s.name == name); }
@@ -218,19 +214,24 @@ namespace UnityEngine
         }
     }
 
-    public class RuntimeAnimatorController : Object { }
-
     public class Animator : Behaviour
     {
         readonly Dictionary<string, object> m_Params = new Dictionary<string, object>();
         public float speed { get; set; } = 1f;
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public bool applyRootMotion { get; set; }
         public string currentState { get; private set; }
-        public void Play(string stateName) { currentState = stateName; }
-        public void Play(string stateName, int layer) { currentState = stateName; }
-        public void Play(string stateName, int layer, float normalizedTime) { currentState = stateName; }
-        public void CrossFade(string stateName, float transitionDuration) { currentState = stateName; }
+        public int currentStateHash { get; private set; }
+        public float currentStateTime { get; private set; }
+        public static int StringToHash(string name) { return name == null ? 0 : name.GetHashCode(); }
+        public void Play(int stateNameHash) { Play(stateNameHash, -1, 0f); }
+        public void Play(int stateNameHash, int layer) { Play(stateNameHash, layer, 0f); }
+        public void Play(int stateNameHash, int layer, float normalizedTime) { currentStateHash = stateNameHash; currentStateTime = 0f; }
+        // Advances the current state by the given time (speed applied), as a manual update does.
+        public void Update(float deltaTime) { currentStateTime += deltaTime * speed; }
+        public void Play(string stateName) { currentState = stateName; currentStateHash = StringToHash(stateName); currentStateTime = 0f; }
+        public void Play(string stateName, int layer) { Play(stateName); }
+        public void Play(string stateName, int layer, float normalizedTime) { Play(stateName); }
+        public void CrossFade(string stateName, float transitionDuration) { Play(stateName); }
         public void SetTrigger(string name) { m_Params[name] = true; }
         public void ResetTrigger(string name) { m_Params.Remove(name); }
         public void SetBool(string name, bool value) { m_Params[name] = value; }

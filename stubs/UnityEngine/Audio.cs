@@ -2,8 +2,6 @@
 // play state (a clip plays for its length), no sound is made.
 namespace UnityEngine
 {
-    public enum AudioRolloffMode { Logarithmic = 0, Linear = 1, Custom = 2 }
-
     public class AudioSource : Behaviour, IEngineTicked
     {
         bool m_Playing;
@@ -20,7 +18,6 @@ namespace UnityEngine
         public float spatialBlend { get; set; }
         public float minDistance { get; set; }
         public float maxDistance { get; set; }
-        public AudioRolloffMode rolloffMode { get; set; }
         public bool ignoreListenerPause { get; set; }
         public bool ignoreListenerVolume { get; set; }
         public bool isPlaying { get { return m_Playing; } }

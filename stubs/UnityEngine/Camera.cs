@@ -4,7 +4,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
-    public enum DepthTextureMode { None = 0, Depth = 1, DepthNormals = 2 }
 
     public class Camera : Behaviour
     {
@@ -49,7 +48,6 @@ namespace UnityEngine
         public bool layerCullSpherical { get; set; }
         public bool useOcclusionCulling { get; set; } = true;
         public bool hdr { get; set; }
-        public DepthTextureMode depthTextureMode { get; set; }
         public float aspect { get { return pixelHeight == 0 ? 1f : (float)pixelWidth / pixelHeight; } }
         public Rect pixelRect { get { return new Rect(rect.x * Screen.width, rect.y * Screen.height, rect.width * Screen.width, rect.height * Screen.height); } }
         public int pixelWidth { get { return (int)(rect.width * Screen.width); } }

@@ -50,10 +50,4 @@ namespace UnityEngine
         public UnityException(string message) : base(message) { }
         public UnityException(string message, Exception inner) : base(message, inner) { }
     }
-
-    public class MissingReferenceException : Exception
-    {
-        public MissingReferenceException() { }
-        public MissingReferenceException(string message) : base(message) { }
-    }
 }

@@ -10,7 +10,8 @@ namespace UnityEngine
     {
         static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
 
-        enum Wait { NextFrame, Seconds, Realtime, EndOfFrame, Child, Custom, Async }
+        enum Wait { NextFrame, Seconds, Realtime, EndOfFrame, Child, Custom, Async, FixedStep }
+        internal enum CoroutinePhase { FixedUpdate, Update, EndOfFrame }
 
         internal static Coroutine StartCoroutine(MonoBehaviour owner, IEnumerator routine, string methodName)
         {
@@ -37,7 +38,8 @@ namespace UnityEngine
                 co.m_Frame = s_FrameCount;
                 co.m_Child = null;
                 co.m_Yield = y;
-                if (y == null || y is WaitForFixedUpdate) co.m_Wait = (int)Wait.NextFrame;
+                if (y == null) co.m_Wait = (int)Wait.NextFrame;
+                else if (y is WaitForFixedUpdate) co.m_Wait = (int)Wait.FixedStep;
                 else if (y is WaitForSeconds) { co.m_Wait = (int)Wait.Seconds; co.m_Until = Time.time + ((WaitForSeconds)y).m_Seconds; }
                 else if (y is WaitForSecondsRealtime) { co.m_Wait = (int)Wait.Realtime; co.m_Until = Time.realtimeSinceStartup + ((WaitForSecondsRealtime)y).m_Seconds; }
                 else if (y is WaitForEndOfFrame) co.m_Wait = (int)Wait.EndOfFrame;
@@ -72,10 +74,11 @@ namespace UnityEngine
                 if (!parent.m_Done && parent.m_Wait == (int)Wait.Child && parent.m_Child == co) Step(parent);
         }
 
-        static bool Ready(Coroutine co, bool endOfFrame)
+        static bool Ready(Coroutine co, CoroutinePhase phase)
         {
             Wait w = (Wait)co.m_Wait;
-            if (endOfFrame) return w == Wait.EndOfFrame;
+            if (phase == CoroutinePhase.EndOfFrame) return w == Wait.EndOfFrame;
+            if (phase == CoroutinePhase.FixedUpdate) return w == Wait.FixedStep;
             switch (w)
             {
                 case Wait.NextFrame: return s_FrameCount > co.m_Frame;
@@ -87,13 +90,13 @@ namespace UnityEngine
             }
         }
 
-        static void RunCoroutines(bool endOfFrame)
+        static void RunCoroutines(CoroutinePhase phase)
         {
             foreach (Coroutine co in s_Coroutines.ToArray())
             {
                 if (co.m_Done) continue;
                 if (co.m_Owner == null || co.m_Owner.m_Destroyed) { co.m_Done = true; s_Coroutines.Remove(co); continue; }
-                if (Ready(co, endOfFrame)) Step(co);
+                if (Ready(co, phase)) Step(co);
             }
         }
 

@@ -34,7 +34,7 @@ namespace UnityEngine
         public static bool QuitRequested { get { return s_Quit; } }
         internal static void RequestQuit() { s_Quit = true; }
 
-        // One frame: Start for new behaviours, Update, Invoke, coroutines, LateUpdate, end-of-frame
+        // One frame: Start for new behaviours, FixedUpdate steps due, Update, Invoke, coroutines, LateUpdate, end-of-frame
         // coroutines, destroys that fell due, then a pending LoadLevel.
         public static void Frame(float deltaTime)
         {
@@ -43,14 +43,22 @@ namespace UnityEngine
             Input.BeginFrame();
 
             RunStarts();
+            for (int step = Time.FixedStepsDue(); step > 0; step--)
+            {
+                Time.BeginFixedStep();
+                foreach (MonoBehaviour mb in s_Behaviours.ToArray())
+                    if (mb.m_Started && mb.m_ActiveEnabled && !mb.m_Destroyed) Call(mb, "FixedUpdate");
+                RunCoroutines(CoroutinePhase.FixedUpdate);
+                Time.EndFixedStep();
+            }
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                 if (mb.m_Started && mb.m_ActiveEnabled && !mb.m_Destroyed) Call(mb, "Update");
             RunInvokes();
-            RunCoroutines(false);
+            RunCoroutines(CoroutinePhase.Update);
             RunEngineComponents(Time.deltaTime);
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                 if (mb.m_Started && mb.m_ActiveEnabled && !mb.m_Destroyed) Call(mb, "LateUpdate");
-            RunCoroutines(true);
+            RunCoroutines(CoroutinePhase.EndOfFrame);
             RunDestroys();
             RunSceneLoad();
             s_Behaviours.RemoveAll(b => b.m_Destroyed);

@@ -5,7 +5,6 @@ using System.Collections.Generic;
 namespace UnityEngine
 {
     public enum NavMeshPathStatus { PathComplete = 0, PathPartial = 1, PathInvalid = 2 }
-    public enum ObstacleAvoidanceType { NoObstacleAvoidance = 0, LowQualityObstacleAvoidance = 1, MedQualityObstacleAvoidance = 2, GoodQualityObstacleAvoidance = 3, HighQualityObstacleAvoidance = 4 }
 
     public struct NavMeshHit
     {
@@ -70,7 +69,6 @@ namespace UnityEngine
         public bool updateRotation { get; set; } = true;
         public int areaMask { get; set; }
         public int avoidancePriority { get; set; } = 50;
-        public ObstacleAvoidanceType obstacleAvoidanceType { get; set; }
         public Vector3 velocity { get; set; }
         public bool isOnNavMesh { get { return enabled && gameObject.activeInHierarchy; } }
         public bool pathPending { get { return false; } }
@@ -128,13 +126,5 @@ namespace UnityEngine
             if (updateRotation && flat.sqrMagnitude > 1E-6f)
                 transform.rotation = Quaternion.RotateTowards(transform.rotation, Quaternion.LookRotation(flat), angularSpeed * dt);
         }
-    }
-
-    public class NavMeshObstacle : Behaviour
-    {
-        public bool carving { get; set; }
-        public Vector3 size { get; set; } = Vector3.one;
-        public float radius { get; set; } = 0.5f;
-        public float height { get; set; } = 1f;
     }
 }

@@ -62,7 +62,7 @@ namespace UnityEngine
                 t.position = position;
                 t.rotation = rotation;
             }
-            else if (parent != null && worldSpace)
+            else if (parent == null || worldSpace)
             {
                 t.position = ot.position;
                 t.rotation = ot.rotation;

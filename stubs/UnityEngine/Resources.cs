@@ -35,19 +35,40 @@ namespace UnityEngine
         internal static string s_Root = "";
         static readonly string[] s_TextExtensions = { ".txt", ".bytes", ".json", ".xml", ".csv", ".html", ".htm", ".yaml", ".fnt" };
 
-        // The file for a resource path: "a/b" is a/b.<ext> under the root (text files first).
+        // The file for a resource path: "a/b" is a/b.<ext> under the root (text files first). Resource
+        // paths are not case-sensitive in the engine, so folders and names are matched ignoring case.
         static string FindFile(string path, bool textOnly)
         {
-            if (string.IsNullOrEmpty(s_Root) || string.IsNullOrEmpty(path)) return null;
-            string full = Path.Combine(s_Root, path.Replace('\\', '/'));
-            foreach (string ext in s_TextExtensions)
-                if (File.Exists(full + ext)) return full + ext;
-            if (textOnly) return null;
-            string dir = Path.GetDirectoryName(full);
-            if (dir == null || !Directory.Exists(dir)) return null;
-            foreach (string f in Directory.GetFiles(dir, Path.GetFileName(full) + ".*"))
-                if (!f.EndsWith(".meta", StringComparison.OrdinalIgnoreCase)) return f;
-            return null;
+            if (string.IsNullOrEmpty(s_Root) || string.IsNullOrEmpty(path) || !Directory.Exists(s_Root)) return null;
+            string[] parts = path.Replace('\\', '/').Trim('/').Split('/');
+            string dir = s_Root;
+            for (int i = 0; i < parts.Length - 1; i++)
+            {
+                string next = Path.Combine(dir, parts[i]);
+                if (!Directory.Exists(next))
+                {
+                    next = null;
+                    foreach (string d in Directory.GetDirectories(dir))
+                        if (string.Equals(Path.GetFileName(d), parts[i], StringComparison.OrdinalIgnoreCase)) { next = d; break; }
+                    if (next == null) return null;
+                }
+                dir = next;
+            }
+            string leaf = parts[parts.Length - 1];
+            string found = null;
+            string[] files = Directory.GetFiles(dir);
+            Array.Sort(files, StringComparer.Ordinal);
+            foreach (string f in files)
+            {
+                if (!string.Equals(Path.GetFileNameWithoutExtension(f), leaf, StringComparison.OrdinalIgnoreCase)) continue;
+                if (f.EndsWith(".meta", StringComparison.OrdinalIgnoreCase)) continue;
+                if (IsText(f))
+                {
+                    if (found == null || !IsText(found) || Path.GetFileNameWithoutExtension(f) == leaf) found = f;
+                }
+                else if (!textOnly && found == null) found = f;
+            }
+            return found;
         }
 
         static bool IsText(string file)
@@ -102,14 +123,6 @@ namespace UnityEngine
             return o;
         }
 
-        public static ResourceRequest LoadAsync(string path) { return LoadAsync(path, typeof(Object)); }
-        public static ResourceRequest LoadAsync(string path, Type type)
-        {
-            ResourceRequest r = new ResourceRequest(Load(path, type));
-            r.Complete();
-            return r;
-        }
-
         public static AsyncOperation UnloadUnusedAssets()
         {
             AsyncOperation op = new AsyncOperation();
@@ -117,12 +130,5 @@ namespace UnityEngine
             return op;
         }
         public static void UnloadAsset(Object assetToUnload) { }
-    }
-
-    public class ResourceRequest : AsyncOperation
-    {
-        readonly Object m_Asset;
-        internal ResourceRequest(Object asset) { m_Asset = asset; }
-        public Object asset { get { return m_Asset; } }
     }
 }

@@ -4,7 +4,8 @@ namespace MessageID
     /// Message IDs of the client message wrappers in CGPaks/ (one per wrapper, returned by its
     /// GetMessageID). They start at 2001 so they meet neither the IDs that CGALLPAKS.cs and
     /// CG_SERVER_MESSAGE_PAK.cs return (1..93, 938..1035) nor the server message IDs that
-    /// PacketDispatcher routes. A new wrapper takes the next free number here.
+    /// PacketDispatcher routes; the heartbeat messages, which go both ways, keep their
+    /// PacketDispatcher numbers (3, 4). A new wrapper takes the next free number here.
     /// </summary>
     public enum CGMessageID : short
     {
@@ -355,7 +356,8 @@ namespace MessageID
         CG_WORLDBOSS_FIGHT = 2345,
         CG_YAOSHOUTUXI_GUILDHELP = 2346,
         CG_YUANBAOSHOP_BUY = 2347,
-        XX_REQUEST_HEARTBEAT = 2348,
-        XX_RESPONSE_HEARTBEAT = 2349,
+        XX_REQUEST_HEARTBEAT = 3,
+        XX_RESPONSE_HEARTBEAT = 4,
+        CG_STATICSYSTEMSHOP_SELL = 2348,
     }
 }

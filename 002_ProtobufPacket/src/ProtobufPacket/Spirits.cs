@@ -20,6 +20,12 @@ namespace ProtobufPacket
 
 		public SpiritsTrainAttr () {}
 
+		public SpiritsTrainAttr (int attrType, int attrValue)
+		{
+			this.attrType = attrType;
+			this.attrValue = attrValue;
+		}
+
 		public static SpiritsTrainAttr Deserialize(global::System.IO.Stream stream)
 		{
 			var item = new SpiritsTrainAttr();
@@ -259,6 +265,12 @@ namespace ProtobufPacket
 		private int m_attrValue = default(int);
 
 		public SpiritsTrainLove () {}
+
+		public SpiritsTrainLove (int loveID, int attrValue)
+		{
+			this.loveID = loveID;
+			this.attrValue = attrValue;
+		}
 
 		public static SpiritsTrainLove Deserialize(global::System.IO.Stream stream)
 		{

@@ -163,14 +163,14 @@ namespace Games.GlobeDefine
         /// </summary>
         public static int GetPolishLoseLevel(int main_id, int main_rlevel, int stuf_quality, int stuf_level)
         {
-            Tab_EquipAttr main_item = TableManager.GetEquipAttrByID(main_id);
+            Tab_EquipAttr main_item = TableManager.GetEquipAttrByID(main_id, 0);
             if (main_item == null)
                 return 0;
             // The check is on PolishId, but the lookup below uses PolishLoseId. A row with polish
             // enabled still needs a valid PolishLoseId, or the null check below returns 0.
             if (main_item.PolishId == -1)
                 return 0;
-            Tab_PolishLose toWeaponTab = TableManager.GetPolishLoseByID(main_item.PolishLoseId);
+            Tab_PolishLose toWeaponTab = TableManager.GetPolishLoseByID(main_item.PolishLoseId, 0);
             if (toWeaponTab == null)
                 return 0;
             int loseLevel = 0;
@@ -393,12 +393,12 @@ namespace Games.GlobeDefine
         /// </summary>
         public static int GetInheritLoseLevel(int main_id, int main_rlevel, int stuf_quality, int stuf_level)
         {
-            Tab_EquipAttr main_item = TableManager.GetEquipAttrByID(main_id);
+            Tab_EquipAttr main_item = TableManager.GetEquipAttrByID(main_id, 0);
             if (main_item == null)
                 return 0;
             if (main_item.RefineLoseId == -1)
                 return 0;
-            Tab_RefineLose toWeaponTab = TableManager.GetRefineLoseByID(main_item.RefineLoseId);
+            Tab_RefineLose toWeaponTab = TableManager.GetRefineLoseByID(main_item.RefineLoseId, 0);
             if (toWeaponTab == null)
                 return 0;
             int loseLevel = 0;

@@ -111,7 +111,7 @@ namespace Games.LogicObj
                 IsInCombat        = initData.m_bIsInCombat;
                 ShowCombat        = initData.m_ShowCombat;
 
-                Tab_RoleBaseAttr tabRoleAttrBase = TableManager.GetRoleBaseAttrByID(RoleBaseID);
+                Tab_RoleBaseAttr tabRoleAttrBase = TableManager.GetRoleBaseAttrByID(RoleBaseID, 0);
                 if (tabRoleAttrBase != null)
                 {
                     ModelID = tabRoleAttrBase.CharModelID;
@@ -123,7 +123,7 @@ namespace Games.LogicObj
                         ModelID = Fellow.GetFellowModleId(initData.m_RoleBaseID, initData.m_FellowStarLevel);
                     }
 
-                    Tab_CharModel tabCharModel = TableManager.GetCharModelByID(ModelID);
+                    Tab_CharModel tabCharModel = TableManager.GetCharModelByID(ModelID, 0);
                     if (tabCharModel != null)
                     {
                         ObjTransform.localScale = new Vector3(tabCharModel.Scale, tabCharModel.Scale, tabCharModel.Scale);
@@ -354,7 +354,7 @@ namespace Games.LogicObj
             {
                 return 100;
             }
-            else if (Reputation.GetObjReputionType(this) == REPUTATION_TYPE.REPUTATION_FRIENDLY)
+            else if (Reputation.GetObjReputionType(this) == REPUTATION_TYPE.REPUTATION_FRIEND)
             {
                 return 50;
             }
@@ -381,7 +381,7 @@ namespace Games.LogicObj
             {
                 if (initData.m_nTransforId >= 0)
                 {
-                    Tab_Transformation cTabTransform = TableManager.GetTransformationByID(initData.m_nTransforId);
+                    Tab_Transformation cTabTransform = TableManager.GetTransformationByID(initData.m_nTransforId, 0);
                     if (cTabTransform == null)
                     {
                         return false;
@@ -397,7 +397,7 @@ namespace Games.LogicObj
                     transLoadInfo.m_TalismanId = GetModelID(cTabTransform.TalismanVisualID, initData.m_nProfession, initData.m_nSexType, "Talisman");
 
                     // Every transformation has it's own animation
-                    Tab_CharModel tabCharModel = TableManager.GetCharModelByID(transLoadInfo.m_BodyId);
+                    Tab_CharModel tabCharModel = TableManager.GetCharModelByID(transLoadInfo.m_BodyId, 0);
                     if (tabCharModel != null)
                     {
                         AnimationFilePath = tabCharModel.AnimPath;
@@ -412,7 +412,7 @@ namespace Games.LogicObj
                 }
                 else if (initData.m_TransStoneVisual >= 0) // 降妖台变身外观模型
                 {
-                    Tab_TransStoneData cTabTransStoneData = TableManager.GetTransStoneDataByID(initData.m_TransStoneId);
+                    Tab_TransStoneData cTabTransStoneData = TableManager.GetTransStoneDataByID(initData.m_TransStoneId, 0);
                     if (cTabTransStoneData != null)
                     {
                         Obj_Player player3 = this as Obj_Player;
@@ -432,7 +432,7 @@ namespace Games.LogicObj
 
                         AvatarLoadInfo tempLoadInfo = new AvatarLoadInfo();
                         tempLoadInfo.m_BodyId = GetModelID(initData.m_TransStoneVisual, initData.m_nProfession, initData.m_nSexType, "Body");
-                        Tab_MountBase tableMount = TableManager.GetMountBaseByID(initData.m_MountID);
+                        Tab_MountBase tableMount = TableManager.GetMountBaseByID(initData.m_MountID, 0);
                         if (tableMount != null)
                         {
                             // The mount model comes from the transformation data, but only if the
@@ -440,7 +440,7 @@ namespace Games.LogicObj
                             tempLoadInfo.m_MountId = cTabTransStoneData.MountModelId;
                         }
 
-                        Tab_CharModel tabCharModel = TableManager.GetCharModelByID(tempLoadInfo.m_BodyId);
+                        Tab_CharModel tabCharModel = TableManager.GetCharModelByID(tempLoadInfo.m_BodyId, 0);
                         if (tabCharModel != null)
                         {
                             CommonAnimFilePath = tabCharModel.CommonAnimPath;
@@ -465,13 +465,13 @@ namespace Games.LogicObj
                     tempLoadInfo.m_WeaponPolishEffect_LHand = GetEffectIdByVisual(initData.m_WeaponPolishVisual, initData.m_nProfession, initData.m_nSexType, false);
                     tempLoadInfo.m_BodyColorEffect = GetEffectIdByVisual(initData.m_BodyColorEffectVisual, initData.m_nProfession, initData.m_nSexType);
 
-                    Tab_MountBase tableMount = TableManager.GetMountBaseByID(initData.m_MountID);
+                    Tab_MountBase tableMount = TableManager.GetMountBaseByID(initData.m_MountID, 0);
                     if (tableMount != null)
                     {
                         tempLoadInfo.m_MountId = tableMount.ModelID;
                     }
 
-                    Tab_CharModel tabCharModel = TableManager.GetCharModelByID(tempLoadInfo.m_BodyId);
+                    Tab_CharModel tabCharModel = TableManager.GetCharModelByID(tempLoadInfo.m_BodyId, 0);
                     if (tabCharModel != null)
                     {
                         AnimationFilePath = tabCharModel.AnimPath;
@@ -504,12 +504,12 @@ namespace Games.LogicObj
                     }
                     else
                     {
-                        Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(initData.m_RoleBaseID);
+                        Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(initData.m_RoleBaseID, 0);
                         if (tabRoleBaseAttr != null)
                         {
                             tempLoadInfo.m_BodyId = tabRoleBaseAttr.CharModelID;
                         }
-                        Tab_NpcAttrMount tabNpcAttrMount = TableManager.GetNpcAttrMountByID(initData.m_RoleBaseID);
+                        Tab_NpcAttrMount tabNpcAttrMount = TableManager.GetNpcAttrMountByID(initData.m_RoleBaseID, 0);
                         if (tabNpcAttrMount != null)
                         {
                             tempLoadInfo.m_MountId = tabNpcAttrMount.CharMountId;
@@ -517,7 +517,7 @@ namespace Games.LogicObj
                     }
                 }
 
-                Tab_CharModel charModel = TableManager.GetCharModelByID(tempLoadInfo.m_BodyId);
+                Tab_CharModel charModel = TableManager.GetCharModelByID(tempLoadInfo.m_BodyId, 0);
                 if (charModel != null)
                 {
                     AnimationFilePath = charModel.AnimPath;
@@ -648,7 +648,7 @@ namespace Games.LogicObj
 
 			if (m_CharAvatar != null)
 	        {
-	            Tab_CharModel charModel = TableManager.GetCharModelByID(m_CharAvatar.BodyId);
+	            Tab_CharModel charModel = TableManager.GetCharModelByID(m_CharAvatar.BodyId, 0);
 	            // Collider size follows the body model that was actually loaded, which may differ
 	            // from ModelID for players.
 	            if (null != charModel && null != ObjCollider)
@@ -746,38 +746,38 @@ namespace Games.LogicObj
 
         public static int GetModelID(int nVisualId, int nProfession, int nSexType, string szPartName = "")
         {
-            Tab_ItemVisual itemVisual = TableManager.GetItemVisualByID(nVisualId);
+            Tab_ItemVisual itemVisual = TableManager.GetItemVisualByID(nVisualId, 0);
             // A missing visual falls back to the default for that part. Weapon, face and hair
             // whose id is DEFAULT_VISUAL_TRANSFORM get no fallback and return -1.
             if (itemVisual == null)
             {
                 if (szPartName == "Body")
                 {
-                    itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_BODY);
+                    itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_BODY, 0);
                 }
                 else if (szPartName == "Weapon")
                 {
                     if (nVisualId != GlobeVar.DEFAULT_VISUAL_TRANSFORM)
                     {
-                        itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_WEAPON);
+                        itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_WEAPON, 0);
                     }
                 }
                 else if (szPartName == "Talisman")
                 {
-                    itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_TALISMAN);
+                    itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_TALISMAN, 0);
                 }
                 else if (szPartName == "Face")
                 {
                     if (nVisualId != GlobeVar.DEFAULT_VISUAL_TRANSFORM)
                     {
-                        itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_FACE);
+                        itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_FACE, 0);
                     }
                 }
                 else if (szPartName == "Hair")
                 {
                     if (nVisualId != GlobeVar.DEFAULT_VISUAL_TRANSFORM)
                     {
-                        itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_HAIR);
+                        itemVisual = TableManager.GetItemVisualByID(GlobeVar.DEFAULT_VISUAL_HAIR, 0);
                     }
                 }
 
@@ -821,7 +821,7 @@ namespace Games.LogicObj
                 }
             }
 
-            Tab_EffectVisual effectVisual = TableManager.GetEffectVisualByID(nEffectVisual);
+            Tab_EffectVisual effectVisual = TableManager.GetEffectVisualByID(nEffectVisual, 0);
             if (effectVisual == null)
             {
                 return -1;
@@ -942,7 +942,7 @@ namespace Games.LogicObj
 
         public static string GetCharModelPointByName(int nModelType, string szName)
         {
-            Tab_CharModelPoint modelPoint = TableManager.GetCharModelPointByID(nModelType);
+            Tab_CharModelPoint modelPoint = TableManager.GetCharModelPointByID(nModelType, 0);
             if (modelPoint == null)
             {
                 return string.Empty;
@@ -1087,7 +1087,7 @@ namespace Games.LogicObj
                 CurObjAnimState = OBJ_ANIMSTATE.STATE_DEATH;
             }
 
-            Tab_CharModel charModel = TableManager.GetCharModelByID(ModelID);
+            Tab_CharModel charModel = TableManager.GetCharModelByID(ModelID, 0);
             if (charModel != null)
             {
                 if (charModel.DeadEffectId != -1)
@@ -1224,20 +1224,20 @@ namespace Games.LogicObj
                 {
                     sz = StrDictionary.GetClientDictionaryString("#{348}") + "+" + nValue.ToString();
                 }
-                else if (eType >= DAMAGEBOARD_TYPE.PLAYER_ADD_ATTR_BEGIN
-                    && eType <= DAMAGEBOARD_TYPE.PLAYER_ADD_ATTR_END)
+                else if (eType >= DAMAGEBOARD_TYPE.ATTR_0_ADD
+                    && eType <= DAMAGEBOARD_TYPE.ATTR_49_ADD)
                 {
                     // The attribute name key is 168 plus the offset inside the range. For example,
                     // BEGIN+3 reads "#{171}". Add and decrease share the same names and differ
                     // only in the sign.
                     sz = StrDictionary.GetClientDictionaryString
-                        ("#{" + (168 + (int)eType - (int)DAMAGEBOARD_TYPE.PLAYER_ADD_ATTR_BEGIN).ToString() + "}") + "+" + nValue.ToString();
+                        ("#{" + (168 + (int)eType - (int)DAMAGEBOARD_TYPE.ATTR_0_ADD).ToString() + "}") + "+" + nValue.ToString();
                 }
-                else if (eType >= DAMAGEBOARD_TYPE.PLAYER_DEC_ATTR_BEGIN
-                    && eType <= DAMAGEBOARD_TYPE.PLAYER_DEC_ATTR_END)
+                else if (eType >= DAMAGEBOARD_TYPE.ATTR_0_DEC
+                    && eType <= DAMAGEBOARD_TYPE.ATTR_49_DEC)
                 {
                     sz = StrDictionary.GetClientDictionaryString
-                        ("#{" + (168 + (int)eType - (int)DAMAGEBOARD_TYPE.PLAYER_DEC_ATTR_BEGIN).ToString() + "}") + "-" + nValue.ToString();
+                        ("#{" + (168 + (int)eType - (int)DAMAGEBOARD_TYPE.ATTR_0_DEC).ToString() + "}") + "-" + nValue.ToString();
                 }
 
                 if (GameManager.CurActiveScene != null && null != GameManager.CurActiveScene.DamageBoardManager)
@@ -1262,7 +1262,7 @@ namespace Games.LogicObj
 
         private float GetDamageBoardHeight()
         {
-            Tab_CharModel charModel = TableManager.GetCharModelByID(ModelID);
+            Tab_CharModel charModel = TableManager.GetCharModelByID(ModelID, 0);
             if (charModel == null)
             {
                 return 0.0f;
@@ -1286,7 +1286,7 @@ namespace Games.LogicObj
                 return;
             }
 
-            Tab_SkillEx skillEx = TableManager.GetSkillExByID(nPressSkillId);
+            Tab_SkillEx skillEx = TableManager.GetSkillExByID(nPressSkillId, 0);
             if (skillEx != null)
             {
                 int nRangeEffectType = skillEx.RangeEffectType;
@@ -1333,7 +1333,7 @@ namespace Games.LogicObj
                 return;
             }
 
-            Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId);
+            Tab_SkillEx skillEx = TableManager.GetSkillExByID(nSkillId, 0);
             if (skillEx != null)
             {
                 int nRangeEffectType = skillEx.RangeEffectType;
@@ -1435,7 +1435,7 @@ namespace Games.LogicObj
 
         public void PushTipsAttrChange(int nType, int nValue)
         {
-            Tab_DamageBoardType damageBoardTypeRow = TableManager.GetDamageBoardTypeByID(nType);
+            Tab_DamageBoardType damageBoardTypeRow = TableManager.GetDamageBoardTypeByID(nType, 0);
             if(null == damageBoardTypeRow)
             {
                 return;
@@ -1873,10 +1873,10 @@ namespace Games.LogicObj
                 else
                 {
                     int nAnimId = (int)BasicAnimType.Stand;
-                    Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(RoleBaseID);
+                    Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(RoleBaseID, 0);
                     if (tabRoleBaseAttr != null)
                     {
-                        Tab_CharModel cTabCharModel = TableManager.GetCharModelByID(tabRoleBaseAttr.CharModelID);
+                        Tab_CharModel cTabCharModel = TableManager.GetCharModelByID(tabRoleBaseAttr.CharModelID, 0);
                         if (cTabCharModel != null && cTabCharModel.SpecialStandAnimId > 0)
                         {
                             nAnimId = cTabCharModel.SpecialStandAnimId;
@@ -1945,10 +1945,10 @@ namespace Games.LogicObj
                 else
                 {
                     int nAnimId = (int)BasicAnimType.Run;
-                    Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(RoleBaseID);
+                    Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(RoleBaseID, 0);
                     if (tabRoleBaseAttr != null)
                     {
-                        Tab_CharModel cTabCharModel = TableManager.GetCharModelByID(tabRoleBaseAttr.CharModelID);
+                        Tab_CharModel cTabCharModel = TableManager.GetCharModelByID(tabRoleBaseAttr.CharModelID, 0);
                         if (cTabCharModel != null && cTabCharModel.SpecialRunAnimId > 0)
                         {
                             nAnimId = cTabCharModel.SpecialRunAnimId;
@@ -1976,10 +1976,10 @@ namespace Games.LogicObj
             int nDeadAnimId = (int)BasicAnimType.Death;
             int nDeadSoundId = -1;
 
-            Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(RoleBaseID);
+            Tab_RoleBaseAttr tabRoleBaseAttr = TableManager.GetRoleBaseAttrByID(RoleBaseID, 0);
             if (tabRoleBaseAttr != null)
             {
-                Tab_CharModel cTabCharModel = TableManager.GetCharModelByID(tabRoleBaseAttr.CharModelID);
+                Tab_CharModel cTabCharModel = TableManager.GetCharModelByID(tabRoleBaseAttr.CharModelID, 0);
                 if (cTabCharModel != null)
                 {
                     if (cTabCharModel.SpecialDeadAnimId > 0)
@@ -2053,7 +2053,7 @@ namespace Games.LogicObj
                     }
                     else
                     {
-                        Tab_NpcAttr npcAttrRow = TableManager.GetNpcAttrByID(RoleBaseID);
+                        Tab_NpcAttr npcAttrRow = TableManager.GetNpcAttrByID(RoleBaseID, 0);
                         if (npcAttrRow != null)
                         {
                             if (npcAttrRow.NpcType == 2 || npcAttrRow.NpcType == 1)
@@ -2080,7 +2080,7 @@ namespace Games.LogicObj
                     {
 
                         Tab_SkillEx skillEx =
-                            TableManager.GetSkillExByID(m_HitSourceSkillId);
+                            TableManager.GetSkillExByID(m_HitSourceSkillId, 0);
                         if (skillEx != null)
                         {
                             // Can be -1
@@ -2132,7 +2132,7 @@ namespace Games.LogicObj
                     // object's own RoleBaseID, not the attacker's.
                     if (pWhoHitMe.IsNpc())
                     {
-                        Tab_NpcAttr npcAttrRow = TableManager.GetNpcAttrByID(RoleBaseID);
+                        Tab_NpcAttr npcAttrRow = TableManager.GetNpcAttrByID(RoleBaseID, 0);
 
                         if (npcAttrRow != null && npcAttrRow.NpcType == 2)
                         {
@@ -2149,7 +2149,7 @@ namespace Games.LogicObj
                         int nSpecialHitEffectId = 27;		// 默认受击特效
 
                         Tab_SkillEx skillEx =
-                            TableManager.GetSkillExByID(m_HitSourceSkillId);
+                            TableManager.GetSkillExByID(m_HitSourceSkillId, 0);
                         if (skillEx != null)
                         {
                             if (skillEx.SpecialHitEffectId != -1)
@@ -2165,7 +2165,7 @@ namespace Games.LogicObj
             // of 30 plays on about 30 of every 100 successful hits.
             if (bSetAnimSuccess && ((Time.time - m_fLastHitSoundPlayTime) > 2.0f))
             {
-                Tab_CharModel tabCharModel = TableManager.GetCharModelByID(ModelID);
+                Tab_CharModel tabCharModel = TableManager.GetCharModelByID(ModelID, 0);
                 if (tabCharModel != null && tabCharModel.HitSoundRate > 0 && tabCharModel.HitSoundId > -1)
                 {
                     int nRand = UnityEngine.Random.Range(0, 100);
@@ -2814,7 +2814,7 @@ namespace Games.LogicObj
         #endregion
 
         #region Fight Power
-        public static float CalculateCombatValueByAttrType(int nAttrType, int nAttrNum, int nProId)
+        public static float CalculateCombatValueByAttrType(int nAttrType, int nAttrNum, int nProId = -1)
         {
             float fRet = 0.0f;
             if (nAttrType == (int)GlobeDefine.COMBATATTRTYPE.ATTACK && (nProId != -1 && nProId != (int)GlobeDefine.PROFESSION.GUIWANG))
@@ -3834,7 +3834,7 @@ namespace Games.LogicObj
                 return false;
             }
 
-            Tab_CharMount tabCharMount = TableManager.GetCharMountByID(player.GetPlayerCurAvatarModelId("Mount"));
+            Tab_CharMount tabCharMount = TableManager.GetCharMountByID(player.GetPlayerCurAvatarModelId("Mount"), 0);
             if (tabCharMount == null)
             {
                 return false;
@@ -4076,7 +4076,7 @@ namespace Games.LogicObj
 
         public bool MakeInteract(int memberID, int interactID)
         {
-            m_curInteractTable = TableManager.GetCharInteractByID(interactID);
+            m_curInteractTable = TableManager.GetCharInteractByID(interactID, 0);
             if (m_curInteractTable == null)
             {
                 return false;
@@ -4113,7 +4113,7 @@ namespace Games.LogicObj
 
         public bool SetInteractID(int interactID)
         {
-            m_curInteractTable = TableManager.GetCharInteractByID(interactID);
+            m_curInteractTable = TableManager.GetCharInteractByID(interactID, 0);
             if (m_curInteractTable == null)
             {
                 return false;
@@ -4129,7 +4129,7 @@ namespace Games.LogicObj
 
         public void EnterInteractBindState(bool isLeader, int partnerServerID, int interactType)
         {
-            m_curInteractTable = TableManager.GetCharInteractByID(interactType);
+            m_curInteractTable = TableManager.GetCharInteractByID(interactType, 0);
             if (m_curInteractTable == null)
             {
                 return;
@@ -5039,7 +5039,7 @@ namespace Games.LogicObj
 				return true;
 			}
 			
-			Tab_SceneClass  tabSceneClass = TableManager.GetSceneClassByID(GameManager.RunningScene);
+			Tab_SceneClass  tabSceneClass = TableManager.GetSceneClassByID(GameManager.RunningScene, 0);
             if (tabSceneClass == null)
             {
                 return false;

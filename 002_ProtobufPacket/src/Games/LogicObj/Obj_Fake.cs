@@ -14,7 +14,7 @@ namespace Games.LogicObj
     /// </summary>
     public class Obj_Fake : Obj_Dynamic
     {
-        public delegate void OnLoadFakeObjModelOver(Obj_Fake fakeObj);
+        public delegate void OnLoadFakeObjModelOver();
 
         public Obj_Fake()
         {
@@ -157,7 +157,7 @@ namespace Games.LogicObj
             Object modelObj = task.GetFinishObjByTag("Model");
             if (null != modelObj)
             {
-                GameObject modelGo = AssetManager.InstantiateObjToParent(modelObj, ObjTransform, "Model");
+                GameObject modelGo = AssetManager.InstantiateObjToParent(modelObj as GameObject, ObjTransform, "Model");
                 if (null != modelGo)
                 {
                     Utils.SetAllChildLayer(ObjTransform, m_nLayer);
@@ -191,7 +191,7 @@ namespace Games.LogicObj
             m_bModelOver = true;
             if (null != m_delLoadOver)
             {
-                m_delLoadOver(this);
+                m_delLoadOver();
             }
         }
 

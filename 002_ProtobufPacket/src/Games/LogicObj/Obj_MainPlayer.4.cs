@@ -499,7 +499,7 @@ namespace Games.LogicObj
                             Tab_SkillEx infoEx = TableManager.GetSkillExByID(skillIdTmp, 0);
                             if (infoEx != null)
                             {
-                                Tab_SkillBase info = TableManager.GetSkillBaseByID(infoEx.SkillBaseId);
+                                Tab_SkillBase info = TableManager.GetSkillBaseByID(infoEx.SkillBaseId, 0);
                                 if (info != null)
                                 {
                                     // Aura skills that can target neither self nor friends are
@@ -526,7 +526,7 @@ namespace Games.LogicObj
                         Tab_SkillEx infoEx = TableManager.GetSkillExByID(skillIdTmp, 0);
                         if (infoEx != null)
                         {
-                            Tab_SkillBase info = TableManager.GetSkillBaseByID(infoEx.SkillBaseId);
+                            Tab_SkillBase info = TableManager.GetSkillBaseByID(infoEx.SkillBaseId, 0);
                             // Ordinary skills with sub-class bit 1 set are left out of the
                             // automatic pool.
                             if (info != null && (info.SkillSubClass & 1) == 0)
@@ -571,7 +571,7 @@ namespace Games.LogicObj
                             int skillIdTmp = trueSkillId[i];
                             Tab_SkillEx infoEx = TableManager.GetSkillExByID(skillIdTmp, 0);
                             if (infoEx == null) continue;
-                            Tab_SkillBase info = TableManager.GetSkillBaseByID(infoEx.SkillBaseId);
+                            Tab_SkillBase info = TableManager.GetSkillBaseByID(infoEx.SkillBaseId, 0);
                             if (info == null) continue;
                             // Skill base 1718 with sub-class bit 32 wins at once while a move or
                             // skill lock is on the player, ahead of any priority.
@@ -723,7 +723,7 @@ namespace Games.LogicObj
             IsPointAutoFinghtGoBack = false;
             if (GameManager.PlayerDataPool.IsOpenAutoCombat)
             {
-                Tab_SceneClass sceneDefine = TableManager.GetSceneClassByID(GameManager.RunningScene);
+                Tab_SceneClass sceneDefine = TableManager.GetSceneClassByID(GameManager.RunningScene, 0);
                 if (sceneDefine != null)
                 {
                     Utils.CentreNotice(StrDictionary.GetClientDictionaryString("#{999}", sceneDefine.Name, "(" + (int)Position.x + "," + (int)Position.z + ")"));

@@ -132,7 +132,7 @@ namespace Games.LogicObj
             // When no level row exists for the current guild level, the vitality and contribute
             // checks are skipped and the request is still sent, leaving the decision to the
             // server.
-            Table.Tab_GuildLevelAttr pGuildLevel = TableManager.GetGuildLevelAttrByID(GameManager.PlayerDataPool.GuildInfo.GuildLevel);
+            Table.Tab_GuildLevelAttr pGuildLevel = TableManager.GetGuildLevelAttrByID(GameManager.PlayerDataPool.GuildInfo.GuildLevel, 0);
             if (null != pGuildLevel)
             {
                 if (GameManager.PlayerDataPool.GuildInfo.GuildVitality < pGuildLevel.LevelUpNeedVitality)
@@ -162,7 +162,7 @@ namespace Games.LogicObj
 
             // Job index must lie strictly between GUILD_JOB_INVALID and GUILD_JOB_MAX; only the
             // chief may change job authorities.
-            if (nJobIndex <= (int)GUILD_JOB.GUILD_JOB_INVALID ||nJobIndex >= (int)GUILD_JOB.GUILD_JOB_MAX)
+            if (nJobIndex <= (int)GUILD_JOB.INVALID ||nJobIndex >= (int)GUILD_JOB.MAX)
                 return;
 
             if (GameManager.PlayerDataPool.GuildInfo.GuildChiefGuid != GUID)
@@ -596,7 +596,7 @@ namespace Games.LogicObj
             int job = guildinfo.GetMemberJob(GUID);
             // Only the chief and assistant jobs may request welfare; everyone else gets notice
             // 6467.
-            if (job == (int)GUILD_JOB.GUILD_JOB_CHIEF || job == (int)GUILD_JOB.GUILD_JOB_ASSIST)
+            if (job == (int)GUILD_JOB.CHIEF || job == (int)GUILD_JOB.VICE_CHIEF)
             {
                 CG_GUILD_REQ_WELFARE_PAK serverpak = new CG_GUILD_REQ_WELFARE_PAK();
                 serverpak.SendPacket();
@@ -648,7 +648,7 @@ namespace Games.LogicObj
             #region 直播房间类型合法性
             // Room type must lie strictly between TYPE_INVALID and TYPE_MAX; names must be
             // non-empty and at most 30 by GetUIStringProbableLength.
-            if (type <= LIVESHOW_ROOM_TYPE.TYPE_INVALID || type >= LIVESHOW_ROOM_TYPE.TYPE_MAX)
+            if (type <= LIVESHOW_ROOM_TYPE.INVALID || type >= LIVESHOW_ROOM_TYPE.MAX)
             {
                 Utils.CentreNotice(3297);
                 return false;
@@ -732,7 +732,7 @@ namespace Games.LogicObj
                 return;
 
             // Only EQUIPREFINE and DUEL rooms are handled; for other types nothing happens.
-            if (roomInfo.GetRoomType() == LIVESHOW_ROOM_TYPE.EQUIPREFINE)
+            if (roomInfo.GetRoomType() == LIVESHOW_ROOM_TYPE.REFINE)
             {//进入装备展示礼包房间
                 #region 房主不能进入任何房间
                 if (GameManager.PlayerDataPool.IsLiveShowHost())
@@ -865,7 +865,7 @@ namespace Games.LogicObj
             }
             #endregion
 
-            Tab_LiveShowPresent tabLiveShowPresent = TableManager.GetLiveShowPresentByID(nPresentTableID);
+            Tab_LiveShowPresent tabLiveShowPresent = TableManager.GetLiveShowPresentByID(nPresentTableID, 0);
             if (null == tabLiveShowPresent)
                 return;
 
@@ -888,7 +888,7 @@ namespace Games.LogicObj
 
         void MsgReqLiveShowPresentOK()
         {
-            Tab_LiveShowPresent tabLiveShowPresent = TableManager.GetLiveShowPresentByID(_liveShowPresentTableID);
+            Tab_LiveShowPresent tabLiveShowPresent = TableManager.GetLiveShowPresentByID(_liveShowPresentTableID, 0);
             if (null == tabLiveShowPresent)
                 return;
 
@@ -917,7 +917,7 @@ namespace Games.LogicObj
         //发弹幕
         public void SendBarrage(string szContent, BARRAGE_TYPE type)
         {
-            if (type <= BARRAGE_TYPE.BARRAGE_TYPE_INVALID || type >= BARRAGE_TYPE.BARRAGE_TYPE_MAX)
+            if (type <= BARRAGE_TYPE.INVALID || type >= BARRAGE_TYPE.MAX)
                 return;
 
             #region 弹幕内容长度检查
@@ -962,7 +962,7 @@ namespace Games.LogicObj
         /// </summary>
         bool CheckBoxCollect(Obj_Collect objCollect)
         {
-            Tab_CollectBox tabBoxCollect = TableManager.GetCollectBoxByID(objCollect.CollectId);
+            Tab_CollectBox tabBoxCollect = TableManager.GetCollectBoxByID(objCollect.CollectId, 0);
             if (null == tabBoxCollect)
                 return false;
 
@@ -1020,7 +1020,7 @@ namespace Games.LogicObj
                 return false;
             }
 
-            Tab_Collect pCollect = TableManager.GetCollectByID(objCollect.CollectId);
+            Tab_Collect pCollect = TableManager.GetCollectByID(objCollect.CollectId, 0);
             if (null == pCollect)
                 return false;
 
@@ -1151,7 +1151,7 @@ namespace Games.LogicObj
             else if (mCurCollectType == (int)OBJ_COLLECT_TYPE.BOX)
             {
                 //宝箱采集手动配置时间和提示文字
-                Tab_CollectBox pCB = TableManager.GetCollectBoxByID(objCollect.CollectId);
+                Tab_CollectBox pCB = TableManager.GetCollectBoxByID(objCollect.CollectId, 0);
                 if (null != pCB && pCB.ProgressMsg != string.Empty)
                 {
                     progressName = StrDictionary.GetClientDictionaryString(pCB.ProgressMsg);

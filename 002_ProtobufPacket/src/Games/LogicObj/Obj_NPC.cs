@@ -3,6 +3,7 @@ using System;
 
 using Games.GlobeDefine;
 using Games.Table;
+using Games.UiDialog;
 
 namespace Games.LogicObj
 {

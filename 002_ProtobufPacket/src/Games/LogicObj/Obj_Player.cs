@@ -621,7 +621,7 @@ namespace Games.LogicObj
             // Only neutral relations outside instanced maps can turn hostile. Team members and the
             // lover are always marked friendly last, so they override every hostile rule before
             // them.
-            if (REPUTATION_TYPE.REPUTATION_NEUTER == repType)   //如果与主角处于中立阵营
+            if (REPUTATION_TYPE.REPUTATION_NEUTRAL == repType)   //如果与主角处于中立阵营
             {
                 if (GameManager.CurActiveScene != null && !GameManager.CurActiveScene.IsCopyScene())
                 {

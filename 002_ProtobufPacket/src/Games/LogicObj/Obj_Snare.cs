@@ -267,7 +267,7 @@ namespace Games.LogicObj
 
             switch( m_nSnareState )
             {
-                case (int)SNARE_STATE_TYPE.SNARE_STATE_NO_ACTIVE:
+                case (int)SNARESTATE.STATE_NOACTIVE:
                     {
                         Games.Table.Tab_SnareObjInfo tabInfo = Games.Table.TableManager.GetSnareObjInfoByID(SnareId, 0);
                         if (tabInfo != null)
@@ -301,7 +301,7 @@ namespace Games.LogicObj
 
                         break;
                     }
-                case (int)SNARE_STATE_TYPE.SNARE_STATE_ACTIVITY:
+                case (int)SNARESTATE.STATE_ACTIVE:
                     {
                         Games.Table.Tab_SnareObjInfo tabInfo = Games.Table.TableManager.GetSnareObjInfoByID(SnareId, 0);
                         if (tabInfo != null)
@@ -327,7 +327,7 @@ namespace Games.LogicObj
                                     }
                                 }
                             }
-                            if (nOldState != (int)SNARE_STATE_TYPE.SNARE_STATE_NULL) //第一次效果不需要播声音
+                            if (nOldState != (int)SNARESTATE.STATE_INVALID) //第一次效果不需要播声音
                             {
                                 //静默声音
                                 int nNoActiveSoundID = tabInfo.NoActiveSoundId;
@@ -346,7 +346,7 @@ namespace Games.LogicObj
                         }
                         break;
                     }
-                case (int)SNARE_STATE_TYPE.SNARE_STATE_DESTROY:
+                case (int)SNARESTATE.STATE_DEAD:
                     {
                         Games.Table.Tab_SnareObjInfo tabInfo = Games.Table.TableManager.GetSnareObjInfoByID(SnareId, 0);
                         if (tabInfo != null)
