@@ -139,7 +139,7 @@ public class ActivenessBonusItem : MonoBehaviour
             }
             else
             {
-                MoneyTipsController.ShowMoneyTooltip((int)MoneyTipsController.ShowType.Gold, m_nMoneyNum);
+                MoneyTipsController.ShowMoneyTooltip((int)CURRENCY_TYPE.CURRENCY_TYPE_GOLDCOIN, m_nMoneyNum);
             }
         }
     }

@@ -68,7 +68,7 @@ public class AssetManager
         return obj;
     }
 
-    public static GameObject InstantiateObjToParent(GameObject prefab, Transform parent, string name = null)
+    public static GameObject InstantiateObjToParent(Object prefab, Transform parent, string name = null)
     {
         if (null == prefab)
         {

@@ -12,7 +12,7 @@ public class BirthdaySelectItemLogic : MonoBehaviour
     private int value = 0;
     private AdressAndBirthdayEditor ins = null;
     private AdressAndBirthdayEditor.AdressAndBirthdayEditType type =
-        AdressAndBirthdayEditor.AdressAndBirthdayEditType.AABTYPE_NONE;
+        AdressAndBirthdayEditor.AdressAndBirthdayEditType.INVALID;
 
     public void SetNum(int value_, AdressAndBirthdayEditor.AdressAndBirthdayEditType type_,AdressAndBirthdayEditor ins_)
     {

@@ -6,6 +6,8 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Chat;
 using Games.LogicObj;
+using CHANNELTYPE = ProtobufPacket.GC_CHAT.CHANNELTYPE;
+using LINKTYPE = ProtobufPacket.GC_CHAT.LINKTYPE;
 
 /// <summary>
 /// One row in a chat list, filled either from a channel message or from a private-chat message; it
@@ -492,7 +494,7 @@ public class ChatInfoItem : MonoBehaviour
         m_SenderProfession = item.SenderProfession;
         m_SenderSex = item.SenderSex;
         // Private rows always use the contact channel for voice playback.
-        m_Channel = (int)(CHANNELTYPE.CHANNEL_CONTACTPERSION);
+        m_Channel = (int)(CHANNELTYPE.CHANNEL_PERSONALCHAT);
     }
     
     public void OnItemClick()

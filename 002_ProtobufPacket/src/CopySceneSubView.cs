@@ -938,7 +938,7 @@ public class CopySceneSubView : MonoBehaviour
                     Tab_TeamPlatform Platinfo = Team.GetTeamPlatfInfo(targetID);
                     if (Platinfo != null)
                     {
-                        AutoTeamData.CalcAutoTeamMinMaxLevel(Platinfo, out minLv, out maxLv);
+                        AutoTeamData.CalcAutoTeamMinMaxLevel(Platinfo, ref minLv, ref maxLv);
                     }
                 }
 
@@ -1027,7 +1027,7 @@ public class CopySceneSubView : MonoBehaviour
             }
             int minLv = -1;
             int maxLv = -1;
-            AutoTeamData.CalcAutoTeamMinMaxLevel(platinfo, out minLv, out maxLv);
+            AutoTeamData.CalcAutoTeamMinMaxLevel(platinfo, ref minLv, ref maxLv);
 
             // do invite
             AutoTeamData.BeginAutoTeam(platinfo.SubActivity, platinfo.SceneID, platinfo.Grade, minLv, maxLv

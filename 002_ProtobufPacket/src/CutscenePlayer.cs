@@ -195,7 +195,7 @@ if (null != m_CutsceneHeadInfo)
 		}
 		if (m_AvatarType == AvatarType.Player)
 		{
-			Games.LogicObj.ObjPlayer op = ObjManager.MainPlayer;
+			Games.LogicObj.Obj_MainPlayer op = ObjManager.MainPlayer;
 			if (null == op)
 			{
 				return ;

@@ -574,7 +574,7 @@ public class CycleDailySignLogic : MonoBehaviour
          if (vipLevel >= item.vipLimit )
          {
              m_AwardItem[CurIndex].PlayEffect();
-             m_AwardItem[CurIndex].SetSignInItemRewarded();
+             m_AwardItem[CurIndex].SetSignInItemRewarded(true);
              m_AwardItem[CurIndex].SetSignInItemHalfVipRewarded(false);
              m_AwardItem[CurIndex].SetChooseState(false);
 
@@ -583,7 +583,7 @@ public class CycleDailySignLogic : MonoBehaviour
          {
              m_AwardItem[CurIndex].PlayEffect();
              m_AwardItem[CurIndex].SetSignInItemRewarded(false);
-             m_AwardItem[CurIndex].SetSignInItemHalfVipRewarded();
+             m_AwardItem[CurIndex].SetSignInItemHalfVipRewarded(true);
              m_AwardItem[CurIndex].SetChooseState(false);
 
          }

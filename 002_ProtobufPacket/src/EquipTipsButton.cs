@@ -125,8 +125,8 @@ public class EquipTipsButton : MonoBehaviour
                     Item equipTalisman = GameManager.PlayerDataPool.EquipPack.GetItem(9);
                     if (equipTalisman != null && equipTalisman.IsValid() == true)
                     {
-                        Tab_MagicWeaponItem tab = TableManager.GetMagicWeaponItemByID(item.DataID, 0);
-                        if (tab != null && tab.IsTalismanCanBeTrained >= 0 && !GameManager.PlayerDataPool.TalismanList.GetTalisCollectStatusByItem(item.DataID))
+                        Tab_MagicWeaponItem tabMagic = TableManager.GetMagicWeaponItemByID(item.DataID, 0);
+                        if (tabMagic != null && tabMagic.IsTalismanCanBeTrained >= 0 && !GameManager.PlayerDataPool.TalismanList.GetTalisCollectStatusByItem(item.DataID))
                         {
                             m_ActiveTalisman.gameObject.SetActive(true);
                         }

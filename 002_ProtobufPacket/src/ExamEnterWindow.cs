@@ -73,7 +73,7 @@ public class ExamEnterWindow : MonoBehaviour
         selectWindow.SetActive(false);
         // States with no round open show the overview panel. Every other state shows the enter
         // panel.
-        if ((ExamData.m_state == ExamData.ExamState.NOTSTART)   ||
+        if ((ExamData.m_state == ExamData.ExamState.NOTBEGIN)   ||
             (ExamData.m_state == ExamData.ExamState.FINISHALL)  ||
             (ExamData.m_state == ExamData.ExamState.FAILROUND1) ||
             (ExamData.m_state == ExamData.ExamState.FAILROUND2) ||

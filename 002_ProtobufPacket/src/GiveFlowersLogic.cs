@@ -378,7 +378,7 @@ public class GiveFlowersLogic : MonoBehaviour
 
     void DoChangeToCharge()
     {
-        ShoppingMallController.OpenShoppingMall((int)ShoppingMallController.ShoppingType.CHONGZHI, ShoppingMallController.FromType.NONE);
+        ShoppingMallController.OpenShoppingMall((int)ShoppingMallController.ShoppingMallTabType.Tab_Charge, ShoppingMallController.FromType.NONE);
     }
 
     /// <summary>

@@ -43,3 +43,12 @@ public enum GUILD_MEMBER_JOB
     GUILD_MEMBER_JOB_RESERVE = GUILD_JOB.RESERVE,
     GUILD_MEMBER_JOB_MAX = GUILD_JOB.MAX,
 }
+
+/// <summary>
+/// The job range the guild requests check: Guild_Job_Chief up to (not including) Guild_Job_MaxJob.
+/// </summary>
+public enum Guild_Job
+{
+    Guild_Job_Chief = GUILD_JOB.CHIEF,
+    Guild_Job_MaxJob = GUILD_JOB.MAX,
+}

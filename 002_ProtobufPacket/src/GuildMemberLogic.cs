@@ -42,7 +42,7 @@ public class GuildMemberListItemLogic : MonoBehaviour
         m_MemberInfo = member;
         m_VIPSprite.spriteName = VipHelper.GetIconString(member.VIP, false);
         m_MemberNameLabel.text = m_MemberInfo.MemberName;
-        m_MemberProfLabel.text = LogicObj.Obj_Player.GetProfessionNameByID(m_MemberInfo.Profession);
+        m_MemberProfLabel.text = Games.LogicObj.Obj_Player.GetProfessionNameByID(m_MemberInfo.Profession);
         m_MemberJobLabel.text = GameManager.PlayerDataPool.GuildInfo.GetJobName(m_MemberInfo.Job);
         int i = 0;
         int j = 0;

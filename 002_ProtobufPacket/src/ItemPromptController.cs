@@ -488,7 +488,7 @@ public class ItemPromptController : MonoBehaviour
             // prompt still advances.
             if (ObjManager.MainPlayer != null && !CheckSpecialItem())
             {
-                ObjManager.MainPlayer.PlayerUserItem(m_ItemPromptList[0].m_Item.Guid, Games.Item.ItemPack.Type.TYPE_BACKPACK);
+                ObjManager.MainPlayer.PlayerUserItem(m_ItemPromptList[0].m_Item.Guid, Games.Item.ItemPack.Type.TYPE_BACKPACK, 1);
             }
             CancelInvoke("ShowPromptOver");
             ShowPromptOver();
@@ -633,7 +633,7 @@ public class ItemPromptController : MonoBehaviour
     {
         if (ObjManager.MainPlayer != null)
         {
-            ObjManager.MainPlayer.PlayerUserItem(oItemGuid, Games.Item.ItemPack.Type.TYPE_BACKPACK);
+            ObjManager.MainPlayer.PlayerUserItem(oItemGuid, Games.Item.ItemPack.Type.TYPE_BACKPACK, 1);
         }
     }
 

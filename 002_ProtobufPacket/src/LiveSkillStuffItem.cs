@@ -1,63 +1,98 @@
 using UnityEngine;
+using GameLogic;
+using Games.Item;
+using Games.Table;
+using Games.ItemBonus;
+using Games.GlobeDefine;
+using Games.Tip;
 
-/// <summary>
-/// One material slot of the making window: the item (icon), how many the player holds and how
-/// many a make needs, shown as "held/needed" (red when short). A StufId of -1 is an empty slot.
-/// </summary>
-public class LiveSkillStuffItem : MonoBehaviour
+public class LiveSkillStuffItem : MonoBehaviour 
 {
-	public UISprite m_IconSprite;
-	public UILabel m_CountLabel;
+    public UISprite m_StufIcon;
+    public UILabel m_StufName;
+    public UILabel m_StufCount;
+    public UISprite m_Quality;
 
-	int m_StufId = -1;
-	int m_CurCount = 0;
-	int m_NeedCount = 0;
+    private int mStufId;                               // 材料ID
+    private int mCurCount;              // 当前个数
+    private int mNeedCount;             // 需要个数
 
-	public int StufId
-	{
-		get { return m_StufId; }
-	}
+    public int StufId
+    {
+        get { return mStufId; }
+        set { mStufId = value; }
+    }
 
-	public int CurCount
-	{
-		get { return m_CurCount; }
-	}
+    public int CurCount
+    {
+        get { return mCurCount; }
+        set { mCurCount = value; }
+    }
 
-	public int NeedCount
-	{
-		get { return m_NeedCount; }
-	}
+    public int NeedCount
+    {
+        get { return mNeedCount; }
+        set { mNeedCount = value; }
+    }
 
-	public void InitStufItem(int stufId, int curCount, int needCount)
-	{
-		m_StufId = stufId;
-		m_NeedCount = needCount;
-		if (null != m_IconSprite)
-		{
-			m_IconSprite.gameObject.SetActive(stufId > 0);
-			if (stufId > 0)
-			{
-				Games.Item.Item item = new Games.Item.Item();
-				item.DataID = stufId;
-				item.SetIcon(m_IconSprite);
-			}
-		}
-		UpCurCount(curCount);
-	}
+    public void InitStufItem(int id, int curcount, int needcount)
+    {
+        // Fills icon, name and quality frame from the item table; if the id is not found, those
+        // keep their old values while the count and id are still updated.
+        Tab_CommonItem cmitem = TableManager.GetCommonItemByID(id, 0);
+        if (cmitem != null)
+        {
+            m_StufIcon.spriteName = cmitem.Icon;
+            m_StufName.text = cmitem.Name;
 
-	public void UpCurCount(int curCount)
-	{
-		m_CurCount = curCount;
-		if (null == m_CountLabel)
-		{
-			return;
-		}
-		if (m_StufId <= 0)
-		{
-			m_CountLabel.text = "";
-			return;
-		}
-		string held = m_CurCount < m_NeedCount ? "[ff0000]" + m_CurCount + "[-]" : m_CurCount.ToString();
-		m_CountLabel.text = held + "/" + m_NeedCount;
-	}
+            // A throwaway Item carrying only the DataID, used just to get the quality sprite name.
+            Item item = new Item();
+            item.DataID = id;
+            m_Quality.spriteName = item.GetColorStr();
+        }
+
+        // A shortfall is prefixed with an NGUI red colour tag, e.g. 3 owned of 5 shows red "3/5",
+        // while 5 of 5 shows plain "5/5".
+        if (curcount < needcount)
+        {
+            m_StufCount.text = "[ff0000]" + curcount.ToString() + "/" + needcount.ToString();
+        }
+        else
+        {
+            m_StufCount.text = curcount.ToString() + "/" + needcount.ToString();
+        }
+
+        StufId = id;
+        CurCount = curcount;
+        NeedCount = needcount;
+    }
+
+
+    /// <summary>
+    /// Only the owned count changes; the required count set by InitStufItem stays, so the red or
+    /// plain colour is recomputed against it.
+    /// </summary>
+    public void UpCurCount(int count)
+    {
+        CurCount = count;
+
+        if (CurCount < NeedCount)
+        {
+            m_StufCount.text = "[ff0000]" + CurCount.ToString() + "/" + NeedCount.ToString();
+        }
+        else
+        {
+            m_StufCount.text = CurCount.ToString() + "/" + NeedCount.ToString();
+        }
+
+    }
+
+    public void ShowTips()
+    {
+        // An id of -1 marks an empty slot with no tooltip.
+        if (StufId != -1)
+        {
+            ItemTipsController.ShowItemTooltip(StufId, ItemTipsController.ShowType.Info);
+        }
+    }
 }

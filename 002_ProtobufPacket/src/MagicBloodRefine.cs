@@ -926,7 +926,7 @@ public class MagicBloodRefine : MonoBehaviour {
     public void OnClickSureToBuyDaoju()
     {
         AutoPlayerData.NeedToBackToTalisman = true;
-        AutoPlayerData.BackTalismanPageIndex = (int)MagicWeaponWindow.MAGICWEAPONTYPE.XILIANTYPE;
+        AutoPlayerData.BackTalismanPageIndex = (int)MagicWeaponController.MAGICWEAPON_TAB_TYPE.MAGIC_TAB_BLOODREFINE;
         // The temporary Item is only a lookup carrier, used to find the shop entry and the search
         // name of the consumable.
         Item newItem = new Item();

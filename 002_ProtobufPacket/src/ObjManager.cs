@@ -9,7 +9,7 @@ using UnityEngine.CrashLog;
 /// <summary>
 /// 隐藏其它玩家端Obj数据缓存
 /// </summary>
-public class ObjManager
+public partial class ObjManager
 {
     public static List<Obj_HidePlayerData> ObjOtherPlayerHideList = new List<Obj_HidePlayerData>();
     public static List<Obj_HidePlayerData> ObjOtherPlayerShowList = new List<Obj_HidePlayerData>();

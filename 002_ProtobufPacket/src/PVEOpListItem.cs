@@ -17,7 +17,7 @@ public class PVEOpListItem : MonoBehaviour
 
     Obj_Fake m_ModelFakeObj;
 
-    PVEData.OpponentInfo m_data = null;
+    PVEData.OpponentInfo m_data;
 
     public GameObject m_Avatar;
 

@@ -216,7 +216,7 @@ public class PetTipsController : MonoBehaviour {
 		// The flag shows only when the samsara value is exactly 1.
 		m_FlyFlag.gameObject.SetActive(fellow.GetSamsara() == 1);
 
-        m_SpecialFlag.gameObject.SetActive(fellow.GetClassId() == (int)Fellow.FellowClass.fsKiss);
+        m_SpecialFlag.gameObject.SetActive(fellow.GetClassId() == (int)FellowClass.SPECIAL);
 		
 		// Slots past the pet's skill count are not touched, so they keep whatever they showed
 		// before.

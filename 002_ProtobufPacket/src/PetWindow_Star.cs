@@ -161,7 +161,7 @@ public class PetWindow_Star : MonoBehaviour {
 			-1,
 			FAKEOBJ_NAME,
 			null,
-			(int)Obj.ObjLayer.FakeObj,
+			(int)Games.LogicObj.Obj.ObjLayer.FakeObj,
 			-1,
 			null, true);
 

@@ -108,7 +108,7 @@ public class PickItem : MonoBehaviour
         {
             int nMissionID = MissionItem.Key;
             Mission mission = MissionItem.Value;
-            if( nMissionID > -1 && mission.State == GlobeDefine.MISSTATE.MISSTATE_ACCEPTED ) {
+            if( nMissionID > -1 && mission.State == Games.GlobeDefine.MISSTATE.MISSTATE_ACCEPTED ) {
                 Tab_MisBase MisBase = TableManager.GetMisBaseByID(nMissionID, 0);
                 if( null != MisBase && 9 == MisBase.LogicType ) {
                     Tab_MisPickItem MisPickItem = TableManager.GetMisPickItemByID( MisBase.LogicID, 0 );
@@ -150,7 +150,7 @@ public class PickItem : MonoBehaviour
 			
 			// 做任务结束处理
 			if ( -1 < m_TempMisID && MissionManager.IsHaveMis( m_TempMisID ) && 
-				 MissionManager.GetMisState( m_TempMisID ) == GlobeDefine.MISSTATE.MISSTATE_ACCEPTED) {
+				 MissionManager.GetMisState( m_TempMisID ) == Games.GlobeDefine.MISSTATE.MISSTATE_ACCEPTED) {
 				Tab_MisBase MisBase = TableManager.GetMisBaseByID(m_TempMisID, 0);
                 if( null != MisBase && 9 == MisBase.LogicType ) {
                     Tab_MisPickItem MisPickItem = TableManager.GetMisPickItemByID( MisBase.LogicID, 0 );
@@ -189,7 +189,7 @@ public class PickItem : MonoBehaviour
         // param is always the boxed mission id passed by Die or the cutscene callback.
         int nMissionID = (int)param;
         MissionManager.AskSetMisParam(nMissionID, 0, 1);
-        MissionManager.AskSetMisState(nMissionID, GlobeDefine.MISSTATE.MISSTATE_COMPLETED);
+        MissionManager.AskSetMisState(nMissionID, Games.GlobeDefine.MISSTATE.MISSTATE_COMPLETED);
     }
 
 	#region internal-method

@@ -1,7 +1,7 @@
 /// <summary>
 /// The meaning of the type and the two parameters is decided by whatever consumes them.
 /// </summary>
-public class RangeEffectData
+public partial class RangeEffectData
 {
     public int m_nType;
     public int m_nPara1;

@@ -164,7 +164,7 @@ public class RelationOptionPanel : MonoBehaviour
         }
 
         if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID,
-                                                                 (int)GuildLogic.GUILD_POSITION_RIGHT.GUILD_RIGHT_INVITE))
+                                                                 (int)Games.GlobeDefine.GUILD_AUTHORITY.JOIN))
         {
             m_InviteGuildBtn.gameObject.SetActive(false);
         }
@@ -419,7 +419,7 @@ public class RelationOptionPanel : MonoBehaviour
         }
 
         if (!GameManager.PlayerDataPool.GuildInfo.IsHaveAuthority(ObjManager.MainPlayer.GUID,
-                                                     (int)GuildLogic.GUILD_POSITION_RIGHT.GUILD_RIGHT_INVITE))
+                                                     (int)Games.GlobeDefine.GUILD_AUTHORITY.JOIN))
         {
             Utils.CentreNotice(707, false);
         }

@@ -51,7 +51,7 @@ public class RoleChooseWindow : MonoBehaviour{
         for (int i = 0; i < roleSelectItems.Length; ++i)
         {
             // Reset every slot first so slots beyond the role count show as empty.
-            roleSelectItems[i].InitData(this);
+            roleSelectItems[i].InitData(this, null);
         }
 
         //È·¶¨´«ÈëŠ[µÄ˝ÇÉ«Êý¾Ý

@@ -100,7 +100,7 @@ public class SceneBlockManager
 
     public delegate void LoadSceneDelegate(bool bSameScene);
 
-    public IEnumerator UpdateLoadSceneBlock(Vector3 pos, LoadSceneDelegate _delegate, bool bSameScene)
+    public IEnumerator UpdateLoadSceneBlock(Vector3 pos, LoadSceneDelegate _delegate = null, bool bSameScene = false)
     {
         SceneBlockInfo _curBlock = null;
         for (int i = 0; i < m_BlockInfoList.Count; i++)

@@ -1,7 +1,8 @@
 /// <summary>
-/// A scene instance: the scene (class id) and which copy of it (instance id); -1 when not set.
+/// A scene instance: the scene (class id) and which copy of it (instance id); -1 when not set. A
+/// class, as callers compare it with null.
 /// </summary>
-public struct SceneID
+public class SceneID
 {
     public int m_SceneClassID;
     public int m_SceneInstID;

@@ -1,6 +1,8 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Games.Item;
+using Games.Table;
+using Games.GlobeDefine;
 
 /// <summary>
 /// Upgrade screen: lists talismans, shows the selected one's level, exp, bonus stats and pairing

@@ -1,4 +1,5 @@
 using UnityEngine;
+using Games.GlobeDefine;
 
 public class TalismanFVElementItem : MonoBehaviour
 {

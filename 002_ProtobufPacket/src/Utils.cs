@@ -9,7 +9,7 @@ using Games.GlobeDefine;
 /// Shared helpers of the client: components, notices, grids, time conversion, level and currency
 /// text, bit fields, files under the user data folder.
 /// </summary>
-public class Utils
+public static class Utils
 {
     // 无效的64位GUID
     public const ulong NativeLongValue = ulong.MaxValue;
@@ -31,7 +31,7 @@ public class Utils
     }
 
     // 删除grid下所有子节点
-    public static void CleanGrid(GameObject grid)
+    public static void CleanGrid(this GameObject grid)
     {
         if (null == grid)
         {
@@ -152,6 +152,12 @@ public class Utils
         CentreNotice(StrDictionary.GetDicByID(nDicID), bFilterRepeat);
     }
 
+    // The dictionary entry nDicID with its {0}, {1} ... filled from args.
+    public static void CentreNotice(int nDicID, bool bFilterRepeat, params object[] args)
+    {
+        CentreNotice(StrDictionary.GetClientDictionaryString("#{" + nDicID + "}", args), bFilterRepeat);
+    }
+
     static void OnCentreNoticeOpen(bool bSuccess, object param)
     {
         object[] args = param as object[];
@@ -166,7 +172,12 @@ public class Utils
     public static void HelpTips(int nContentID, int nTitleID = -1)
     {
         string szTitle = nTitleID >= 0 ? StrDictionary.GetDicByID(nTitleID) : string.Empty;
-        HelpTipsController.ShowTips(StrDictionary.GetDicByID(nContentID), szTitle);
+        HelpTips(StrDictionary.GetDicByID(nContentID), szTitle);
+    }
+
+    public static void HelpTips(string szContent, string szTitle = "")
+    {
+        HelpTipsController.ShowTips(szContent, szTitle);
     }
 
     // ---------------------------------------------------------------- auto path
@@ -639,16 +650,24 @@ public class Utils
 
 namespace StringUI
 {
-    // 旧名字: 指向同一个 Utils
-    public class Utils : global::Utils
+    // 旧名字: 转到 Utils
+    public static class Utils
     {
+        public static string SavePersonalVoiceBuffer(byte[] buffer, object senderGuid)
+        {
+            return global::Utils.SavePersonalVoiceBuffer(buffer, senderGuid);
+        }
     }
 }
 
 namespace Games.UiTools
 {
-    // 旧名字: 指向同一个 Utils
-    public class Utils : global::Utils
+    // 旧名字: 转到 Utils
+    public static class Utils
     {
+        public static void CentreNotice(int nDicID, bool bFilterRepeat = true)
+        {
+            global::Utils.CentreNotice(nDicID, bFilterRepeat);
+        }
     }
 }

@@ -28,11 +28,11 @@ public class XiaoJiGamePadController : MonoBehaviour {
         {
             // Message ids 6919 and 6918 select the confirmation text. The action runs only if the
             // player confirms.
-            MessageBoxController.OpenOKCancelBox((uint)6919, -1, GamePadController.DisConnectGamePad, null);
+            MessageBoxController.OpenOKCancelBox(6919, -1, GamePadController.DisConnectGamePad, null);
         }
         else
         {
-            MessageBoxController.OpenOKCancelBox((uint)6918, -1, GamePadController.ConnectGamePad, null);
+            MessageBoxController.OpenOKCancelBox(6918, -1, GamePadController.ConnectGamePad, null);
         }
     }
     

@@ -160,6 +160,19 @@ namespace Games.Table
 			return null;
 		}
 
+		public static Tab_RefineLose GetRefineLoseByID(int nKey, int nIndex)
+		{
+			if (g_RefineLose.Count == 0)
+			{
+				InitTable_RefineLose();
+			}
+			if (g_RefineLose.ContainsKey(nKey))
+			{
+				return (nIndex >= 0 && nIndex < g_RefineLose[nKey].Count) ? g_RefineLose[nKey][nIndex] : null;
+			}
+			return null;
+		}
+
 		public static Tab_Relation GetRelationByID(int nKey, int nIndex)
 		{
 			if (g_Relation.Count == 0)

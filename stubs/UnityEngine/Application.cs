@@ -21,12 +21,16 @@ namespace UnityEngine
         public delegate void LogCallback(string condition, string stackTrace, LogType type);
         public static event LogCallback logMessageReceived;
         [Obsolete] public static void RegisterLogCallback(LogCallback handler) { logMessageReceived += handler; }
+        [ThreadStatic] static bool s_InLogCallback;
+        // A handler that logs again is not called back for its own messages.
         internal static void RaiseLog(string condition, string stackTrace, LogType type)
         {
             LogCallback h = logMessageReceived;
-            if (h == null) return;
+            if (h == null || s_InLogCallback) return;
+            s_InLogCallback = true;
             try { h(condition, stackTrace, type); }
             catch (Exception e) { Console.WriteLine("[Exception in log callback] " + e.Message); }
+            finally { s_InLogCallback = false; }
         }
 
         public static string dataPath { get { return s_DataPath; } }

@@ -121,7 +121,15 @@ namespace UnityEngine
         public void Apply(bool updateMipmaps) { }
         public void Apply(bool updateMipmaps, bool makeNoLongerReadable) { }
         public bool Resize(int width, int height) { m_Width = width; m_Height = height; m_Pixels = new Color[width * height]; return true; }
-        public void ReadPixels(Rect source, int destX, int destY) { }
+        // Copies from the screen, which the stand-in never draws on: the area reads back black.
+        public void ReadPixels(Rect source, int destX, int destY) { ReadPixels(source, destX, destY, true); }
+        public void ReadPixels(Rect source, int destX, int destY, bool recalculateMipMaps)
+        {
+            int w = Math.Min((int)source.width, Math.Min(Screen.width, m_Width - destX));
+            int h = Math.Min((int)source.height, Math.Min(Screen.height, m_Height - destY));
+            for (int y = 0; y < h; y++)
+                for (int x = 0; x < w; x++) SetPixel(destX + x, destY + y, Color.black);
+        }
     }
 
     public class RenderTexture : Texture

@@ -192,5 +192,35 @@ namespace Game.Tests
             Assert.False(levelList.gameObject.activeSelf);
             Assert.Equal(2, award.scrollViewRoot.transform.childCount);
         }
+
+        [Fact]
+        public void RewardPanelOpensOnThePlayerTabAndTabsSwitchTheirContent()
+        {
+            GameObject root = new GameObject("HongBaoReward");
+            root.SetActive(false);
+            HongBaoRewardLogic reward = root.AddComponent<HongBaoRewardLogic>();
+            reward.m_TabController = Child<TabController>(root, "Tabs");
+            TabButton player = Child<TabButton>(reward.m_TabController.gameObject, "PlayerRich");
+            TabButton guild = Child<TabButton>(reward.m_TabController.gameObject, "GuildRich");
+            reward.m_PlayerRichAward = new GameObject("PlayerRichAward");
+            reward.m_GuildRichAward = new GameObject("GuildRichAward");
+            player.m_TargetObject = reward.m_PlayerRichAward;
+            guild.m_TargetObject = reward.m_GuildRichAward;
+
+            root.SetActive(true);
+            Assert.Same(player, reward.m_TabController.GetHighlightTab());
+            Assert.True(reward.m_PlayerRichAward.activeSelf);
+            Assert.False(reward.m_GuildRichAward.activeSelf);
+
+            reward.m_TabController.EnableClick(false);
+            UICamera.Notify(guild.gameObject, "OnClick", null);
+            Assert.Same(player, reward.m_TabController.GetHighlightTab());
+
+            reward.m_TabController.EnableClick(true);
+            UICamera.Notify(guild.gameObject, "OnClick", null);
+            Assert.Same(guild, reward.m_TabController.GetHighlightTab());
+            Assert.False(reward.m_PlayerRichAward.activeSelf);
+            Assert.True(reward.m_GuildRichAward.activeSelf);
+        }
     }
 }

@@ -8,6 +8,7 @@ public class CG_CHAT_PERSONAL_PAK : ProtoPacket
     public ProtobufPacket.CG_CHAT_PERSONAL data
     {
         get { return m_packet; }
+        set { m_packet = value; }
     }
 
     public override System.Int16 GetMessageID()

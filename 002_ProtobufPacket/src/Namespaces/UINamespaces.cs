@@ -11,3 +11,16 @@ namespace UI_AvatarLogic
 namespace UI_SocialLogic
 {
 }
+
+// Named only by using directives in LiveSkillStuffItem.cs; no type of theirs is used.
+namespace GameLogic
+{
+}
+
+namespace Games.ItemBonus
+{
+}
+
+namespace Games.Tip
+{
+}

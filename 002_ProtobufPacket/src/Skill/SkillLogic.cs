@@ -214,7 +214,7 @@ namespace Skill
             }
         }
 
-        public void UseSkill(int nSkillExId, int nTarObjID, string skillname, int nAutoSkillIndex, bool isClietPlayFirst, int nUseItemDataId = -1)
+        public void UseSkill(int nSkillExId, int nTarObjID, string skillname, int nAutoSkillIndex, bool isClietPlayFirst = true, int nUseItemDataId = -1)
         {
             if(IsUsingSkill)
             {

@@ -1,9 +1,4 @@
-using Games.Item;
-using Games.Network;
 using Games.GlobeDefine;
-using Games.Mission;
-using Games.Scene;
-using Games.Role;
 
 namespace Games.GlobeDefine
 {

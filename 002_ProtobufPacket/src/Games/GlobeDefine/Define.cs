@@ -1,10 +1,5 @@
 
-using Games.Item;
-using Games.Network;
 using Games.GlobeDefine;
-using Games.Mission;
-using Games.Scene;
-using Games.Role;
 
 namespace Games.GlobeDefine
 {
@@ -72,6 +67,9 @@ namespace Games.GlobeDefine
         /// above it so the count stays correct.
         /// </summary>
         Scene_Type_NUM,
+        // the live show scene, compared with GameManager.RunningScene: SCENE_DEFINE has no id for it,
+        // so it holds one below every scene id and never matches
+        LIVE_SHOW = -2,
     }
     public enum SEXTYPE
     {
@@ -94,7 +92,8 @@ namespace Games.GlobeDefine
         /// MAX equals 4, the number of professions, so it can size per-profession arrays or bound
         /// loops.
         /// </summary>
-        MAX
+        MAX,
+        MASTER = HEHUAN,                    // the assassin-like profession
     }
 
     /// <summary>
@@ -171,6 +170,13 @@ namespace Games.GlobeDefine
         STATE_FLIGHTDOWN,
         STATE_HIT_FROMNPC,
         STATE_ATTACKFLY_XP,
+        // animation ids played for these states (CHARANIMIDDEFINE)
+        STATE_STAND = (int)CHARANIMIDDEFINE.Stand,
+        STATE_RUN = (int)CHARANIMIDDEFINE.Run,
+        STATE_IDLE = (int)CHARANIMIDDEFINE.Ride_Idle,
+        STATE_INAIR = (int)CHARANIMIDDEFINE.Ride_Fly,
+        STATE_RIDE = (int)CHARANIMIDDEFINE.Ride_Ride,
+        STATE_HUGSTAND = (int)CHARANIMIDDEFINE.RIDE_FB_Interact_Hug,
     };
 
     public enum STALL_FRAME_INDEX
@@ -203,7 +209,8 @@ namespace Games.GlobeDefine
         INVALID = -1,
         REFINE = 0,
         DUEL,
-        MAX
+        MAX,
+        LIVESHOW_ROOM_YUANBAO = REFINE,     // the refine room, where the host refines with yuanbao
     }
 
     public enum LIVESHOW_REFINE_ACTION
@@ -374,6 +381,8 @@ namespace Games.GlobeDefine
         CHANT = 1,//吟唱
         LEAD = 2,//引导
         PASSIVITY = 3,//被动
+        SC_ACTIVE = INSTANT,     // an active skill (the skill-bar class check)
+        SC_EQUIPMENT = 4,        // a skill given by equipment
     }
     /// <summary>
     /// Each member is a single bit, so a skill can carry several, e.g. BASICATTACK |
@@ -535,6 +544,11 @@ namespace Games.GlobeDefine
         LEVEL5,
         LEVEL6,
         LEVEL7,
+        // the quality tiers by colour (ItemColor numbers)
+        QUALITY_PINKRED = LEVEL4,
+        QUALITY_ORANGE = LEVEL5,
+        QUALITY_RED = LEVEL6,
+        QUALITY_RAINBOW = LEVEL7,
     }
           
     /// <summary>

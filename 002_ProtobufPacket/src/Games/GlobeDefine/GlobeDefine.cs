@@ -83,7 +83,11 @@ namespace Games.GlobeDefine
         RETTYPE_AGREETOADD,
         RETTYPE_REFUSETOADD,
         RETTYPE_OTHERREQBEAGREEDED,
-        RETTYPE_FULLFRIENDLIST
+        RETTYPE_FULLFRIENDLIST,
+        RETTYPE_ADDFRIENDANDGETAWARD,
+        RETTYPE_NESSOWEROVERLOAD,
+        RETTYPE_TARGETOPTHANDLED,
+        RETTYPE_AUTOADDFRIEND,
     }
     public enum BACKGROUND_BLURTYPE
     {
@@ -205,7 +209,8 @@ namespace Games.GlobeDefine
         WEAKDEF,
         ALLDEBUFFATTACK,
         ALLDEBUFFDEF,
-        COMBATATTR_MAXNUM
+        COMBATATTR_MAXNUM,
+        ATTR_NUM = COMBATATTR_MAXNUM,
     }
     public enum COMMONCOMMAND_TYPE
     {
@@ -382,7 +387,12 @@ namespace Games.GlobeDefine
         CURRENCY_TYPE_GOLDCOIN,
         CURRENCY_TYPE_YUANBAO,
         CURRENCY_TYPE_YUANBAO_BIND,
-        CURRENCY_TYPE_COUNT
+        CURRENCY_TYPE_COUNT,
+        // other names of the same currencies
+        CURRENCY_TYPE_GOLD = CURRENCY_TYPE_GOLDCOIN,
+        CT_SILVER = CURRENCY_TYPE_SILVERCOIN,
+        CT_GOLD = CURRENCY_TYPE_GOLDCOIN,
+        CT_BIND_YUANBAO = CURRENCY_TYPE_YUANBAO_BIND,
     }
     public enum DAMAGEBOARD_TYPE
     {
@@ -817,7 +827,8 @@ namespace Games.GlobeDefine
         INVALID = -1,
         NORMAL,
         OTHER,
-        GUILDWAR
+        GUILDWAR,
+        NPC,
     }
     public enum GUILD_MEMBER_ONLINE_STATE
     {

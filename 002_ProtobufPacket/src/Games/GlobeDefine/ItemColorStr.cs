@@ -75,7 +75,7 @@ namespace Games.GlobeDefine
 		{
 			string colorStr = "[FFFFFF]";
 
-			switch ( (GameStruct.FellowQuality)quality)
+			switch ( (FellowQuality)quality)
 			{
 				case FellowQuality.LEVEL1:
 					return "[FFFFFF]";

@@ -124,6 +124,46 @@ namespace Games.LogicObj
         private Dictionary<Material, Color> m_InitEmissionColor = new Dictionary<Material, Color>();
         private const string EMISSION_COLOR = "_EmissionColor";
 
+        /// <summary>
+        /// The object's model: the child named "Model" anywhere below it (where the avatar hangs
+        /// the body), else the object itself.
+        /// </summary>
+        public GameObject ModelNode
+        {
+            get
+            {
+                Transform model = FindChildRecursive(ObjTransform, "Model");
+                return (null != model) ? model.gameObject : gameObject;
+            }
+        }
+
+        private static Transform FindChildRecursive(Transform parent, string szName)
+        {
+            for (int i = 0; i < parent.childCount; ++i)
+            {
+                Transform child = parent.GetChild(i);
+                if (child.name == szName)
+                {
+                    return child;
+                }
+                Transform found = FindChildRecursive(child, szName);
+                if (null != found)
+                {
+                    return found;
+                }
+            }
+            return null;
+        }
+
+        /// <summary>
+        /// The model's materials have been (re)loaded: the emission colours remembered for the old
+        /// materials are dropped.
+        /// </summary>
+        protected void InitMatList()
+        {
+            m_InitEmissionColor.Clear();
+        }
+
         public void SetMaterialEmissionColor(Color color)
         {
             foreach (Renderer render in gameObject.GetComponentsInChildren<Renderer>())

@@ -505,8 +505,8 @@ namespace Games.LogicObj
                                     // Aura skills that can target neither self nor friends are
                                     // never chosen automatically.
                                     if ((info.SkillSubClass & Tab_SkillBase.SkillSubType
-                                        .SkillSubType_Aura) != 0 && (info.TargetType & TargetMode
-                                        .TargetMode_Self) == 0 && (info.TargetType & TargetMode.TargetMode_Friendly) == 0)
+                                        .SkillSubType_Aura) != 0 && (info.TargetType & (int)TargetMode
+                                        .TargetMode_Self) == 0 && (info.TargetType & (int)TargetMode.TargetMode_Friendly) == 0)
                                     {
                                         continue;
                                     }
@@ -532,8 +532,8 @@ namespace Games.LogicObj
                             if (info != null && (info.SkillSubClass & 1) == 0)
                             {
                                 if ((info.SkillSubClass & Tab_SkillBase.SkillSubType
-                                    .SkillSubType_Aura) != 0 && (info.TargetType & TargetMode
-                                    .TargetMode_Self) == 0 && (info.TargetType & TargetMode.TargetMode_Friendly) == 0)
+                                    .SkillSubType_Aura) != 0 && (info.TargetType & (int)TargetMode
+                                    .TargetMode_Self) == 0 && (info.TargetType & (int)TargetMode.TargetMode_Friendly) == 0)
                                 {
                                     continue;
                                 }

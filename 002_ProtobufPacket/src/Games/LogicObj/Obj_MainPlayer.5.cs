@@ -439,7 +439,7 @@ namespace Games.LogicObj
                                                 {
                                                     continue;
                                                 }
-                                                if (!this.Reputation.IsEnemy(hitPlayer))
+                                                if (!Reputation.IsEnemy(hitPlayer))
                                                 {
                                                     continue;
                                                 }
@@ -668,7 +668,7 @@ namespace Games.LogicObj
             }
 
             // 关闭面板
-            GameObject ob = FamilyViewLogic.Instance();
+            GameObject ob = null != FamilyViewLogic.Instance() ? FamilyViewLogic.Instance().gameObject : null;
             // The cast makes this an explicit null comparison through UnityEngine.Object, so the
             // panel is closed only if its instance exists.
             if (((UnityEngine.Object)null != ob))
@@ -1087,7 +1087,7 @@ namespace Games.LogicObj
             }
 
             // 关闭面板
-            GameObject ob = GuildListController.Instance();
+            GameObject ob = null != GuildListController.Instance() ? GuildListController.Instance().gameObject : null;
             if (((UnityEngine.Object)null != ob))
             {
                 GuildListController.Instance().OnCloseGuildCreateWnd();
@@ -1108,7 +1108,7 @@ namespace Games.LogicObj
 		public void MsgBoxGuildBuyYuanBaoOK()
 		{
 			// 关闭面板
-			GameObject ob = GuildListController.Instance();
+			GameObject ob = null != GuildListController.Instance() ? GuildListController.Instance().gameObject : null;
 			if (((UnityEngine.Object)null != ob))
 			{
                 GuildListController.Instance().OnCloseGuildCreateWnd();
@@ -1117,7 +1117,7 @@ namespace Games.LogicObj
 		public void MsgBoxGuildBuyYuanBaoCancel()
 		{
 			// 关闭面板
-			GameObject ob = GuildListController.Instance();
+			GameObject ob = null != GuildListController.Instance() ? GuildListController.Instance().gameObject : null;
 			if (((UnityEngine.Object)null != ob))
 			{
                 GuildListController.Instance().OnCloseGuildCreateWnd();

@@ -309,7 +309,7 @@ namespace Games.LogicObj
                 GameManager.PlayerDataPool.Tick_PerSecond();
                 UpdateAutoTeam(); // 自动组队，自动接受入队邀请
 
-                if(!Network.PlatformHelper.IsEnableDebugMode())
+                if(!PlatformHelper.IsEnableDebugMode())
                     CheckConnectState();
 				
 				if(GameManager.BlockSceneManager != null)

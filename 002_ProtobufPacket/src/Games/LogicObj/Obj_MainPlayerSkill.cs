@@ -14,7 +14,7 @@ namespace Games.LogicObj
         /// resources, then caster state. The first failure returns false. Because of this order, a
         /// skill that is still cooling down never shows a cost notice.
         /// </summary>
-        public bool UseSkillCheckExcludeTarget(Games.Table.Tab_SkillBase SkillBaseinfo, Games.Table.Tab_SkillEx SkillExinfo, bool bShowNotice, int nAutoIndex)
+        public bool UseSkillCheckExcludeTarget(Games.Table.Tab_SkillBase SkillBaseinfo, Games.Table.Tab_SkillEx SkillExinfo, bool bShowNotice, int nAutoIndex = -1)
         {
             if (null == m_SkillLogic) return false;
             if (null == SkillExinfo) return false;

@@ -1,0 +1,7 @@
+/// <summary>
+/// Centre notice ids of the ChuanGong window.
+/// </summary>
+public enum NoticeDefine
+{
+    DECLINE_IN_BIGWORLD = 0,
+}

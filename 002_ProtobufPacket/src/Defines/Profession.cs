@@ -1,0 +1,10 @@
+/// <summary>
+/// Professions by their role names: SHAMAN is QingYun, DAIYAN TianYin, BUDDHA GuiWang, SHANCAI HeHuan (the numbers of PROFESSION).
+/// </summary>
+public enum Profession
+{
+    SHAMAN = 0,
+    DAIYAN,
+    BUDDHA,
+    SHANCAI,
+}
