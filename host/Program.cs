@@ -53,7 +53,8 @@ namespace Host
         }
     }
 
-    // Which scene logic each scene number holds (Games.GlobeDefine.SCENE_DEFINE).
+    // Which scene logic each scene number holds (Games.GlobeDefine.SCENE_DEFINE): 0 launch, 1 login,
+    // 2 the loading scene, the others game scenes.
     public static class Scenes
     {
         public static void Build(int level)
@@ -61,12 +62,13 @@ namespace Host
             Console.WriteLine("[host] scene " + level);
             if (level == 0) Add("LaunchSceneLogic");
             else if (level == 1) Add("LoginSceneLogic");
-            else if (level == 2) Add("SceneLoadingLogic");
-            else
+            else if (level == 2)
             {
+                // The loading scene holds the game scene logic, which stays for the game scenes.
+                Add("SceneLoadingLogic");
                 Add("GameSceneLogic");
-                Add("setupAtsMobileVegetationShaders");
             }
+            else Add("setupAtsMobileVegetationShaders");
         }
 
         // A scene object holding one component, found by name so the start runs with the parts

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games.Chat;
 using Games.GlobeDefine;
 using Games.Item;
-using Games.Pk;
 using Games.Table;
 using ProtobufPacket;
 

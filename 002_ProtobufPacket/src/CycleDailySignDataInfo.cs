@@ -4,8 +4,6 @@ using UnityEngine;
 
 using Games;
 using Games.GlobeDefine;
-using GCGame;
-using GCGame.Table;
 
 public class CycleDailySignDataInfo : MonoBehaviour
 {

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games;
-using GCGame;
 
 public class CycleDailySignItemLogic : MonoBehaviour {
     public KnapsackItem m_RewardItem;          //领取奖励

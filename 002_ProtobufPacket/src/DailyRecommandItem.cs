@@ -149,7 +149,7 @@ public class DailyRecommandItem : MonoBehaviour
         {
             // Requests the info from the server and opens the window right away, without waiting
             // for the reply.
-            ProtobufPacket.CG_CHUANGONG_INFO_PAK pak = new ProtobufPacket.CG_CHUANGONG_INFO_PAK();
+            CG_CHUANGONG_INFO_PAK pak = new CG_CHUANGONG_INFO_PAK();
             pak.SendPacket();
             ChuanGongRootLogic.ShowChuanGongUI();
             return;

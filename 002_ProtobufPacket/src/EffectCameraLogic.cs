@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
-using GCGame;
 using UnityEngine;
 
 /// <summary>

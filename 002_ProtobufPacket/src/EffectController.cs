@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Games.LogicObj;
-using GCGame;
 using Games.Table;
 using Games.GlobeDefine;
 

@@ -3,9 +3,7 @@ using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using GCGame.Table;
 using Games.Item;
-using GCGame;
 using Games;
 using Games.Table;
 

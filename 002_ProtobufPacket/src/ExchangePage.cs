@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Games.Role;
 using Games.Item;
 using Games.GlobeDefine;
 

@@ -1,13 +1,10 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using Games.Role;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;
-using GCGame;
-using GCGame.Table;
 
 //-----------------------------------------------------
 //时装面板

@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.Item;
-using GameMessage.Game.MessageDefine;
 using UnityEngine;
 
 /// <summary>

@@ -4,7 +4,6 @@ using UnityEngine;
 using Games.Chat;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Role;
 using Games.Table;
 using ProtobufPacket;
 

@@ -2,7 +2,6 @@ using Games;
 using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using GameUtils;
 
 public class FuLiRootController : MonoBehaviour
 {

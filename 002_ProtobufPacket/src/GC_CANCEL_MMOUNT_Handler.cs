@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.BaseObj;
 
 public class GC_CANCEL_MMOUNT_Handler
 {

@@ -2,7 +2,6 @@ using ProtobufPacket;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.AvatarEquipSystem;
 using System.Collections.Generic;
 /// <summary>
 /// Removes an object from the scene after clearing selection, bindings and sounds that refer to it.

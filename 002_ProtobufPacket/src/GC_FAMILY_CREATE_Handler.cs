@@ -4,10 +4,8 @@ using Games.LogicObj;
 using Games;
 using Games.GlobeDefine;
 using ProtoBuf;
-using Games.Pk;
 using Games.Scene;
 using Games.Item;
-using Games.AvatarEquipSystem;
 
 /// <summary>
 /// Records the new family, shows a notice, then closes the family list and shows the family view.

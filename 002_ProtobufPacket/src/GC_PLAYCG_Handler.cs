@@ -1,7 +1,6 @@
 using UnityEngine;
 using Games.Events;
 using Games.GlobeDefine;
-using Games.SkillSystem;
 
 public class GC_PLAYCG_Handler
 {

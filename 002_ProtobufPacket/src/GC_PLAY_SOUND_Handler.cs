@@ -3,7 +3,6 @@ using System.Collections;
 using Games.Table;
 using Games.Events;
 using Games.GlobeDefine;
-using Games.SkillSystem;
 
 public class GC_PLAY_SOUND_Handler
 {

@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.Mission;
-using Games.VIP;
 
 public class GC_RET_COPYSCENE_REWARD_Handler
 {

@@ -3,7 +3,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using Games.Item;
 using Games.Table;
-using Games.Spell;
 using ProtobufPacket;
 
 public class GC_SYN_SKILLINFO_Handler

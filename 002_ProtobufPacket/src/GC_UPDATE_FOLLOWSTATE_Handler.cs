@@ -2,7 +2,6 @@ using Games.LogicObj;
 
 using ProtobufPacket;
 using UnityEngine;
-using Games.SkillAttack;
 
 /// <summary>
 /// Sets team-follow status on player characters.

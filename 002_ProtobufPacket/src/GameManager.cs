@@ -7,7 +7,6 @@ using Games.Table;
 using Games.Scene;
 using System.IO;
 using Games.GlobeDefine;
-using Games.MainPlayerSystem;
 using EPPlatformProxy;
 using EPSecurity.Platform;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Mission;
-using GameCmd;
 
 /// <summary>
 /// Holiday event panel. Instance() is valid only between Start and OnDestroy, so callers must check

@@ -179,14 +179,19 @@ public class KnapsackItem : MonoBehaviour
         }
     }
 
+    public void Init_Money(Games.GlobeDefine.CURRENCY_TYPE moneyType, int moneyCount, ClickMoney click = null)
+    {
+        Init_Money((int)moneyType, moneyCount, click);
+    }
+
     /// <summary>
     /// An amount of experience.
     /// </summary>
-    public void Init_Exp(int exp)
+    public void Init_Exp(long exp)
     {
         Init_Empty(null);
         m_CellType = CellType.EXP;
-        m_MoneyCount = exp;
+        m_MoneyCount = (int)exp;
         if (m_Icon != null)
         {
             Show(m_Icon, true);

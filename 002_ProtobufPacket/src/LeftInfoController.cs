@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using Games.Mission;
-using GameCmd;
 using UnityEngine;
 using Games.Item;
-using Games.Stage;
 
 
 /// <summary>

@@ -1,10 +1,7 @@
 using UnityEngine;
-using GameLogic;
 using Games.Item;
 using Games.Table;
-using Games.ItemBonus;
 using Games.GlobeDefine;
-using Games.Tip;
 
 public class LiveSkillStuffItem : MonoBehaviour 
 {

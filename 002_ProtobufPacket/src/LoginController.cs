@@ -4,15 +4,7 @@ using System.Collections.Generic;
 using Games.GlobeDefine;
 using UnityEngine;
 using Games.LogicObj;
-using CreateRole;
 using Games.Table;
-using GameCmd;
-using Games.ErrorLog;
-using Games.Login;
-using Games.Role;
-using Games.Stage;
-using GCGame;
-using GCGame.Table;
 using LoginState = Games.GlobeDefine.GlobeVar.LoginState;
 using LoginInFo =Games.GlobeDefine.GlobeVar.LoginInFo;
 

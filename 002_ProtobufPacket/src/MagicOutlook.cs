@@ -4,8 +4,6 @@ using System.Collections.Generic;
 using System;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using GCGame.Table;
-using GCGame;
 using Games.Item;
 using Games.Table;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Mission;
-using Games.Role;
 using Games.Table;
 
 public class MissionTrack : MonoBehaviour

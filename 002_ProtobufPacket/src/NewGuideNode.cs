@@ -1,6 +1,5 @@
 using UnityEngine;
 using Module.Log;
-using GameCmd;
 using Games.GlobeDefine;
 using Games.Item;
 

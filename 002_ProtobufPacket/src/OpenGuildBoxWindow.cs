@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using ProtobufPacket;
 using Games.GlobeDefine;
-using GCGame;
 
 public class OpenGuildBoxWindow : MonoBehaviour
 {

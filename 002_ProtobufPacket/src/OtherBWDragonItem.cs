@@ -3,8 +3,6 @@ using Games.GlobeDefine;
 using Games.LogicObj;
 using ProtoBuf;
 using ProtobufPacket;
-using GCGame;
-using GCGame.Table;
 
 /// <summary>
 /// One row of the cross-world dragon ranking.

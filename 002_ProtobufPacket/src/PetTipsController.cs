@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameCmd;
 using Games.LogicObj;
 using Games.GlobeDefine;
 using Games.Item;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using GameCmd;
 using Games.GlobeDefine;
 
 /// <summary>

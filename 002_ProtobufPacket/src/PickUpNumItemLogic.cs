@@ -1,8 +1,6 @@
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.Item;
-using GCGame;
-using GCGame.Table;
 using Games.Table;
 
 /// <summary>

@@ -1,11 +1,8 @@
 using System.Collections;
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using GCGame;
 using Games.LogicObj;
 using UnityEngine;
-using UI_SocialLogic;
-using UI_AvatarLogic;
 
 /// <summary>
 /// Friend-search panel: name search and filtered recommendations, each gated by a cooldown stored

@@ -196,7 +196,7 @@ public class PoXiongZouLogic : UIControllerBase<PoXiongZouLogic>
         }
         ShowCurPageInfo();
         CG_ASK_ELITENPCCREATECD_PAK pak = new CG_ASK_ELITENPCCREATECD_PAK();
-        ASK_ELITENPCCREATECD askinfo = pak.data;
+        ProtobufPacket.CG_ASK_ELITENPCCREATECD askinfo = pak.data;
         askinfo.askSceneClassId = m_SeleSceneItem.SceneId;
         pak.SendPacket();
     }

@@ -156,7 +156,7 @@ public class PoXiongZouNpcItemLogic : MonoBehaviour
         if (m_EliteInfo != null)
         {
             CG_ASKCHANGETOELITENPC_PAK pak = new CG_ASKCHANGETOELITENPC_PAK();
-            ASKCHANGETOELITENAPC askInfo = pak.data;
+            ProtobufPacket.CG_ASKCHANGETOELITENPC askInfo = pak.data;
             askInfo.askSceneInstId = m_EliteInfo.NpcSceneInsId;
             askInfo.askNpcDataId = m_EliteInfo.NpcDataId;
             pak.SendPacket();

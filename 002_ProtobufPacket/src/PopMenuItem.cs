@@ -1,6 +1,4 @@
 using UnityEngine;
-using GCGame;
-using GCGame.Table;
 
 //弹出式菜单
 

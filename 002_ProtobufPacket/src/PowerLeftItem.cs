@@ -2,8 +2,6 @@ using UnityEngine;
 using Games.GlobeDefine;
 using Games.Table;
 using Games.LogicObj;
-using GCGame;
-using GCGame.Table;
 
 
 public class PowerLeftItem : MonoBehaviour {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Games.Item;
 using Games.Table;
 using Games.LogicObj;
-using Games.ProtocolAssist;
 using Games.GlobeDefine;
 
 

@@ -5,7 +5,6 @@ using Games.LogicObj;
 using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.ProtocolAssist;
 using Games.Gene;
 
 /// <summary>

@@ -1,6 +1,4 @@
 using UnityEngine;
-using GCGame;
-using GCGame.Table;
 using Games.GlobeDefine;
 
 //投送窗口 or 帐单记录窗口中好友项显示

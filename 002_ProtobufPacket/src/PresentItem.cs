@@ -1,8 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
-using GCGame;
-using GCGame.Table;
 using Games.GlobeDefine;
 using Games.Table;
 

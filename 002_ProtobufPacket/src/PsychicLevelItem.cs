@@ -1,6 +1,4 @@
 using UnityEngine;
-using GCGame.Table;
-using GCGame;
 using Games.Table;
 
 public class PsychicLevelItem : MonoBehaviour

@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GCGame;
 using Games.Table;
 using Games.Item;
 using Games.Psychic;

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using Games;
 using Games.Item;
 using Games.Psychic;
-using UI_Select_SceneRes;
 using Games.GlobeDefine;
 using Games.Table;
 

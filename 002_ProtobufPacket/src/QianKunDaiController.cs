@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections.Generic;
-using GCGame;
-using GCGame.Table;
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;

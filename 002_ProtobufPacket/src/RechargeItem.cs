@@ -1,5 +1,4 @@
 using System;
-using GCGame;
 using Games.Table;
 using UnityEngine;
 

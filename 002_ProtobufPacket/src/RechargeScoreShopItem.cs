@@ -1,4 +1,3 @@
-using GCGame;
 using Games.Table;
 using Games.Item;
 using Recharge;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using System;
 using System.Collections.Generic;
-using GameUtils;
 using Games.GlobeDefine;
 using Games.Table;
 using ProtoBuf;

@@ -6,8 +6,6 @@ using Games.Item;
 using Games.Table;
 using Games.LogicObj;
 using Games.GlobeDefine;
-using Games.Role;
-using Games.Pk;
 using ProtoBuf;
 
 /// <summary>

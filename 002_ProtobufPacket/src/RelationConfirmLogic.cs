@@ -1,8 +1,6 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
-using GCGame;
 using System;
-using UI_AvatarLogic;
 using UnityEngine;
 
 

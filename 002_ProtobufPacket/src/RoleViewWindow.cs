@@ -1,7 +1,6 @@
 using UnityEngine;
 using System.Collections;
 using Games.GlobeDefine;
-using GameUtils;
 using Games.Table;
 using System.IO;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Games.Table;
-using GCGame;
 using System.Collections.Generic;
 using Games.Item;
 

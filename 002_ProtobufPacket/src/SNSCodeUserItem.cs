@@ -1,5 +1,4 @@
 using UnityEngine;
-using GCGame;
 using Games.Table;
 
 public class SNSCodeUserItem : MonoBehaviour 

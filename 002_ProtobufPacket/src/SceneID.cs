@@ -4,6 +4,10 @@
 /// </summary>
 public class SceneID
 {
+    // The daily recommendation's monster shortcuts lead to this scene; the first commit holds no
+    // id for it, so it is no scene and those shortcuts build no path.
+    public const int SCENE_Jingzhong = -1;
+
     public int m_SceneClassID;
     public int m_SceneInstID;
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using GameSystem.Utility;
 using Games.GlobeDefine;
 using Games.Table;
-using UI;
 using UnityEngine;
 
 /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using GCGame;
 using UnityEngine;
 using Games.GlobeDefine;
 using Games.LogicObj;

@@ -224,7 +224,7 @@ public class SpiritsDetailWindow : MonoBehaviour
         //绘制额外的仙映
         for (int i = 0; i < info.additionLoveList.Count; ++i)
         {
-            SpiritsTrainLove love = info.additionLoveList[i];
+            ProtobufPacket.SpiritsTrainLove love = info.additionLoveList[i];
             Tab_SpiritsTrainLove data = TableManager.GetSpiritsTrainLoveByID(love.loveID, 0);
             // A missing row or a full label array skips drawing, but the index still advances in
             // either case.

@@ -128,7 +128,7 @@ public class SpiritsUpgradeWindow : MonoBehaviour
 
         // Max level is taken from attribute row 1's value count, so every companion is assumed to
         // share that length; reaching it hides the next-level group and the upgrade button.
-        if (info.orgLevel >= Table.TableManager.GetSpiritsAttrLevelupByID(1).getAttrValueCount())
+        if (info.orgLevel >= Table.TableManager.GetSpiritsAttrLevelupByID(1, 0).getAttrValueCount())
         {
             groupNewProperties.SetActive(false);
             objUpgradeButton.SetActive(false);

@@ -51,7 +51,7 @@ public class StallRecordItem : MonoBehaviour
 			}
 			
 		}
-		System.DateTime recordtime = Utils.GetAnsiDateTime(m_Data.m_RecordTime);
+		System.DateTime recordtime = Utils.GetAnsiDateTime((long)m_Data.m_RecordTime);
 		string strTime = recordtime.ToString();
 		// Only types 1, 3 and 5 set the label; any other type leaves whatever text the row already
 		// had.

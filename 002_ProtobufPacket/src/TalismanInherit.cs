@@ -2,7 +2,6 @@ using UnityEngine;
 using Games.Item;
 using Games.Table;
 using Games.GlobeDefine;
-using Games.Role;
 
 /// <summary>
 /// Inheritance screen for the equipped talisman. It shows both talismans' levels, experience bars

@@ -1,5 +1,4 @@
 using System;
-using GameCmd;
 using Games.GlobeDefine;
 using Games.LogicObj;
 using UnityEngine;

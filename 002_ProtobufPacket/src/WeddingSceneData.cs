@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using Games.GlobeDefine;
 using ProtobufPacket;
-using Games.Login;
 using UnityEngine;
 using Games.Chat;
-using Games.Role;
 using Games.Table;
 
 

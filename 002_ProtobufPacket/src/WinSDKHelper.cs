@@ -1,8 +1,6 @@
 using System;
 using System.Net.Sockets;
 using Games.GlobeDefine;
-using Games.Network.Packages;
-using Games.UISys;
 
 public class WinSDKHelper
 {

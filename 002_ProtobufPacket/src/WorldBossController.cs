@@ -1,6 +1,5 @@
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Games.Network;
 using Games.Table;
 using UnityEngine;
 

@@ -1,8 +1,6 @@
 using Games.GlobeDefine;
 using Games.Item;
 using Games.Table;
-using GameMessage.Game.MessageDefine;
-using GameMessage.Game.MessageProtocol;
 using UnityEngine;
 
 /// <summary>

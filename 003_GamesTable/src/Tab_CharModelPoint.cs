@@ -2,7 +2,6 @@ namespace Games.Table{
 using System;
 using System.Collections.Generic;
 
-using Games.Data;
 using Games.GlobeDefine;
 using UnityEngine;
 

@@ -3,7 +3,6 @@ namespace Games.Table
     using System;
     using System.Collections.Generic;
     using Games.GlobeDefine;
-    using GCGame.Table;
     
     /// <summary>
     /// One row of the combat table: an id plus sixty integer combat values, read from

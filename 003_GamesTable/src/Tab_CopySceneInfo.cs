@@ -3,7 +3,6 @@ namespace Games.Table
     using System;
     using System.Collections.Generic;
     using Games.GlobeDefine;
-    using GCGame.Table;
     
     /// <summary>
     /// One row of the dungeon info table: type, open date and time, reset time, and six reward

@@ -3,7 +3,6 @@ namespace Games.Table
     using System;
     using System.Collections.Generic;
     using Games.GlobeDefine;
-    using GCGame.Table;
     
     /// <summary>
     /// Weekly opening windows: a begin value and an end value for each of seven days, stored as

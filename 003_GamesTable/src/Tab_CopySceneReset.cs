@@ -3,7 +3,6 @@ namespace Games.Table
     using System;
     using System.Collections.Generic;
     using Games.GlobeDefine;
-    using GCGame.Table;
     
     /// <summary>
     /// Reset limits for a dungeon, seven integer values per row.

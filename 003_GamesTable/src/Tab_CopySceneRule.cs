@@ -3,7 +3,6 @@ namespace Games.Table
     using System;
     using System.Collections.Generic;
     using Games.GlobeDefine;
-    using GCGame.Table;
     
     /// <summary>
     /// Entry rules for a dungeon: level range, minimum party size, and the ids of linked reward,

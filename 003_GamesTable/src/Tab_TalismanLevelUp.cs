@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Games.Configs;
 
 namespace Games.Table
 {

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using Games.GlobeDefine;
-using GameMain.GlobeDefine;
-using Games.Common;
 
 
 namespace Games.Table

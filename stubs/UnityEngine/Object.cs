@@ -130,7 +130,10 @@ namespace UnityEngine
                     found.Add(c);
                 }
             }
-            return found.ToArray();
+            // As the engine does, the array is of the asked type, so `as GameObject[]` works.
+            Object[] result = typeof(Object).IsAssignableFrom(type) ? (Object[])Array.CreateInstance(type, found.Count) : new Object[found.Count];
+            found.CopyTo(result);
+            return result;
         }
         public static T[] FindObjectsOfType<T>() where T : Object
         {

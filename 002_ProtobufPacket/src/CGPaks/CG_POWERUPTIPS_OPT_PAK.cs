@@ -5,6 +5,12 @@ public class CG_POWERUPTIPS_OPT_PAK : ProtoPacket
 {
     ProtobufPacket.CG_POWERUPTIPS_OPT m_packet = new ProtobufPacket.CG_POWERUPTIPS_OPT();
 
+    // optType 0 asks to open the power-up tips (KnapsackWindow sends 0 when it opens them)
+    public enum OptType
+    {
+        REQUEST_OPEN = 0,
+    }
+
     public ProtobufPacket.CG_POWERUPTIPS_OPT data
     {
         get { return m_packet; }

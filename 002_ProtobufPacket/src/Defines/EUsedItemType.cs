@@ -1,7 +1,8 @@
 /// <summary>
-/// Use-item kinds of Tab_CommonItem (the fellow skill book).
+/// Use-item kinds as item subclasses of the STRENGTHEN class (Tab_Aux.EFileType.FileType_UseItemType):
+/// the fellow skill book is ItemSubClass_Strengthen.FELLOWSKILL.
 /// </summary>
 public enum EUsedItemType
 {
-    UsedItem_FellowSkillBook = 0,
+    UsedItem_FellowSkillBook = (int)Games.GlobeDefine.ItemSubClass_Strengthen.FELLOWSKILL,
 }

@@ -32,8 +32,8 @@ public static class EUILAYER
 }
 
 /// <summary>
-/// Item defines: pack types (ItemPack.Type numbers), the operation (use) item class and its first
-/// subclass (subclasses count from 1).
+/// Item defines: pack types (ItemPack.Type numbers), the operation (mission) item class and its call
+/// (directly usable) subclass.
 /// </summary>
 public static class ItemDefine
 {
@@ -45,12 +45,12 @@ public static class ItemDefine
 
     public enum CommonItemClass
     {
-        COMMONITEM_CLASS_OPERATION = (int)ITEM_CLASS.ITEM_CLASS_USE,
+        COMMONITEM_CLASS_OPERATION = (int)Games.GlobeDefine.ItemClass.MISSION,
     }
 
     public enum OperationSubClass
     {
-        OPERATIONSUBCLASS_CALL = 1,
+        OPERATIONSUBCLASS_CALL = (int)Games.GlobeDefine.ItemSubClass_Mission.DIRECTUSEABLE,
     }
 }
 

@@ -1,11 +1,12 @@
 namespace Games.GlobeDefine
 {
     /// <summary>
-    /// Tab_CoolDownTimeInfo ids of the HP and MP potion cooldowns.
+    /// Tab_CoolDownTimeInfo ids of the HP and MP drug cooldowns: both drugs share row 7, the row
+    /// UpdateHpAndMpLogic reads for its HP and MP cooldown fills.
     /// </summary>
     public enum CoolDownID
     {
-        CDID_HpScsCoolDown = 0,
-        CDID_MpScsCoolDown,
+        CDID_HpScsCoolDown = 7,
+        CDID_MpScsCoolDown = 7,
     }
 }

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using Games.Item;
 using Games.GlobeDefine;
 using Games.LogicObj;
-using Network.Connection;
 
 namespace Games.LogicObj
 {

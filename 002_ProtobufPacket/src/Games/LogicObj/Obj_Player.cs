@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using Games.Animation_Modle;
 using Games.GlobeDefine;
-using Games.Role;
 using Games.Table;
 using Games.Scene;
 using Games.Item;

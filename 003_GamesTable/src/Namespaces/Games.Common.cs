@@ -1,4 +1,0 @@
-// The namespace Games.Common, named by a using directive in the table files and holding no type they use.
-namespace Games.Common
-{
-}

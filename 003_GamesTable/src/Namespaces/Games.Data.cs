@@ -1,4 +1,0 @@
-// The namespace Games.Data, named by a using directive in the table files and holding no type they use.
-namespace Games.Data
-{
-}
