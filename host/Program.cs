@@ -27,9 +27,11 @@ namespace Host
                 persistent = Path.Combine(Path.GetTempPath(), "game-persistent");
             Directory.CreateDirectory(persistent);
             Start(data, persistent);
+            string tip = null;
             for (int n = 0; n != frames && !EnginePlayer.QuitRequested; n++)
             {
                 EnginePlayer.Frame(1f / 30f);
+                tip = ShowTip(tip);
                 System.Threading.Thread.Sleep(5);
             }
             return 0;
@@ -41,6 +43,15 @@ namespace Host
             EnginePlayer.SetPaths(data, Path.Combine(data, "StreamingAssets"), persistent, Path.Combine(data, "Resources"));
             EnginePlayer.SceneLoader = Scenes.Build;
             Scenes.Build(0);
+        }
+
+        // Nothing is drawn, so the launch scene's loading tip is printed when it changes.
+        static string ShowTip(string shown)
+        {
+            UILabel label = Scenes.LaunchTip;
+            if (label == null || label.text == shown) return shown;
+            Console.WriteLine("[tip] " + label.text);
+            return label.text;
         }
 
         // The folder that holds data/: the working folder or one above the program.
@@ -57,10 +68,17 @@ namespace Host
     // 2 the loading scene, the others game scenes.
     public static class Scenes
     {
+        public static UILabel LaunchTip;
+
+
         public static void Build(int level)
         {
             Console.WriteLine("[host] scene " + level);
-            if (level == 0) Add("LaunchSceneLogic");
+            if (level == 0)
+            {
+                Component launch = Add("LaunchSceneLogic");
+                LaunchTip = launch == null ? null : launch.GetType().GetField("loadingTip").GetValue(launch) as UILabel;
+            }
             else if (level == 1) Add("LoginSceneLogic");
             else if (level == 2)
             {
