@@ -1,195 +1,26 @@
 using UnityEngine;
-using System.Collections;
-using System.Collections.Generic;
-using Games.Mission;
-using Games.Table;
 using Games.GlobeDefine;
 
 //---[ 支线任务 ]------------------------------------------------------------
 /// <summary>
-/// The branch page of the mission window: the player's branch missions in a list (one
-/// MisBranchInfoItem each); clicking one shows its trace text and description, and the buttons go to it or
-/// abandon it. NotifyUI rebuilds the page at the end of the frame when the missions change.
+/// The branch page of the mission window (MisTypeInfoPage), one MisBranchInfoItem a mission.
 /// </summary>
-public class MisBranchInfo : MonoBehaviour
+public class MisBranchInfo : MisTypeInfoPage<MisBranchInfo>
 {
-    private static MisBranchInfo m_Instance = null;
-    private int m_nMisID;
-    public int MisID { get { return m_nMisID; } set { m_nMisID = value; } }
+    protected override MISTYPE PageMisType { get { return MISTYPE.MISTYPE_BRANCH; } }
 
-    public GameObject m_ResMisItem;
-    public UILabel m_TraceLabel;
-    public UILabel m_DecLabel;
-    public UISprite m_StateSprit;
-    public GameObject m_ButtonAbandon;
-    public UITable m_NodeTable;
-
-    private bool m_bIsFirstOpen = true;
-
-    public static MisBranchInfo Instance()
+    protected override bool InitMisItem(GameObject goItem, int nMisID, bool bShow)
     {
-        return m_Instance;
-    }
-
-    void Start()
-    {
-        m_Instance = this;
-        m_bIsFirstOpen = true;
-        UpdateMisInfo();
-    }
-
-    void OnDestroy()
-    {
-        m_Instance = null;
-    }
-
-    public void BottonGoahead()
-    {
-        if (MisID <= 0)
+        MisBranchInfoItem item = goItem != null ? goItem.GetComponent<MisBranchInfoItem>() : null;
+        if (item == null)
         {
-            return;
+            return false;
         }
-        MissionManager.MisItemClickOpt(MisID);
-    }
-
-    public void BottonAbandon()
-    {
-        if (MisID <= 0)
+        item.IntUI(nMisID);
+        if (bShow)
         {
-            return;
+            item.ItemClicK();
         }
-        MissionManager.MisAbandon(MisID);
-    }
-
-    public void NotifyUI()
-    {
-        if (gameObject.activeInHierarchy) StartCoroutine(UpdateMisInfoUI());
-    }
-
-    IEnumerator UpdateMisInfoUI()
-    {
-        yield return new WaitForEndOfFrame();
-        if (m_Instance == null) yield break;
-        if (gameObject.activeInHierarchy)
-        {
-            UpdateMisInfo();
-        }
-    }
-
-    public void UpdateMisInfo()
-    {
-        CleanUp();
-        UpdateList();
-    }
-
-    void CleanUp()
-    {
-        MisID = 0;
-        m_bIsFirstOpen = true;
-        if (m_TraceLabel != null) m_TraceLabel.text = string.Empty;
-        if (m_DecLabel != null) m_DecLabel.text = string.Empty;
-        if (m_StateSprit != null) m_StateSprit.gameObject.SetActive(false);
-        if (m_ButtonAbandon != null) m_ButtonAbandon.SetActive(false);
-        if (m_NodeTable != null) Utils.CleanGrid(m_NodeTable.gameObject);
-    }
-
-    // the player's missions of this page, by mission id
-    public static List<int> GetPageMisIDs()
-    {
-        List<int> result = new List<int>();
-        List<int> all = MissionManager.GetAllMisID();
-        for (int i = 0; i < all.Count; i++)
-        {
-            if (MissionManager.GetMisType(all[i]) == MISTYPE.MISTYPE_BRANCH)
-            {
-                result.Add(all[i]);
-            }
-        }
-        result.Sort();
-        return result;
-    }
-
-    void UpdateList()
-    {
-        if (m_NodeTable == null)
-        {
-            return;
-        }
-        List<int> misIDs = GetPageMisIDs();
-        for (int i = 0; i < misIDs.Count; i++)
-        {
-            MisBranchInfoItem item = CreateMisItem(m_ResMisItem, misIDs[i], m_NodeTable.gameObject);
-            if (item == null)
-            {
-                continue;
-            }
-            item.IntUI(misIDs[i]);
-            if (m_bIsFirstOpen)
-            {
-                // the first mission is shown when the page opens
-                item.ItemClicK();
-                m_bIsFirstOpen = false;
-            }
-        }
-        m_NodeTable.Reposition();
-    }
-
-    public void MisItemClick(int nMisID)
-    {
-        MisID = nMisID;
-        ShowMisInfo(MisID);
-    }
-
-    public void ShowMisInfo(int nMisID)
-    {
-        if (ObjManager.MainPlayer == null) return;
-        Tab_MisDictionary missDic = TableManager.GetMisDictionaryByID(nMisID, 0);
-        if (missDic == null) return;
-
-        if (m_StateSprit != null) m_StateSprit.gameObject.SetActive(false);
-        if (m_ButtonAbandon != null) m_ButtonAbandon.SetActive(false);
-
-        int nParam = MissionManager.GetMisParam(nMisID, 0);
-        if (m_TraceLabel != null)
-        {
-            m_TraceLabel.text = string.Format(missDic.TraceText, string.Empty, nParam > 0 ? nParam : 0);
-        }
-
-        // the general text (index 0) first, else the text of the player's profession
-        string strHistory = string.Empty;
-        int nProfession = ObjManager.MainPlayer.Profession;
-        switch (MissionManager.GetMisState(nMisID))
-        {
-            case MISSTATE.MISSTATE_NONE:
-                strHistory = missDic.GetAceptDescbyIndex(0);
-                if (strHistory == string.Empty) strHistory = missDic.GetAceptDescbyIndex(nProfession + 1);
-                break;
-            case MISSTATE.MISSTATE_ACCEPTED:
-            case MISSTATE.MISSTATE_FAILED:
-                strHistory = missDic.GetAceptDescbyIndex(0);
-                if (strHistory == string.Empty) strHistory = missDic.GetAceptDescbyIndex(nProfession + 1);
-                if (m_ButtonAbandon != null) m_ButtonAbandon.SetActive(true);
-                break;
-            case MISSTATE.MISSTATE_COMPLETED:
-                strHistory = missDic.GetComitDescbyIndex(0);
-                if (strHistory == string.Empty) strHistory = missDic.GetComitDescbyIndex(nProfession + 1);
-                if (m_StateSprit != null) m_StateSprit.gameObject.SetActive(true);
-                if (m_ButtonAbandon != null) m_ButtonAbandon.SetActive(true);
-                break;
-        }
-        if (m_DecLabel != null)
-        {
-            m_DecLabel.text = StrDictionary.GetClientString_WithNameSex(strHistory);
-        }
-    }
-
-    private MisBranchInfoItem CreateMisItem(GameObject resMisItem, int nMisID, GameObject parent)
-    {
-        if (resMisItem == null)
-        {
-            return null;
-        }
-        GameObject goChild = AssetManager.InstantiateObjToParent(resMisItem, parent.transform, nMisID.ToString());
-        return goChild != null ? goChild.GetComponent<MisBranchInfoItem>() : null;
+        return true;
     }
 }
