@@ -80,7 +80,7 @@ public class AssetManager
     }
 
     // 挂到父节点下, 保持预制体的本地坐标
-    static void BindToParent(GameObject obj, Transform parent, string name)
+    public static void BindToParent(GameObject obj, Transform parent, string name)
     {
         if (null == obj)
         {

@@ -76,7 +76,7 @@ public class EffectLogic : MonoBehaviour
             return point;
         }
 
-        point = FindChildRecursive(owner.transform, szPointName);
+        point = Utils.FindChildRecursive(owner.transform, szPointName);
         if (null != point)
         {
             m_EffectPoints[szPointName] = point;
@@ -85,23 +85,6 @@ public class EffectLogic : MonoBehaviour
         return owner.transform;
     }
 
-    private static Transform FindChildRecursive(Transform parent, string szName)
-    {
-        for (int i = 0; i < parent.childCount; ++i)
-        {
-            Transform child = parent.GetChild(i);
-            if (child.name == szName)
-            {
-                return child;
-            }
-            Transform found = FindChildRecursive(child, szName);
-            if (null != found)
-            {
-                return found;
-            }
-        }
-        return null;
-    }
 
     public void PlayEffect(int effectID, EffectLoadOverDelegate delLoadOver = null, EffectStopDelegate delStop = null, object param = null, bool bIsSkillEffect = false)
     {

@@ -318,7 +318,7 @@ public class UIManager : MonoBehaviour
 			Attach(shared, pathData.uiType, pathData.path);
 			m_SharedInstances[pathData.path] = shared;
 		}
-		Transform panel = FindChild(shared.transform, pathData.subName);
+		Transform panel = Utils.FindChildRecursive(shared.transform, pathData.subName);
 		if (null == panel)
 		{
 			LogModule.WarningLog("UIManager: no sub-panel " + pathData.subName + " in " + pathData.path);
@@ -328,40 +328,12 @@ public class UIManager : MonoBehaviour
 		return panel.gameObject;
 	}
 
-	static Transform FindChild(Transform parent, string name)
-	{
-		for (int i = 0; i < parent.childCount; i++)
-		{
-			Transform child = parent.GetChild(i);
-			if (child.name == name)
-			{
-				return child;
-			}
-			Transform found = FindChild(child, name);
-			if (null != found)
-			{
-				return found;
-			}
-		}
-		return null;
-	}
 
 	void Attach(GameObject obj, UIPathData.UIType type, string name)
 	{
 		Transform root;
 		m_Roots.TryGetValue(type, out root);
-		obj.name = name;
-		if (null != root)
-		{
-			Vector3 pos = obj.transform.localPosition;
-			Quaternion rot = obj.transform.localRotation;
-			Vector3 scale = obj.transform.localScale;
-			obj.transform.parent = root;
-			obj.transform.localPosition = pos;
-			obj.transform.localRotation = rot;
-			obj.transform.localScale = scale;
-			obj.layer = root.gameObject.layer;
-		}
+		AssetManager.BindToParent(obj, root, name);
 	}
 
 	void CloseOtherPops(UIPathData opening)

@@ -135,6 +135,25 @@ public static class Utils
 
     // ---------------------------------------------------------------- notices
 
+    // The first transform named szName below parent, depth first (parent itself is not looked at).
+    public static Transform FindChildRecursive(Transform parent, string szName)
+    {
+        for (int i = 0; i < parent.childCount; ++i)
+        {
+            Transform child = parent.GetChild(i);
+            if (child.name == szName)
+            {
+                return child;
+            }
+            Transform found = FindChildRecursive(child, szName);
+            if (null != found)
+            {
+                return found;
+            }
+        }
+        return null;
+    }
+
     public static void CentreNotice(string strNotice, bool bFilterRepeat = true)
     {
         if (null != CentreNoticeController.Instance())

@@ -132,28 +132,11 @@ namespace Games.LogicObj
         {
             get
             {
-                Transform model = FindChildRecursive(ObjTransform, "Model");
+                Transform model = Utils.FindChildRecursive(ObjTransform, "Model");
                 return (null != model) ? model.gameObject : gameObject;
             }
         }
 
-        private static Transform FindChildRecursive(Transform parent, string szName)
-        {
-            for (int i = 0; i < parent.childCount; ++i)
-            {
-                Transform child = parent.GetChild(i);
-                if (child.name == szName)
-                {
-                    return child;
-                }
-                Transform found = FindChildRecursive(child, szName);
-                if (null != found)
-                {
-                    return found;
-                }
-            }
-            return null;
-        }
 
         /// <summary>
         /// The model's materials have been (re)loaded: the emission colours remembered for the old
