@@ -1,18 +1,20 @@
 // The start: does the Unity player's part for this client and no more. It sets the data
 // folders, builds the objects of the first scene and of each scene that Application.LoadLevel
 // asks for (its scene logic component and the widgets its public fields name), and runs the
-// player loop until the game quits or the frame count given on the command line runs out.
-// Scenes and prefabs are not written: each scene holds only its logic and blank widgets.
+// player loop until the game quits or the frame count given on the command line runs out, taking
+// typed commands from standard input (Commands.cs). Scenes are not written: each scene holds its
+// logic with blank widgets, and the login scene its LoginRoot prefab (data/Resources, Prefab.cs).
 using System;
 using System.IO;
 using System.Reflection;
 using UnityEngine;
+using Object = UnityEngine.Object;
 
 namespace Host
 {
     public static class Program
     {
-        // Usage: Game [--frames N] [--persistent DIR]
+        // Usage: Game [--frames N] [--persistent DIR] < typed commands (Commands.cs)
         public static int Main(string[] args)
         {
             int frames = -1;
@@ -27,9 +29,12 @@ namespace Host
                 persistent = Path.Combine(Path.GetTempPath(), "game-persistent");
             Directory.CreateDirectory(persistent);
             Start(data, persistent);
+            Commands commands = new Commands(Console.Out);
+            commands.StartReading(Console.In);
             string tip = null;
             for (int n = 0; n != frames && !EnginePlayer.QuitRequested; n++)
             {
+                commands.Step();
                 EnginePlayer.Frame(1f / 30f);
                 tip = ShowTip(tip);
                 System.Threading.Thread.Sleep(5);
@@ -79,7 +84,18 @@ namespace Host
                 Component launch = Add("LaunchSceneLogic");
                 LaunchTip = launch == null ? null : launch.GetType().GetField("loadingTip").GetValue(launch) as UILabel;
             }
-            else if (level == 1) Add("LoginSceneLogic");
+            else if (level == 1)
+            {
+                // The login scene's UI (LoginController and its windows) stands under the UI root.
+                GameObject prefab = Resources.Load("Prefab/UI/LoginRoot", typeof(GameObject)) as GameObject;
+                if (prefab != null)
+                {
+                    GameObject uiRoot = GameObject.Find("UI Root") ?? new GameObject("UI Root");
+                    GameObject login = (GameObject)Object.Instantiate(prefab, uiRoot.transform);
+                    login.name = prefab.name;
+                }
+                Add("LoginSceneLogic");
+            }
             else if (level == 2)
             {
                 // The loading scene holds the game scene logic, which stays for the game scenes.
@@ -90,7 +106,7 @@ namespace Host
         }
 
         // A scene object holding one component, found by name so the start runs with the parts
-        // that are in the build; its GameObject and Component fields get blank widgets before Awake.
+        // that are in the build; its GameObject and Component fields get blank widgets (Prefab.Fill) before Awake.
         public static Component Add(string typeName)
         {
             Type type = typeof(Program).Assembly.GetType(typeName);
@@ -102,21 +118,7 @@ namespace Host
             GameObject go = new GameObject(typeName);
             go.SetActive(false);
             Component logic = go.AddComponent(type);
-            foreach (FieldInfo field in type.GetFields(BindingFlags.Public | BindingFlags.Instance))
-            {
-                if (field.FieldType == typeof(GameObject))
-                {
-                    GameObject child = new GameObject(field.Name);
-                    child.transform.parent = go.transform;
-                    field.SetValue(logic, child);
-                }
-                else if (typeof(Component).IsAssignableFrom(field.FieldType) && !field.FieldType.IsAbstract)
-                {
-                    GameObject child = new GameObject(field.Name);
-                    child.transform.parent = go.transform;
-                    field.SetValue(logic, field.FieldType == typeof(Transform) ? child.transform : child.AddComponent(field.FieldType));
-                }
-            }
+            Prefab.Fill(logic);
             go.SetActive(true);
             return logic;
         }

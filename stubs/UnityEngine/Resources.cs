@@ -1,4 +1,5 @@
-// Stand-in for the Unity engine (not the engine): Resources.Load from the host's resources folder, and TextAsset.
+// Stand-in for the Unity engine (not the engine): Resources.Load from the host's resources folder (prefabs
+// from their plain text form, Prefab.cs), and TextAsset.
 using System;
 using System.IO;
 using System.Text;
@@ -88,6 +89,11 @@ namespace UnityEngine
             string name = Path.GetFileNameWithoutExtension(file);
             if (IsText(file) && type.IsAssignableFrom(typeof(TextAsset)))
                 return new TextAsset(name, File.ReadAllBytes(file));
+            if (file.EndsWith(".prefab", StringComparison.OrdinalIgnoreCase))
+            {
+                GameObject prefab = Prefab.Load(file);
+                return type.IsAssignableFrom(typeof(GameObject)) ? prefab : typeof(Component).IsAssignableFrom(type) ? prefab.GetComponent(type) : null;
+            }
             if (type == typeof(Object)) type = PlaceholderType(file);
             return Placeholder(type, name);
         }

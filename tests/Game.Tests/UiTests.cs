@@ -29,10 +29,10 @@ namespace Game.Tests
             Directory.Delete(m_Root, true);
         }
 
-        // A window prefab that Resources finds (a blank object: art is not shipped).
+        // A window prefab that Resources finds (its root only: art is not shipped).
         void AddPrefab(UIPathData data)
         {
-            File.WriteAllText(Path.Combine(m_Root, "Resources", "Prefab", "UI", data.path + ".prefab"), "");
+            File.WriteAllText(Path.Combine(m_Root, "Resources", "Prefab", "UI", data.path + ".prefab"), data.path);
         }
 
         static T Child<T>(GameObject parent, string name) where T : Component
