@@ -70,7 +70,7 @@ namespace Host
     }
 
     // Which scene logic each scene number holds (Games.GlobeDefine.SCENE_DEFINE): 0 launch, 1 login,
-    // 2 the loading scene, the others game scenes.
+    // 2 the loading scene, the others game scenes (ActiveSceneLogic and the vegetation wind).
     public static class Scenes
     {
         public static UILabel LaunchTip;
@@ -98,16 +98,21 @@ namespace Host
             }
             else if (level == 2)
             {
-                // The loading scene holds the game scene logic, which stays for the game scenes.
+                // The loading scene holds the game scene logic, which stays for the game scenes with
+                // its UI root (its uiRoot, where the windows open).
                 Add("SceneLoadingLogic");
-                Add("GameSceneLogic");
+                Add("GameSceneLogic", new GameObject("UI Root"));
             }
-            else Add("setupAtsMobileVegetationShaders");
+            else
+            {
+                Add("Games.Scene.ActiveSceneLogic");
+                Add("setupAtsMobileVegetationShaders");
+            }
         }
 
         // A scene object holding one component, found by name so the start runs with the parts
         // that are in the build; its GameObject and Component fields get blank widgets (Prefab.Fill) before Awake.
-        public static Component Add(string typeName)
+        public static Component Add(string typeName, GameObject uiRoot = null)
         {
             Type type = typeof(Program).Assembly.GetType(typeName);
             if (type == null)
@@ -118,6 +123,7 @@ namespace Host
             GameObject go = new GameObject(typeName);
             go.SetActive(false);
             Component logic = go.AddComponent(type);
+            if (uiRoot != null) type.GetField("uiRoot").SetValue(logic, uiRoot);
             Prefab.Fill(logic);
             go.SetActive(true);
             return logic;
