@@ -1,5 +1,6 @@
 // Game server stand-in (not the game's server): listens on 127.0.0.1, answers client messages
-// with the server messages a packet script names, and prints what each client sends. No game rules.
+// with the server messages a packet script names, and prints what each client sends; with --http it
+// also answers the SDK account GET (SdkAccount.cs). No game rules.
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -13,10 +14,11 @@ namespace GameServer
     {
         static readonly object s_consoleLock = new object();
 
-        // Usage: GameServer --port N [--script FILE]
+        // Usage: GameServer --port N [--script FILE] [--http N]
         public static int Main(string[] args)
         {
             int port = -1;
+            int httpPort = -1;
             string scriptPath = null;
             for (int i = 0; i < args.Length; i++)
             {
@@ -27,6 +29,10 @@ namespace GameServer
                 else if (args[i] == "--script" && i + 1 < args.Length)
                 {
                     scriptPath = args[++i];
+                }
+                else if (args[i] == "--http" && i + 1 < args.Length)
+                {
+                    int.TryParse(args[++i], out httpPort);
                 }
                 else if (port < 0 && int.TryParse(args[i], out port))
                 {
@@ -56,6 +62,10 @@ namespace GameServer
                 return 2;
             }
 
+            if (httpPort > 0)
+            {
+                SdkAccount.Start(httpPort, Log);
+            }
             TcpListener listener = new TcpListener(IPAddress.Loopback, port);
             listener.Start();
             Log("listening on 127.0.0.1:" + port + (scriptPath != null ? " with " + scriptPath : " (no script)"));
@@ -73,7 +83,7 @@ namespace GameServer
         static int Usage(string why)
         {
             Console.Error.WriteLine(why);
-            Console.Error.WriteLine("usage: GameServer --port N [--script FILE]");
+            Console.Error.WriteLine("usage: GameServer --port N [--script FILE] [--http N]");
             return 1;
         }
 

@@ -1,5 +1,6 @@
-// Stand-in for the native platform bridge (not the device SDK): answers PlatformHelper's queries from settings, records SDK calls, signs nobody in and answers every payment unpaid.
+// Stand-in for the native platform bridge (not the device SDK): answers PlatformHelper's queries from settings, records SDK calls, signs in the configured or desktop user and answers every payment unpaid.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
@@ -8,8 +9,10 @@ using UnityEngine;
 /// platformHelper(cmd, param) answers a query of the game: the reply is the value of cmd in
 /// StreamingAssets/Platform.txt (lines "cmd=value") if that file names it, else the desktop default
 /// below. doSdk(cmd, param) is recorded in SdkCalls; only "doPay" answers, by sending OnSDKPayFail
-/// to the PlatformListener object (a test may set PayAnswersPaid for its own run). Nothing signs in:
-/// "doLogin" gets no answer. Voice recording and picture upload are not available here.
+/// to the PlatformListener object (a test may set PayAnswersPaid for its own run). "doLogin" answers
+/// as the platform does, a frame later through Unity messaging: OnSDKLoginSuccess("uid\ttoken") to
+/// the PlatformListener object; uid and token are the settings sdkUid and sdkToken of Platform.txt,
+/// else the desktop user's name for both. Voice recording and picture upload are not available here.
 /// </summary>
 public class AndroidHelper : MonoBehaviour
 {
@@ -133,13 +136,41 @@ public class AndroidHelper : MonoBehaviour
     public static void doSdk(string cmd, string param)
     {
         SdkCalls.Add(cmd + "|" + param);
-        if (cmd == "doPay")
+        if (cmd == "doLogin")
+        {
+            // 平台登录结果在之后的帧里回调, 不在调用之内
+            if (null != m_Instance)
+            {
+                m_Instance.StartCoroutine(m_Instance.AnswerLogin());
+            }
+        }
+        else if (cmd == "doPay")
         {
             GameObject listener = GameObject.Find("PlatformListener");
             if (null != listener)
             {
                 listener.SendMessage(PayAnswersPaid ? "OnSDKPaySuccess" : "OnSDKPayFail", param ?? string.Empty, SendMessageOptions.DontRequireReceiver);
             }
+        }
+    }
+
+    IEnumerator AnswerLogin()
+    {
+        yield return null;
+        string uid;
+        string token;
+        if (!Settings.TryGetValue("sdkUid", out uid))
+        {
+            uid = Environment.UserName;
+        }
+        if (!Settings.TryGetValue("sdkToken", out token))
+        {
+            token = Environment.UserName;
+        }
+        GameObject listener = GameObject.Find("PlatformListener");
+        if (null != listener)
+        {
+            listener.SendMessage("OnSDKLoginSuccess", uid + "\t" + token, SendMessageOptions.DontRequireReceiver);
         }
     }
 

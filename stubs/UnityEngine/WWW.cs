@@ -1,8 +1,10 @@
-// Stand-in for the Unity engine (not the engine): WWW and WWWForm for local files (file:// or a plain path); no network.
+// Stand-in for the Unity engine (not the engine): WWW and WWWForm for local files (file:// or a plain path) and http(s) requests (GET, or POST with the data; headers as given).
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net.Http;
 using System.Text;
+using System.Threading.Tasks;
 
 namespace UnityEngine
 {
@@ -14,6 +16,10 @@ namespace UnityEngine
         string m_Text;
         Texture2D m_Texture;
         readonly Dictionary<string, string> m_RequestHeaders;
+        readonly byte[] m_PostData;
+        Task m_Request;
+
+        static readonly HttpClient s_Http = new HttpClient();
 
         public WWW(string url) : this(url, (byte[])null, null) { }
         public WWW(string url, WWWForm form) : this(url, form == null ? null : form.data, form == null ? null : form.headers) { }
@@ -22,6 +28,7 @@ namespace UnityEngine
         {
             m_Url = url;
             m_RequestHeaders = headers;
+            m_PostData = postData;
             Fetch();
         }
 
@@ -38,8 +45,11 @@ namespace UnityEngine
             else if (url.IndexOf("://", StringComparison.Ordinal) < 0) path = url;
             if (path == null)
             {
-                m_Error = "Couldn't resolve host: no network in the engine stand-in (" + url + ")";
                 m_Bytes = new byte[0];
+                if (url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+                    m_Request = Request(url);
+                else
+                    m_Error = "Couldn't resolve host: " + url;
                 return;
             }
             int q = path.IndexOf('?');
@@ -52,10 +62,38 @@ namespace UnityEngine
             }
         }
 
+        // A request runs beside the player loop; isDone turns true when the answer (or the failure) is in.
+        // An answer with status 400 or more sets error to its status line, as the engine does.
+        async Task Request(string url)
+        {
+            try
+            {
+                HttpRequestMessage request = new HttpRequestMessage(m_PostData == null ? HttpMethod.Get : HttpMethod.Post, url);
+                if (m_PostData != null) request.Content = new ByteArrayContent(m_PostData);
+                if (m_RequestHeaders != null)
+                {
+                    foreach (KeyValuePair<string, string> h in m_RequestHeaders)
+                    {
+                        if (!request.Headers.TryAddWithoutValidation(h.Key, h.Value) && request.Content != null)
+                            request.Content.Headers.TryAddWithoutValidation(h.Key, h.Value);
+                    }
+                }
+                using (HttpResponseMessage response = await s_Http.SendAsync(request).ConfigureAwait(false))
+                {
+                    m_Bytes = await response.Content.ReadAsByteArrayAsync().ConfigureAwait(false);
+                    if ((int)response.StatusCode >= 400) m_Error = (int)response.StatusCode + " " + response.ReasonPhrase;
+                }
+            }
+            catch (Exception e)
+            {
+                m_Error = e is HttpRequestException && e.InnerException != null ? e.InnerException.Message : e.Message;
+            }
+        }
+
         public string url { get { return m_Url; } }
-        public bool isDone { get { return true; } }
-        public float progress { get { return 1f; } }
-        public float uploadProgress { get { return 1f; } }
+        public bool isDone { get { return m_Request == null || m_Request.IsCompleted; } }
+        public float progress { get { return isDone ? 1f : 0f; } }
+        public float uploadProgress { get { return isDone ? 1f : 0f; } }
         public int bytesDownloaded { get { return m_Bytes.Length; } }
         public string error { get { return m_Error; } }
         public byte[] bytes { get { return m_Bytes; } }
