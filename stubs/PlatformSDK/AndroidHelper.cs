@@ -23,9 +23,11 @@ public class AndroidHelper : MonoBehaviour
         return m_Instance;
     }
 
+    // The bridge object lives for the whole game: PlatformHelper.GameStart makes it once.
     void Awake()
     {
         m_Instance = this;
+        DontDestroyOnLoad(gameObject);
     }
 
     void OnDestroy()
