@@ -2,7 +2,8 @@
 // read from standard input by a reader thread and run on the main thread between frames.
 //   call <Class>.<Method> [args...]   the method on the active component of the class (as the button
 //                                     bound to it would), or the static method
-//   set <Class>.<field> <text>        types the text into that UIInput (or sets that plain field)
+//   set <Class>.<field> <text>        types the text into that UIInput, switches that UIToggle (true or
+//                                     false), or sets that plain field
 //   tap x y | drag x1 y1 x2 y2 seconds | key <KeyCode> down|up    through the Input stand-in
 //   wait <seconds>                    game time passes before the next line
 //   look [<Class>]                    prints the active windows with their labels, toggles and inputs
@@ -207,8 +208,9 @@ namespace Host
             int at = line.IndexOf(words[0], StringComparison.Ordinal) + words[0].Length;
             string text = line.Substring(at).Trim();
             if (text.Length >= 2 && text[0] == '"' && text[text.Length - 1] == '"') text = text.Substring(1, text.Length - 2);
-            UIInput input = field.GetValue(target) as UIInput;
-            if (input != null) input.value = text;
+            object widget = field.GetValue(target);
+            if (widget is UIInput) ((UIInput)widget).value = text;
+            else if (widget is UIToggle) ((UIToggle)widget).value = bool.Parse(text);
             else field.SetValue(target, Convert(text, field.FieldType));
         }
 
