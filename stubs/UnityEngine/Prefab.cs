@@ -11,7 +11,8 @@
 //                                        object, its Transform or its component of the field's type;
 //                                        @Resource/Path (Resources.Load); [4] an array or List of 4
 //                                        (blank widgets for objects); [a, b]; "text"; 3; -1.5; true;
-//                                        an enum member; null (the filler leaves it null)
+//                                        an enum member; null (the filler leaves it null);
+//                                        "GameObject.layer = 12" sets the object itself
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -127,8 +128,9 @@ namespace UnityEngine
             string typeName = setting.Substring(0, dot).Trim();
             string member = setting.Substring(dot + 1, eq - dot - 1).Trim();
             string value = setting.Substring(eq + 1).Trim();
-            Type type = FindType(typeName);
-            Component c = type == null ? null : on.GetComponent(type) ?? root.GetComponentInChildren(type, true);
+            // "GameObject.layer" sets the object itself.
+            Type type = typeName == "GameObject" ? typeof(GameObject) : FindType(typeName);
+            Object c = type == typeof(GameObject) ? on : type == null ? null : on.GetComponent(type) ?? root.GetComponentInChildren(type, true);
             if (c == null) throw new FormatException(source + ": no " + typeName + " for " + setting);
             FieldInfo f = type.GetField(member, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.FlattenHierarchy);
             PropertyInfo p = f != null ? null : type.GetProperty(member, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -139,7 +141,7 @@ namespace UnityEngine
             if (f != null) f.SetValue(c, v); else p.SetValue(c, v);
         }
 
-        static string Key(Component c, string member) { return c.GetHashCode() + "." + member; }
+        static string Key(Object c, string member) { return c.GetHashCode() + "." + member; }
 
         static object Value(GameObject root, string text, Type type, string source, string member)
         {
@@ -205,7 +207,8 @@ namespace UnityEngine
         }
 
         // Gives the component's null public GameObject and Component fields blank widgets: children
-        // named after the field, holding a component of the field's type.
+        // named after the field, holding a component of the field's type; null public arrays and
+        // Lists are made empty.
         public static void Fill(Component logic) { Fill(logic, null); }
 
         static void Fill(Component logic, HashSet<string> explicitNull)
@@ -213,6 +216,13 @@ namespace UnityEngine
             foreach (FieldInfo field in logic.GetType().GetFields(BindingFlags.Public | BindingFlags.Instance))
             {
                 Type t = field.FieldType;
+                // As the engine keeps them, a public array or List that the prefab leaves out is empty.
+                bool list = t.IsArray || (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>));
+                if (list && !field.IsInitOnly && field.GetValue(logic) == null && (explicitNull == null || !explicitNull.Contains(Key(logic, field.Name))))
+                {
+                    field.SetValue(logic, t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : Activator.CreateInstance(t));
+                    continue;
+                }
                 bool widget = t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);
                 if (!widget || field.IsInitOnly || field.GetValue(logic) as Object != null) continue;
                 if (explicitNull != null && explicitNull.Contains(Key(logic, field.Name))) continue;
