@@ -5,7 +5,8 @@ using UnityEngine;
 /// voice chat, so it shows only while the player is in a team; a finished recording is sent to
 /// the team channel. Voice lines are ChatFrameItems under m_ChatItemRoot: the one playing is
 /// marked, and HandlePlayVoiceChatFinish clears the mark. A drop icon that has flown to the
-/// frame makes the bag button bounce (m_BagTween).
+/// frame makes the bag button bounce (m_BagTween). Each chat line received shows as a copy of
+/// m_ChatItem (ChatFrameItem) under m_ChatItemRoot; the oldest goes past ShowCount lines.
 /// </summary>
 public class ChatFrameController : MonoBehaviour
 {
@@ -18,7 +19,10 @@ public class ChatFrameController : MonoBehaviour
 	public GameObject m_VoiceBtn;
 	public SpeakVoiceBtn m_SpeakBtn;
 	public Transform m_ChatItemRoot;
+	public GameObject m_ChatItem;
 	public UITweener m_BagTween;
+
+	const int ShowCount = 4;
 
 	int m_PlayVoiceIndex = -1;
 
@@ -42,6 +46,32 @@ public class ChatFrameController : MonoBehaviour
 		if (null != m_VoiceBtn)
 		{
 			m_VoiceBtn.SetActive(null != GameManager.PlayerDataPool && GameManager.PlayerDataPool.IsHaveTeam());
+		}
+	}
+
+	public void HandleChat(Games.Chat.ChatItem item)
+	{
+		if (null == m_ChatItemRoot || null == m_ChatItem || null == item)
+		{
+			return;
+		}
+		GameObject obj = AssetManager.InstantiateObjToParent(m_ChatItem, m_ChatItemRoot, item.Id.ToString());
+		if (null == obj || null == obj.GetComponent<ChatFrameItem>())
+		{
+			return;
+		}
+		obj.GetComponent<ChatFrameItem>().Init(item);
+		// Lines are kept in arrival order; the oldest go first.
+		while (m_ChatItemRoot.childCount > ShowCount)
+		{
+			GameObject oldest = m_ChatItemRoot.GetChild(0).gameObject;
+			oldest.transform.parent = null;
+			Destroy(oldest);
+		}
+		UIGrid grid = m_ChatItemRoot.GetComponent<UIGrid>();
+		if (null != grid)
+		{
+			grid.Reposition();
 		}
 	}
 

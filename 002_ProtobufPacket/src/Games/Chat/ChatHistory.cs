@@ -7,7 +7,7 @@ namespace Games.Chat
     /// <summary>
     /// The channel chat received this session, one list per channel (keyed by the channel name of
     /// ChatTool.TranslateChannelName), each kept to ChatTool.GetChatHistoryMax of its channel. New
-    /// lines go to the open chat windows; team, guild, family and private lines from others raise
+    /// lines go to the open chat windows and the main screen's chat frame; team, guild, family and private lines from others raise
     /// the red dot of their tab until the player looks at it.
     /// </summary>
     public class ChatHistory
@@ -89,6 +89,10 @@ namespace Games.Chat
             if (ChatInfoController.Instance() != null)
             {
                 ChatInfoController.Instance().HandleChat(item);
+            }
+            if (ChatFrameController.Instance() != null)
+            {
+                ChatFrameController.Instance().HandleChat(item);
             }
             if (item.Channel == GC_CHAT.CHANNELTYPE.CHANNEL_CHATROOM && ChatRoomChatController.Instance() != null)
             {
