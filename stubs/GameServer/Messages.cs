@@ -350,6 +350,14 @@ namespace GameServer
             return sb.Append('}').ToString();
         }
 
+        /// <summary>A field of a received message as the server prints it (strings without quotes), or null.</summary>
+        public static string FieldText(object message, string field)
+        {
+            PropertyInfo prop = message == null ? null : message.GetType().GetProperty(field, BindingFlags.Public | BindingFlags.Instance);
+            object value = prop == null ? null : prop.GetValue(message);
+            return value == null ? null : Format(value).Trim('"');
+        }
+
         static string Format(object value)
         {
             if (value is string)

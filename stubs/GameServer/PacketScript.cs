@@ -22,6 +22,8 @@ namespace GameServer
     ///   on connect                 sends that follow go out when a client connects
     ///   on every &lt;seconds&gt;         sends that follow go out again and again while a client is connected
     ///   on &lt;ID&gt; | on &lt;CG_NAME&gt;     sends that follow go out when that client message arrives
+    ///   on &lt;CG_NAME&gt; f=v ...      ... only when its fields have these values (as the server prints
+    ///                              them); such a rule goes before the plain one of that message
     ///   send [&lt;ID&gt;] &lt;GC_CLASS&gt; f=v ...  one server message (without ID: its ESERVER_MSG number);
     ///                              more f=v may follow on indented lines
     /// Values: 12, -3, 1.5, true, "text", [1,2,3], ["a","b"], now (the current Unix time in seconds,
@@ -78,9 +80,13 @@ namespace GameServer
                     {
                         trigger = tokens[1];
                     }
+                    else if (tokens.Count > 2 && tokens[1] != "every" && tokens.GetRange(2, tokens.Count - 2).TrueForAll(t => t.IndexOf('=') > 0))
+                    {
+                        trigger = string.Join(" ", tokens.GetRange(1, tokens.Count - 1));
+                    }
                     else
                     {
-                        throw Error(source, i + 1, "expected: on connect | on every <seconds> | on <client message ID or name>");
+                        throw Error(source, i + 1, "expected: on connect | on every <seconds> | on <client message ID or name> [field=value ...]");
                     }
                     if (!script.Rules.TryGetValue(trigger, out current))
                     {
@@ -131,6 +137,18 @@ namespace GameServer
                 }
             }
             return script;
+        }
+
+        /// <summary>The client message of a trigger ("CG_X" or "CG_X f=v ..."), and its field conditions.</summary>
+        public static string TriggerMessage(string trigger, List<KeyValuePair<string, string>> conditions)
+        {
+            string[] parts = trigger.Split(' ');
+            for (int i = 1; i < parts.Length && conditions != null; i++)
+            {
+                int eq = parts[i].IndexOf('=');
+                conditions.Add(new KeyValuePair<string, string>(parts[i].Substring(0, eq), parts[i].Substring(eq + 1).Trim('"')));
+            }
+            return parts[0];
         }
 
         public List<ScriptSend> SendsFor(string trigger)

@@ -83,7 +83,7 @@ namespace GameServer
             foreach (KeyValuePair<string, List<ScriptSend>> rule in script.Rules)
             {
                 short id;
-                if (rule.Key != PacketScript.ConnectTrigger && PacketScript.EverySeconds(rule.Key) == 0 && !Messages.TryClientID(rule.Key, out id))
+                if (rule.Key != PacketScript.ConnectTrigger && PacketScript.EverySeconds(rule.Key) == 0 && !Messages.TryClientID(PacketScript.TriggerMessage(rule.Key, null), out id))
                 {
                     throw new FormatException("'on " + rule.Key + "': no client message with that ID or name");
                 }
@@ -107,13 +107,18 @@ namespace GameServer
         {
             string who = "client " + no;
             Log(who + " connected from " + client.Client.RemoteEndPoint);
-            Dictionary<short, string> triggers = new Dictionary<short, string>();
+            // Rules by client message ID, in script order: the first whose field conditions hold answers.
+            Dictionary<short, List<string>> triggers = new Dictionary<short, List<string>>();
             foreach (string trigger in script.Rules.Keys)
             {
                 short id;
-                if (trigger != PacketScript.ConnectTrigger && Messages.TryClientID(trigger, out id))
+                if (trigger != PacketScript.ConnectTrigger && Messages.TryClientID(PacketScript.TriggerMessage(trigger, null), out id))
                 {
-                    triggers[id] = trigger;
+                    if (!triggers.ContainsKey(id))
+                    {
+                        triggers[id] = new List<string>();
+                    }
+                    triggers[id].Add(trigger);
                 }
             }
             try
@@ -136,11 +141,13 @@ namespace GameServer
                     {
                         Type type;
                         string text;
+                        object received = null;
                         if (Messages.ClientMessages.TryGetValue(messageID, out type))
                         {
                             try
                             {
-                                text = type.Name + " " + Messages.Describe(Messages.Deserialize(type, body));
+                                received = Messages.Deserialize(type, body);
+                                text = type.Name + " " + Messages.Describe(received);
                             }
                             catch (Exception e)
                             {
@@ -152,10 +159,19 @@ namespace GameServer
                             text = "unknown message (" + body.Length + " bytes)";
                         }
                         Log(who + " <- " + messageID + " " + text);
-                        string trigger;
-                        if (triggers.TryGetValue(messageID, out trigger))
+                        List<string> rules;
+                        if (triggers.TryGetValue(messageID, out rules))
                         {
-                            SendAll(stream, who, script.SendsFor(trigger));
+                            foreach (string trigger in rules)
+                            {
+                                List<KeyValuePair<string, string>> conditions = new List<KeyValuePair<string, string>>();
+                                PacketScript.TriggerMessage(trigger, conditions);
+                                if (conditions.TrueForAll(c => Messages.FieldText(received, c.Key) == c.Value))
+                                {
+                                    SendAll(stream, who, script.SendsFor(trigger));
+                                    break;
+                                }
+                            }
                         }
                     }
                 }
