@@ -239,5 +239,49 @@ namespace Game.Tests
             quality = Open<QualitySettingLogic>(UIInfo.SystemSet);
             Assert.False(quality.m_DamageBoard.value);
         }
+
+        [Fact]
+        public void TheGuildListComesFromTheServerJoiningSendsTheGuildAndItsNoticeShowsItsDictionaryText()
+        {
+            GuildListController list = Open<GuildListController>(UIInfo.GuildListRoot);
+            Assert.Equal(1002UL, Received<CG_GUILD_REQ_LIST>(27, CG_GUILD_REQ_LIST.Deserialize).requester);
+            GC_GUILD_RET_LIST guilds = new GC_GUILD_RET_LIST();
+            guilds.guildGuid.Add(3001);
+            guilds.guildName.Add("Dawn");
+            guilds.guildLevel.Add(3);
+            guilds.guildChiefName.Add("Orin");
+            Send(28, GC_GUILD_RET_LIST.SerializeToBytes(guilds));
+            FrameUntil(() => list.GetComponentInChildren<GuildListItemLogic>() != null);
+            Assert.Equal("Dawn", list.GetComponentInChildren<GuildListItemLogic>().m_GuildNameLabel.text);
+
+            list.OnClickJoinGuildBtn();
+            Assert.Equal(3001UL, Received<CG_GUILD_JOIN>(36, CG_GUILD_JOIN.Deserialize).guildGuid);
+            GC_NOTICE notice = new GC_NOTICE();
+            notice.notice = "#{3038}*Dawn";
+            Send(14, GC_NOTICE.SerializeToBytes(notice));
+            FrameUntil(() => UnityEngine.Object.FindObjectOfType<CentreNoticeController>() != null
+                && UnityEngine.Object.FindObjectOfType<CentreNoticeController>().m_NoticeLabel[1].text == "You joined the guild Dawn.");
+        }
+
+        [Fact]
+        public void TheRankWindowAsksForTheChosenBoardAndListsTheAnswer()
+        {
+            RankWindow.ShowRankWindow(1);
+            CG_ASK_RANK asked = Received<CG_ASK_RANK>(2057, CG_ASK_RANK.Deserialize);
+            Assert.Equal(1, asked.nType);
+            Assert.Equal(0, asked.nPage);
+
+            GC_RET_RANK rank = new GC_RET_RANK();
+            rank.type = 1;
+            rank.curPage = 0;
+            rank.totalPage = 1;
+            rank.Name.Add("Orin");
+            rank.Guid.Add(4001);
+            rank.Val.Add(60);
+            Send(159, GC_RET_RANK.SerializeToBytes(rank));
+            FrameUntil(() => UnityEngine.Object.FindObjectOfType<LvRankItem>() != null);
+            Assert.Equal("Orin", UnityEngine.Object.FindObjectOfType<LvRankItem>().m_Lv_Name.text);
+            Assert.Equal("Lv.60", UnityEngine.Object.FindObjectOfType<LvRankItem>().m_Lv_Lv.text);
+        }
     }
 }
