@@ -3,7 +3,8 @@ using UnityEngine;
 /// <summary>
 /// One page of shop goods (system shop, yuanbao shop, limit shop, black market). AddItem puts a
 /// goods object on the page (under m_ItemGrid when there is one) and routes its clicks here;
-/// ShopItemClick selects one goods item, highlighting it and clearing the previous one.
+/// ShopItemClick selects one goods item, highlighting it and clearing the previous one, and hands it
+/// to the window of the page's shop (its HandleGoodsClick).
 /// </summary>
 public class SystemShopPage : MonoBehaviour
 {
@@ -62,9 +63,39 @@ public class SystemShopPage : MonoBehaviour
 			m_CurSelectItem.UpdateHighLight(false);
 		}
 		m_CurSelectItem = item;
-		if (null != item)
+		if (null == item)
 		{
-			item.UpdateHighLight(true);
+			return;
+		}
+		item.UpdateHighLight(true);
+
+		// the window of this page's shop shows the chosen goods (price, count, buy)
+		switch (m_ShopType)
+		{
+			case ShopType.SystemShop:
+				if (null != SystemShopWindow.Instance())
+				{
+					SystemShopWindow.Instance().HandleGoodsClick(item);
+				}
+				break;
+			case ShopType.YuanBaoShop:
+				if (null != YuanBaoShopWindow.Instance())
+				{
+					YuanBaoShopWindow.Instance().HandleGoodsClick(item.GoodsId);
+				}
+				break;
+			case ShopType.LimitShop:
+				if (null != LimitShopWindow.Instance())
+				{
+					LimitShopWindow.Instance().HandleGoodsClick(item.LimitShopIndex);
+				}
+				break;
+			case ShopType.BlackMarket:
+				if (null != BlackMarketController.Instance())
+				{
+					BlackMarketController.Instance().HandleGoodsClick(item.BMItemInfo);
+				}
+				break;
 		}
 	}
 
