@@ -5,8 +5,8 @@ using UnityEngine;
 /// to select) with SetCurShopData before opening it; the goods are the products of the shop's
 /// StaticSystemshop row, one page of them (SystemShopPage, which hands the chosen goods to
 /// HandleGoodsClick). Buying asks the server with CG_STATICSYSTEMSHOP_BUY (shop, product index,
-/// count) once the money is there: silver through MessageBoxController.TryCostSilver, other money
-/// by its count (notice 149 when short). Selling an item asks the server with
+/// count) once the money is there; silver that gold can make up goes through
+/// MessageBoxController.TryCostSilver's box, and too little money shows notice 149 and sends nothing. Selling an item asks the server with
 /// CG_STATICSYSTEMSHOP_SELL, buying one back with CG_STATICSYSTEMSHOP_BUYBACK (the shop and the item's guid).
 /// When the buy-back pack changes (m_BuyBackItemUpdate) or the player's level changes, the buy-back
 /// slots are filled again from the player's buy-back pack.
@@ -238,17 +238,19 @@ public class SystemShopWindow : MonoBehaviour
 		}
 		int costSum = GetCostSum();
 		Games.GlobeDefine.CURRENCY_TYPE moneyType = (Games.GlobeDefine.CURRENCY_TYPE)shop.GetMoneyTypebyIndex(m_CurGoodsIndex);
-		if (moneyType == Games.GlobeDefine.CURRENCY_TYPE.CURRENCY_TYPE_SILVERCOIN)
+		if (Utils.GetCurrencyCount(moneyType) >= costSum)
 		{
-			MessageBoxController.TryCostSilver(costSum, BuyOK);
+			BuyOK();
 		}
-		else if (Utils.GetCurrencyCount(moneyType) < costSum)
+		else if (moneyType == Games.GlobeDefine.CURRENCY_TYPE.CURRENCY_TYPE_SILVERCOIN &&
+			GameManager.PlayerDataPool.GetMoney_TotalAvailableSilverCoin() >= costSum)
 		{
-			Utils.CentreNotice(149, false);
+			// gold makes up the silver (the box of TryCostSilver)
+			MessageBoxController.TryCostSilver(costSum, BuyOK);
 		}
 		else
 		{
-			BuyOK();
+			Utils.CentreNotice(149, false);
 		}
 	}
 
