@@ -5,11 +5,12 @@ using UnityEngine;
 /// to select) with SetCurShopData before opening it; the goods are the products of the shop's
 /// StaticSystemshop row, one page of them (SystemShopPage, which hands the chosen goods to
 /// HandleGoodsClick). Buying asks the server with CG_STATICSYSTEMSHOP_BUY (shop, product index,
-/// count) once the money is there; silver that gold can make up goes through
-/// MessageBoxController.TryCostSilver's box, and too little money shows notice 149 and sends nothing. Selling an item asks the server with
-/// CG_STATICSYSTEMSHOP_SELL, buying one back with CG_STATICSYSTEMSHOP_BUYBACK (the shop and the item's guid).
-/// When the buy-back pack changes (m_BuyBackItemUpdate) or the player's level changes, the buy-back
-/// slots are filled again from the player's buy-back pack.
+/// count) once the money is there; silver that gold can make up goes through the box of
+/// MessageBoxController.TryCostSilver, and too little money shows notice 149 and sends nothing.
+/// Selling an item asks the server with CG_STATICSYSTEMSHOP_SELL, buying one back with
+/// CG_STATICSYSTEMSHOP_BUYBACK (the shop and the item's guid). When the buy-back pack changes
+/// (m_BuyBackItemUpdate) or the player's level changes, the buy-back slots are filled again from
+/// the player's buy-back pack.
 /// </summary>
 public class SystemShopWindow : MonoBehaviour
 {
@@ -198,17 +199,6 @@ public class SystemShopWindow : MonoBehaviour
 			return;
 		}
 		m_BuyCount = m_BuyCount >= BuyCount_Max ? BuyCount_Min : m_BuyCount + 1;
-		UpdateCostSum();
-	}
-
-	public void OnDecCountClick()
-	{
-		if (m_CurGoodsIndex < 0)
-		{
-			Utils.CentreNotice(886);
-			return;
-		}
-		m_BuyCount = m_BuyCount <= BuyCount_Min ? BuyCount_Max : m_BuyCount - 1;
 		UpdateCostSum();
 	}
 
