@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// Every window that UIInfo names has its prefab file under data/Resources/Prefab/UI, and it
+    /// builds: Resources.Load gives a GameObject, holding the sub-panel for the entries that name one.
+    /// </summary>
+    public class WindowsRunTests : IDisposable
+    {
+        static string RepoRoot([CallerFilePath] string self = "")
+        {
+            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
+        }
+
+        public WindowsRunTests()
+        {
+            EnginePlayer.Reset();
+            string data = Path.Combine(RepoRoot(), "data");
+            EnginePlayer.SetPaths(data, Path.Combine(data, "StreamingAssets"), Path.GetTempPath(), Path.Combine(data, "Resources"));
+        }
+
+        public void Dispose()
+        {
+            EnginePlayer.Reset();
+        }
+
+        [Fact]
+        public void EveryUIInfoPathHasAPrefabThatBuilds()
+        {
+            List<string> missing = new List<string>();
+            foreach (FieldInfo field in typeof(UIInfo).GetFields(BindingFlags.Public | BindingFlags.Static))
+            {
+                UIPathData data = field.GetValue(null) as UIPathData;
+                if (null == data)
+                {
+                    continue;
+                }
+                GameObject prefab = Resources.Load("Prefab/UI/" + data.path, typeof(GameObject)) as GameObject;
+                if (null == prefab)
+                {
+                    missing.Add(field.Name + ": Prefab/UI/" + data.path);
+                }
+                else if (!string.IsNullOrEmpty(data.subName) && null == Utils.FindChildRecursive(prefab.transform, data.subName))
+                {
+                    missing.Add(field.Name + ": " + data.subName + " in Prefab/UI/" + data.path);
+                }
+            }
+            Assert.True(missing.Count == 0, "no prefab or sub-panel for:\n" + string.Join("\n", missing));
+        }
+    }
+}
