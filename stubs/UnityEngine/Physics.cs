@@ -1,5 +1,6 @@
-// Stand-in for the Unity engine (not the engine): Ray, Bounds, RaycastHit, LayerMask, Physics (no colliders
-// are simulated: rays hit nothing), colliders and Rigidbody keeping what is set on them.
+// Stand-in for the Unity engine (not the engine): Ray, Bounds, RaycastHit, LayerMask, Physics (rays and
+// sphere overlaps tested against the shapes of the active, enabled colliders on the layers asked: sphere,
+// box, capsule; no bodies are simulated), colliders and Rigidbody keeping what is set on them.
 using System;
 using System.Collections.Generic;
 
@@ -99,26 +100,81 @@ namespace UnityEngine
         public const int IgnoreRaycastLayer = 4;
         public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
 
-        public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray) { return false; }
-        public static bool Raycast(Ray ray, float maxDistance) { return false; }
-        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
-        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask) { hitInfo = default(RaycastHit); return false; }
-        public static RaycastHit[] RaycastAll(Ray ray) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance) { return new RaycastHit[0]; }
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return new RaycastHit[0]; }
-        public static Collider[] OverlapSphere(Vector3 position, float radius) { return new Collider[0]; }
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask) { return new Collider[0]; }
-        public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
+        public static bool Raycast(Vector3 origin, Vector3 direction) { RaycastHit h; return Raycast(new Ray(origin, direction), out h, Mathf.Infinity, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { RaycastHit h; return Raycast(new Ray(origin, direction), out h, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { RaycastHit h; return Raycast(new Ray(origin, direction), out h, maxDistance, layerMask); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo) { return Raycast(new Ray(origin, direction), out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) { return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask); }
+        public static bool Raycast(Ray ray) { RaycastHit h; return Raycast(ray, out h, Mathf.Infinity, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, float maxDistance) { RaycastHit h; return Raycast(ray, out h, maxDistance, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, float maxDistance, int layerMask) { RaycastHit h; return Raycast(ray, out h, maxDistance, layerMask); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo) { return Raycast(ray, out hitInfo, Mathf.Infinity, DefaultRaycastLayers); }
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Raycast(ray, out hitInfo, maxDistance, DefaultRaycastLayers); }
+
+        // The nearest hit along the ray within maxDistance, among the colliders on the mask's layers.
+        public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance, int layerMask)
+        {
+            hitInfo = default(RaycastHit);
+            bool found = false;
+            foreach (RaycastHit h in RaycastAll(ray, maxDistance, layerMask))
+            {
+                if (!found || h.distance < hitInfo.distance) { hitInfo = h; found = true; }
+            }
+            return found;
+        }
+        public static RaycastHit[] RaycastAll(Ray ray) { return RaycastAll(ray, Mathf.Infinity, DefaultRaycastLayers); }
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) { return RaycastAll(ray, maxDistance, DefaultRaycastLayers); }
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance) { return RaycastAll(new Ray(origin, direction), maxDistance, DefaultRaycastLayers); }
+        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance, int layerMask) { return RaycastAll(new Ray(origin, direction), maxDistance, layerMask); }
+        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask)
+        {
+            List<RaycastHit> hits = new List<RaycastHit>();
+            foreach (Collider c in Colliders(layerMask))
+            {
+                RaycastHit h;
+                if (c.Raycast(ray, out h, maxDistance)) hits.Add(h);
+            }
+            return hits.ToArray();
+        }
+        public static Collider[] OverlapSphere(Vector3 position, float radius) { return OverlapSphere(position, radius, AllLayers); }
+        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
+        {
+            List<Collider> found = new List<Collider>();
+            foreach (Collider c in Colliders(layerMask))
+                if ((c.ClosestPoint(position) - position).sqrMagnitude <= radius * radius) found.Add(c);
+            return found.ToArray();
+        }
+        public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance)
+        {
+            // The sphere's centre path, tested against each shape grown by the radius.
+            hitInfo = default(RaycastHit);
+            bool found = false;
+            foreach (Collider c in Colliders(DefaultRaycastLayers))
+            {
+                RaycastHit h;
+                if (c.Cast(ray, radius, out h, maxDistance) && (!found || h.distance < hitInfo.distance)) { hitInfo = h; found = true; }
+            }
+            return found;
+        }
+
+        public const int AllLayers = -1;
+
+        // The enabled colliders of the active objects whose layer is in the mask.
+        static List<Collider> Colliders(int layerMask)
+        {
+            List<Collider> found = new List<Collider>();
+            foreach (GameObject go in EnginePlayer.SceneObjects())
+            {
+                if (!go.activeInHierarchy || ((1 << go.layer) & layerMask) == 0) continue;
+                foreach (Component c in go.ComponentList)
+                {
+                    Collider col = c as Collider;
+                    if (col != null && !col.m_Destroyed && col.enabled) found.Add(col);
+                }
+            }
+            return found;
+        }
         public static void IgnoreLayerCollision(int layer1, int layer2) { }
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
         public static void IgnoreCollision(Collider collider1, Collider collider2) { }
@@ -132,11 +188,97 @@ namespace UnityEngine
         public bool isTrigger { get; set; }
         public Rigidbody attachedRigidbody { get { return GetComponentInParent<Rigidbody>(); } }
         public virtual Bounds bounds { get { return new Bounds(transform.position, Vector3.zero); } }
-        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { hitInfo = default(RaycastHit); return false; }
+
+        // Where the ray first enters the shape (a ray starting inside it does not hit it).
+        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance) { return Cast(ray, 0f, out hitInfo, maxDistance); }
+
+        internal bool Cast(Ray ray, float grow, out RaycastHit hitInfo, float maxDistance)
+        {
+            hitInfo = default(RaycastHit);
+            float t;
+            Vector3 normal;
+            if (!Enter(ray, grow, out t, out normal) || t < 0f || t > maxDistance) return false;
+            hitInfo = new RaycastHit { point = ray.GetPoint(t), normal = normal, distance = t, collider = this };
+            return true;
+        }
+
+        internal virtual bool Enter(Ray ray, float grow, out float t, out Vector3 normal)
+        {
+            return BoxEnter(ray, bounds.center - transform.position, bounds.size, grow, false, out t, out normal);
+        }
+
+        internal virtual Vector3 ClosestPoint(Vector3 position) { return ClosestPointOnBounds(position); }
+
         public Vector3 ClosestPointOnBounds(Vector3 position)
         {
             Bounds b = bounds; Vector3 a = b.min, c = b.max;
             return new Vector3(Mathf.Clamp(position.x, a.x, c.x), Mathf.Clamp(position.y, a.y, c.y), Mathf.Clamp(position.z, a.z, c.z));
+        }
+
+        // A box around center (local to this transform when local, else an axis-aligned offset from its
+        // position) of the given size, grown by grow on every side: the slab test.
+        internal bool BoxEnter(Ray ray, Vector3 center, Vector3 size, float grow, bool local, out float t, out Vector3 normal)
+        {
+            t = 0f; normal = Vector3.zero;
+            Vector3 o = local ? transform.InverseTransformPoint(ray.origin) : ray.origin - transform.position;
+            Vector3 d = local ? transform.InverseTransformVector(ray.direction) : ray.direction;
+            Vector3 g = local ? Vector3.Scale(new Vector3(grow, grow, grow), Inverse(transform.lossyScale)) : new Vector3(grow, grow, grow);
+            float tMin = float.NegativeInfinity, tMax = float.PositiveInfinity;
+            int axis = -1; float sign = 0f;
+            for (int i = 0; i < 3; i++)
+            {
+                float lo = center[i] - size[i] * 0.5f - g[i], hi = center[i] + size[i] * 0.5f + g[i];
+                if (Mathf.Abs(d[i]) < 1E-9f)
+                {
+                    if (o[i] < lo || o[i] > hi) return false;
+                    continue;
+                }
+                float t1 = (lo - o[i]) / d[i], t2 = (hi - o[i]) / d[i];
+                float s = -1f;
+                if (t1 > t2) { float x = t1; t1 = t2; t2 = x; s = 1f; }
+                if (t1 > tMin) { tMin = t1; axis = i; sign = s; }
+                if (t2 < tMax) tMax = t2;
+                if (tMin > tMax) return false;
+            }
+            if (axis < 0 || tMin < 0f) return false;
+            t = tMin;
+            Vector3 n = Vector3.zero;
+            n[axis] = sign;
+            normal = local ? transform.TransformDirection(n).normalized : n;
+            return true;
+        }
+
+        static Vector3 Inverse(Vector3 v) { return new Vector3(v.x == 0f ? 0f : 1f / v.x, v.y == 0f ? 0f : 1f / v.y, v.z == 0f ? 0f : 1f / v.z); }
+
+        internal static float MaxAbs(float a, float b) { return Mathf.Max(Mathf.Abs(a), Mathf.Abs(b)); }
+
+        // The smaller root of the ray entering a sphere.
+        internal static bool SphereEnter(Ray ray, Vector3 center, float radius, out float t, out Vector3 normal)
+        {
+            t = 0f; normal = Vector3.zero;
+            Vector3 m = ray.origin - center;
+            float b = Vector3.Dot(m, ray.direction), c = Vector3.Dot(m, m) - radius * radius;
+            float disc = b * b - c;
+            if (c <= 0f || disc < 0f) return false;
+            t = -b - Mathf.Sqrt(disc);
+            if (t < 0f) return false;
+            normal = (ray.GetPoint(t) - center).normalized;
+            return true;
+        }
+    }
+
+    public class SphereCollider : Collider
+    {
+        public Vector3 center { get; set; }
+        public float radius { get; set; } = 0.5f;
+        float WorldRadius { get { Vector3 s = transform.lossyScale; return radius * Mathf.Max(Mathf.Abs(s.x), MaxAbs(s.y, s.z)); } }
+        public override Bounds bounds { get { float r = WorldRadius; return new Bounds(transform.TransformPoint(center), new Vector3(r, r, r) * 2f); } }
+        internal override bool Enter(Ray ray, float grow, out float t, out Vector3 normal) { return SphereEnter(ray, transform.TransformPoint(center), WorldRadius + grow, out t, out normal); }
+        internal override Vector3 ClosestPoint(Vector3 position)
+        {
+            Vector3 c = transform.TransformPoint(center), to = position - c;
+            float r = WorldRadius;
+            return to.sqrMagnitude <= r * r ? position : c + to.normalized * r;
         }
     }
 
@@ -145,6 +287,7 @@ namespace UnityEngine
         public Vector3 center { get; set; }
         public Vector3 size { get; set; } = Vector3.one;
         public override Bounds bounds { get { return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, transform.lossyScale)); } }
+        internal override bool Enter(Ray ray, float grow, out float t, out Vector3 normal) { return BoxEnter(ray, center, size, grow, true, out t, out normal); }
     }
 
     public class CapsuleCollider : Collider
@@ -153,6 +296,77 @@ namespace UnityEngine
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
         public int direction { get; set; } = 1;
+
+        // The segment between the centres of the two end spheres, and the radius, in the world.
+        void Shape(out Vector3 a, out Vector3 b, out float r)
+        {
+            Vector3 s = transform.lossyScale;
+            Vector3 axis = direction == 0 ? Vector3.right : direction == 2 ? Vector3.forward : Vector3.up;
+            float along = direction == 0 ? Mathf.Abs(s.x) : direction == 2 ? Mathf.Abs(s.z) : Mathf.Abs(s.y);
+            r = radius * (direction == 0 ? MaxAbs(s.y, s.z) : direction == 2 ? MaxAbs(s.x, s.y) : MaxAbs(s.x, s.z));
+            float half = Mathf.Max(0f, height * along * 0.5f - r);
+            Vector3 c = transform.TransformPoint(center), w = transform.TransformDirection(axis).normalized;
+            a = c - w * half; b = c + w * half;
+        }
+
+        public override Bounds bounds
+        {
+            get
+            {
+                Vector3 a, b; float r; Shape(out a, out b, out r);
+                Bounds bb = new Bounds(a, new Vector3(r, r, r) * 2f);
+                bb.Encapsulate(new Bounds(b, new Vector3(r, r, r) * 2f));
+                return bb;
+            }
+        }
+
+        internal override bool Enter(Ray ray, float grow, out float t, out Vector3 normal)
+        {
+            Vector3 a, b; float r; Shape(out a, out b, out r);
+            r += grow;
+            t = 0f; normal = Vector3.zero;
+            if ((ClosestOnSegment(a, b, ray.origin) - ray.origin).sqrMagnitude <= r * r) return false;
+            bool found = false;
+            float tt; Vector3 n;
+            // the side
+            Vector3 axis = b - a;
+            float len = axis.magnitude;
+            if (len > 1E-6f)
+            {
+                Vector3 w = axis / len, m = ray.origin - a, d = ray.direction;
+                Vector3 dp = d - w * Vector3.Dot(d, w), mp = m - w * Vector3.Dot(m, w);
+                float qa = Vector3.Dot(dp, dp), qb = 2f * Vector3.Dot(mp, dp), qc = Vector3.Dot(mp, mp) - r * r;
+                float disc = qb * qb - 4f * qa * qc;
+                if (qa > 1E-9f && disc >= 0f)
+                {
+                    tt = (-qb - Mathf.Sqrt(disc)) / (2f * qa);
+                    float s = Vector3.Dot(m + d * tt, w);
+                    if (tt >= 0f && s >= 0f && s <= len)
+                    {
+                        t = tt; normal = (ray.GetPoint(tt) - (a + w * s)).normalized; found = true;
+                    }
+                }
+            }
+            // the ends
+            if (SphereEnter(ray, a, r, out tt, out n) && (!found || tt < t)) { t = tt; normal = n; found = true; }
+            if (SphereEnter(ray, b, r, out tt, out n) && (!found || tt < t)) { t = tt; normal = n; found = true; }
+            return found;
+        }
+
+        internal override Vector3 ClosestPoint(Vector3 position)
+        {
+            Vector3 a, b; float r; Shape(out a, out b, out r);
+            Vector3 c = ClosestOnSegment(a, b, position), to = position - c;
+            return to.sqrMagnitude <= r * r ? position : c + to.normalized * r;
+        }
+
+        static Vector3 ClosestOnSegment(Vector3 a, Vector3 b, Vector3 p)
+        {
+            Vector3 ab = b - a;
+            float l = ab.sqrMagnitude;
+            if (l < 1E-12f) return a;
+            return a + ab * Mathf.Clamp01(Vector3.Dot(p - a, ab) / l);
+        }
     }
 
     public class Rigidbody : Component
