@@ -1,9 +1,11 @@
 using UnityEngine;
 
 /// <summary>
-/// The joystick of the main screen (base panel "JoyStickRoot"). ReleaseJoyStick lets go of the
-/// stick (the thumb springs back to the centre and the stick stops steering), as on death;
-/// the reset-camera button swings the main player's camera back behind the player.
+/// The joystick of the main screen (base panel "JoyStickRoot"). Dragging it moves the thumb (up to
+/// m_Radius from the centre) and steers the main player through its ThirdPersonController, the
+/// thumb's offset being the two axes. ReleaseJoyStick lets go of the stick (the thumb springs back
+/// to the centre and the stick stops steering), as on death; the reset-camera button swings the
+/// main player's camera back behind the player.
 /// </summary>
 public class JoyStickController : MonoBehaviour
 {
@@ -14,6 +16,7 @@ public class JoyStickController : MonoBehaviour
 	}
 
 	public Transform m_JoyStickThumb;
+	public float m_Radius = 60.0f;
 
 	bool m_bPressed = false;
 	public bool IsPressed
@@ -43,12 +46,37 @@ public class JoyStickController : MonoBehaviour
 		}
 	}
 
+	void OnDrag(Vector2 delta)
+	{
+		if (!m_bPressed || null == m_JoyStickThumb)
+		{
+			return;
+		}
+		Vector3 offset = m_JoyStickThumb.localPosition + new Vector3(delta.x, delta.y, 0.0f);
+		if (offset.magnitude > m_Radius)
+		{
+			offset = offset.normalized * m_Radius;
+		}
+		m_JoyStickThumb.localPosition = offset;
+		Steer(offset.x / m_Radius, offset.y / m_Radius);
+	}
+
 	public void ReleaseJoyStick()
 	{
 		m_bPressed = false;
 		if (null != m_JoyStickThumb)
 		{
 			m_JoyStickThumb.localPosition = Vector3.zero;
+		}
+		Steer(0.0f, 0.0f);
+	}
+
+	static void Steer(float fHorizon, float fVertical)
+	{
+		if (null != ObjManager.MainPlayer && null != ObjManager.MainPlayer.Thirdcontroller)
+		{
+			ObjManager.MainPlayer.Thirdcontroller.HorizonRaw = fHorizon;
+			ObjManager.MainPlayer.Thirdcontroller.VerticalRaw = fVertical;
 		}
 	}
 

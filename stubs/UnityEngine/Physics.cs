@@ -66,23 +66,30 @@ namespace UnityEngine
 
         static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI" };
         static readonly Dictionary<string, int> s_Extra = new Dictionary<string, int>();
+        // The game's own layers that the code asks for by name (its project settings; the numbers
+        // are those of Games.GlobeDefine.EditorLayer: MAINPLAYER = 14).
+        static readonly Dictionary<string, int> s_Project = new Dictionary<string, int> { { "MainPlayer", 14 } };
 
-        // Built-in layers by their names; a project layer name gets the next free user layer (8..31).
+        // Built-in and project layers by their names; another name gets the next free user layer (8..31).
         public static int NameToLayer(string layerName)
         {
             if (string.IsNullOrEmpty(layerName)) return -1;
             int i = Array.IndexOf(s_Names, layerName);
             if (i >= 0) return i;
             int n;
+            if (s_Project.TryGetValue(layerName, out n)) return n;
             if (s_Extra.TryGetValue(layerName, out n)) return n;
             if (s_Extra.Count >= 24) return -1;
-            n = 8 + s_Extra.Count;
+            n = 8;
+            while (s_Project.ContainsValue(n) || s_Extra.ContainsValue(n)) n++;
+            if (n > 31) return -1;
             s_Extra[layerName] = n;
             return n;
         }
         public static string LayerToName(int layer)
         {
             if (layer >= 0 && layer < s_Names.Length) return s_Names[layer];
+            foreach (KeyValuePair<string, int> p in s_Project) if (p.Value == layer) return p.Key;
             foreach (KeyValuePair<string, int> p in s_Extra) if (p.Value == layer) return p.Key;
             return "";
         }
