@@ -99,7 +99,11 @@ public class AssetManager
             obj.transform.localPosition = pos;
             obj.transform.localRotation = rot;
             obj.transform.localScale = scale;
-            obj.layer = parent.gameObject.layer;
+            // A prefab with a layer of its own (a character on the NPC or player layer) keeps it.
+            if (0 == obj.layer)
+            {
+                obj.layer = parent.gameObject.layer;
+            }
         }
     }
 

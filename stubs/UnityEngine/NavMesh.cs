@@ -118,7 +118,8 @@ namespace UnityEngine
             Vector3 to = m_Destination - pos;
             float dist = to.magnitude;
             if (dist <= Mathf.Max(stoppingDistance, 1E-4f)) { velocity = Vector3.zero; return; }
-            float step = Mathf.Min(speed * dt, dist - stoppingDistance);
+            // A whole step (as the engine's agent takes it), so it comes to rest inside the stopping distance.
+            float step = Mathf.Min(speed * dt, dist);
             Vector3 dir = to / dist;
             transform.position = pos + dir * step;
             velocity = dt > 0f ? dir * (step / dt) : Vector3.zero;

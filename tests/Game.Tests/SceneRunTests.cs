@@ -161,12 +161,12 @@ namespace Game.Tests
             GC_CREATE_PLAYER_Handler.ReceivePacket(Player(Attr(HeroId, 26, "Mira", 20f, 30f, 0, 900)));
 
             GC_CREATE_NPC elder = new GC_CREATE_NPC();
-            elder.charBaseAttr = Attr(ElderId, 3001, "Elder Lin", 22f, 30f, 1, 5000);
+            elder.charBaseAttr = Attr(ElderId, 3001, "Elder Lin", 17f, 31f, 1, 5000);
             GC_CREATE_NPC_Handler.ReceivePacket(elder);
             GC_CREATE_NPC boar = new GC_CREATE_NPC();
-            boar.charBaseAttr = Attr(BoarId, 3002, "Wild Boar", 24f, 34f, 2, 300);
+            boar.charBaseAttr = Attr(BoarId, 3002, "Wild Boar", 18f, 26f, 2, 300);
             GC_CREATE_NPC_Handler.ReceivePacket(boar);
-            GC_CREATE_PLAYER_Handler.ReceivePacket(Player(Attr(KatoId, 26, "Kato", 18f, 26f, 0, 800)));
+            GC_CREATE_PLAYER_Handler.ReceivePacket(Player(Attr(KatoId, 26, "Kato", 21f, 27f, 0, 800)));
             Frames(3);
         }
 
@@ -193,7 +193,7 @@ namespace Game.Tests
             move.posz.Add(26f);
             GC_MOVE_Handler.ReceivePacket(move);
             Frames(60);
-            Assert.True(kato.Position.x > 20f);
+            Assert.True(kato.Position.x > 22f);
 
             GC_DELETE_OBJ del = new GC_DELETE_OBJ();
             del.serverId = KatoId;
