@@ -164,7 +164,7 @@ namespace Game.Tests
             elder.charBaseAttr = Attr(ElderId, 3001, "Elder Lin", 17f, 31f, 1, 5000);
             GC_CREATE_NPC_Handler.ReceivePacket(elder);
             GC_CREATE_NPC boar = new GC_CREATE_NPC();
-            boar.charBaseAttr = Attr(BoarId, 3002, "Wild Boar", 18f, 26f, 2, 300);
+            boar.charBaseAttr = Attr(BoarId, 3002, "Wild Boar", 18.5f, 27.5f, 2, 300);
             GC_CREATE_NPC_Handler.ReceivePacket(boar);
             GC_CREATE_PLAYER_Handler.ReceivePacket(Player(Attr(KatoId, 26, "Kato", 21f, 27f, 0, 800)));
             Frames(3);
