@@ -68,6 +68,7 @@ namespace Game.Tests
         {
             GC_CREATE_NPC packet = new GC_CREATE_NPC();
             packet.charBaseAttr = BaseAttr(42, 1, 10f, 20f);
+            packet.NpcTitle = "";   // the server always names the title, empty for none
             GC_CREATE_NPC_Handler.ReceivePacket(packet);
 
             Obj_Char npc = ObjManager.FindObjCharInScene(42);

@@ -48,6 +48,8 @@ namespace Game.Tests
             GameManager.PlayerDataPool = new PlayerData();
             GameManager.RunningScene = SceneClass;
             ObjManager.CleanPools();
+            PlayerPreferenceData.SystemShowOtherPlayerCount = 5;
+            PlayerPreferenceData.SystemScreenMove = 1;
 
             // The game scene as a scene file holds it: the UI root and camera, the main camera, the
             // ground (on the move layer, under "Scene") and the scene logic.
@@ -63,7 +65,9 @@ namespace Game.Tests
             new GameObject("GameScene").AddComponent<ActiveSceneLogic>();
 
             m_Listener.Start();
-            NetManager net = new GameObject("GameManager").AddComponent<NetManager>();
+            GameObject manager = new GameObject("GameManager");
+            GameManager.AutoSearch = manager.AddComponent<AutoSearchAgent>();
+            NetManager net = manager.AddComponent<NetManager>();
             bool connected = false;
             net.ConnectToServer("127.0.0.1", ((IPEndPoint)m_Listener.LocalEndpoint).Port, true, ok => connected = ok);
             m_Server = m_Listener.AcceptTcpClient();
@@ -78,6 +82,7 @@ namespace Game.Tests
             ObjManager.RemoveAllObject(true);
             ObjManager.CleanPools();
             GameManager.CurActiveScene = null;
+            GameManager.AutoSearch = null;
             GameManager.RunningScene = (int)SCENE_DEFINE.SCENE_LAUNCH;
             EnginePlayer.Reset();
             Directory.Delete(m_Persistent, true);
@@ -148,26 +153,70 @@ namespace Game.Tests
             p.CurTitleID = -1;
             p.TransforId = -1;
             p.TeamLeader = -1;
+            p.TalismanVisualId = -1;
+            p.WeaponRefineVisual = -1;
+            p.WeaponPolishVisual = -1;
+            p.BodyColorEffectVisual = -1;
+            p.TransStoneVisual = -1;
             p.charBaseAttr = attr;
             return p;
         }
 
         // The hero (as GC_ENTER_SCENE and GC_CREATE_PLAYER make her), then what scene.script sends
-        // on CG_ENTER_SCENE_OK: the elder, the boar and Kato.
+        // on CG_ENTER_SCENE_OK: her skills and bar, the elder, the boar and Kato.
         void EnterScene()
         {
             GameManager.PlayerDataPool.CreateMainPlayerCache.m_ServerID = HeroId;
             GameManager.PlayerDataPool.CreateMainPlayerCache.m_SceneID = SceneClass;
             GC_CREATE_PLAYER_Handler.ReceivePacket(Player(Attr(HeroId, 26, "Mira", 20f, 30f, 0, 900)));
 
+            GC_SYN_SKILLINFO skills = new GC_SYN_SKILLINFO();
+            skills.skillid.AddRange(new[] { 1001, 1002 });
+            skills.skillindex.AddRange(new[] { 0, 1 });
+            skills.CDTime.AddRange(new[] { 0, 0 });
+            skills.skillAddPoint.AddRange(new[] { 0, 0 });
+            skills.skillLayer.AddRange(new[] { 1, 1 });
+            GC_SYN_SKILLINFO_Handler.ReceivePacket(skills);
+            GC_SYNC_SKILLBARINFO bar = new GC_SYNC_SKILLBARINFO();
+            bar.barInfo.AddRange(new[] { -1, -1, 1002, 1001, -1, -1, -1, -1, -1, -1 });
+            GC_SYNC_SKILLBARINFO_Handler.ReceivePacket(bar);
+
             GC_CREATE_NPC elder = new GC_CREATE_NPC();
             elder.charBaseAttr = Attr(ElderId, 3001, "Elder Lin", 17f, 31f, 1, 5000);
+            elder.NpcTitle = "Village Elder";
             GC_CREATE_NPC_Handler.ReceivePacket(elder);
             GC_CREATE_NPC boar = new GC_CREATE_NPC();
             boar.charBaseAttr = Attr(BoarId, 3002, "Wild Boar", 18.5f, 27.5f, 2, 300);
+            boar.NpcTitle = "";
             GC_CREATE_NPC_Handler.ReceivePacket(boar);
             GC_CREATE_PLAYER_Handler.ReceivePacket(Player(Attr(KatoId, 26, "Kato", 21f, 27f, 0, 800)));
             Frames(3);
+        }
+
+        // One finger from one screen point to another over the frames (a tap when they are the same),
+        // easing in and out as a finger does.
+        static void Touch(float x1, float y1, float x2, float y2, int frames)
+        {
+            Vector2 from = new Vector2(x1, y1), to = new Vector2(x2, y2);
+            Input.SetTouches(new Touch { fingerId = 0, position = from, phase = TouchPhase.Began });
+            Frames(1);
+            for (int i = 1; i <= frames; i++)
+            {
+                Input.SetTouches(new Touch { fingerId = 0, position = Vector2.Lerp(from, to, Mathf.SmoothStep(0f, 1f, (float)i / frames)), phase = TouchPhase.Moved });
+                Frames(1);
+            }
+            Input.SetTouches(new Touch { fingerId = 0, position = to, phase = TouchPhase.Ended });
+            Frames(1);
+            Input.SetTouches();
+            Frames(1);
+        }
+
+        static void Tap(float x, float y) { Touch(x, y, x, y, 0); }
+
+        int Count(ProtoPacket pak)
+        {
+            short id = pak.GetMessageID();
+            return Sent().FindAll(x => x == id).Count;
         }
 
         [Fact]
@@ -179,18 +228,17 @@ namespace Game.Tests
             Obj_NPC elder = ObjManager.FindObjCharInScene(ElderId) as Obj_NPC;
             Obj_NPC boar = ObjManager.FindObjCharInScene(BoarId) as Obj_NPC;
             Obj_Player kato = ObjManager.FindObjCharInScene(KatoId) as Obj_Player;
-            Assert.NotNull(elder);
-            Assert.NotNull(boar);
-            Assert.NotNull(kato);
+            Assert.Equal("[FFC000]Elder Lin", elder.NpcHeadInfoLogic.m_NameLabel.text);
             Assert.Equal(REPUTATION_TYPE.REPUTATION_HOSTILE, Reputation.GetObjReputionType(boar));
             Assert.Equal(REPUTATION_TYPE.REPUTATION_FRIEND, Reputation.GetObjReputionType(elder));
+            Assert.NotNull(kato.HeadInfo);
 
             GC_MOVE move = new GC_MOVE();
             move.serverid = KatoId;
             move.poscount = 1;
             move.posserial.Add(1);
             move.posx.Add(24f);
-            move.posz.Add(26f);
+            move.posz.Add(27f);
             GC_MOVE_Handler.ReceivePacket(move);
             Frames(60);
             Assert.True(kato.Position.x > 22f);
@@ -199,8 +247,156 @@ namespace Game.Tests
             del.serverId = KatoId;
             GC_DELETE_OBJ_Handler.ReceivePacket(del);
             Assert.Null(ObjManager.FindObjCharInScene(KatoId));
-            // Each has its name board.
-            Assert.Equal("Elder Lin", elder.NpcHeadInfoLogic.m_NameLabel.text);
+        }
+
+        [Fact]
+        public void ATapOnTheGroundAndTheJoystickMoveTheHeroAndSendCgMove()
+        {
+            EnterScene();
+            Obj_MainPlayer hero = ObjManager.MainPlayer;
+            int before = Count(new CG_MOVE_PAK());
+
+            // The screen's centre line below the hero is the ground behind her, towards (15, 25).
+            Tap(640f, 438f);
+            Frames(45);
+            Assert.True(hero.Position.x < 17f && hero.Position.z < 27f);
+            Assert.True(Count(new CG_MOVE_PAK()) > before);
+
+            // The joystick pushed up walks away from the camera, as NGUI's press and drag reach it.
+            GameObject stick = new GameObject("JoyStickRoot");
+            stick.AddComponent<JoyStickController>().m_JoyStickThumb = new GameObject("Thumb").transform;
+            Vector3 at = hero.Position;
+            UICamera.Notify(stick, "OnPress", true);
+            UICamera.Notify(stick, "OnDrag", new Vector2(0f, 80f));
+            Frames(20);
+            UICamera.Notify(stick, "OnPress", false);
+            Assert.True(hero.Position.x < at.x - 1f && hero.Position.z < at.z - 1f);
+        }
+
+        [Fact]
+        public void TheTappedBoarTakesTheSkillAndItsCoolDownBlocksTheNextUse()
+        {
+            EnterScene();
+            Obj_NPC boar = ObjManager.FindObjCharInScene(BoarId) as Obj_NPC;
+
+            Tap(590f, 392f);
+            Assert.Same(boar, ObjManager.MainPlayer.SelectTarget);
+
+            SkillBarController bar = new GameObject("SkillBarRoot").AddComponent<SkillBarController>();
+            bar.UseSkill1();
+            Frames(30);
+            Assert.Equal(1, Count(new CG_SKILL_USE_PAK()));
+
+            // The server's answers: the cool-down starts, the boar's life drops.
+            GC_CDTIME_UPDATE cd = new GC_CDTIME_UPDATE();
+            cd.CDTimeId = 1002;
+            cd.CDTime = 8000;
+            GC_CDTIME_UPDATE_Handler.ReceivePacket(cd);
+            GC_SYNSELTRAGET_ATTR life = new GC_SYNSELTRAGET_ATTR();
+            life.CurHp = 180;
+            life.MaxHP = 300;
+            GC_SYNSELTRAGET_ATTR_Handler.ReceivePacket(life);
+            Assert.Equal(180, boar.HP);
+
+            bar.UseSkill1();
+            Frames(30);
+            Assert.Equal(1, Count(new CG_SKILL_USE_PAK()));
+        }
+
+        [Fact]
+        public void AutoFightUsesTheHerosSkillsWithoutInput()
+        {
+            EnterScene();
+
+            ObjManager.MainPlayer.StartAutoCombat();
+            Frames(90);
+
+            Assert.True(Count(new CG_SKILL_USE_PAK()) > 0);
+            ObjManager.MainPlayer.CancelAutoCombat();
+        }
+
+        [Fact]
+        public void TheEldersDialogAcceptsAndCommitsHisMission()
+        {
+            EnterScene();
+
+            Tap(873f, 364f);
+            Tap(873f, 364f);
+            Frames(30);
+            DialogController dialog = DialogController.Instance();
+            Assert.Equal("The boars are eating our crops. Drive one off for me.", dialog.m_DialogLabel.text);
+            dialog.OnMissionClick();
+            Frames(2);
+            Assert.Equal(1, Count(new CG_MISSION_ACCEPT_PAK()));
+
+            GC_MISSION_ACCEPT_RET accepted = new GC_MISSION_ACCEPT_RET();
+            accepted.bRet = 1;
+            accepted.nMisID = 101;
+            accepted.yState = 1;
+            GC_MISSION_ACCEPT_RET_Handler.ReceivePacket(accepted);
+            GC_MISSION_STATE done = new GC_MISSION_STATE();
+            done.nMisID = 101;
+            done.State = 2;
+            GC_MISSION_STATE_Handler.ReceivePacket(done);
+            Assert.Equal(Games.GlobeDefine.MISSTATE.MISSTATE_COMPLETED, Games.Mission.MissionManager.GetMisState(101));
+
+            // The hero stands by the elder now: the next tap on him opens the commit dialog.
+            ObjManager.MainPlayer.OnSelectTarget(null);
+            ObjManager.MainPlayer.OnSelectTarget(ObjManager.FindObjCharInScene(ElderId).gameObject);
+            ObjManager.MainPlayer.OnSelectTarget(ObjManager.FindObjCharInScene(ElderId).gameObject);
+            Frames(30);
+            Assert.Equal("Well done. The fields are quiet again.", DialogController.Instance().m_DialogLabel.text);
+            DialogController.Instance().OnMissionClick();
+            Frames(2);
+            Assert.Equal(1, Count(new CG_MISSION_COMMIT_PAK()));
+
+            GC_MISSION_COMMIT_RET committed = new GC_MISSION_COMMIT_RET();
+            committed.bRet = 1;
+            committed.nMisID = 101;
+            GC_MISSION_COMMIT_RET_Handler.ReceivePacket(committed);
+            Assert.False(Games.Mission.MissionManager.IsHaveMis(101));
+        }
+
+        [Fact]
+        public void ADragInTheSceneTurnsTheCamera()
+        {
+            EnterScene();
+            Vector3 before = Camera.main.transform.forward;
+
+            Touch(300f, 500f, 700f, 500f, 30);
+
+            Assert.True(Vector3.Angle(before, Camera.main.transform.forward) > 10f);
+            Assert.Equal(new Vector3(20f, 0f, 30f), ObjManager.MainPlayer.Position);
+        }
+
+        [Fact]
+        public void TheHerosDeathOpensTheReviveWindowWhoseButtonAsksToRevive()
+        {
+            EnterScene();
+
+            GC_BROADCAST_ATTR death = new GC_BROADCAST_ATTR();
+            death.ObjId = HeroId;
+            death.bDie = 1;
+            GC_BROADCAST_ATTR_Handler.ReceivePacket(death);
+            Frames(2);
+            Assert.NotNull(ReliveController.Instance());
+
+            ReliveController.Instance().OnClickNewbie();
+            Frames(2);
+            Assert.Equal(1, Count(new CG_ASK_RELIVE_PAK()));
+
+            GC_RET_RELIVE relive = new GC_RET_RELIVE();
+            relive.objId = HeroId;
+            relive.pos_x = 20f;
+            relive.pos_z = 30f;
+            relive.facedir = 0f;
+            GC_RET_RELIVE_Handler.ReceivePacket(relive);
+            GC_BROADCAST_ATTR alive = new GC_BROADCAST_ATTR();
+            alive.ObjId = HeroId;
+            alive.bDie = 0;
+            GC_BROADCAST_ATTR_Handler.ReceivePacket(alive);
+            Frames(2);
+            Assert.False(ObjManager.MainPlayer.Die);
         }
     }
 }
