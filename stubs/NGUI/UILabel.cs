@@ -20,7 +20,7 @@ public class UILabel : UIWidget
 		ResizeHeight,
 	}
 
-	string mText = "";
+	[SerializeField] string mText = "";
 	int mFontSize = 16;
 	Effect mEffectStyle = Effect.None;
 	Color mEffectColor = Color.black;
