@@ -225,7 +225,8 @@ namespace Host
             yield return true;
             while (Time.time - start < seconds)
             {
-                Vector2 at = Vector2.Lerp(from, to, (Time.time - start) / seconds);
+                // A finger speeds up and slows down along the way.
+                Vector2 at = Vector2.Lerp(from, to, Mathf.SmoothStep(0f, 1f, (Time.time - start) / seconds));
                 Input.SetMousePosition(new Vector3(at.x, at.y, 0f));
                 Input.SetTouches(new Touch { fingerId = 0, position = at, rawPosition = from, deltaPosition = at - last, deltaTime = Time.deltaTime, phase = TouchPhase.Moved });
                 last = at;

@@ -105,6 +105,15 @@ namespace Host
             }
             else
             {
+                // A game scene's camera and its ground (the terrain's collider, at height 0, on the
+                // layer that taps on the ground hit); the scene's art is not shipped.
+                GameObject cam = new GameObject("Main Camera");
+                cam.tag = "MainCamera";
+                cam.AddComponent<Camera>();
+                GameObject ground = new GameObject("Ground");
+                ground.transform.parent = new GameObject("Scene").transform;
+                ground.layer = 11;
+                ground.AddComponent<BoxCollider>().size = new Vector3(2000f, 0f, 2000f);
                 Add("Games.Scene.ActiveSceneLogic");
                 Add("setupAtsMobileVegetationShaders");
             }
