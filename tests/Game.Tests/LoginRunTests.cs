@@ -14,9 +14,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The login run as a person makes it: the server stand-in with login.script over loopback, the
-    /// host's scenes and the typed commands of stubs/GameServer/login.txt, from the launch scene to
-    /// the game scene's HUD.
+    /// The login run as a person makes it: the server stand-in with login.script (and the sign-in's
+    /// account server) over loopback, the host's scenes and the typed commands of
+    /// stubs/GameServer/login.txt, from the launch scene to the game scene's HUD; then a second start
+    /// (again.txt) that reads the last account and server back.
     /// </summary>
     public class LoginRunTests : IDisposable
     {
@@ -49,6 +50,7 @@ namespace Game.Tests
             EnginePlayer.Reset();
             EnginePlayer.SceneLoader = null;
             AndroidHelper.ReloadSettings();
+            LoginData.SetAccountInfo(string.Empty, string.Empty);
             Directory.Delete(m_Folder, true);
         }
 
@@ -67,7 +69,7 @@ namespace Game.Tests
         }
 
         // The stand-in, built beside the tests, on its own port with the shipped script.
-        void StartServer(int port, string script)
+        void StartServer(int port, int httpPort, string script)
         {
             // tests/Game.Tests/bin/<configuration>/<framework>/ -> stubs/GameServer/bin/<configuration>/<framework>/
             DirectoryInfo framework = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
@@ -76,6 +78,8 @@ namespace Game.Tests
             start.ArgumentList.Add(dll);
             start.ArgumentList.Add("--port");
             start.ArgumentList.Add(port.ToString());
+            start.ArgumentList.Add("--http");
+            start.ArgumentList.Add(httpPort.ToString());
             start.ArgumentList.Add("--script");
             start.ArgumentList.Add(script);
             start.RedirectStandardOutput = true;
@@ -84,7 +88,7 @@ namespace Game.Tests
             m_Server.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (m_ServerOutput) m_ServerOutput.AppendLine(e.Data); };
             m_Server.BeginOutputReadLine();
             Stopwatch watch = Stopwatch.StartNew();
-            while (!ServerOutput().Contains("listening"))
+            while (!ServerOutput().Contains("listening on 127.0.0.1:" + port))
             {
                 Assert.True(watch.ElapsedMilliseconds < 30000, "the server stand-in did not start: " + ServerOutput());
                 Thread.Sleep(20);
@@ -97,36 +101,36 @@ namespace Game.Tests
             string root = RepoRoot();
             string data = Path.Combine(root, "data");
             string streaming = Path.Combine(m_Folder, "streaming");
-            int port = FreePort();
-            // The shipped server list, pointed at this run's port; the debug login setting stands
-            // in for the account that the platform's sign-in gives.
+            string persistent = Path.Combine(m_Folder, "persistent");
+            int port = FreePort(), httpPort = FreePort();
+            // The shipped server list, pointed at this run's ports (the game server and the sign-in's
+            // account server).
             File.WriteAllText(Path.Combine(streaming, "ServerList.txt"),
-                File.ReadAllText(Path.Combine(data, "StreamingAssets", "ServerList.txt")).Replace("\t12345\t", "\t" + port + "\t"));
-            File.WriteAllText(Path.Combine(streaming, "Platform.txt"), "isEnableDebugMode=1\n");
-            StartServer(port, Path.Combine(root, "stubs", "GameServer", "login.script"));
+                File.ReadAllText(Path.Combine(data, "StreamingAssets", "ServerList.txt"))
+                    .Replace("\t12345\t", "\t" + port + "\t").Replace("127.0.0.1:12346/", "127.0.0.1:" + httpPort + "/"));
+            StartServer(port, httpPort, Path.Combine(root, "stubs", "GameServer", "login.script"));
 
-            EnginePlayer.SetPaths(data, streaming, Path.Combine(m_Folder, "persistent"), Path.Combine(data, "Resources"));
-            AndroidHelper.ReloadSettings();
-            EnginePlayer.SceneLoader = Host.Scenes.Build;
-            Host.Scenes.Build(0);
-            StringWriter output = new StringWriter();
-            Host.Commands commands = new Host.Commands(output);
-            foreach (string line in File.ReadAllLines(Path.Combine(root, "stubs", "GameServer", "login.txt")))
-                commands.Add(line);
-
+            StringWriter output = Start(data, streaming, persistent, "login.txt");
             Stopwatch watch = Stopwatch.StartNew();
-            while (!ServerOutput().Contains("XX_RESPONSE_HEARTBEAT"))
+            while (!output.ToString().Contains("[look] PlayerHeadInfo"))
+            {
+                Assert.True(watch.ElapsedMilliseconds < 60000, "the run did not reach the game scene\n" + output + ServerOutput());
+                Frame();
+            }
+            // In the game scene, the next heartbeat is answered and the connection stays.
+            int answered = Count(ServerOutput(), "XX_RESPONSE_HEARTBEAT");
+            while (Count(ServerOutput(), "XX_RESPONSE_HEARTBEAT") == answered)
             {
                 Assert.True(watch.ElapsedMilliseconds < 60000, "no heartbeat answered in the game scene\n" + output + ServerOutput());
-                commands.Step();
-                EnginePlayer.Frame(1f / 30f);
-                Thread.Sleep(2);
+                Frame();
             }
+            Assert.DoesNotContain("disconnected", ServerOutput());
 
+            // The account that the sign-in stand-in gave (the desktop user) logs in.
             string server = ServerOutput();
-            string account = PlayerPreferenceData.LastAccount;
-            Assert.False(string.IsNullOrEmpty(account));
-            Assert.Contains("CG_LOGIN {", server);
+            string account = Environment.UserName;
+            Assert.Equal(account, PlayerPreferenceData.LastAccount);
+            Assert.Contains("CG_LOGIN {logintype=1 ", server);
             Assert.Contains("accountname=\"" + account + "\"", server);
             Assert.Contains("CG_SELECT_ROLE {roleguid=1002}", server);
 
@@ -151,7 +155,47 @@ namespace Game.Tests
             Assert.Equal(30f, player.transform.position.z, 3);
             // The last account and server are kept for the next start.
             Assert.Equal(1, PlayerPreferenceData.LastServer);
-            Assert.Contains("LastAccount\t" + account, File.ReadAllText(Path.Combine(m_Folder, "persistent", "PlayerPrefs.txt")));
+            Assert.Contains("LastAccount\t" + account, File.ReadAllText(Path.Combine(persistent, "PlayerPrefs.txt")));
+
+            // A second start with the same folder: the server choice shows the last server, and its
+            // list the account's role there.
+            NetworkLogic.Disconnect();
+            EnginePlayer.Reset();
+            output = Start(data, streaming, persistent, "again.txt");
+            for (int i = 0; i < 300; i++)
+                Frame();
+            looks = output.ToString().Split("[look] ");
+            Assert.Contains("FirstWindow/ServerName: \"Local\"", looks[1]);
+            Assert.Contains("UserRecord/Grid/1/labelRoleName: \"Mira\"", looks[2]);
+            Assert.Contains("UserRecord/Grid/1/labelRoleLevel: \"Lv.25\"", looks[2]);
+        }
+
+        Host.Commands m_Commands;
+
+        // The host's start with these folders, and the lines of a shipped run file to type.
+        StringWriter Start(string data, string streaming, string persistent, string runFile)
+        {
+            EnginePlayer.SetPaths(data, streaming, persistent, Path.Combine(data, "Resources"));
+            AndroidHelper.ReloadSettings();
+            EnginePlayer.SceneLoader = Host.Scenes.Build;
+            Host.Scenes.Build(0);
+            StringWriter output = new StringWriter();
+            m_Commands = new Host.Commands(output);
+            foreach (string line in File.ReadAllLines(Path.Combine(RepoRoot(), "stubs", "GameServer", runFile)))
+                m_Commands.Add(line);
+            return output;
+        }
+
+        static int Count(string text, string part)
+        {
+            return text.Split(part).Length - 1;
+        }
+
+        void Frame()
+        {
+            m_Commands.Step();
+            EnginePlayer.Frame(1f / 30f);
+            Thread.Sleep(5);
         }
     }
 }
