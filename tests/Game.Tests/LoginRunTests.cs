@@ -34,6 +34,7 @@ namespace Game.Tests
         {
             EnginePlayer.Reset();
             NetworkLogic.Disconnect();
+            LoginData.listRoleData.Clear();
             m_Folder = Path.Combine(Path.GetTempPath(), "loginrun-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Path.Combine(m_Folder, "streaming"));
             Directory.CreateDirectory(Path.Combine(m_Folder, "persistent"));
@@ -51,6 +52,7 @@ namespace Game.Tests
             EnginePlayer.SceneLoader = null;
             AndroidHelper.ReloadSettings();
             LoginData.SetAccountInfo(string.Empty, string.Empty);
+            LoginData.listRoleData.Clear();
             Directory.Delete(m_Folder, true);
         }
 
@@ -68,9 +70,15 @@ namespace Game.Tests
             lock (m_ServerOutput) return m_ServerOutput.ToString();
         }
 
-        // The stand-in, built beside the tests, on its own port with the shipped script.
-        void StartServer(int port, int httpPort, string script)
+        // The stand-in, built beside the tests, with a shipped script on ports of its own, and the
+        // shipped server list pointed at them (the game server and the sign-in's account server).
+        void StartServer(string scriptName)
         {
+            int port = FreePort(), httpPort = FreePort();
+            string script = Path.Combine(RepoRoot(), "stubs", "GameServer", scriptName);
+            File.WriteAllText(Path.Combine(m_Folder, "streaming", "ServerList.txt"),
+                File.ReadAllText(Path.Combine(RepoRoot(), "data", "StreamingAssets", "ServerList.txt"))
+                    .Replace("\t12345\t", "\t" + port + "\t").Replace("127.0.0.1:12346/", "127.0.0.1:" + httpPort + "/"));
             // tests/Game.Tests/bin/<configuration>/<framework>/ -> stubs/GameServer/bin/<configuration>/<framework>/
             DirectoryInfo framework = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
             string dll = Path.Combine(RepoRoot(), "stubs", "GameServer", "bin", framework.Parent.Name, framework.Name, "GameServer.dll");
@@ -98,17 +106,10 @@ namespace Game.Tests
         [Fact]
         public void LoginRunChoosesTheSecondRoleAndEntersTheGameSceneWithItsHud()
         {
-            string root = RepoRoot();
-            string data = Path.Combine(root, "data");
+            string data = Path.Combine(RepoRoot(), "data");
             string streaming = Path.Combine(m_Folder, "streaming");
             string persistent = Path.Combine(m_Folder, "persistent");
-            int port = FreePort(), httpPort = FreePort();
-            // The shipped server list, pointed at this run's ports (the game server and the sign-in's
-            // account server).
-            File.WriteAllText(Path.Combine(streaming, "ServerList.txt"),
-                File.ReadAllText(Path.Combine(data, "StreamingAssets", "ServerList.txt"))
-                    .Replace("\t12345\t", "\t" + port + "\t").Replace("127.0.0.1:12346/", "127.0.0.1:" + httpPort + "/"));
-            StartServer(port, httpPort, Path.Combine(root, "stubs", "GameServer", "login.script"));
+            StartServer("login.script");
 
             StringWriter output = Start(data, streaming, persistent, "login.txt");
             Stopwatch watch = Stopwatch.StartNew();
@@ -168,6 +169,32 @@ namespace Game.Tests
             Assert.Contains("FirstWindow/ServerName: \"Local\"", looks[1]);
             Assert.Contains("UserRecord/Grid/1/labelRoleName: \"Mira\"", looks[2]);
             Assert.Contains("UserRecord/Grid/1/labelRoleLevel: \"Lv.25\"", looks[2]);
+        }
+
+        [Fact]
+        public void RefusedLoginShowsTheFailureBoxAndStaysInTheLoginScene()
+        {
+            string data = Path.Combine(RepoRoot(), "data");
+            StartServer("refuse.script");
+
+            StringWriter output = Start(data, Path.Combine(m_Folder, "streaming"), Path.Combine(m_Folder, "persistent"), "refuse.txt");
+            Stopwatch watch = Stopwatch.StartNew();
+            while (Count(output.ToString(), "[look] LoginRoot") < 2)
+            {
+                Assert.True(watch.ElapsedMilliseconds < 60000, "the run did not end\n" + output + ServerOutput());
+                Frame();
+            }
+
+            Assert.Contains("GC_LOGIN_RET {result=99", ServerOutput());
+            Assert.DoesNotContain("CG_SELECT_ROLE", ServerOutput());
+            // The code's failure box (dictionary 1758 with the server's code), then the server choice.
+            string[] looks = output.ToString().Split("[look] ");
+            Assert.StartsWith("MessageBoxRoot", looks[2]);
+            Assert.Contains("\"Failed (error code 99).\"", looks[2]);
+            Assert.Equal(1, Application.loadedLevel);
+            Assert.True(LoginController.Instance().serverChooseWindow.gameObject.activeInHierarchy);
+            Assert.True(LoginController.Instance().serverChooseWindow.btnEnterGame.isEnabled);
+            Assert.Empty(LoginData.listRoleData);
         }
 
         Host.Commands m_Commands;
