@@ -1,6 +1,7 @@
 // Stand-in for the NGUI widget library (not NGUI): UICamera, the UI event source. It keeps the current touch and event
-// camera, and Notify sends an input message (OnClick, OnPress ...) to an object. Nothing is drawn, so no UI widget lies
-// under a screen point and Raycast finds none.
+// camera (each frame from the Input stand-in's touch or mouse: the camera it sits on and the touch's screen position),
+// and Notify sends an input message (OnClick, OnPress ...) to an object. Nothing is drawn, so no UI widget lies under a
+// screen point and Raycast finds none.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -57,6 +58,26 @@ public class UICamera : MonoBehaviour
 
 	protected virtual void Awake() { if (!list.Contains(this)) list.Add(this); }
 	protected virtual void OnDestroy() { list.Remove(this); }
+
+	/// The frame's touch (or pressed mouse button): its position is the last touch and event position, seen through
+	/// this camera.
+	protected virtual void Update()
+	{
+		if (useTouch && Input.touchCount > 0)
+		{
+			lastTouchPosition = Input.GetTouch(0).position;
+		}
+		else if (useMouse && (Input.GetMouseButton(0) || Input.GetMouseButtonUp(0)))
+		{
+			lastTouchPosition = Input.mousePosition;
+		}
+		else
+		{
+			return;
+		}
+		lastEventPosition = lastTouchPosition;
+		currentCamera = cachedCamera;
+	}
 
 	/// Whether a UI object lies under the screen point (none can: nothing is drawn).
 	public static bool Raycast(Vector3 inPos)

@@ -283,5 +283,49 @@ namespace Game.Tests
             Assert.Equal("Orin", UnityEngine.Object.FindObjectOfType<LvRankItem>().m_Lv_Name.text);
             Assert.Equal("Lv.60", UnityEngine.Object.FindObjectOfType<LvRankItem>().m_Lv_Lv.text);
         }
+
+        [Fact]
+        public void ATapOnTheSceneMapStartsTheAutoPathToThatPlaceOfTheScene()
+        {
+            // The game scene's ground, the UI camera (as the loading scene holds it under the UI
+            // root: one unit a screen pixel) and the auto path on the GameManager object.
+            GameManager.RunningScene = 5;
+            GameObject ground = new GameObject("Ground");
+            ground.transform.parent = new GameObject("Scene").transform;
+            ground.layer = (int)Games.GlobeDefine.EditorLayer.MOVELAYER;
+            ground.AddComponent<BoxCollider>().size = new Vector3(1000f, 0f, 1000f);
+            GameObject uiCamera = new GameObject("UI Camera");
+            Camera camera = uiCamera.AddComponent<Camera>();
+            camera.orthographic = true;
+            camera.orthographicSize = Screen.height / 2f;
+            uiCamera.AddComponent<UICamera>();
+            GameManager.AutoSearch = new GameObject("AutoSearch").AddComponent<AutoSearchAgent>();
+            ObjManager.MainPlayer.MoveSpeed = 6f;
+            try
+            {
+                SceneMapController map = Open<SceneMapController>(UIInfo.SceneMapWindow);
+                Assert.Equal("Heyang", map.m_SceneNameLabel.text);
+
+                // The map (512 wide for the scene's 256) at the screen's centre: (504, 204) is the
+                // scene's (60, 50).
+                Input.SetTouches(new Touch { fingerId = 0, position = new Vector2(504f, 204f), phase = TouchPhase.Ended });
+                Frames(1);
+                Input.SetTouches();
+                Vector2 target = new Vector2(60f, 50f);
+                float before = Vector2.Distance(new Vector2(ObjManager.MainPlayer.Position.x, ObjManager.MainPlayer.Position.z), target);
+                map.OnSceneMapClick();
+
+                Assert.Equal(60f, GameManager.AutoSearch.m_EndPointCache.PosX, 2);
+                Assert.Equal(50f, GameManager.AutoSearch.m_EndPointCache.PosZ, 2);
+                Assert.True(ObjManager.MainPlayer.IsMoving);
+                Frames(50);
+                Assert.True(Vector2.Distance(new Vector2(ObjManager.MainPlayer.Position.x, ObjManager.MainPlayer.Position.z), target) < before - 2f);
+            }
+            finally
+            {
+                GameManager.AutoSearch = null;
+                GameManager.RunningScene = (int)Games.GlobeDefine.SCENE_DEFINE.SCENE_LAUNCH;
+            }
+        }
     }
 }
