@@ -190,11 +190,16 @@ namespace UnityEngine
 
         static bool IsNumber(Type t) { return t.IsPrimitive || t == typeof(decimal); }
 
-        // An element of an array given by its length: a blank widget under the root for object types.
+        // An element of an array given by its length: a blank widget under the root for object types,
+        // its component's own fields filled.
         static object Blank(GameObject root, Type type, string name)
         {
             if (type == typeof(GameObject) || (typeof(Component).IsAssignableFrom(type) && !type.IsAbstract))
-                return BlankWidget(root, type, name);
+            {
+                object widget = BlankWidget(root, type, name);
+                if (widget is MonoBehaviour) Fill((Component)widget, null);
+                return widget;
+            }
             return type.IsValueType ? Activator.CreateInstance(type) : null;
         }
 
