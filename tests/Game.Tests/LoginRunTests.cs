@@ -14,7 +14,7 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The login run as a person makes it: the server stand-in with login.script (and the sign-in's
+    /// The login run as a person makes it: the server stand-in with example.script (and the sign-in's
     /// account server) over loopback, the host's scenes and the typed commands of
     /// stubs/GameServer/login.txt, from the launch scene to the game scene's HUD; then a second start
     /// (again.txt) that reads the last account and server back.
@@ -109,7 +109,7 @@ namespace Game.Tests
             string data = Path.Combine(RepoRoot(), "data");
             string streaming = Path.Combine(m_Folder, "streaming");
             string persistent = Path.Combine(m_Folder, "persistent");
-            StartServer("login.script");
+            StartServer("example.script");
 
             StringWriter output = Start(data, streaming, persistent, "login.txt");
             Stopwatch watch = Stopwatch.StartNew();
