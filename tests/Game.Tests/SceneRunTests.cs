@@ -358,6 +358,34 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TheMissionWindowListsTheAcceptedMainMissionWithItsTrace()
+        {
+            EnterScene();
+            // The server's mission list (none done) and the hero's main mission, 101.
+            GC_MISSION_SYNC_LIST missions = new GC_MISSION_SYNC_LIST();
+            missions.DoneFlag.AddRange(new uint[128]);
+            GC_MISSION_SYNC_LIST_Handler.ReceivePacket(missions);
+            GC_SYNC_COMMONDATA main = new GC_SYNC_COMMONDATA();
+            main.nIndex.Add((int)COMMONDATA.CD_MIS_MAINMIS_MISID);
+            main.nValue.Add(101);
+            PlayerCommonData.HandlePacket(main);
+            GC_MISSION_ACCEPT_RET accepted = new GC_MISSION_ACCEPT_RET();
+            accepted.bRet = 1;
+            accepted.nMisID = 101;
+            accepted.yState = 1;
+            GC_MISSION_ACCEPT_RET_Handler.ReceivePacket(accepted);
+
+            UIManager.ShowUI(UIInfo.MisInfoRoot);
+            Frames(3);
+
+            MisInfoItem item = MisMainInfo.Instance().GetComponentInChildren<MisInfoItem>();
+            Assert.Equal("Boars in the Fields", item.m_NameLabel.text);
+            Assert.Equal("Kill the wild boar (0/1)", MisMainInfo.Instance().m_TraceLabel.text);
+            MisInfoController.Instance().OnCloseClick();
+            PlayerCommonData.ClearData();
+        }
+
+        [Fact]
         public void ADragInTheSceneTurnsTheCamera()
         {
             EnterScene();
