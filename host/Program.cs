@@ -114,6 +114,10 @@ namespace Host
                 ground.transform.parent = new GameObject("Scene").transform;
                 ground.layer = 11;
                 ground.AddComponent<BoxCollider>().size = new Vector3(2000f, 0f, 2000f);
+                // The scene's UI camera (found by name), whose UICamera turns touches into the UI's messages.
+                GameObject uiCamera = new GameObject("Camera-UI");
+                uiCamera.AddComponent<Camera>();
+                uiCamera.AddComponent<UICamera>();
                 Add("Games.Scene.ActiveSceneLogic");
                 Add("setupAtsMobileVegetationShaders");
             }
