@@ -114,9 +114,12 @@ namespace Host
                 ground.transform.parent = new GameObject("Scene").transform;
                 ground.layer = 11;
                 ground.AddComponent<BoxCollider>().size = new Vector3(2000f, 0f, 2000f);
-                // The scene's UI camera (found by name), whose UICamera turns touches into the UI's messages.
+                // The scene's UI camera (found by name), whose UICamera turns touches into the UI's
+                // messages: orthographic, one unit a screen pixel.
                 GameObject uiCamera = new GameObject("Camera-UI");
-                uiCamera.AddComponent<Camera>();
+                Camera camera = uiCamera.AddComponent<Camera>();
+                camera.orthographic = true;
+                camera.orthographicSize = Screen.height / 2f;
                 uiCamera.AddComponent<UICamera>();
                 Add("Games.Scene.ActiveSceneLogic");
                 Add("setupAtsMobileVegetationShaders");

@@ -181,6 +181,12 @@ namespace Game.Tests
             bar.barInfo.AddRange(new[] { -1, -1, 1002, 1001, -1, -1, -1, -1, -1, -1 });
             GC_SYNC_SKILLBARINFO_Handler.ReceivePacket(bar);
 
+            // The mission list as the server sends it on entering: nothing done yet (the list keeps
+            // its done flags across logins until this comes).
+            GC_MISSION_SYNC_LIST missions = new GC_MISSION_SYNC_LIST();
+            missions.DoneFlag.AddRange(new uint[128]);
+            GC_MISSION_SYNC_LIST_Handler.ReceivePacket(missions);
+
             GC_CREATE_NPC elder = new GC_CREATE_NPC();
             elder.charBaseAttr = Attr(ElderId, 3001, "Elder Lin", 17f, 31f, 1, 5000);
             elder.NpcTitle = "Village Elder";
@@ -361,10 +367,7 @@ namespace Game.Tests
         public void TheMissionWindowListsTheAcceptedMainMissionWithItsTrace()
         {
             EnterScene();
-            // The server's mission list (none done) and the hero's main mission, 101.
-            GC_MISSION_SYNC_LIST missions = new GC_MISSION_SYNC_LIST();
-            missions.DoneFlag.AddRange(new uint[128]);
-            GC_MISSION_SYNC_LIST_Handler.ReceivePacket(missions);
+            // The hero's main mission, 101.
             GC_SYNC_COMMONDATA main = new GC_SYNC_COMMONDATA();
             main.nIndex.Add((int)COMMONDATA.CD_MIS_MAINMIS_MISID);
             main.nValue.Add(101);

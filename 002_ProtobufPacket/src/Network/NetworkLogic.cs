@@ -87,8 +87,9 @@ namespace Network
         }
 
         /// <summary>
-        /// Drops any current connection and starts connecting to ip:port in the background. The
-        /// result arrives as a ConnectSucceeded or ConnectFailed event carrying the returned id.
+        /// Drops any current connection, and the events of the connections before it that are
+        /// still queued, and starts connecting to ip:port in the background. The result arrives
+        /// as a ConnectSucceeded or ConnectFailed event carrying the returned id.
         /// </summary>
         public static int Connect(string ip, int port)
         {
@@ -96,6 +97,10 @@ namespace Network
             lock (s_lock)
             {
                 CloseCurrent();
+                NetEvent stale;
+                while (s_events.TryDequeue(out stale))
+                {
+                }
                 conn = new Connection();
                 conn.id = ++s_nextConnectionID;
                 conn.ip = ip;
