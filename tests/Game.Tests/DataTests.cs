@@ -55,6 +55,9 @@ namespace Game.Tests
         {
             EnginePlayer.Reset();
             Directory.Delete(m_Persistent, true);
+            // The shipped rows again, for the tests after these.
+            TableManager.InitTable_CommonItem();
+            TableManager.InitTable_MisBase();
         }
 
         void WriteDownloadedTable(string name, string text)
