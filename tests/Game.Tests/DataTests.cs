@@ -9,6 +9,7 @@ using Games.Table;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -26,10 +27,6 @@ namespace Game.Tests
 
         readonly string m_Persistent;
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public DataTests()
         {

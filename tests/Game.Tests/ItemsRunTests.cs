@@ -9,6 +9,7 @@ using Network;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -22,10 +23,6 @@ namespace Game.Tests
         readonly string m_Temp;
         TcpClient m_server;
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public ItemsRunTests()
         {
@@ -61,16 +58,6 @@ namespace Game.Tests
             Directory.Delete(m_Temp, true);
         }
 
-        static void FrameUntil(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 5000, "condition not met within 5 s");
-                EnginePlayer.Frame(0.02f);
-                System.Threading.Thread.Sleep(5);
-            }
-        }
 
         static void Frames(int count)
         {

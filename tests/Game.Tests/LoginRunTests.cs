@@ -10,6 +10,7 @@ using Games.LogicObj;
 using Network;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -25,10 +26,6 @@ namespace Game.Tests
         readonly StringBuilder m_ServerOutput = new StringBuilder();
         Process m_Server;
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public LoginRunTests()
         {

@@ -7,6 +7,7 @@ using Network;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -45,16 +46,6 @@ namespace Game.Tests
             m_server.GetStream().Write(frame, 0, frame.Length);
         }
 
-        static void FrameUntil(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 5000, "condition not met within 5 s");
-                EnginePlayer.Frame(0.02f);
-                System.Threading.Thread.Sleep(5);
-            }
-        }
 
         [Fact]
         public void ServerMessagesReachTheirHandlersAndChangePlayerData()

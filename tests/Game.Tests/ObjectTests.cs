@@ -7,6 +7,7 @@ using Games.Scene;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -16,10 +17,6 @@ namespace Game.Tests
     {
         readonly string m_Persistent;
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public ObjectTests()
         {

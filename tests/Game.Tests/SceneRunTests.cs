@@ -12,6 +12,7 @@ using Network;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -29,10 +30,6 @@ namespace Game.Tests
         readonly List<short> m_Sent = new List<short>();
         readonly List<byte> m_Pending = new List<byte>();
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public SceneRunTests()
         {
@@ -88,16 +85,6 @@ namespace Game.Tests
             Directory.Delete(m_Persistent, true);
         }
 
-        static void FrameUntil(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 5000, "condition not met within 5 s");
-                EnginePlayer.Frame(0.02f);
-                System.Threading.Thread.Sleep(2);
-            }
-        }
 
         static void Frames(int n)
         {

@@ -7,6 +7,7 @@ using System.Runtime.CompilerServices;
 using Games.Table;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -20,10 +21,6 @@ namespace Game.Tests
         readonly HttpListener m_Http;
         readonly int m_Port;
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public SignInRunTests()
         {
@@ -49,16 +46,6 @@ namespace Game.Tests
             Directory.Delete(m_Temp, true);
         }
 
-        static void FrameUntil(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 5000, "condition not met within 5 s");
-                EnginePlayer.Frame(0.02f);
-                System.Threading.Thread.Sleep(5);
-            }
-        }
 
         [Fact]
         public void SdkLoginGetsTheMobileIdFromTheAccountServer()

@@ -12,6 +12,7 @@ using Network;
 using ProtobufPacket;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -26,10 +27,6 @@ namespace Game.Tests
         readonly TcpClient m_server;
         readonly string m_Persistent;
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public SocialRunTests()
         {
@@ -80,16 +77,6 @@ namespace Game.Tests
             Directory.Delete(m_Persistent, true);
         }
 
-        static void FrameUntil(Func<bool> condition)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.ElapsedMilliseconds < 5000, "condition not met within 5 s");
-                EnginePlayer.Frame(0.02f);
-                System.Threading.Thread.Sleep(5);
-            }
-        }
 
         static void Frames(int count)
         {

@@ -6,6 +6,7 @@ using System.Runtime.CompilerServices;
 using Games.Table;
 using UnityEngine;
 using Xunit;
+using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
@@ -17,10 +18,6 @@ namespace Game.Tests
         readonly string m_Persistent;
         readonly string m_Resources;
 
-        static string RepoRoot([CallerFilePath] string self = "")
-        {
-            return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(self), "..", ".."));
-        }
 
         public TableTests()
         {
