@@ -113,18 +113,11 @@ namespace Host
             return words;
         }
 
-        static Type FindClass(string name)
-        {
-            Type t = typeof(Commands).Assembly.GetType(name);
-            if (t == null) t = typeof(Commands).Assembly.GetType("UnityEngine." + name);
-            return t;
-        }
-
         // "Class.member": the class and the member's name, or one line saying what is unknown.
         bool Target(string word, out Type type, out string member)
         {
             int dot = word.LastIndexOf('.');
-            type = dot < 0 ? null : FindClass(word.Substring(0, dot));
+            type = dot < 0 ? null : Prefab.FindClass(word.Substring(0, dot));
             member = dot < 0 ? word : word.Substring(dot + 1);
             if (type == null) m_Out.WriteLine("[cmd] unknown class: " + (dot < 0 ? word : word.Substring(0, dot)));
             return type != null;
@@ -176,7 +169,7 @@ namespace Host
             int dot = word.LastIndexOf('.');
             if (dot > 0 && !char.IsDigit(word[0]) && word[0] != '-')
             {
-                Type owner = FindClass(word.Substring(0, dot));
+                Type owner = Prefab.FindClass(word.Substring(0, dot));
                 FieldInfo f = owner == null ? null : owner.GetField(word.Substring(dot + 1), BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static);
                 if (f != null) return f.GetValue(null);
             }
@@ -246,7 +239,7 @@ namespace Host
             List<GameObject> windows = new List<GameObject>();
             if (className != null)
             {
-                Type type = FindClass(className);
+                Type type = Prefab.FindClass(className);
                 if (type == null) { m_Out.WriteLine("[cmd] unknown class: " + className); return; }
                 foreach (Object o in Object.FindObjectsOfType(type)) windows.Add(((Component)o).gameObject);
                 if (windows.Count == 0) m_Out.WriteLine("[look] no active " + className);

@@ -112,10 +112,16 @@ namespace UnityEngine
             return t == null ? null : t.gameObject;
         }
 
-        public static Type FindType(string name)
+        // A class of the program by its name, or of the engine by its short name.
+        public static Type FindClass(string name)
         {
             Type t = typeof(Prefab).Assembly.GetType(name);
-            if (t == null) t = typeof(Prefab).Assembly.GetType("UnityEngine." + name);
+            return t ?? typeof(Prefab).Assembly.GetType("UnityEngine." + name);
+        }
+
+        public static Type FindType(string name)
+        {
+            Type t = FindClass(name);
             return t != null && typeof(Component).IsAssignableFrom(t) ? t : null;
         }
 
