@@ -5,8 +5,10 @@
 //   set <Class>.<field> <text>        types the text into that UIInput, switches that UIToggle (true or
 //                                     false), or sets that plain field
 //   tap x y | drag x1 y1 x2 y2 seconds | key <KeyCode> down|up    through the Input stand-in
+//   pinch x y gap1 gap2 seconds       two fingers about a point, their gap going from gap1 to gap2
 //   wait <seconds>                    game time passes before the next line
-//   look [<Class>]                    prints the active windows with their labels, toggles and inputs
+//   look [<Class>]                    prints the active windows with their labels, toggles, inputs
+//                                     and buttons
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -42,6 +44,9 @@ namespace Host
 
         public void Add(string line) { m_Lines.Enqueue(line); }
 
+        // Every line typed, no touch in progress and the last wait over.
+        public bool Done { get { return m_Lines.IsEmpty && m_Gesture == null && Time.time >= m_WaitUntil; } }
+
         // Called once a frame on the main thread: goes on with a touch in progress, else runs the next line.
         public void Step()
         {
@@ -74,6 +79,7 @@ namespace Host
                     case "set": SetField(words, line); break;
                     case "tap": m_Gesture = Touches(P(words, 0), P(words, 1), P(words, 0), P(words, 1), 0f); break;
                     case "drag": m_Gesture = Touches(P(words, 0), P(words, 1), P(words, 2), P(words, 3), P(words, 4)); break;
+                    case "pinch": m_Gesture = Pinch(P(words, 0), P(words, 1), P(words, 2), P(words, 3), P(words, 4)); break;
                     case "key": Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), words[0], true), words[1] == "down"); break;
                     case "wait": m_WaitUntil = Time.time + P(words, 0); break;
                     case "look": Look(words.Count > 0 ? words[0] : null); break;
@@ -232,6 +238,25 @@ namespace Host
             Input.SetTouches();
         }
 
+        // Two fingers on a line through a point, moving apart (or together) over the given seconds.
+        static IEnumerator<bool> Pinch(float x, float y, float gap1, float gap2, float seconds)
+        {
+            Vector2 centre = new Vector2(x, y), first = new Vector2(gap1 / 2f, 0f), last = first;
+            float start = Time.time;
+            for (TouchPhase phase = TouchPhase.Began; ; phase = Time.time - start < seconds ? TouchPhase.Moved : TouchPhase.Ended)
+            {
+                float t = phase == TouchPhase.Began ? 0f : seconds <= 0f ? 1f : Mathf.Clamp01((Time.time - start) / seconds);
+                Vector2 half = new Vector2(Mathf.Lerp(gap1, gap2, Mathf.SmoothStep(0f, 1f, t)) / 2f, 0f);
+                Input.SetTouches(
+                    new Touch { fingerId = 0, position = centre - half, rawPosition = centre - first, deltaPosition = last - half, deltaTime = Time.deltaTime, phase = phase },
+                    new Touch { fingerId = 1, position = centre + half, rawPosition = centre + first, deltaPosition = half - last, deltaTime = Time.deltaTime, phase = phase });
+                last = half;
+                yield return true;
+                if (phase == TouchPhase.Ended) break;
+            }
+            Input.SetTouches();
+        }
+
         // The active windows under "UI Root" (or the objects holding the class), each with the text of
         // its active labels and the state of its toggles, inputs and bars, in tree order.
         public void Look(string className)
@@ -280,6 +305,7 @@ namespace Host
                 else if (c is UIToggle) m_Out.WriteLine(where + (((UIToggle)c).value ? "[x]" : "[ ]"));
                 else if (c is UIInput) m_Out.WriteLine(where + "input \"" + ((UIInput)c).value + "\"");
                 else if (c is UIProgressBar) m_Out.WriteLine(where + "bar " + ((UIProgressBar)c).value.ToString("0.00", CultureInfo.InvariantCulture));
+                else if (c is UIButton || c is UIImageButton) m_Out.WriteLine("  [button] " + t.name);
             }
             for (int i = 0; i < t.childCount; i++)
             {

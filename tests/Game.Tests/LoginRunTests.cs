@@ -22,117 +22,33 @@ namespace Game.Tests
     /// </summary>
     public class LoginRunTests : IDisposable
     {
-        readonly string m_Folder;
-        readonly StringBuilder m_ServerOutput = new StringBuilder();
-        Process m_Server;
-
-
-        public LoginRunTests()
-        {
-            EnginePlayer.Reset();
-            NetworkLogic.Disconnect();
-            LoginData.listRoleData.Clear();
-            m_Folder = Path.Combine(Path.GetTempPath(), "loginrun-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(Path.Combine(m_Folder, "streaming"));
-            Directory.CreateDirectory(Path.Combine(m_Folder, "persistent"));
-        }
+        readonly HostRun m_Run = new HostRun();
 
         public void Dispose()
         {
-            NetworkLogic.Disconnect();
-            if (m_Server != null && !m_Server.HasExited)
-            {
-                m_Server.Kill(true);
-                m_Server.WaitForExit(5000);
-            }
-            EnginePlayer.Reset();
-            EnginePlayer.SceneLoader = null;
-            AndroidHelper.ReloadSettings();
-            LoginData.SetAccountInfo(string.Empty, string.Empty);
-            LoginData.listRoleData.Clear();
-            Directory.Delete(m_Folder, true);
-        }
-
-        static int FreePort()
-        {
-            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
-            listener.Stop();
-            return port;
-        }
-
-        string ServerOutput()
-        {
-            lock (m_ServerOutput) return m_ServerOutput.ToString();
-        }
-
-        // The stand-in, built beside the tests, with a shipped script on ports of its own, and the
-        // shipped server list pointed at them (the game server and the sign-in's account server).
-        void StartServer(string scriptName)
-        {
-            int port = FreePort(), httpPort = FreePort();
-            string script = Path.Combine(RepoRoot(), "stubs", "GameServer", scriptName);
-            File.WriteAllText(Path.Combine(m_Folder, "streaming", "ServerList.txt"),
-                File.ReadAllText(Path.Combine(RepoRoot(), "data", "StreamingAssets", "ServerList.txt"))
-                    .Replace("\t12345\t", "\t" + port + "\t").Replace("127.0.0.1:12346/", "127.0.0.1:" + httpPort + "/"));
-            // tests/Game.Tests/bin/<configuration>/<framework>/ -> stubs/GameServer/bin/<configuration>/<framework>/
-            DirectoryInfo framework = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            string dll = Path.Combine(RepoRoot(), "stubs", "GameServer", "bin", framework.Parent.Name, framework.Name, "GameServer.dll");
-            ProcessStartInfo start = new ProcessStartInfo("dotnet");
-            start.ArgumentList.Add(dll);
-            start.ArgumentList.Add("--port");
-            start.ArgumentList.Add(port.ToString());
-            start.ArgumentList.Add("--http");
-            start.ArgumentList.Add(httpPort.ToString());
-            start.ArgumentList.Add("--script");
-            start.ArgumentList.Add(script);
-            start.RedirectStandardOutput = true;
-            start.UseShellExecute = false;
-            m_Server = Process.Start(start);
-            m_Server.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (m_ServerOutput) m_ServerOutput.AppendLine(e.Data); };
-            m_Server.BeginOutputReadLine();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!ServerOutput().Contains("listening on 127.0.0.1:" + port))
-            {
-                Assert.True(watch.ElapsedMilliseconds < 30000, "the server stand-in did not start: " + ServerOutput());
-                Thread.Sleep(20);
-            }
+            m_Run.Dispose();
         }
 
         [Fact]
         public void LoginRunChoosesTheSecondRoleAndEntersTheGameSceneWithItsHud()
         {
-            string data = Path.Combine(RepoRoot(), "data");
-            string streaming = Path.Combine(m_Folder, "streaming");
-            string persistent = Path.Combine(m_Folder, "persistent");
-            StartServer("example.script");
-
-            StringWriter output = Start(data, streaming, persistent, "login.txt");
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!output.ToString().Contains("[look] PlayerHeadInfo"))
-            {
-                Assert.True(watch.ElapsedMilliseconds < 60000, "the run did not reach the game scene\n" + output + ServerOutput());
-                Frame();
-            }
+            m_Run.StartServer("example.script");
+            m_Run.Start("login.txt");
+            m_Run.Until(() => m_Run.Client.Contains("[look] PlayerHeadInfo"), "the run did not reach the game scene");
             // In the game scene, the next heartbeat is answered and the connection stays.
-            int answered = Count(ServerOutput(), "XX_RESPONSE_HEARTBEAT");
-            while (Count(ServerOutput(), "XX_RESPONSE_HEARTBEAT") == answered)
-            {
-                Assert.True(watch.ElapsedMilliseconds < 60000, "no heartbeat answered in the game scene\n" + output + ServerOutput());
-                Frame();
-            }
-            Assert.DoesNotContain("disconnected", ServerOutput());
+            int answered = HostRun.Count(m_Run.Server, "XX_RESPONSE_HEARTBEAT");
+            m_Run.Until(() => HostRun.Count(m_Run.Server, "XX_RESPONSE_HEARTBEAT") > answered, "no heartbeat answered in the game scene");
+            Assert.DoesNotContain("disconnected", m_Run.Server);
 
             // The account that the sign-in stand-in gave (the desktop user) logs in.
-            string server = ServerOutput();
+            string server = m_Run.Server;
             string account = Environment.UserName;
             Assert.Equal(account, PlayerPreferenceData.LastAccount);
             Assert.Contains("CG_LOGIN {logintype=1 ", server);
             Assert.Contains("accountname=\"" + account + "\"", server);
             Assert.Contains("CG_SELECT_ROLE {roleguid=1002}", server);
 
-            string[] looks = output.ToString().Split("[look] ");
+            string[] looks = m_Run.Client.Split("[look] ");
             string roleChoice = Array.Find(looks, l => l.Contains("RoleChooseWindow/"));
             Assert.NotNull(roleChoice);
             Assert.Contains("Role0/labelName: \"Hero\"", roleChoice);
@@ -153,16 +69,15 @@ namespace Game.Tests
             Assert.Equal(30f, player.transform.position.z, 3);
             // The last account and server are kept for the next start.
             Assert.Equal(1, PlayerPreferenceData.LastServer);
-            Assert.Contains("LastAccount\t" + account, File.ReadAllText(Path.Combine(persistent, "PlayerPrefs.txt")));
+            Assert.Contains("LastAccount\t" + account, File.ReadAllText(Path.Combine(m_Run.Persistent, "PlayerPrefs.txt")));
 
             // A second start with the same folder: the server choice shows the last server, and its
             // list the account's role there.
             NetworkLogic.Disconnect();
             EnginePlayer.Reset();
-            output = Start(data, streaming, persistent, "again.txt");
-            for (int i = 0; i < 300; i++)
-                Frame();
-            looks = output.ToString().Split("[look] ");
+            m_Run.Start("again.txt");
+            m_Run.ToEnd();
+            looks = m_Run.Client.Split("[look] ");
             Assert.Contains("FirstWindow/ServerName: \"Local\"", looks[1]);
             Assert.Contains("UserRecord/Grid/1/labelRoleName: \"Mira\"", looks[2]);
             Assert.Contains("UserRecord/Grid/1/labelRoleLevel: \"Lv.25\"", looks[2]);
@@ -171,55 +86,20 @@ namespace Game.Tests
         [Fact]
         public void RefusedLoginShowsTheFailureBoxAndStaysInTheLoginScene()
         {
-            string data = Path.Combine(RepoRoot(), "data");
-            StartServer("refuse.script");
+            m_Run.StartServer("refuse.script");
+            m_Run.Start("refuse.txt");
+            m_Run.Until(() => HostRun.Count(m_Run.Client, "[look] LoginRoot") >= 2, "the run did not end");
 
-            StringWriter output = Start(data, Path.Combine(m_Folder, "streaming"), Path.Combine(m_Folder, "persistent"), "refuse.txt");
-            Stopwatch watch = Stopwatch.StartNew();
-            while (Count(output.ToString(), "[look] LoginRoot") < 2)
-            {
-                Assert.True(watch.ElapsedMilliseconds < 60000, "the run did not end\n" + output + ServerOutput());
-                Frame();
-            }
-
-            Assert.Contains("GC_LOGIN_RET {result=99", ServerOutput());
-            Assert.DoesNotContain("CG_SELECT_ROLE", ServerOutput());
+            Assert.Contains("GC_LOGIN_RET {result=99", m_Run.Server);
+            Assert.DoesNotContain("CG_SELECT_ROLE", m_Run.Server);
             // The code's failure box (dictionary 1758 with the server's code), then the server choice.
-            string[] looks = output.ToString().Split("[look] ");
+            string[] looks = m_Run.Client.Split("[look] ");
             Assert.StartsWith("MessageBoxRoot", looks[2]);
             Assert.Contains("\"Failed (error code 99).\"", looks[2]);
             Assert.Equal(1, Application.loadedLevel);
             Assert.True(LoginController.Instance().serverChooseWindow.gameObject.activeInHierarchy);
             Assert.True(LoginController.Instance().serverChooseWindow.btnEnterGame.isEnabled);
             Assert.Empty(LoginData.listRoleData);
-        }
-
-        Host.Commands m_Commands;
-
-        // The host's start with these folders, and the lines of a shipped run file to type.
-        StringWriter Start(string data, string streaming, string persistent, string runFile)
-        {
-            EnginePlayer.SetPaths(data, streaming, persistent, Path.Combine(data, "Resources"));
-            AndroidHelper.ReloadSettings();
-            EnginePlayer.SceneLoader = Host.Scenes.Build;
-            Host.Scenes.Build(0);
-            StringWriter output = new StringWriter();
-            m_Commands = new Host.Commands(output);
-            foreach (string line in File.ReadAllLines(Path.Combine(RepoRoot(), "stubs", "GameServer", runFile)))
-                m_Commands.Add(line);
-            return output;
-        }
-
-        static int Count(string text, string part)
-        {
-            return text.Split(part).Length - 1;
-        }
-
-        void Frame()
-        {
-            m_Commands.Step();
-            EnginePlayer.Frame(1f / 30f);
-            Thread.Sleep(5);
         }
     }
 }
