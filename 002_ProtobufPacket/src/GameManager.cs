@@ -308,6 +308,7 @@ public class GameManager
         m_SoundManager = Utils.TryAddComponent<SoundManager>(m_objGameManager);
         m_NetManager = Utils.TryAddComponent<NetManager>(m_objGameManager);
         m_AutoSearch = Utils.TryAddComponent<AutoSearchAgent>(m_objGameManager);
+        Games.Events.GameEventHandler.Init();
 
         GameObject objPlatformListener = new GameObject("PlatformListener");
         GameObject.DontDestroyOnLoad(objPlatformListener);
