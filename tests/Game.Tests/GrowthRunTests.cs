@@ -1,0 +1,72 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The growth windows' runs as a person makes them (stubs/GameServer/&lt;family&gt;.txt with its
+    /// script): each page shows the server's data, its main action goes out and the answer shows in
+    /// the next look; the family's harmless mistake shows its notice and sends nothing.
+    /// </summary>
+    public class GrowthRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        // The looks of the run, in order.
+        string[] Run(string family)
+        {
+            m_Run.StartServer(family + ".script");
+            m_Run.Start(family + ".txt");
+            m_Run.ToEnd();
+            Assert.DoesNotContain("xception", m_Run.Client);
+            Assert.DoesNotContain("[cmd]", m_Run.Client);
+            return m_Run.Client.Split("[look] ");
+        }
+
+        // The first look after the given one that holds the text.
+        static int Next(string[] looks, int after, string text)
+        {
+            for (int i = after + 1; i < looks.Length; i++)
+                if (looks[i].Contains(text)) return i;
+            Assert.Fail("no look after " + after + " holds " + text);
+            return -1;
+        }
+
+        [Fact]
+        public void PetsRunShowsThePetAndEachPageSendsItsRequest()
+        {
+            string[] looks = Run("pets");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "Base/Common/m_FellowName: \"Ember Fox\"");
+            Assert.Contains("Base/Attr/m_DouzhiZz: \"Fighting spirit aptitude 1000\"", looks[at]);
+            Assert.Contains("CG_CALL_FELLOW {guid=40101}", server);
+            at = Next(looks, at, "[button] UnCallButton");
+            Assert.Contains("CG_UNCALL_FELLOW {guid=40101}", server);
+            at = Next(looks, at, "[button] CallButton");
+            // Learning Stone Skin from its book: the second skill slot fills, the book goes.
+            Assert.Contains("CG_FELLOW_LEARN_SKILL {skillid=0 itemguid=40402 fellowguid=40101}", server);
+            at = Next(looks, at, "Skills/1001/m_LevelLable: \"Level 1\"");
+            Assert.DoesNotContain("Book: Stone Skin", looks[at]);
+            // Applying with no point placed: the notice, and only the later apply goes out.
+            at = Next(looks, at, "No point placed, nothing to apply.");
+            Assert.Equal(1, HostRun.Count(server, "CG_ADD_POINT_FELLOW"));
+            Assert.Contains("CG_ADD_POINT_FELLOW {fellowguid=40101 adddouzhi=2 ", server);
+            at = Next(looks, at, "m_DouzhiPoint: \"2+0\"");
+            // Training and keeping it; a star; a feed; the album's second pet.
+            Assert.Contains("CG_TRAIN_FELLOW {fellowguid=40101}", server);
+            at = Next(looks, at, "m_DouzhiLabelTrained: \"1100/1500\"");
+            Assert.Contains("CG_APPLY_FELLOW_TRAIN", server);
+            at = Next(looks, at, "m_DouzhiLabel: \"1100/1500\"");
+            Assert.Contains("CG_UPGRADE_FELLOW_STARLEVEL {fellowguid=40101}", server);
+            at = Next(looks, at, "(+5.00 %)");
+            Assert.Contains("CG_CLOSE_FELLOW {fellowguid=40101 choose=0}", server);
+            at = Next(looks, at, "m_CloseValue: \"55/100\"");
+            Next(looks, at, "m_FellowName: \"Frost Crane\"");
+        }
+    }
+}
