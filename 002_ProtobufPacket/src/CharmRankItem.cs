@@ -87,6 +87,9 @@ public class CharmRankItem : RankItem
         if (m_Charm_Pro)
             m_Charm_Pro.text = StrDictionary.GetClientDictionaryString("#{" + GlobeVar.PROFESSION_DICNUM[(int)data.Pro].ToString() + "}");
 
+        if (m_Charm_Charm)
+            m_Charm_Charm.text = data.Val.ToString();
+
         // The reward is shown only when positive; otherwise the cleared state stays.
         if (m_Charm_Reward && data.Reward > 0)
         {

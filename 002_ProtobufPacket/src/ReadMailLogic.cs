@@ -3,7 +3,8 @@ using UnityEngine;
 using ProtobufPacket;
 
 /// <summary>
-/// The page of the social window that shows one mail of MailData: who wrote it, its text, the
+/// The page of the social window that lists the mails of MailData (a copy of m_MailItem a mail,
+/// named by its guid, showing the writer) and shows the one tapped: who wrote it, its text, the
 /// money it carries and its attached item. It follows mail changes while open (a deleted mail
 /// empties it).
 /// </summary>
@@ -17,6 +18,8 @@ public class ReadMailLogic : MonoBehaviour
     public UILabel m_GoldLabel;
     public UILabel m_YuanbaoLabel;
     public KnapsackItem m_AttachedItem;
+    public UIGrid m_MailGrid;
+    public GameObject m_MailItem;
 
     private ulong m_MailGuid = ulong.MaxValue;
 
@@ -38,6 +41,28 @@ public class ReadMailLogic : MonoBehaviour
     void OnEnable()
     {
         MailData.delMailUpdate += OnMailUpdate;
+        ListMails();
+    }
+
+    void ListMails()
+    {
+        if (m_MailGrid == null || m_MailItem == null)
+        {
+            return;
+        }
+        Utils.CleanGrid(m_MailGrid.gameObject);
+        foreach (MailData.UserMail mail in MailData.UserMailMap.Values)
+        {
+            GameObject row = AssetManager.InstantiateObjToParent(m_MailItem, m_MailGrid.transform, mail.m_MailGuid.ToString());
+            if (row == null)
+            {
+                continue;
+            }
+            ulong guid = mail.m_MailGuid;
+            SetText(row.GetComponentInChildren<UILabel>(), mail.m_WriterName);
+            EventDelegate.Add(row.GetComponent<UIButton>().onClick, () => Show(guid));
+        }
+        m_MailGrid.Reposition();
     }
 
     void OnDisable()
@@ -52,6 +77,7 @@ public class ReadMailLogic : MonoBehaviour
 
     void OnMailUpdate(MailData.MailUpdateType type, ulong mailGuid)
     {
+        ListMails();
         if (mailGuid == m_MailGuid)
         {
             Show(m_MailGuid);

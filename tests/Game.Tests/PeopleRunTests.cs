@@ -1,0 +1,47 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The people runs as a person makes them (stubs/GameServer/people.script and its people-*.txt
+    /// run files, and the mail of social.txt): what each window sends and what the server's answers
+    /// show in it.
+    /// </summary>
+    public class PeopleRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        [Fact]
+        public void RankRunAsksForEveryBoardAndListsItsRows()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-rank.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server;
+            foreach (int type in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 33, 58 })
+                Assert.Contains("CG_ASK_RANK {nType=" + type + " nPage=0}", server);
+            // Bob is already a friend: the row menu's add shows the notice and sends nothing.
+            Assert.Contains("Notice1/Label: \"This player is already your friend.\"", m_Run.Client);
+            Assert.DoesNotContain("CG_ADDFRIEND", server);
+            Assert.Contains("m_Atk_Atk: \"5200\"", m_Run.Client);
+            Assert.Contains("m_PetCom_PetName: \"Firefox\"", m_Run.Client);
+            Assert.Contains("m_MoShen_Time: \"1:35\"", m_Run.Client);
+            Assert.Contains("Boards/FamilyCom/List/Grid/1/m_FamilyCom_Name: \"Oakhold\"", m_Run.Client);
+        }
+
+        [Fact]
+        public void MailViewListsTheServersMailAndATapShowsIt()
+        {
+            m_Run.StartServer("social.script");
+            m_Run.Start("social.txt");
+            m_Run.Until(() => m_Run.Client.Contains("Content: \"Welcome to the realm: a gift for you.\""), "the tapped mail was not shown");
+            Assert.Contains("List/Grid/5001/Writer: \"System\"", m_Run.Client);
+        }
+    }
+}
