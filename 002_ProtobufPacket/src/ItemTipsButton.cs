@@ -247,7 +247,7 @@ public class ItemTipsButton : MonoBehaviour
     {
         if (item != null && item.IsValid())
         {
-            if (showType == ItemTipsController.ShowType.Info)
+            if (showType == ItemTipsController.ShowType.Normal)
             {
                 // Item 3900 shows Use even when CanUse is false. CheckSpecialItem turns its use
                 // into opening a role-view tab.
