@@ -164,17 +164,21 @@ namespace Games.Item
             Array.Copy(src.m_DynamicData, m_DynamicData, m_DynamicData.Length);
             m_nRefineLevel = src.m_nRefineLevel;
             m_MakerName = src.m_MakerName;
+            // New entries filled before they replace the old, so a copy of the item onto itself
+            // (a window's entry that is the pack's own item) keeps its attributes.
             for (int i = 0; i < m_PFAttr.Length && i < src.m_PFAttr.Length; i++)
             {
-                m_PFAttr[i] = new PerfusionAttr();
-                m_PFAttr[i].AttrId = src.m_PFAttr[i].AttrId;
-                m_PFAttr[i].CurLevel = src.m_PFAttr[i].CurLevel;
+                PerfusionAttr pf = new PerfusionAttr();
+                pf.AttrId = src.m_PFAttr[i].AttrId;
+                pf.CurLevel = src.m_PFAttr[i].CurLevel;
+                m_PFAttr[i] = pf;
             }
             for (int i = 0; i < m_RandAttr.Length && i < src.m_RandAttr.Length; i++)
             {
-                m_RandAttr[i] = new ItemRandAttr();
-                m_RandAttr[i].AttrId = src.m_RandAttr[i].AttrId;
-                m_RandAttr[i].AttrVal = src.m_RandAttr[i].AttrVal;
+                ItemRandAttr ra = new ItemRandAttr();
+                ra.AttrId = src.m_RandAttr[i].AttrId;
+                ra.AttrVal = src.m_RandAttr[i].AttrVal;
+                m_RandAttr[i] = ra;
             }
             TalismanAttribute t = new TalismanAttribute();
             TalismanAttribute s = src.m_TalismanAttr;
