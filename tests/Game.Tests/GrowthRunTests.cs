@@ -55,8 +55,8 @@ namespace Game.Tests
             // Applying with no point placed: the notice, and only the later apply goes out.
             at = Next(looks, at, "No point placed, nothing to apply.");
             Assert.Equal(1, HostRun.Count(server, "CG_ADD_POINT_FELLOW"));
-            Assert.Contains("CG_ADD_POINT_FELLOW {fellowguid=40101 adddouzhi=2 ", server);
-            at = Next(looks, at, "m_DouzhiPoint: \"2+0\"");
+            Assert.Contains("CG_ADD_POINT_FELLOW {fellowguid=40101 adddouzhi=10 ", server);
+            at = Next(looks, at, "m_DouzhiPoint: \"10+0\"");
             // Training and keeping it; a star; a feed; the album's second pet.
             Assert.Contains("CG_TRAIN_FELLOW {fellowguid=40101}", server);
             at = Next(looks, at, "m_DouzhiLabelTrained: \"1100/1500\"");
@@ -67,6 +67,32 @@ namespace Game.Tests
             Assert.Contains("CG_CLOSE_FELLOW {fellowguid=40101 choose=0}", server);
             at = Next(looks, at, "m_CloseValue: \"55/100\"");
             Next(looks, at, "m_FellowName: \"Frost Crane\"");
+        }
+    
+        [Fact]
+        public void TalismanRunShowsTheCollectionAndEachPageSendsItsRequest()
+        {
+            string[] looks = Run("talisman");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "Outlook/List/1000/m_ItemName: \"Jade Mirror\"");
+            Assert.Contains("Outlook/m_TalismanSkillName: \"Mirror Light\"", looks[at]);
+            // Gathering with nothing chosen: the notice, and only the later gathering goes out.
+            at = Next(looks, at, "Choose a material to gather first.");
+            Assert.Equal(1, HostRun.Count(server, "CG_TALISMAN_JUQI "));
+            Assert.Contains("CG_TALISMAN_JUQI {talismanGuid=40611 talismandataid=40601 consumeitemguid=[40612] consumeitemdataid=[40602]}", server);
+            at = Next(looks, at, "m_TalismanExp: \"[FFFFFF]50[FFFFFF]/150\"");
+            Next(looks, at, "The talisman reached level 2.");
+            Assert.Contains("CG_TALISMAN_GUANMO {talismanGuid=40611 talismandataid=40601}", server);
+            at = Next(looks, at, "m_ConsumeDaojucount: \"1/1\"");
+            Assert.Contains("CG_TALISMANBLOODREFINE_ATTR {desttalismanid=40601 desttalismanGuid=40611 materialtalismanid=40602 materialtalismanGuid=40614}", server);
+            Assert.Contains("CG_TALISMAN_INHERIT {destTalismanid=40601 destTalismanGuid=40611 consumeTalismanid=40602 consumeTalismanGuid=40616}", server);
+            at = Next(looks, at, "m_TalismanMajorExp: \"[FFFFFF]90[FFFFFF]/150\"");
+            Assert.Contains("CG_TALISMAN_ADD_CASTEXP {costVigourCount=1 VigourItemId=40601}", server);
+            at = Next(looks, at, "m_talismanCastExp: \"50/100\"");
+            // The refining window: the first five-element slot 1 -> 2.
+            at = Next(looks, at, "Panels/2/0/m_AttrDesSun: \"Attack+ 5\"");
+            Assert.Contains("CG_TALISMAN_FIVEELEM_LEVELUP {talismanId=40601 elemindex=0 costcount=0}", server);
+            Next(looks, at, "Panels/2/0/m_AttrDesSun: \"Attack+ 8\"");
         }
     }
 }
