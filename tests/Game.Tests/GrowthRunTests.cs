@@ -94,5 +94,24 @@ namespace Game.Tests
             Assert.Contains("CG_TALISMAN_FIVEELEM_LEVELUP {talismanId=40601 elemindex=0 costcount=0}", server);
             Next(looks, at, "Panels/2/0/m_AttrDesSun: \"Attack+ 8\"");
         }
+    
+        [Fact]
+        public void PsychicRunPlacesRaisesAndExchangesAndAnEmptyExchangeSendsNothing()
+        {
+            string[] looks = Run("psychic");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "Pieces/East: \"20\"");
+            Assert.Contains("Items/Grid/0/m_LevelLabel: \"1\"", looks[at]);
+            at = Next(looks, at, "m_NameLabel: \"Azure Star\"");
+            Assert.Contains("CG_PSYCHIC_EQUIP {PsychicGuid=40801 TotalSlot=0}", server);
+            at = Next(looks, at, "Slots/0/m_LevelLabel: \"Lv.1\"");
+            Assert.Contains("CG_PSYCHIC_LEVELUP {PsychicGuid=40801 TargetDataId=40702}", server);
+            at = Next(looks, at, "m_ChooseLevelLabel: \"Lv.2\"");
+            // No count chosen: the notice, and only the later exchange goes out.
+            at = Next(looks, at, "Choose how many pieces to exchange first.");
+            Assert.Equal(1, HostRun.Count(server, "CG_PSYCHIC_EXCHANGEPIECE"));
+            Assert.Contains("CG_PSYCHIC_EXCHANGEPIECE {SourceClass=0 TargetClass=1 TargetPiece=1}", server);
+            Next(looks, at, "Pieces/South: \"6\"");
+        }
     }
 }
