@@ -182,11 +182,21 @@ namespace Host
             if (type.IsEnum) return Enum.Parse(type, word, true);
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
-                GameObject go = GameObject.Find(word);
+                GameObject go = GameObject.Find(word) ?? FindBelow(word);
                 if (go == null) throw new ArgumentException("no object " + word);
                 return type == typeof(GameObject) ? (object)go : go.GetComponent(type);
             }
             return System.Convert.ChangeType(word, type, CultureInfo.InvariantCulture);
+        }
+
+        // "Window/path/to/object": the object under an active one even while it is inactive (as
+        // Transform.Find reaches it), such as the check mark that a button hands its handler.
+        static GameObject FindBelow(string path)
+        {
+            int slash = path.IndexOf('/');
+            GameObject top = slash > 0 ? GameObject.Find(path.Substring(0, slash)) : null;
+            Transform t = top == null ? null : top.transform.Find(path.Substring(slash + 1));
+            return t == null ? null : t.gameObject;
         }
 
         void SetField(List<string> words, string line)

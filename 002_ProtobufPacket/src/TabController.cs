@@ -73,10 +73,16 @@ public class TabController : MonoBehaviour
 		{
 			return;
 		}
+		// The other tabs' content is hidden before this one's is shown, so a page that clears what
+		// it set up on disable does so before the next page sets up on enable.
 		foreach (TabButton other in GetTabButtons())
 		{
-			other.HighLightTab(other == tab);
+			if (other != tab)
+			{
+				other.HighLightTab(false);
+			}
 		}
+		tab.HighLightTab(true);
 		m_HighlightTab = tab;
 		if (null != delTabChanged)
 		{
