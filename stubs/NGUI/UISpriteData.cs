@@ -9,6 +9,7 @@ public class UISpriteData
 	public int height = 0;
 
 	public UISpriteData() { }
+	public UISpriteData(string name) { this.name = name; }
 	public UISpriteData(string name, int width, int height)
 	{
 		this.name = name;

@@ -10,7 +10,8 @@
 //                                        above (else the first in the prefab); values: a path in the prefab ('.' the root) giving the
 //                                        object, its Transform or its component of the field's type;
 //                                        @Resource/Path (Resources.Load); [4] an array or List of 4
-//                                        (blank widgets for objects); [a, b]; "text"; 3; -1.5; true;
+//                                        (blank widgets for objects); [a, b]; "text" (or a class
+//                                        made from that text: an atlas's UISpriteData); 3; -1.5; true;
 //                                        an enum member; null (the filler leaves it null);
 //                                        "GameObject.layer = 12" sets the object itself
 using System;
@@ -178,7 +179,12 @@ namespace UnityEngine
                 foreach (object o in items) list.Add(o);
                 return list;
             }
-            if (text.StartsWith("\"") && text.EndsWith("\"") && text.Length >= 2) return text.Substring(1, text.Length - 2).Replace("\\n", "\n");
+            if (text.StartsWith("\"") && text.EndsWith("\"") && text.Length >= 2)
+            {
+                string quoted = text.Substring(1, text.Length - 2).Replace("\\n", "\n");
+                // A class made from a text (an atlas's sprite by its name) is made from the quoted text.
+                return type == typeof(string) || type.GetConstructor(new[] { typeof(string) }) == null ? quoted : Activator.CreateInstance(type, quoted);
+            }
             if (text.StartsWith("@")) return Resources.Load(text.Substring(1), typeof(Object).IsAssignableFrom(type) ? type : typeof(Object));
             if (type == typeof(GameObject) || typeof(Component).IsAssignableFrom(type))
             {
