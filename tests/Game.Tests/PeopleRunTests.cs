@@ -52,6 +52,25 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void RoomsRunEntersARoomChatsSendsAGiftAndAddsAViewer()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-rooms.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            Assert.Contains("Grid/0/Host: \"Orin and Sela\"", client);
+            Assert.Contains("CG_CHATROOM_REQ_ENTER {roomId=7}", server);
+            Assert.Contains("CG_CHAT {Content=\"Congratulations to you both!\" Channel=7 ", server);
+            // The groom's button before a gift is chosen: the notice, and one present sent in all.
+            Assert.Contains("Notice1/Label: \"Choose a gift first.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_CHATROOM_PRESENT {"));
+            Assert.Contains("CG_CHATROOM_PRESENT {presentType=0 presentId=2 presentNum=1}", server);
+            Assert.Contains("Hosts/GroomGifts: \"13/99\"", client);
+            Assert.Contains("Grid/3/Name: \"Cara\"", client);
+            Assert.Contains("CG_ADDFRIEND {guid=60003 ", server);
+        }
+
+        [Fact]
         public void MailViewListsTheServersMailAndATapShowsIt()
         {
             m_Run.StartServer("social.script");
