@@ -1,0 +1,65 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The welfare run (stubs/GameServer/welfare.txt with welfare.script): the welfare window from the
+    /// function bar, its pages' claims and draws going out with the values chosen, and the server's
+    /// answers in the next look.
+    /// </summary>
+    public class WelfareRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        static string Look(string[] looks, string start, int nth)
+        {
+            return Array.FindAll(looks, l => l.StartsWith(start))[nth];
+        }
+
+        [Fact]
+        public void WelfarePagesSendTheirClaimsAndShowTheAnswers()
+        {
+            m_Run.StartServer("welfare.script");
+            m_Run.Start("welfare.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server;
+            string[] looks = m_Run.Client.Split("[look] ");
+
+            // The daily draw: the free draw goes out, the wheel stops on the server's prize (slot 6)
+            // and takes it; one free draw is left.
+            Assert.Contains("CG_DRAW_DAILYDRAWBONUS {bfree=true}", server);
+            Assert.Contains("CG_GET_DAILYDRAWBONUS {bfree=true}", server);
+            string draw = Look(looks, "ChouJiang", 1);
+            Assert.Contains("Pool/5/Won: \"Won\"", draw);
+            Assert.Contains("DrawFree/Label: \"Free draw (1/2)\"", draw);
+
+            // The CD key: the empty key only shows the code's notice; the typed one goes out once.
+            Assert.Contains("Notice1/Label: \"Enter a CD key first.\"", Look(looks, "CentreNoticeRoot", 0));
+            Assert.Equal(1, HostRun.Count(server, "CG_CDKEY_APPLY"));
+            Assert.Contains("CG_CDKEY_APPLY {cdkstr=\"WELCOME2024\"}", server);
+
+            // Claims with the rows chosen, and their answers.
+            Assert.Contains("CG_ASK_TGCFAWARD {AwardID=1}", server);
+            Assert.Contains("CG_ASK_LEVELREWARD {rewardId=1}", server);
+            Assert.Contains("Grid/0/Got: \"Claimed\"", Look(looks, "ShengJi", 1));
+            Assert.Contains("CG_ASK_KXJFAWARD {AwardID=0}", server);
+            Assert.Contains("LeftTime: \"Next reward in 04:5", Look(looks, "ZaiXian", 1));
+            Assert.Contains("CG_ASK_GETREWARDFORSIGNIN_DAILY {signInIndex=3}", server);
+            Assert.Contains("Signed: \"Signed this month: 3\"", Look(looks, "QianDao", 1));
+            Assert.Contains("Award/GetAward/Label: \"Claimed\"", Look(looks, "HuiGui", 1));
+            Assert.Contains("CG_BUY_TREASURE {treasureGuid=70101 count=2 turn=3}", server);
+            Assert.Contains("Mine/0/MyTimes: \"Mine: 2\"", Look(looks, "DuoBao", 1));
+            Assert.Contains("CG_ASK_BONUS_OLDACCOUNTPACKET {nAwardId=0}", server);
+            Assert.Contains("Rows/0/Gained: \"Claimed\"", Look(looks, "LaoZhangHao", 1));
+            // The cash back needs more recharge: a notice, no request.
+            Assert.DoesNotContain("CG_ASK_CASHBACK_OLDACCOUNTPACKET", server);
+            Assert.Contains("Recharge 180 more to get the cash back.", Look(looks, "CentreNoticeRoot", 2));
+        }
+    }
+}
