@@ -267,9 +267,10 @@ namespace GameServer
             {
                 return Enum.Parse(type, text);
             }
-            if (text == "now")
+            if (text == "now" || text.StartsWith("now+"))
             {
-                return Convert.ChangeType(DateTimeOffset.UtcNow.ToUnixTimeSeconds(), type, CultureInfo.InvariantCulture);
+                long later = text == "now" ? 0 : long.Parse(text.Substring(4), CultureInfo.InvariantCulture);
+                return Convert.ChangeType(DateTimeOffset.UtcNow.ToUnixTimeSeconds() + later, type, CultureInfo.InvariantCulture);
             }
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }
