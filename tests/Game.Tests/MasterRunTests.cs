@@ -1,0 +1,42 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The master and apprentice run (stubs/GameServer/master.txt with master.script) from the
+    /// start: the server's question opens the answers (next without one refused), the tags saved,
+    /// the masters found, a filter and a name search, a master asked, the master pages.
+    /// </summary>
+    public class MasterRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        [Fact]
+        public void TheMasterQuestionsSaveTagsAndTheSearchFindsAndAsksAMaster()
+        {
+            m_Run.StartServer("master.script");
+            m_Run.Start("master.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+
+            Assert.Contains("Question: \"How do you like to play?\"", client);
+            Assert.Contains("\"Choose an answer first.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_UPDATE_MASTERPUPIL_LABLE {"));
+            Assert.Contains("CG_UPDATE_MASTERPUPIL_LABLE {masterandpupillable=[50751,50754]}", server);
+            Assert.Contains("NextBtn/Label: \"Done\"", client);
+            Assert.Contains("List/Grid/1000/Tags/0: \"Fighter\"", client);
+            Assert.Contains("Filter/Scroll/Table/1001/Items/1000/Name: \"Evenings\"", client);
+            Assert.Contains("filterLbIds=[50753] dimname=\"\"}", server);
+            Assert.Contains("dimname=\"Sela\"}", server);
+            Assert.Contains("Scroll/Grid/1001/Name: \"Evenings\"", client);
+            Assert.Contains("CG_ADDFRIEND {guid=50412", server);
+            Assert.Contains("List/Grid/50412/Real/Name: \"Sela\"", client.Substring(client.LastIndexOf("[look] ReservePage")));
+        }
+    }
+}
