@@ -1,0 +1,43 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The team run (stubs/GameServer/team.txt with team.script) from the start: auto match without
+    /// a target refused, a target chosen, an applicant accepted, a near player invited, a platform
+    /// team asked to join.
+    /// </summary>
+    public class TeamRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        [Fact]
+        public void TheTeamWindowChoosesATargetAcceptsAnApplicantAndThePlatformAsksToJoin()
+        {
+            m_Run.StartServer("team.script");
+            m_Run.Start("team.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+
+            Assert.Contains("\"Choose a team target first.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_ASK_AUTOTEAM {"));
+            Assert.Contains("Targets/Table/1/SubName: \"Old Tomb\"", client);
+            Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=30 maxLevel=50}", server);
+            Assert.Contains("Target/Name: \"Target: Old Tomb\"", client);
+            Assert.Contains("Applicants/0/LabelName: \"Cara\"", client);
+            Assert.Contains("CG_JOIN_TEAM_REQUEST_RESULT {requesterGuid=50202 result=1}", server);
+            Assert.Contains("Members/1/LabelName: \"Cara\"", client);
+            Assert.Contains("NearList/Grid/PlayerListItem(Clone)/Name: \"Tarn\"", client);
+            Assert.Contains("CG_REQ_TEAM_INVITE {guid=50901", server);
+            Assert.Contains("CG_ASK_TEAMPLATFORMINFO {targetID=50801}", server);
+            Assert.Contains("Teams/Grid/TeamPlatformItem(Clone)/Leader: \"Bob\"", client.Substring(client.LastIndexOf("[look] FastJoinTeam")));
+            Assert.Contains("CG_REQ_TEAM_JOIN {teamMemberGuid=50201}", server);
+        }
+    }
+}
