@@ -6,7 +6,7 @@ namespace Game.Tests
     /// <summary>
     /// The team run (stubs/GameServer/team.txt with team.script) from the start: auto match without
     /// a target refused, a target chosen, an applicant accepted, a near player invited, a platform
-    /// team asked to join.
+    /// team asked to join; and the enemy team run (enemy.txt with enemy.script) in the PvP arena.
     /// </summary>
     public class TeamRunTests : IDisposable
     {
@@ -38,6 +38,20 @@ namespace Game.Tests
             Assert.Contains("CG_ASK_TEAMPLATFORMINFO {targetID=50801}", server);
             Assert.Contains("Teams/Grid/TeamPlatformItem(Clone)/Leader: \"Bob\"", client.Substring(client.LastIndexOf("[look] FastJoinTeam")));
             Assert.Contains("CG_REQ_TEAM_JOIN {teamMemberGuid=50201}", server);
+        }
+
+        [Fact]
+        public void TheArenasTeamTabShowsTheEnemyTeamFromTheServerAndSelectsAnEnemy()
+        {
+            m_Run.StartServer("enemy.script");
+            m_Run.Start("enemy.txt");
+            m_Run.ToEnd();
+            string client = m_Run.Client;
+
+            string enemies = client.Substring(client.IndexOf("[look] EnemyList"));
+            Assert.Contains("Member1/m_MemberName: \"Sela\"", enemies);
+            Assert.Contains("Member1/m_VipLevelLabel: \"VIP2\"", enemies);
+            Assert.Contains("CG_ASK_SELOBJ_INFO {seleobjId=32}", m_Run.Server);
         }
     }
 }
