@@ -97,7 +97,7 @@ namespace Game.Tests
             Assert.Contains(Looks(looks, "CentreNoticeRoot"), l => l.Contains("Please choose goods first"));
             Assert.Contains(Looks(looks, "LimitShop"), l => l.Contains("You may buy 2 more."));
             Assert.Contains(Looks(looks, "Exchange"), l => l.Contains("Own: \"150\""));
-            Assert.Contains(Looks(looks, "ItemCompensate"), l => l.Contains("Tier1/FreeButton/Label: \"Claimed\""));
+            Assert.Contains(Looks(looks, "BuChang"), l => l.Contains("Tier1/FreeButton/Label: \"Claimed\""));
             // A reward's preview (ShowType.Info) offers neither use nor sale.
             string preview = Array.Find(looks, l => l.StartsWith("ItemTips\n"));
             Assert.Contains("m_ItemName: \"Healing Herb\"", preview);

@@ -47,6 +47,10 @@ namespace Game.Tests
             ObjManager.CleanPools();
             PlayerPreferenceData.SystemShowOtherPlayerCount = 5;
             PlayerPreferenceData.SystemScreenMove = 1;
+            // A long run before may have left the game idle in power-saving mode (the game's static),
+            // where a tap only wakes it.
+            Display.LeavePowerSafeMode();
+            ProcessInput.m_fLastClickTime = 120f;
 
             // The game scene as a scene file holds it: the UI root and camera, the main camera, the
             // ground (on the move layer, under "Scene") and the scene logic.
