@@ -21,7 +21,7 @@ public class PowerUpTips_EquipGemLogic : UIControllerBase<PowerUpTips_EquipGemLo
 
     private int m_nTarId = 0;
     private Games.Item.Item[] m_TarItem = new Games.Item.Item[6];
-    private GemData m_TarGemData;
+    private GemData m_TarGemData = new GemData();
     public GemData TarGemData
     {
         set

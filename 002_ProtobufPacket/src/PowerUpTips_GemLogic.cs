@@ -25,7 +25,7 @@ public class PowerUpTips_GemLogic : UIControllerBase<PowerUpTips_GemLogic>
     public UILabel [] m_EnoughLabel;
 
     private int m_nTarId = 0;
-    private GemData m_TarGemData;
+    private GemData m_TarGemData = new GemData();
     /// <summary>
     /// One template item per accessory, in the order ring, necklace, amulet, jade. The fixed length
     /// of 4 sets the loop in CreatTarGemData.
@@ -141,8 +141,6 @@ public class PowerUpTips_GemLogic : UIControllerBase<PowerUpTips_GemLogic>
 
                     }
 
-                    // m_TarGemData is never assigned in this class except through the TarGemData
-                    // setter, so it must be set before enable.
                     m_TarGemData.CleanUp();
                     for (int i = 0; i < 4; ++i)
                     {

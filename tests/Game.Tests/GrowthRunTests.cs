@@ -113,5 +113,29 @@ namespace Game.Tests
             Assert.Contains("CG_PSYCHIC_EXCHANGEPIECE {SourceClass=0 TargetClass=1 TargetPiece=1}", server);
             Next(looks, at, "Pieces/South: \"6\"");
         }
+    
+        [Fact]
+        public void PowerUpRunShowsTheCheckPowerListAndTheTipsPagesAndASwitchedOffWayOnlyShowsItsNotice()
+        {
+            string[] looks = Run("powerup");
+            string server = m_Run.Server;
+            // The server's list (after the revive window's request) with the grades of two parts;
+            // its row's button hidden while Mira is dead, shown when the role view opens it again.
+            Assert.Contains("CG_REQ_POWERUP {type=1 flag=1}", server);
+            int at = Next(looks, 0, "List/Grid/000/m_labelTitle: \"Feed your pet\"");
+            Assert.Contains("Parts/1/labelClass: \"Pets\"", looks[at]);
+            Assert.DoesNotContain("[button] Button1", looks[at]);
+            at = Next(looks, at, "[button] Button1");
+            at = Next(looks, at, "m_CloseValue: \"40/100\"");
+            // The tips: the gem page first; its way is switched off, so only the notice.
+            at = Next(looks, at, "Tabs/0Tab06-Gem/Reach: \"Not reached\"");
+            at = Next(looks, at, "This feature is not open yet.");
+            Assert.Contains("CG_POWERUPTIPS_OPT {optType=7}", server);
+            at = Next(looks, at, "m_TargetInfoLabel: \"Intimacy level 2\"");
+            Assert.Contains("CG_POWERUPTIPS_OPT {optType=14}", server);
+            at = Next(looks, at, "m_TargetInfoLabel: \"Star 3\"");
+            Assert.Contains("CG_POWERUPTIPS_OPT {optType=17}", server);
+            Next(looks, at, "m_NeedCoin: \"Silver needed: 100\"");
+        }
     }
 }
