@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -136,6 +137,40 @@ namespace Game.Tests
             at = Next(looks, at, "m_TargetInfoLabel: \"Star 3\"");
             Assert.Contains("CG_POWERUPTIPS_OPT {optType=17}", server);
             Next(looks, at, "m_NeedCoin: \"Silver needed: 100\"");
+        }
+    
+        [Fact]
+        public void AppearanceRunWearsAndDyesTurnsAndZoomsTakesATitleAndListsTheMounts()
+        {
+            m_Run.StartServer("appearance.script");
+            m_Run.Start("appearance.txt");
+            // While the fashions show, the typed drag turns the model (SpinWithMouse.OnDrag) and the
+            // pinch moves the fake camera (FashionWindow.OnPinch).
+            m_Run.Until(() => m_Run.Client.Contains("Colors/1/Using"), "the colour was not worn");
+            SpinWithMouse spin = GameObject.Find("BeautifulRoot/Fashion/Model").GetComponent<SpinWithMouse>();
+            Transform model = spin.target != null ? spin.target : spin.transform;
+            Transform camera = GameManager.CurActiveScene.FakeCamera;
+            Quaternion turned = model.localRotation;
+            Vector3 at = camera.position;
+            m_Run.Until(() => model.localRotation != turned && camera.position != at, "the drag and pinch did not turn and zoom");
+            m_Run.ToEnd();
+            string[] looks = m_Run.Client.Split("[look] ");
+            string server = m_Run.Server;
+            int at0 = Next(looks, 0, "Choose a fashion first.");
+            Assert.Equal(1, HostRun.Count(server, "CG_FASHION_CHANGE "));
+            Assert.Contains("CG_FASHION_CHANGE {FashionId=1}", server);
+            Assert.Contains("CG_FASHION_COLOR_CHANGE {FashionId=1 ColorIndex=0}", server);
+            int at1 = Next(looks, at0, "Pages/0/Grid/0/Worn: \"Worn\"");
+            Assert.Contains("Colors/0/Using", looks[at1]);
+            at1 = Next(looks, at1, "Colors/1/Using");
+            // The title: taken, then the type she has none of only shows the notice.
+            Assert.Equal(1, HostRun.Count(server, "CG_CHANGE_TITLE"));
+            at1 = Next(looks, at1, "m_CurTitleLabel: \"Boar Slayer\"");
+            at1 = Next(looks, at1, "You have no title of this kind.");
+            // The collected mount, in the appearance window and the role view's mount window.
+            at1 = Next(looks, at1, "Pages/0/Grid/0/m_Name: \"Grey Wolf\"");
+            Assert.DoesNotContain("Snow Crane", m_Run.Client);
+            Next(looks, at1, "Grid/0/m_Name: \"Grey Wolf\"");
         }
     }
 }
