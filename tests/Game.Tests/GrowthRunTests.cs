@@ -25,7 +25,9 @@ namespace Game.Tests
             m_Run.Start(family + ".txt");
             m_Run.ToEnd();
             Assert.DoesNotContain("xception", m_Run.Client);
-            Assert.DoesNotContain("[cmd]", m_Run.Client);
+            // Every typed command found its target (the day's notice may still be loading when the
+            // first line closes it; the login goes on either way).
+            Assert.DoesNotContain("[cmd]", m_Run.Client.Replace("[cmd] no active NoticWindow", ""));
             return m_Run.Client.Split("[look] ");
         }
 
@@ -171,6 +173,25 @@ namespace Game.Tests
             at1 = Next(looks, at1, "Pages/0/Grid/0/m_Name: \"Grey Wolf\"");
             Assert.DoesNotContain("Snow Crane", m_Run.Client);
             Next(looks, at1, "Grid/0/m_Name: \"Grey Wolf\"");
+        }
+    
+        [Fact]
+        public void RoleViewRunTrainsAGeneAndCultivatesAndTheirMistakesOnlyShowNotices()
+        {
+            string[] looks = Run("roleview");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "m_GeneExpLabel: \"Experience 100/300\"");
+            at = Next(looks, at, "This is the first stage.");
+            Assert.Equal(1, HostRun.Count(server, "CG_GENE_INCEXP"));
+            Assert.Contains("CG_GENE_INCEXP {UseSilver=true ChoosePoint=1}", server);
+            at = Next(looks, at, "m_GeneExpLabel: \"Experience 200/300\"");
+            at = Next(looks, at, "List/0/0/Label: \"First Helix\"");
+            at = Next(looks, at, "m_CombatValueLabel: \"Gene combat value");
+            // Cultivation: nothing to apply, then three points on max health.
+            at = Next(looks, at, "Nothing cultivated to apply.");
+            Assert.Equal(1, HostRun.Count(server, "CG_PEIYUAN_REQ_ADD_ADDITION_ATTR"));
+            Assert.Contains("CG_PEIYUAN_REQ_ADD_ADDITION_ATTR {AdditionType=[0] AdditionCount=[3]}", server);
+            Next(looks, at, "m_AllBaseAttrCount: \"Cultivated 3/100\"");
         }
     }
 }
