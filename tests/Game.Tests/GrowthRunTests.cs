@@ -193,5 +193,24 @@ namespace Game.Tests
             Assert.Contains("CG_PEIYUAN_REQ_ADD_ADDITION_ATTR {AdditionType=[0] AdditionCount=[3]}", server);
             Next(looks, at, "m_AllBaseAttrCount: \"Cultivated 3/100\"");
         }
+    
+        [Fact]
+        public void SkillsRunSavesAnAutoSkillSetAndPutsASkillOnTheBarAndAnEmptySetOnlyShowsTheNotice()
+        {
+            string[] looks = Run("skills");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "[button] tabSkillBarInfo");
+            at = Next(looks, at, "Skills/1002/m_SkillNameLable: \"Whirlwind\"");
+            // The empty set: the notice, and only the later save goes out.
+            at = Next(looks, at, "Put a skill in the set's first slot first.");
+            Assert.Equal(1, HostRun.Count(server, "CG_ASK_CHANGEAUTOSKILL"));
+            Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"\" skillIconIndex=0 loopIndex=-1 skillId=[1001]}", server);
+            Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=2 barInfo=1002}", server);
+            Assert.Contains("CG_ASKSKILLSWITCHINFO", server);
+            Next(looks, at, "[button] Plan1");
+            // The answers: the saved set and the bar as the server keeps them.
+            Assert.Equal(1001, GameManager.PlayerDataPool.MainPlayerAutoSkillList[0].SkillIdInfo[0]);
+            Assert.Equal(1002, GameManager.PlayerDataPool.SkillBarList[2]);
+        }
     }
 }
