@@ -2,15 +2,34 @@ using UnityEngine;
 
 /// <summary>
 /// The matrix page of the spirits window: the spirits set in one matrix, slot by slot, whether the
-/// matrix is active, and its combat value.
+/// matrix is active, and its combat value; it opens on the first active matrix. Its level-up button
+/// (OnClickLevelUp) opens the attribute level-up window (SpiritsMatrixLevelUpWindow) on the matrix
+/// shown, which follows the matrix's updates while it is open.
 /// </summary>
 public class SpiritsMatrixWindow : MonoBehaviour
 {
     public SpiritsIconItem[] slotItems;
     public GameObject objActive;
     public UILabel labelCombatValue;
+    public SpiritsMatrixLevelUpWindow levelUpWindow;
 
     private int m_curMatrixID = -1;
+
+    void OnEnable()
+    {
+        if (m_curMatrixID == -1 && SpiritsData.activeMatrixIDList != null && SpiritsData.activeMatrixIDList.Count > 0)
+        {
+            ShowMatrix(SpiritsData.activeMatrixIDList[0]);
+        }
+    }
+
+    public void OnClickLevelUp()
+    {
+        if (null != levelUpWindow)
+        {
+            levelUpWindow.ShowMatrixInfo(m_curMatrixID);
+        }
+    }
 
     public void ShowMatrix(int matrixID)
     {
@@ -36,5 +55,9 @@ public class SpiritsMatrixWindow : MonoBehaviour
         }
         objActive.SetActive(matrix.isActive);
         labelCombatValue.text = ((int)SpiritsData.GetMatrixCombatValue(m_curMatrixID)).ToString();
+        if (null != levelUpWindow && levelUpWindow.gameObject.activeSelf)
+        {
+            levelUpWindow.UpdateState();
+        }
     }
 }

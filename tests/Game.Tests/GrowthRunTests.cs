@@ -212,5 +212,19 @@ namespace Game.Tests
             Assert.Equal(1001, GameManager.PlayerDataPool.MainPlayerAutoSkillList[0].SkillIdInfo[0]);
             Assert.Equal(1002, GameManager.PlayerDataPool.SkillBarList[2]);
         }
+    
+        [Fact]
+        public void SpiritsRunRaisesAMatrixAttributeAndTrainingBelowItsLevelOnlyShowsTheNotice()
+        {
+            string[] looks = Run("spirits");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "Spirit training opens at level 30.");
+            at = Next(looks, at, "Now/0: \"[FF0000FF]Lv.1Attack + 10\"");
+            Assert.Contains("Next/0: \"[FF0000FF]Next: Attack + 20\"", looks[at]);
+            Assert.Equal(1, HostRun.Count(server, "CG_SPIRITSMATRIX_LEVELUPATTR"));
+            Assert.Contains("CG_SPIRITSMATRIX_LEVELUPATTR {matrixID=42301 attrIndex=0}", server);
+            at = Next(looks, at, "Now/0: \"[FF0000FF]Lv.2Attack + 20\"");
+            Assert.Contains("Full/0: \"Top level\"", looks[at]);
+        }
     }
 }
