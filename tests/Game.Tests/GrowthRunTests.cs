@@ -195,7 +195,7 @@ namespace Game.Tests
         }
     
         [Fact]
-        public void SkillsRunSavesAnAutoSkillSetAndPutsASkillOnTheBarAndAnEmptySetOnlyShowsTheNotice()
+        public void SkillsRunSavesAnAutoSkillSetPutsASkillOnTheBarRaisesASkillAndAnEmptySetOnlyShowsTheNotice()
         {
             string[] looks = Run("skills");
             string server = m_Run.Server;
@@ -207,7 +207,12 @@ namespace Game.Tests
             Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"\" skillIconIndex=0 loopIndex=-1 skillId=[1001]}", server);
             Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=2 barInfo=1002}", server);
             Assert.Contains("CG_ASKSKILLSWITCHINFO", server);
-            Next(looks, at, "[button] Plan1");
+            at = Next(looks, at, "[button] Plan1");
+            // Whirlwind raised a level with a skill point.
+            at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"1\"");
+            Assert.Contains("m_RemainPointLabel: \"Skill points left: 3\"", looks[at]);
+            Assert.Contains("CG_SKILL_LEVEL_UP {skillId=1002}", server);
+            at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"2\"");
             // The answers: the saved set and the bar as the server keeps them.
             Assert.Equal(1001, GameManager.PlayerDataPool.MainPlayerAutoSkillList[0].SkillIdInfo[0]);
             Assert.Equal(1002, GameManager.PlayerDataPool.SkillBarList[2]);
