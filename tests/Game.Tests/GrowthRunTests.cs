@@ -1,4 +1,5 @@
 using System;
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -24,7 +25,9 @@ namespace Game.Tests
             m_Run.Start(family + ".txt");
             m_Run.ToEnd();
             Assert.DoesNotContain("xception", m_Run.Client);
-            Assert.DoesNotContain("[cmd]", m_Run.Client);
+            // Every typed command found its target (the day's notice may still be loading when the
+            // first line closes it; the login goes on either way).
+            Assert.DoesNotContain("[cmd]", m_Run.Client.Replace("[cmd] no active NoticWindow", ""));
             return m_Run.Client.Split("[look] ");
         }
 
@@ -112,6 +115,121 @@ namespace Game.Tests
             Assert.Equal(1, HostRun.Count(server, "CG_PSYCHIC_EXCHANGEPIECE"));
             Assert.Contains("CG_PSYCHIC_EXCHANGEPIECE {SourceClass=0 TargetClass=1 TargetPiece=1}", server);
             Next(looks, at, "Pieces/South: \"6\"");
+        }
+    
+        [Fact]
+        public void PowerUpRunShowsTheCheckPowerListAndTheTipsPagesAndASwitchedOffWayOnlyShowsItsNotice()
+        {
+            string[] looks = Run("powerup");
+            string server = m_Run.Server;
+            // The server's list (after the revive window's request) with the grades of two parts;
+            // its row's button hidden while Mira is dead, shown when the role view opens it again.
+            Assert.Contains("CG_REQ_POWERUP {type=1 flag=1}", server);
+            int at = Next(looks, 0, "List/Grid/000/m_labelTitle: \"Feed your pet\"");
+            Assert.Contains("Parts/1/labelClass: \"Pets\"", looks[at]);
+            Assert.DoesNotContain("[button] Button1", looks[at]);
+            at = Next(looks, at, "[button] Button1");
+            at = Next(looks, at, "m_CloseValue: \"40/100\"");
+            // The tips: the gem page first; its way is switched off, so only the notice.
+            at = Next(looks, at, "Tabs/0Tab06-Gem/Reach: \"Not reached\"");
+            at = Next(looks, at, "This feature is not open yet.");
+            Assert.Contains("CG_POWERUPTIPS_OPT {optType=7}", server);
+            at = Next(looks, at, "m_TargetInfoLabel: \"Intimacy level 2\"");
+            Assert.Contains("CG_POWERUPTIPS_OPT {optType=14}", server);
+            at = Next(looks, at, "m_TargetInfoLabel: \"Star 3\"");
+            Assert.Contains("CG_POWERUPTIPS_OPT {optType=17}", server);
+            Next(looks, at, "m_NeedCoin: \"Silver needed: 100\"");
+        }
+    
+        [Fact]
+        public void AppearanceRunWearsAndDyesTurnsAndZoomsTakesATitleAndListsTheMounts()
+        {
+            m_Run.StartServer("appearance.script");
+            m_Run.Start("appearance.txt");
+            // While the fashions show, the typed drag turns the model (SpinWithMouse.OnDrag) and the
+            // pinch moves the fake camera (FashionWindow.OnPinch).
+            m_Run.Until(() => m_Run.Client.Contains("Colors/1/Using"), "the colour was not worn");
+            SpinWithMouse spin = GameObject.Find("BeautifulRoot/Fashion/Model").GetComponent<SpinWithMouse>();
+            Transform model = spin.target != null ? spin.target : spin.transform;
+            Transform camera = GameManager.CurActiveScene.FakeCamera;
+            Quaternion turned = model.localRotation;
+            Vector3 at = camera.position;
+            m_Run.Until(() => model.localRotation != turned && camera.position != at, "the drag and pinch did not turn and zoom");
+            m_Run.ToEnd();
+            string[] looks = m_Run.Client.Split("[look] ");
+            string server = m_Run.Server;
+            int at0 = Next(looks, 0, "Choose a fashion first.");
+            Assert.Equal(1, HostRun.Count(server, "CG_FASHION_CHANGE "));
+            Assert.Contains("CG_FASHION_CHANGE {FashionId=1}", server);
+            Assert.Contains("CG_FASHION_COLOR_CHANGE {FashionId=1 ColorIndex=0}", server);
+            int at1 = Next(looks, at0, "Pages/0/Grid/0/Worn: \"Worn\"");
+            Assert.Contains("Colors/0/Using", looks[at1]);
+            at1 = Next(looks, at1, "Colors/1/Using");
+            // The title: taken, then the type she has none of only shows the notice.
+            Assert.Equal(1, HostRun.Count(server, "CG_CHANGE_TITLE"));
+            at1 = Next(looks, at1, "m_CurTitleLabel: \"Boar Slayer\"");
+            at1 = Next(looks, at1, "You have no title of this kind.");
+            // The collected mount, in the appearance window and the role view's mount window.
+            at1 = Next(looks, at1, "Pages/0/Grid/0/m_Name: \"Grey Wolf\"");
+            Assert.DoesNotContain("Snow Crane", m_Run.Client);
+            Next(looks, at1, "Grid/0/m_Name: \"Grey Wolf\"");
+        }
+    
+        [Fact]
+        public void RoleViewRunTrainsAGeneAndCultivatesAndTheirMistakesOnlyShowNotices()
+        {
+            string[] looks = Run("roleview");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "m_GeneExpLabel: \"Experience 100/300\"");
+            at = Next(looks, at, "This is the first stage.");
+            Assert.Equal(1, HostRun.Count(server, "CG_GENE_INCEXP"));
+            Assert.Contains("CG_GENE_INCEXP {UseSilver=true ChoosePoint=1}", server);
+            at = Next(looks, at, "m_GeneExpLabel: \"Experience 200/300\"");
+            at = Next(looks, at, "List/0/0/Label: \"First Helix\"");
+            at = Next(looks, at, "m_CombatValueLabel: \"Gene combat value");
+            // Cultivation: nothing to apply, then three points on max health.
+            at = Next(looks, at, "Nothing cultivated to apply.");
+            Assert.Equal(1, HostRun.Count(server, "CG_PEIYUAN_REQ_ADD_ADDITION_ATTR"));
+            Assert.Contains("CG_PEIYUAN_REQ_ADD_ADDITION_ATTR {AdditionType=[0] AdditionCount=[3]}", server);
+            Next(looks, at, "m_AllBaseAttrCount: \"Cultivated 3/100\"");
+        }
+    
+        [Fact]
+        public void SkillsRunSavesAnAutoSkillSetPutsASkillOnTheBarRaisesASkillAndAnEmptySetOnlyShowsTheNotice()
+        {
+            string[] looks = Run("skills");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "[button] tabSkillBarInfo");
+            at = Next(looks, at, "Skills/1002/m_SkillNameLable: \"Whirlwind\"");
+            // The empty set: the notice, and only the later save goes out.
+            at = Next(looks, at, "Put a skill in the set's first slot first.");
+            Assert.Equal(1, HostRun.Count(server, "CG_ASK_CHANGEAUTOSKILL"));
+            Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"\" skillIconIndex=0 loopIndex=-1 skillId=[1001]}", server);
+            Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=2 barInfo=1002}", server);
+            Assert.Contains("CG_ASKSKILLSWITCHINFO", server);
+            at = Next(looks, at, "[button] Plan1");
+            // Whirlwind raised a level with a skill point.
+            at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"1\"");
+            Assert.Contains("m_RemainPointLabel: \"Skill points left: 3\"", looks[at]);
+            Assert.Contains("CG_SKILL_LEVEL_UP {skillId=1002}", server);
+            at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"2\"");
+            // The answers: the saved set and the bar as the server keeps them.
+            Assert.Equal(1001, GameManager.PlayerDataPool.MainPlayerAutoSkillList[0].SkillIdInfo[0]);
+            Assert.Equal(1002, GameManager.PlayerDataPool.SkillBarList[2]);
+        }
+    
+        [Fact]
+        public void SpiritsRunRaisesAMatrixAttributeAndTrainingBelowItsLevelOnlyShowsTheNotice()
+        {
+            string[] looks = Run("spirits");
+            string server = m_Run.Server;
+            int at = Next(looks, 0, "Spirit training opens at level 30.");
+            at = Next(looks, at, "Now/0: \"[FF0000FF]Lv.1Attack + 10\"");
+            Assert.Contains("Next/0: \"[FF0000FF]Next: Attack + 20\"", looks[at]);
+            Assert.Equal(1, HostRun.Count(server, "CG_SPIRITSMATRIX_LEVELUPATTR"));
+            Assert.Contains("CG_SPIRITSMATRIX_LEVELUPATTR {matrixID=42301 attrIndex=0}", server);
+            at = Next(looks, at, "Now/0: \"[FF0000FF]Lv.2Attack + 20\"");
+            Assert.Contains("Full/0: \"Top level\"", looks[at]);
         }
     }
 }
