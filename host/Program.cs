@@ -70,7 +70,8 @@ namespace Host
     }
 
     // Which scene logic each scene number holds (Games.GlobeDefine.SCENE_DEFINE): 0 launch, 1 login,
-    // 2 the loading scene, the others game scenes (ActiveSceneLogic and the vegetation wind).
+    // 2 the loading scene, the others game scenes (ActiveSceneLogic and the vegetation wind, and the
+// scene's own objects when data/Scenes holds them).
     public static class Scenes
     {
         public static UILabel LaunchTip;
@@ -111,7 +112,7 @@ namespace Host
                 cam.tag = "MainCamera";
                 cam.AddComponent<Camera>();
                 GameObject ground = new GameObject("Ground");
-                ground.transform.parent = new GameObject("Scene").transform;
+                ground.transform.parent = SceneObjects(level);
                 ground.layer = 11;
                 ground.AddComponent<BoxCollider>().size = new Vector3(2000f, 0f, 2000f);
                 // The scene's UI camera (found by name), whose UICamera turns touches into the UI's
@@ -124,6 +125,24 @@ namespace Host
                 Add("Games.Scene.ActiveSceneLogic");
                 Add("setupAtsMobileVegetationShaders");
             }
+        }
+
+        // The scene's own objects (its terrain root "Scene", triggers, teleporters, the cutscenes
+        // under "TV" ...), from data/Scenes/<level>.scene in the prefab form when the scene has one,
+        // made as the engine loads a scene: each object's fields set before its Awake. Returns the
+        // terrain root "Scene", where the ground goes.
+        static Transform SceneObjects(int level)
+        {
+            string file = Path.Combine(Application.dataPath, "Scenes", level + ".scene");
+            if (!File.Exists(file)) return new GameObject("Scene").transform;
+            GameObject asset = Prefab.Build(File.ReadAllLines(file), level + ".scene", true);
+            GameObject scene = (GameObject)Object.Instantiate(asset);
+            scene.name = asset.name;
+            Transform terrain = scene.transform.Find("Scene");
+            if (terrain != null) return terrain;
+            terrain = new GameObject("Scene").transform;
+            terrain.parent = scene.transform;
+            return terrain;
         }
 
         // A scene object holding one component, found by name so the start runs with the parts

@@ -3,9 +3,11 @@ using UnityEngine;
 
 /// <summary>
 /// The cutscenes (story clips) of the active scene: which one is playing (CurCutsceneId, -1 for
-/// none), what to call when it is over, and the areas the server has armed to start one. A clip
-/// ends when it is skipped, or once its content has run; the stand-in scenes carry no clip
-/// content, so a clip ends on the frame after it starts.
+/// none), what to call when it is over, and the areas the server has armed to start one (a
+/// CutsceneAutoTrigger each, under this object). A clip's pieces stand under the scene's "TV"
+/// object (TVRoot), in the object named after its Cutscene row: it is shown and its main clip
+/// played for the row's Duration (the main player in the cutscene meanwhile), then hidden. A clip
+/// ends when it is skipped or its time is over; a row of no duration ends on the next frame.
 /// </summary>
 public class CutsceneManager : MonoBehaviour
 {
@@ -21,6 +23,8 @@ public class CutsceneManager : MonoBehaviour
     private object m_PlayOverParam = null;
     private bool m_bSpeedUp = false;
     private int m_nStartFrame = -1;
+    private float m_fEndTime = 0f;
+    private GameObject m_CutsceneObj = null;
 
     // still loading the voice / the sound of the current line, or waiting for the scene
     private bool m_bLoadingDialogVoice = false;
@@ -40,8 +44,8 @@ public class CutsceneManager : MonoBehaviour
         get { return m_nCurCutsceneId >= 0 && null == GameManager.CurActiveScene; }
     }
 
-    // cutscene per armed area (dynamic area id -> cutscene id, trigger type)
-    private Dictionary<int, KeyValuePair<int, int>> m_Triggers = new Dictionary<int, KeyValuePair<int, int>>();
+    // the trigger of each armed area (dynamic area id)
+    private Dictionary<int, CutsceneAutoTrigger> m_Triggers = new Dictionary<int, CutsceneAutoTrigger>();
 
     private bool IsPlaying()
     {
@@ -54,7 +58,8 @@ public class CutsceneManager : MonoBehaviour
     /// </summary>
     public void PlayCutscene(int nCutsceneId, OnPlayOver delPlayOver = null, object param = null)
     {
-        if (null == Games.Table.TableManager.GetCutsceneByID(nCutsceneId, 0))
+        Games.Table.Tab_Cutscene cutscene = Games.Table.TableManager.GetCutsceneByID(nCutsceneId, 0);
+        if (null == cutscene)
         {
             return;
         }
@@ -67,6 +72,31 @@ public class CutsceneManager : MonoBehaviour
         m_PlayOverParam = param;
         m_bSpeedUp = false;
         m_nStartFrame = Time.frameCount;
+        m_fEndTime = Time.time + cutscene.Duration;
+        m_CutsceneObj = FindCutsceneObj(cutscene.Name);
+        if (null != m_CutsceneObj)
+        {
+            m_CutsceneObj.SetActive(true);
+            Animation anim = m_CutsceneObj.GetComponent<Animation>();
+            if (null != anim && !string.IsNullOrEmpty(cutscene.MainCilpName))
+            {
+                anim.Play(cutscene.MainCilpName);
+            }
+        }
+        if (null != ObjManager.MainPlayer)
+        {
+            ObjManager.MainPlayer.InCutscene = true;
+        }
+    }
+
+    static GameObject FindCutsceneObj(string szName)
+    {
+        if (null == GameManager.CurActiveScene || null == GameManager.CurActiveScene.TVRoot || string.IsNullOrEmpty(szName))
+        {
+            return null;
+        }
+        Transform t = GameManager.CurActiveScene.TVRoot.transform.FindChild(szName);
+        return null != t ? t.gameObject : null;
     }
 
     public void SkipCurCutscene()
@@ -91,22 +121,40 @@ public class CutsceneManager : MonoBehaviour
     public void OnConnectLost()
     {
         FinishCurCutscene(false);
-        m_Triggers.Clear();
+        foreach (int nDynamicAreaId in new List<int>(m_Triggers.Keys))
+        {
+            DeleteTrigger(nDynamicAreaId);
+        }
     }
 
     public void CreateTrigger(int nDynamicAreaId, int nCutsceneId, int nTriggerType)
     {
-        m_Triggers[nDynamicAreaId] = new KeyValuePair<int, int>(nCutsceneId, nTriggerType);
+        DeleteTrigger(nDynamicAreaId);
+        GameObject area = new GameObject("CutsceneTrigger" + nDynamicAreaId);
+        area.transform.parent = transform;
+        area.AddComponent<BoxCollider>().isTrigger = true;
+        area.AddComponent<Rigidbody>().isKinematic = true;
+        CutsceneAutoTrigger trigger = area.AddComponent<CutsceneAutoTrigger>();
+        trigger.Init(nDynamicAreaId, nCutsceneId, nTriggerType);
+        m_Triggers[nDynamicAreaId] = trigger;
     }
 
     public void DeleteTrigger(int nDynamicAreaId)
     {
-        m_Triggers.Remove(nDynamicAreaId);
+        CutsceneAutoTrigger trigger;
+        if (m_Triggers.TryGetValue(nDynamicAreaId, out trigger))
+        {
+            m_Triggers.Remove(nDynamicAreaId);
+            if (null != trigger)
+            {
+                Destroy(trigger.gameObject);
+            }
+        }
     }
 
     void Update()
     {
-        if (IsPlaying() && Time.frameCount > m_nStartFrame)
+        if (IsPlaying() && Time.frameCount > m_nStartFrame && Time.time >= m_fEndTime)
         {
             FinishCurCutscene(true);
         }
@@ -122,6 +170,15 @@ public class CutsceneManager : MonoBehaviour
         m_bSpeedUp = false;
         m_bLoadingDialogVoice = false;
         m_bLoadingSoundEffect = false;
+        if (null != m_CutsceneObj)
+        {
+            m_CutsceneObj.SetActive(false);
+            m_CutsceneObj = null;
+        }
+        if (null != ObjManager.MainPlayer)
+        {
+            ObjManager.MainPlayer.InCutscene = false;
+        }
         if (bCallOver && null != delPlayOver)
         {
             delPlayOver(param);

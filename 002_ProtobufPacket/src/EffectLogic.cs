@@ -5,7 +5,7 @@ using Games.Table;
 
 /// <summary>
 /// Plays table-driven effects (Tab_Effect) on the object it sits on: loads the effect prefab,
-/// hangs it on the object, hands it to its EffectController, and keeps track of what is playing so
+/// hangs it on the object under an object of its EffectController, and keeps track of what is playing so
 /// it can be stopped by id. Effects the controller only deactivates are kept and reused.
 /// </summary>
 public class EffectLogic : MonoBehaviour
@@ -135,19 +135,22 @@ public class EffectLogic : MonoBehaviour
             return;
         }
 
-        GameObject effectObj = AssetManager.InstantiateObjToParent(effectRes as GameObject, gameObject.transform, effectTab.EffectName);
+        // the controller's object holds the effect as its child (EffectGameObj), as the effect
+        // scripts look for it (Bullet, the skill warnings: their parent's EffectController)
+        GameObject controllerObj = new GameObject(effectTab.EffectName);
+        controllerObj.transform.parent = gameObject.transform;
+        controllerObj.transform.localPosition = Vector3.zero;
+        controllerObj.transform.localRotation = Quaternion.identity;
+        GameObject effectObj = AssetManager.InstantiateObjToParent(effectRes as GameObject, controllerObj.transform, effectTab.EffectName);
         if (null == effectObj)
         {
+            Destroy(controllerObj);
             return;
         }
         effectObj.transform.localPosition = new Vector3(effectTab.X, effectTab.Y, effectTab.Z);
         effectObj.transform.localRotation = Quaternion.Euler(effectTab.RotationX, effectTab.RotationY, effectTab.RotationZ);
 
-        EffectController controller = effectObj.GetComponent<EffectController>();
-        if (null == controller)
-        {
-            controller = effectObj.AddComponent<EffectController>();
-        }
+        EffectController controller = controllerObj.AddComponent<EffectController>();
         controller.EffectID = effectID;
         controller.EffectGameObj = effectObj;
         StartController(controller, effectTab, delLoadOver, delStop, param);

@@ -25,6 +25,7 @@ public class SkillBarController : MonoBehaviour
 	public UISprite m_XPProgress;
 	public GameObject m_XPReady;
 	public UISprite[] m_SkillIcons;
+	public SkillBarCD[] m_SkillCDs;
 
 	int m_CurSeleSkillBar = 1;
 	Obj_Char m_RangeEffectTarget = null;
@@ -89,7 +90,7 @@ public class SkillBarController : MonoBehaviour
 
 	/// <summary>
 	/// Puts each slot's skill icon on m_SkillIcons (slot k at bar index k + 2), or the empty
-	/// slot look.
+	/// slot look, and starts the slot's cool-down display (m_SkillCDs) on its skill.
 	/// </summary>
 	public void UpdateSkillBtListInfo()
 	{
@@ -113,7 +114,15 @@ public class SkillBarController : MonoBehaviour
 				if (null != skillBase)
 				{
 					icon = skillBase.Icon;
+					if (null != m_SkillCDs && i < m_SkillCDs.Length && null != m_SkillCDs[i])
+					{
+						m_SkillCDs[i].Init(skillEx.Id, icon, false, PlayerData.GetAutoSkillIndexFromBarInfo(bar[index]));
+					}
 				}
+			}
+			else if (null != m_SkillCDs && i < m_SkillCDs.Length && null != m_SkillCDs[i])
+			{
+				m_SkillCDs[i].HideCDInfo();
 			}
 			m_SkillIcons[i].spriteName = icon;
 		}

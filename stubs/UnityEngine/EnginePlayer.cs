@@ -34,7 +34,7 @@ namespace UnityEngine
         public static bool QuitRequested { get { return s_Quit; } }
         internal static void RequestQuit() { s_Quit = true; }
 
-        // One frame: Start for new behaviours, FixedUpdate steps due, Update, Invoke, coroutines, LateUpdate, end-of-frame
+        // One frame: Start for new behaviours, FixedUpdate steps due (each with its trigger contacts), Update, Invoke, coroutines, LateUpdate, end-of-frame
         // coroutines, destroys that fell due, then a pending LoadLevel.
         public static void Frame(float deltaTime)
         {
@@ -49,6 +49,7 @@ namespace UnityEngine
                 foreach (MonoBehaviour mb in s_Behaviours.ToArray())
                     if (mb.m_Started && mb.m_ActiveEnabled && !mb.m_Destroyed) Call(mb, "FixedUpdate");
                 RunCoroutines(CoroutinePhase.FixedUpdate);
+                Physics.StepTriggers();
                 Time.EndFixedStep();
             }
             foreach (MonoBehaviour mb in s_Behaviours.ToArray())
@@ -75,6 +76,7 @@ namespace UnityEngine
             s_Coroutines.Clear();
             s_Invokes.Clear();
             ClearEngineComponents();
+            Physics.ResetContacts();
             s_PendingLevel = -1;
             s_PendingLevelName = null;
             s_PendingLoads.Clear();

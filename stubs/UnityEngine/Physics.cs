@@ -182,6 +182,42 @@ namespace UnityEngine
             }
             return found;
         }
+        // Trigger contacts, as the engine's physics step reports them: a trigger collider and another
+        // collider of active objects, one of the two with a Rigidbody, whose bounds overlap. Both
+        // objects get OnTriggerEnter on the step the overlap starts, OnTriggerStay on each later
+        // step and OnTriggerExit when it ends (the other's collider as the argument).
+        static readonly HashSet<KeyValuePair<Collider, Collider>> s_Contacts = new HashSet<KeyValuePair<Collider, Collider>>();
+
+        internal static void ResetContacts() { s_Contacts.Clear(); }
+
+        internal static void StepTriggers()
+        {
+            List<Collider> all = Colliders(AllLayers);
+            HashSet<KeyValuePair<Collider, Collider>> now = new HashSet<KeyValuePair<Collider, Collider>>();
+            foreach (Collider trigger in all)
+            {
+                if (!trigger.isTrigger) continue;
+                foreach (Collider other in all)
+                {
+                    if (other == trigger || other.gameObject == trigger.gameObject || (other.isTrigger && now.Contains(new KeyValuePair<Collider, Collider>(other, trigger)))) continue;
+                    if (trigger.attachedRigidbody == null && other.attachedRigidbody == null) continue;
+                    if (trigger.bounds.Intersects(other.bounds)) now.Add(new KeyValuePair<Collider, Collider>(trigger, other));
+                }
+            }
+            foreach (KeyValuePair<Collider, Collider> pair in now)
+                Contact(pair, s_Contacts.Contains(pair) ? "OnTriggerStay" : "OnTriggerEnter");
+            foreach (KeyValuePair<Collider, Collider> pair in s_Contacts)
+                if (!now.Contains(pair) && !pair.Key.m_Destroyed && !pair.Value.m_Destroyed) Contact(pair, "OnTriggerExit");
+            s_Contacts.Clear();
+            s_Contacts.UnionWith(now);
+        }
+
+        static void Contact(KeyValuePair<Collider, Collider> pair, string message)
+        {
+            pair.Key.gameObject.SendMessage(message, pair.Value, SendMessageOptions.DontRequireReceiver);
+            if (!pair.Value.m_Destroyed) pair.Value.gameObject.SendMessage(message, pair.Key, SendMessageOptions.DontRequireReceiver);
+        }
+
         public static void IgnoreLayerCollision(int layer1, int layer2) { }
         public static void IgnoreLayerCollision(int layer1, int layer2, bool ignore) { }
         public static void IgnoreCollision(Collider collider1, Collider collider2) { }

@@ -11,6 +11,7 @@
 //                                        object, its Transform or its component of the field's type;
 //                                        @Resource/Path (Resources.Load); [4] an array or List of 4
 //                                        (blank widgets for objects); [a, b]; "text"; 3; -1.5; true;
+//                                        a Vector3 (x, y, z);
 //                                        an enum member; null (the filler leaves it null);
 //                                        "GameObject.layer = 12" sets the object itself
 using System;
@@ -188,6 +189,11 @@ namespace UnityEngine
                 Component c = go.GetComponent(type);
                 if (c == null) throw new FormatException(source + ": " + text + " holds no " + type.Name);
                 return c;
+            }
+            if (type == typeof(Vector3) && text.StartsWith("(") && text.EndsWith(")"))
+            {
+                string[] xyz = text.Substring(1, text.Length - 2).Split(',');
+                return new Vector3(float.Parse(xyz[0], CultureInfo.InvariantCulture), float.Parse(xyz[1], CultureInfo.InvariantCulture), float.Parse(xyz[2], CultureInfo.InvariantCulture));
             }
             if (type.IsEnum) return Enum.Parse(type, text);
             if (type == typeof(string)) return text;

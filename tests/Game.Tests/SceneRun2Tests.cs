@@ -16,6 +16,8 @@ namespace Game.Tests
         public void Dispose()
         {
             m_Run.Dispose();
+            // the pinch's end is kept (static) to swallow the next tap
+            CameraController.IsEverPinched = false;
         }
 
         static float CameraScale()

@@ -966,6 +966,9 @@ namespace Games.LogicObj
 				return;
 			
 			m_fLastRequestTeleportInSceneTime = Time.time;
+			CG_TELEPORT_INSCENE_PAK pak = new CG_TELEPORT_INSCENE_PAK();
+			pak.data.TeleportId = nTeleportID;
+			pak.SendPacket();
 		}
 
         public void AdjustMainPlayerEnterSceneRotate()

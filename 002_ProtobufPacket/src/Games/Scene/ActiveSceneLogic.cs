@@ -1833,6 +1833,25 @@ namespace Games.Scene
 				}
 			}
 			this.CreateTeleportFeiTian();
+			this.CreateTeleportInScene();
+		}
+		// The in-scene teleporters of the running scene (TeleportInScene rows), each at its start point.
+		private void CreateTeleportInScene()
+		{
+			foreach (KeyValuePair<int, List<Tab_TeleportInScene>> current in TableManager.GetTeleportInScene())
+			{
+				foreach (Tab_TeleportInScene tel in current.Value)
+				{
+					if (tel.SceneId != GameManager.RunningScene)
+					{
+						continue;
+					}
+					GameObject gameObject = new GameObject("TeleportInScene" + tel.Id);
+					gameObject.transform.parent = this.m_TeleportRoot;
+					gameObject.transform.position = ActiveSceneLogic.GetTerrainPosition(new Vector3(tel.FromPoxX, 0f, tel.FromPosZ));
+					gameObject.AddComponent<TeleportInScene>().TeleportID = tel.Id;
+				}
+			}
 		}
 		private void CreateTeleport(Tab_Teleport tel)
 		{
