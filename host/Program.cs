@@ -106,13 +106,18 @@ namespace Host
             }
             else
             {
-                // A game scene's camera and its ground (the terrain's collider, at height 0, on the
-                // layer that taps on the ground hit); the scene's art is not shipped.
-                GameObject cam = new GameObject("Main Camera");
-                cam.tag = "MainCamera";
-                cam.AddComponent<Camera>();
+                // A game scene's own objects, its camera (unless the scene has one) and its ground
+                // (the terrain's collider, at height 0, on the layer that taps on the ground hit);
+                // the scene's art is not shipped.
+                Transform terrain = SceneObjects(level);
+                if (Camera.main == null)
+                {
+                    GameObject cam = new GameObject("Main Camera");
+                    cam.tag = "MainCamera";
+                    cam.AddComponent<Camera>();
+                }
                 GameObject ground = new GameObject("Ground");
-                ground.transform.parent = SceneObjects(level);
+                ground.transform.parent = terrain;
                 ground.layer = 11;
                 ground.AddComponent<BoxCollider>().size = new Vector3(2000f, 0f, 2000f);
                 // The scene's UI camera (found by name), whose UICamera turns touches into the UI's

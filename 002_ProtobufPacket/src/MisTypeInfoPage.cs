@@ -125,12 +125,19 @@ public abstract class MisTypeInfoPage<TPage> : MonoBehaviour where TPage : MisTy
         for (int i = 0; i < misIDs.Count; i++)
         {
             // the first mission is shown when the page opens
-            if (InitMisItem(CreateMisItem(m_ResMisItem, misIDs[i], m_NodeTable.gameObject), misIDs[i], m_bIsFirstOpen))
+            if (InitMisItem(CreateMisItem(m_ResMisItem, misIDs[i], GetItemParent(misIDs[i])), misIDs[i], m_bIsFirstOpen))
             {
                 m_bIsFirstOpen = false;
             }
         }
         m_NodeTable.Reposition();
+    }
+
+    // Where the item of a mission goes: the page's table (a page with sections returns its
+    // section's grid).
+    protected virtual GameObject GetItemParent(int nMisID)
+    {
+        return m_NodeTable.gameObject;
     }
 
     public void MisItemClick(int nMisID)

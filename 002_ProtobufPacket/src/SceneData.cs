@@ -42,9 +42,14 @@ public class SceneData
         SetSceneInst(packet.sceneinst, packet.sceneinstcount, packet.sceneactivation);
     }
 
+    // the server's answer to the map's change-channel button: the channel list opens on it
     public static void UpdateSceneInst(GC_RET_CHANNELINFO packet)
     {
         SetSceneInst(packet.sceneinst, packet.sceneinstcount, packet.sceneactivation);
+        if (null != SceneMapController.Instance())
+        {
+            SceneMapController.Instance().ShowChannelInfo();
+        }
     }
 
     static void SetSceneInst(int nSceneInst, int nSceneInstCount, List<int> activeList)

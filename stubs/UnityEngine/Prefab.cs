@@ -225,7 +225,7 @@ namespace UnityEngine
 
         // Gives the component's null public GameObject and Component fields blank widgets: children
         // named after the field, holding a component of the field's type; null public arrays and
-        // Lists are made empty.
+        // Lists are made empty, null public curves empty curves.
         public static void Fill(Component logic) { Fill(logic, null); }
 
         static void Fill(Component logic, HashSet<string> explicitNull)
@@ -238,6 +238,12 @@ namespace UnityEngine
                 if (list && !field.IsInitOnly && field.GetValue(logic) == null && (explicitNull == null || !explicitNull.Contains(Key(logic, field.Name))))
                 {
                     field.SetValue(logic, t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : Activator.CreateInstance(t));
+                    continue;
+                }
+                // As the engine keeps it, a public curve that the prefab leaves out is an empty curve.
+                if (t == typeof(AnimationCurve) && field.GetValue(logic) == null)
+                {
+                    field.SetValue(logic, new AnimationCurve());
                     continue;
                 }
                 bool widget = t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);

@@ -6,8 +6,10 @@ using Xunit;
 namespace Game.Tests
 {
     /// <summary>
-    /// The second game scene run as a person makes it (scene2.script, scene2.txt): the tracker's tap
-    /// walks to the elder and the arrival event opens his dialog; the pinch zooms the camera.
+    /// The second and third game scene runs as a person makes them: the tracker's tap walks to the
+    /// elder and the arrival event opens his dialog, the pinch zooms the camera (scene2); the drop
+    /// and the basket are picked up, the mission window's pages list their missions, the guide's
+    /// first step shows, the map changes the line (scene3).
     /// </summary>
     public class SceneRun2Tests : IDisposable
     {
@@ -39,6 +41,27 @@ namespace Game.Tests
             float before = CameraScale();
             m_Run.ToEnd();
             Assert.True(CameraScale() < before, "the pinch did not zoom in: " + before + " -> " + CameraScale());
+        }
+
+        [Fact]
+        public void PickUpsMissionPagesGuideAndTheMapsLineChange()
+        {
+            m_Run.StartServer("scene3.script");
+            m_Run.Start("scene3.txt");
+            m_Run.ToEnd();
+            string client = m_Run.Client, server = m_Run.Server;
+            Assert.Contains("CG_ASK_PICKUP_ITEM {objId=20001}", server);
+            Assert.Contains("CG_MISSION_STATE {nMisID=20002 State=2}", server);
+            Assert.Contains("List/Table/20001/Missions/20002/Name: \"The Lost Basket\"", client);
+            Assert.Contains("List/Table/1/Missions/20003/Name: \"The Hermit's Jar\"", client);
+            Assert.Contains("List/Table/0/Missions/20004/Name: \"Heyang Patrol\"", client);
+            Assert.Contains("List/Table/2020/Name: \"The Guild Store\"", client);
+            Assert.Contains("Remind/Label: \"Tap the mission to go on with it.\"", client);
+            // The line Mira is on: the notice, and only the other line is asked for.
+            Assert.Contains("\"You are already on this line.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_REQ_CHANGEINST"));
+            Assert.Contains("CG_REQ_CHANGEINST {channelID=1}", server);
+            Assert.Contains("Channel: \"Line 2\"", client);
         }
     }
 }

@@ -16,10 +16,19 @@ namespace Games.LogicObj
         }
 
         private bool m_bIsValid = true;
+        // picked up (the server's answer), its icon plays its flight to the bag
         public bool IsValid
         {
             get { return m_bIsValid; }
-            set { m_bIsValid = value; }
+            set
+            {
+                m_bIsValid = value;
+                DropIconItem icon = GetComponentInChildren<DropIconItem>();
+                if (!value && null != icon)
+                {
+                    icon.PlayAnim();
+                }
+            }
         }
 
         private int m_nType = -1;
@@ -72,6 +81,12 @@ namespace Games.LogicObj
             m_bIsValid = true;
 
             ObjTransform.position = Scene.ActiveSceneLogic.GetTerrainPosition(new Vector3(initData.m_fX, 0.0f, initData.m_fZ));
+            // the item's icon over it (its kind's sprite, or the item's own)
+            DropIconItem icon = GetComponentInChildren<DropIconItem>();
+            if (null != icon)
+            {
+                icon.Init(m_nType, m_nItemId);
+            }
             return true;
         }
 
