@@ -12,8 +12,9 @@ namespace UnityEngine
         static readonly Dictionary<Type, FieldInfo[]> s_Fields = new Dictionary<Type, FieldInfo[]>();
 
         // Fields of the component's classes that the engine keeps with an object (public or
-        // [SerializeField], not [NonSerialized], not readonly, of a kind it stores); the rest keep
-        // what the new component's constructor gave them.
+        // [SerializeField], or an engine component's property setting; not [NonSerialized], not
+        // readonly, of a kind it stores); the rest keep what the new component's constructor gave
+        // them.
         static FieldInfo[] FieldsOf(Type type)
         {
             FieldInfo[] r;
@@ -30,7 +31,10 @@ namespace UnityEngine
         static bool Kept(FieldInfo f)
         {
             if (f.IsInitOnly || f.IsNotSerialized) return false;
-            if (!f.IsPublic && !f.IsDefined(typeof(SerializeField), true)) return false;
+            // An engine component's settings (a collider's size, a body's isKinematic ...) are
+            // properties here, kept in their backing fields.
+            bool engineSetting = f.DeclaringType.Namespace == "UnityEngine" && f.Name.EndsWith(">k__BackingField");
+            if (!f.IsPublic && !engineSetting && !f.IsDefined(typeof(SerializeField), true)) return false;
             Type t = f.FieldType;
             if (typeof(Delegate).IsAssignableFrom(t) || t.IsInterface || t.IsPointer) return false;
             if (t.IsGenericType && t.GetGenericTypeDefinition() != typeof(List<>)) return false;
