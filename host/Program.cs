@@ -71,7 +71,7 @@ namespace Host
 
     // Which scene logic each scene number holds (Games.GlobeDefine.SCENE_DEFINE): 0 launch, 1 login,
     // 2 the loading scene, the others game scenes (ActiveSceneLogic and the vegetation wind, and the
-// scene's own objects when data/Scenes holds them).
+    // scene's own objects when data/Scenes holds them).
     public static class Scenes
     {
         public static UILabel LaunchTip;
