@@ -1,0 +1,47 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The dungeons run (stubs/GameServer/dungeons.txt with dungeons.script): the activity window,
+    /// a dungeon refused for want of entries, the recommended dungeon entered and cleared, the
+    /// arena and the Nian beast's den.
+    /// </summary>
+    public class DungeonsRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        [Fact]
+        public void DungeonIsEnteredClearedAndLeft()
+        {
+            m_Run.StartServer("dungeons.script");
+            m_Run.Start("dungeons.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server;
+            string[] looks = m_Run.Client.Split("[look] ");
+
+            Assert.Contains("CG_ASK_ACTIVENESSAWARD {awardIndex=1}", server);
+            Assert.Contains("CG_REQ_WORLD_GROUPINFO", server);
+            // The Old Mine has no entries left: the notice, and only the Forest Cave is asked for.
+            Assert.Contains(looks, l => l.Contains("\"No entries left today (entries without rewards: 0).\""));
+            Assert.DoesNotContain("SceneID=70012", server);
+            Assert.Contains("Grid/99999999/Name: \"Forest Cave\"", Array.Find(looks, l => l.StartsWith("MisTrack")));
+            Assert.Contains("CG_OPEN_COPYSCENE {SceneID=70002 Mode=1 Grade=0}", server);
+            // The result: the turned card holds the reward the server gave, which is then asked for.
+            Assert.Contains("Cards/Card2/Item/m_Count: \"3\"", Array.FindLast(looks, l => l.StartsWith("Win")));
+            Assert.Contains("CG_ASK_COPYSCENE_REWARD {SceneID=70002 ItemID=20001}", server);
+            Assert.Contains("CG_LEAVE_COPYSCENE", server);
+            Assert.Equal(5, UnityEngine.Application.loadedLevel);
+
+            Assert.Contains("CG_REQ_CHALLENGE {opponentGuid=70501}", server);
+            Assert.Contains("RankPos: \"Place 40\"", Array.FindAll(looks, l => l.StartsWith("PKoffline"))[1]);
+            Assert.Contains("CG_OPEN_COPYSCENE {SceneID=218", server);
+        }
+    }
+}
