@@ -267,6 +267,11 @@ namespace GameServer
             {
                 return Enum.Parse(type, text);
             }
+            if (text == "today")
+            {
+                DateTime day = DateTime.Now;
+                return Convert.ChangeType(day.Year * 10000 + day.Month * 100 + day.Day, type, CultureInfo.InvariantCulture);
+            }
             if (text == "now" || text.StartsWith("now+"))
             {
                 long later = text == "now" ? 0 : long.Parse(text.Substring(4), CultureInfo.InvariantCulture);

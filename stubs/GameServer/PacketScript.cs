@@ -27,7 +27,8 @@ namespace GameServer
     ///   send [&lt;ID&gt;] &lt;GC_CLASS&gt; f=v ...  one server message (without ID: its ESERVER_MSG number);
     ///                              more f=v may follow on indented lines
     /// Values: 12, -3, 1.5, true, "text", [1,2,3], ["a","b"], now (the current Unix time in seconds,
-    /// for a number field), now+N (N seconds later). Paths: a.b=1 (nested message),
+    /// for a number field), now+N (N seconds later), today
+    /// (the local date as the number yyyyMMdd). Paths: a.b=1 (nested message),
     /// list[0].name="x" (entry of a repeated message field). # starts a comment.
     /// </summary>
     public class PacketScript
