@@ -1,0 +1,43 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The pvp run (stubs/GameServer/pvp.txt with pvp.script): the big world PvP's sign-up (and the
+    /// second sign-up that only shows the code's notice), its three reward views, the PK settings'
+    /// kills and duels, the dragons' guilds, the scene bosses and the hepta duel's rewards.
+    /// </summary>
+    public class PvpRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        [Fact]
+        public void SignUpOnceAndShowThePvPViews()
+        {
+            m_Run.StartServer("pvp.script");
+            m_Run.Start("pvp.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server;
+            string client = m_Run.Client;
+
+            Assert.Equal(1, HostRun.Count(server, "CG_BIGWORLDPVP_PRE_SIGNUP"));
+            Assert.Contains("\"Your sword team is already signed up.\"", client);
+            Assert.Contains("BWPFAwardGrid(Clone)/1/Items/1/Count: \"50000\"", client);
+            Assert.Contains("BWPPAwardGrid(Clone)/2/Items/0/Count: \"12000\"", client);
+            Assert.Contains("BWPHAwardGrid(Clone)/2/Items/2/Count: \"5\"", client);
+            Assert.Contains("CG_ASK_WILDSCENEDUELINFO", server);
+            Assert.Contains("Duels/List/1/Name: \"Dax\"", client);
+            Assert.Contains("CG_BIGWORLD_ASK_DRAGON_LIST {nType=0}", server);
+            Assert.Contains("Others/1/Name: \"Dusk\"", client);
+            Assert.Contains("CG_ASK_BIGWORLDSCENEBOSSINFO {askBossId=70801}", server);
+            Assert.Contains("Bosses/0/Active: \"Up now\"", client);
+            Assert.Contains("PKOnlineReward(Clone)/3/Items/1/Count: \"30\"", client);
+        }
+    }
+}
