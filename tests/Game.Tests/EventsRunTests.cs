@@ -1,0 +1,39 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The events run (stubs/GameServer/events.txt with events.script): the chess board's free cell
+    /// opened, the next one refused by the code's box for want of yuanbao, the elite monsters and the
+    /// heavenly treasury.
+    /// </summary>
+    public class EventsRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        [Fact]
+        public void ChessCellOpensOnceAndTheDearOneIsRefused()
+        {
+            m_Run.StartServer("events.script");
+            m_Run.Start("events.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server;
+            string client = m_Run.Client;
+
+            Assert.Contains("CG_REQ_CHESSBOARD_CELL_INFO", server);
+            Assert.Equal(1, HostRun.Count(server, "CG_OPEN_CHESSBOARD_CELL_INFO"));
+            Assert.Contains("CG_OPEN_CHESSBOARD_CELL_INFO {OpenIndex=3}", server);
+            Assert.Contains("Board/Grid/1003/Item/m_Count: \"5\"", client);
+            Assert.Contains("Box/Text: \"Not enough yuanbao. Go to the shop?\"", client);
+            Assert.Contains("CG_ASK_ELITENPCCREATECD {askSceneClassId=5}", server);
+            Assert.Contains("Scenes/5/Desc: \"Heyang Hills\"", client);
+            Assert.Contains("Tiers/1/Name: \"Gate of Dust\"", client);
+        }
+    }
+}
