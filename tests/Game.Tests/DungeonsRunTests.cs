@@ -22,7 +22,12 @@ namespace Game.Tests
         {
             m_Run.StartServer("dungeons.script");
             m_Run.Start("dungeons.txt");
+            // A long run: its stages each get the time a stage may take.
+            m_Run.Until(() => m_Run.Client.Contains("[look] MisTrack"), "the run did not reach the recommendation");
+            m_Run.Until(() => m_Run.Client.Contains("[look] PKoffline"), "the run did not reach the arena");
             m_Run.ToEnd();
+            // The stand-in prints what it got a little later than the client sends it.
+            m_Run.Until(() => m_Run.Server.Contains("CG_OPEN_COPYSCENE {SceneID=218"), "the server did not print the run's last request");
             string server = m_Run.Server;
             string[] looks = m_Run.Client.Split("[look] ");
 

@@ -23,6 +23,8 @@ namespace Game.Tests
             m_Run.StartServer("exams.script");
             m_Run.Start("exams.txt");
             m_Run.ToEnd();
+            // The stand-in prints what it got a little later than the client sends it.
+            m_Run.Until(() => m_Run.Server.Contains("CG_ANSWER_LANTERN_EXAM"), "the server did not print the run's last request");
             string server = m_Run.Server;
             string[] looks = m_Run.Client.Split("[look] ");
 

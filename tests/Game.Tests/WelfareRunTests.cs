@@ -27,7 +27,11 @@ namespace Game.Tests
         {
             m_Run.StartServer("welfare.script");
             m_Run.Start("welfare.txt");
+            // A long run: its stages each get the time a stage may take.
+            m_Run.Until(() => m_Run.Client.Contains("[look] QianDao"), "the run did not reach the daily sign-in");
             m_Run.ToEnd();
+            // The stand-in prints what it got a little later than the client sends it.
+            m_Run.Until(() => m_Run.Server.Contains("CG_REQ_CLICK_JUSTICEOREVIL"), "the server did not print the run's last request");
             string server = m_Run.Server;
             string[] looks = m_Run.Client.Split("[look] ");
 
@@ -49,7 +53,7 @@ namespace Game.Tests
             Assert.Contains("CG_ASK_LEVELREWARD {rewardId=1}", server);
             Assert.Contains("Grid/0/Got: \"Claimed\"", Look(looks, "ShengJi", 1));
             Assert.Contains("CG_ASK_KXJFAWARD {AwardID=0}", server);
-            Assert.Contains("LeftTime: \"Next reward in 04:5", Look(looks, "ZaiXian", 1));
+            Assert.Contains("Grid/0/Got: \"Claimed\"", Look(looks, "ZaiXian", 1));
             Assert.Contains("CG_ASK_GETREWARDFORSIGNIN_DAILY {signInIndex=3}", server);
             Assert.Contains("Signed: \"Signed this month: 3\"", Look(looks, "QianDao", 1));
             Assert.Contains("Award/GetAward/Label: \"Claimed\"", Look(looks, "HuiGui", 1));
