@@ -37,12 +37,16 @@ namespace Host
             {
                 string line;
                 while ((line = input.ReadLine()) != null) m_Lines.Enqueue(line);
+                InputEnded = true;
             });
             reader.IsBackground = true;
             reader.Start();
         }
 
         public void Add(string line) { m_Lines.Enqueue(line); }
+
+        // The reader has come to the end of its input.
+        public volatile bool InputEnded;
 
         // Every line typed, no touch in progress and the last wait over.
         public bool Done { get { return m_Lines.IsEmpty && m_Gesture == null && Time.time >= m_WaitUntil; } }

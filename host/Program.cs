@@ -14,38 +14,45 @@ namespace Host
 {
     public static class Program
     {
-        // Usage: Game [--frames N] [--persistent DIR] < typed commands (Commands.cs)
+        // Usage: Game [--frames N] [--persistent DIR] [--streaming DIR] < typed commands (Commands.cs)
         public static int Main(string[] args)
         {
             int frames = -1;
-            string persistent = null;
+            string persistent = null, streaming = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--frames") frames = int.Parse(args[i + 1]);
                 else if (args[i] == "--persistent") persistent = args[i + 1];
+                else if (args[i] == "--streaming") streaming = args[i + 1];
             }
             string data = Path.Combine(FindRoot(), "data");
             if (persistent == null)
                 persistent = Path.Combine(Path.GetTempPath(), "game-persistent");
             Directory.CreateDirectory(persistent);
-            Start(data, persistent);
+            Start(data, persistent, streaming ?? Path.Combine(data, "StreamingAssets"));
             Commands commands = new Commands(Console.Out);
             commands.StartReading(Console.In);
             string tip = null;
+            bool done = false;
             for (int n = 0; n != frames && !EnginePlayer.QuitRequested; n++)
             {
                 commands.Step();
                 EnginePlayer.Frame(1f / 30f);
                 tip = ShowTip(tip);
+                if (!done && commands.InputEnded && commands.Done)
+                {
+                    done = true;
+                    Console.WriteLine("[host] typed commands done");
+                }
                 System.Threading.Thread.Sleep(5);
             }
             return 0;
         }
 
         // Sets the data folders, hands scene loading to Scenes.Build and builds the launch scene.
-        public static void Start(string data, string persistent)
+        public static void Start(string data, string persistent, string streaming)
         {
-            EnginePlayer.SetPaths(data, Path.Combine(data, "StreamingAssets"), persistent, Path.Combine(data, "Resources"));
+            EnginePlayer.SetPaths(data, streaming, persistent, Path.Combine(data, "Resources"));
             EnginePlayer.SceneLoader = Scenes.Build;
             Scenes.Build(0);
         }

@@ -42,7 +42,7 @@ namespace Game.Tests
             Assert.Contains("Cards/Card2/Item/m_Count: \"3\"", Array.FindLast(looks, l => l.StartsWith("Win")));
             Assert.Contains("CG_ASK_COPYSCENE_REWARD {SceneID=70002 ItemID=20001}", server);
             Assert.Contains("CG_LEAVE_COPYSCENE", server);
-            Assert.Equal(5, UnityEngine.Application.loadedLevel);
+            Assert.Equal("[host] scene 5", Array.FindLast(m_Run.Client.Split('\n'), l => l.StartsWith("[host] scene")));
 
             Assert.Contains("CG_REQ_CHALLENGE {opponentGuid=70501}", server);
             Assert.Contains("RankPos: \"Place 40\"", Array.FindAll(looks, l => l.StartsWith("PKoffline"))[1]);

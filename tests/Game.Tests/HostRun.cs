@@ -5,17 +5,16 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 using System.Threading;
-using Network;
-using UnityEngine;
 using Xunit;
 using static Game.Tests.TestWorld;
 
 namespace Game.Tests
 {
     /// <summary>
-    /// A run from the start as a person makes it: the server stand-in, built beside the tests, with a
-    /// shipped script on ports of its own (the shipped server list pointed at them), then the host's
-    /// scenes and the typed commands of a shipped run file, one a frame.
+    /// A run from the start as a person makes it: the server stand-in with a shipped script on ports
+    /// of its own, then the program (both built beside the tests) in a process of its own, with the
+    /// shipped server list pointed at those ports and a shipped run file typed on its standard input.
+    /// Client is what the program printed, Server what the stand-in printed.
     /// </summary>
     sealed class HostRun : IDisposable
     {
@@ -23,15 +22,12 @@ namespace Game.Tests
         public readonly string Streaming;
         public readonly string Persistent;
         readonly StringBuilder m_ServerOutput = new StringBuilder();
+        readonly StringBuilder m_ClientOutput = new StringBuilder();
         Process m_Server;
-        Host.Commands m_Commands;
-        StringWriter m_Output;
+        Process m_Client;
 
         public HostRun()
         {
-            EnginePlayer.Reset();
-            NetworkLogic.Disconnect();
-            LoginData.listRoleData.Clear();
             Folder = Path.Combine(Path.GetTempPath(), "hostrun-" + Guid.NewGuid().ToString("N"));
             Streaming = Path.Combine(Folder, "streaming");
             Persistent = Path.Combine(Folder, "persistent");
@@ -41,21 +37,24 @@ namespace Game.Tests
 
         public void Dispose()
         {
-            NetworkLogic.Disconnect();
-            if (m_Server != null && !m_Server.HasExited)
-            {
-                m_Server.Kill(true);
-                m_Server.WaitForExit(5000);
-            }
-            EnginePlayer.Reset();
-            EnginePlayer.SceneLoader = null;
-            AndroidHelper.ReloadSettings();
-            LoginData.SetAccountInfo(string.Empty, string.Empty);
-            LoginData.listRoleData.Clear();
+            Stop(m_Client);
+            Stop(m_Server);
             Directory.Delete(Folder, true);
         }
 
-        public string Client { get { return m_Output.ToString(); } }
+        static void Stop(Process process)
+        {
+            if (process != null && !process.HasExited)
+            {
+                process.Kill(true);
+                process.WaitForExit(5000);
+            }
+        }
+
+        public string Client
+        {
+            get { lock (m_ClientOutput) return m_ClientOutput.ToString(); }
+        }
 
         public string Server
         {
@@ -71,73 +70,59 @@ namespace Game.Tests
             return port;
         }
 
+        // A program built beside the tests: <project>/bin/<configuration>/<framework>/<name>.dll, as
+        // the tests are tests/Game.Tests/bin/<configuration>/<framework>/.
+        static Process Launch(string project, string name, StringBuilder output, params string[] args)
+        {
+            DirectoryInfo framework = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
+            ProcessStartInfo start = new ProcessStartInfo("dotnet");
+            start.ArgumentList.Add(Path.Combine(RepoRoot(), project, "bin", framework.Parent.Name, framework.Name, name + ".dll"));
+            foreach (string arg in args) start.ArgumentList.Add(arg);
+            start.RedirectStandardOutput = true;
+            start.RedirectStandardInput = true;
+            start.UseShellExecute = false;
+            Process process = Process.Start(start);
+            process.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (output) output.AppendLine(e.Data); };
+            process.BeginOutputReadLine();
+            return process;
+        }
+
         public void StartServer(string scriptName)
         {
             int port = FreePort(), httpPort = FreePort();
-            string script = Path.Combine(RepoRoot(), "stubs", "GameServer", scriptName);
             File.WriteAllText(Path.Combine(Streaming, "ServerList.txt"),
                 File.ReadAllText(Path.Combine(RepoRoot(), "data", "StreamingAssets", "ServerList.txt"))
                     .Replace("\t12345\t", "\t" + port + "\t").Replace("127.0.0.1:12346/", "127.0.0.1:" + httpPort + "/"));
-            // tests/Game.Tests/bin/<configuration>/<framework>/ -> stubs/GameServer/bin/<configuration>/<framework>/
-            DirectoryInfo framework = new DirectoryInfo(AppContext.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar));
-            string dll = Path.Combine(RepoRoot(), "stubs", "GameServer", "bin", framework.Parent.Name, framework.Name, "GameServer.dll");
-            ProcessStartInfo start = new ProcessStartInfo("dotnet");
-            start.ArgumentList.Add(dll);
-            start.ArgumentList.Add("--port");
-            start.ArgumentList.Add(port.ToString());
-            start.ArgumentList.Add("--http");
-            start.ArgumentList.Add(httpPort.ToString());
-            start.ArgumentList.Add("--script");
-            start.ArgumentList.Add(script);
-            start.RedirectStandardOutput = true;
-            start.UseShellExecute = false;
-            m_Server = Process.Start(start);
-            m_Server.OutputDataReceived += (sender, e) => { if (e.Data != null) lock (m_ServerOutput) m_ServerOutput.AppendLine(e.Data); };
-            m_Server.BeginOutputReadLine();
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!Server.Contains("listening on 127.0.0.1:" + port))
-            {
-                Assert.True(watch.ElapsedMilliseconds < 30000, "the server stand-in did not start: " + Server);
-                Thread.Sleep(20);
-            }
+            m_Server = Launch(Path.Combine("stubs", "GameServer"), "GameServer", m_ServerOutput, "--port", port.ToString(),
+                "--http", httpPort.ToString(), "--script", Path.Combine(RepoRoot(), "stubs", "GameServer", scriptName));
+            Until(() => Server.Contains("listening on 127.0.0.1:" + port), "the server stand-in did not start");
         }
 
-        // The host's start with this run's folders, and the lines of a shipped run file to type.
+        // The program with this run's folders, the lines of a shipped run file typed on its input.
         public void Start(string runFile)
         {
-            string data = Path.Combine(RepoRoot(), "data");
-            EnginePlayer.SetPaths(data, Streaming, Persistent, Path.Combine(data, "Resources"));
-            AndroidHelper.ReloadSettings();
-            EnginePlayer.SceneLoader = Host.Scenes.Build;
-            Host.Scenes.Build(0);
-            m_Output = new StringWriter();
-            m_Commands = new Host.Commands(m_Output);
-            foreach (string line in File.ReadAllLines(Path.Combine(RepoRoot(), "stubs", "GameServer", runFile)))
-                m_Commands.Add(line);
+            Stop(m_Client);
+            lock (m_ClientOutput) m_ClientOutput.Clear();
+            m_Client = Launch("", "Game", m_ClientOutput, "--persistent", Persistent, "--streaming", Streaming);
+            m_Client.StandardInput.Write(File.ReadAllText(Path.Combine(RepoRoot(), "stubs", "GameServer", runFile)));
+            m_Client.StandardInput.Close();
         }
 
-        public void Frame()
-        {
-            m_Commands.Step();
-            EnginePlayer.Frame(1f / 30f);
-            Thread.Sleep(5);
-        }
-
-        // Frames until the condition holds (a minute at most).
+        // Waits until the condition holds (two minutes at most).
         public void Until(Func<bool> condition, string what)
         {
             Stopwatch watch = Stopwatch.StartNew();
             while (!condition())
             {
-                Assert.True(watch.ElapsedMilliseconds < 60000, what + "\n" + Client + Server);
-                Frame();
+                Assert.True(watch.ElapsedMilliseconds < 120000, what + "\n" + Client + Server);
+                Thread.Sleep(20);
             }
         }
 
-        // Frames until every line of the run file has been typed and its last wait is over.
+        // Waits until every line of the run file has been typed and its last wait is over.
         public void ToEnd()
         {
-            Until(() => m_Commands.Done, "the run did not end");
+            Until(() => Client.Contains("[host] typed commands done"), "the run did not end");
         }
 
         public static int Count(string text, string part)

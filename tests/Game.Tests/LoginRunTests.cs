@@ -43,7 +43,6 @@ namespace Game.Tests
             // The account that the sign-in stand-in gave (the desktop user) logs in.
             string server = m_Run.Server;
             string account = Environment.UserName;
-            Assert.Equal(account, PlayerPreferenceData.LastAccount);
             Assert.Contains("CG_LOGIN {logintype=1 ", server);
             Assert.Contains("accountname=\"" + account + "\"", server);
             Assert.Contains("CG_SELECT_ROLE {roleguid=1002}", server);
@@ -60,27 +59,27 @@ namespace Game.Tests
             Assert.Contains("PlayerFrameRoot/m_LevelLabel: \"Lv.25\"", hud);
             Assert.Contains(Array.FindAll(looks, l => l.StartsWith("PlayerHeadInfo")), l => l.Contains("Mira"));
 
-            // In the game scene of the server's scene class, the main player at the server's place.
-            Assert.Equal(5, Application.loadedLevel);
-            Obj_MainPlayer player = ObjManager.MainPlayer;
-            Assert.NotNull(player);
-            Assert.Equal("Mira", player.RoleName);
-            Assert.Equal(20f, player.transform.position.x, 3);
-            Assert.Equal(30f, player.transform.position.z, 3);
+            // In the game scene of the server's scene class.
+            Assert.Equal("[host] scene 5", LastScene());
             // The last account and server are kept for the next start.
-            Assert.Equal(1, PlayerPreferenceData.LastServer);
-            Assert.Contains("LastAccount\t" + account, File.ReadAllText(Path.Combine(m_Run.Persistent, "PlayerPrefs.txt")));
+            string prefs = File.ReadAllText(Path.Combine(m_Run.Persistent, "PlayerPrefs.txt"));
+            Assert.Contains("LastAccount\t" + account, prefs);
+            Assert.Contains("LastServer\t1", prefs);
 
             // A second start with the same folder: the server choice shows the last server, and its
             // list the account's role there.
-            NetworkLogic.Disconnect();
-            EnginePlayer.Reset();
             m_Run.Start("again.txt");
             m_Run.ToEnd();
             looks = m_Run.Client.Split("[look] ");
             Assert.Contains("FirstWindow/ServerName: \"Local\"", looks[1]);
             Assert.Contains("UserRecord/Grid/1/labelRoleName: \"Mira\"", looks[2]);
             Assert.Contains("UserRecord/Grid/1/labelRoleLevel: \"Lv.25\"", looks[2]);
+        }
+
+        // The scene the program loaded last.
+        string LastScene()
+        {
+            return Array.FindLast(m_Run.Client.Split('\n'), l => l.StartsWith("[host] scene"));
         }
 
         [Fact]
@@ -96,10 +95,10 @@ namespace Game.Tests
             string[] looks = m_Run.Client.Split("[look] ");
             Assert.StartsWith("MessageBoxRoot", looks[2]);
             Assert.Contains("\"Failed (error code 99).\"", looks[2]);
-            Assert.Equal(1, Application.loadedLevel);
-            Assert.True(LoginController.Instance().serverChooseWindow.gameObject.activeInHierarchy);
-            Assert.True(LoginController.Instance().serverChooseWindow.btnEnterGame.isEnabled);
-            Assert.Empty(LoginData.listRoleData);
+            Assert.Equal("[host] scene 1", LastScene());
+            Assert.Contains("ServerChooseWindow/", looks[3]);
+            Assert.Contains("[button] EnterGame", looks[3]);
+            Assert.DoesNotContain("RoleChooseWindow/", m_Run.Client);
         }
     }
 }

@@ -30,9 +30,9 @@ namespace Game.Tests
 
             // Two purchases (the first charge's product, the forever accrual) reach the billing
             // stand-in, which answers unpaid.
-            Assert.Contains(AndroidHelper.SdkCalls, c => c.StartsWith("doPay|") && c.Contains("|yb60|"));
-            Assert.Contains(AndroidHelper.SdkCalls, c => c.StartsWith("doPay|") && c.Contains("|foreveraccrual|"));
-            Assert.False(AndroidHelper.PayAnswersPaid);
+            Assert.Contains("sdk:pay fail 1|yb60|", client);
+            Assert.Contains("sdk:pay fail 3|foreveraccrual|", client);
+            Assert.DoesNotContain("sdk:pay success", client);
 
             // The growth fund's level 50 and the month accrual's day are claimed with their values.
             Assert.Contains("CG_ASK_PAYACT {prizeType=3 prizeParam1=50 prizeParam2=0}", server);

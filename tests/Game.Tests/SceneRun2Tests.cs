@@ -1,13 +1,11 @@
 using System;
-using System.Reflection;
-using Games.LogicObj;
 using Xunit;
 
 namespace Game.Tests
 {
     /// <summary>
     /// The second and third game scene runs as a person makes them: the tracker's tap walks to the
-    /// elder and the arrival event opens his dialog, the pinch zooms the camera (scene2); the drop
+    /// elder and the arrival event opens his dialog (scene2); the drop
     /// and the basket are picked up, the mission window's pages list their missions, the guide's
     /// first step shows, the map changes the line (scene3).
     /// </summary>
@@ -18,18 +16,10 @@ namespace Game.Tests
         public void Dispose()
         {
             m_Run.Dispose();
-            // the pinch's end is kept (static) to swallow the next tap
-            CameraController.IsEverPinched = false;
-        }
-
-        static float CameraScale()
-        {
-            CameraController camera = ObjManager.MainPlayer.CameraController;
-            return (float)typeof(CameraController).GetField("m_CameraScale", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(camera);
         }
 
         [Fact]
-        public void TrackerTapWalksToTheElderWhoseDialogCommitsAndThePinchZooms()
+        public void TrackerTapWalksToTheElderWhoseDialogCommits()
         {
             m_Run.StartServer("scene2.script");
             m_Run.Start("scene2.txt");
@@ -37,10 +27,6 @@ namespace Game.Tests
             Assert.Contains("Text: \"Well done. The fields are quiet again.\"", m_Run.Client);
             m_Run.Until(() => m_Run.Server.Contains("GC_MISSION_COMMIT_RET"), "the dialog did not commit");
             Assert.Contains("CG_MISSION_COMMIT {nMisID=101}", m_Run.Server);
-
-            float before = CameraScale();
-            m_Run.ToEnd();
-            Assert.True(CameraScale() < before, "the pinch did not zoom in: " + before + " -> " + CameraScale());
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Reflection;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
@@ -47,10 +48,12 @@ namespace Game.Tests
             ObjManager.CleanPools();
             PlayerPreferenceData.SystemShowOtherPlayerCount = 5;
             PlayerPreferenceData.SystemScreenMove = 1;
-            // A long run before may have left the game idle in power-saving mode (the game's static),
-            // where a tap only wakes it.
+            // A run before may have left the game's statics so that the next tap does nothing: idle in
+            // power-saving mode (a tap only wakes it), or after a drag or pinch (its release consumed).
             Display.LeavePowerSafeMode();
             ProcessInput.m_fLastClickTime = 120f;
+            CameraController.IsEverDraged = false;
+            CameraController.IsEverPinched = false;
 
             // The game scene as a scene file holds it: the UI root and camera, the main camera, the
             // ground (on the move layer, under "Scene") and the scene logic.
@@ -389,6 +392,29 @@ namespace Game.Tests
 
             Assert.True(Vector3.Angle(before, Camera.main.transform.forward) > 10f);
             Assert.Equal(new Vector3(20f, 0f, 30f), ObjManager.MainPlayer.Position);
+        }
+
+        [Fact]
+        public void APinchInTheSceneZoomsTheCamera()
+        {
+            EnterScene();
+            new GameObject("FingerGestures").AddComponent<FingerGestures>();
+            FieldInfo scale = typeof(CameraController).GetField("m_CameraScale", BindingFlags.NonPublic | BindingFlags.Instance);
+            float before = (float)scale.GetValue(ObjManager.MainPlayer.CameraController);
+
+            // Two fingers about the screen's centre, their gap growing from 100 to 400 pixels.
+            for (int i = 0; i <= 20; i++)
+            {
+                float half = 50f + 150f * i / 20f;
+                TouchPhase phase = i == 0 ? TouchPhase.Began : i == 20 ? TouchPhase.Ended : TouchPhase.Moved;
+                Input.SetTouches(new Touch { fingerId = 0, position = new Vector2(640f - half, 360f), phase = phase },
+                    new Touch { fingerId = 1, position = new Vector2(640f + half, 360f), phase = phase });
+                Frames(1);
+            }
+            Input.SetTouches();
+            Frames(1);
+
+            Assert.True((float)scale.GetValue(ObjManager.MainPlayer.CameraController) < before);
         }
 
         [Fact]
