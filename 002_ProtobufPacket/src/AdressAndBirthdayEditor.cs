@@ -471,7 +471,7 @@ public class AdressAndBirthdayEditor : MonoBehaviour
             Tab_ChinaProvinceAndCity tab = iter.Value[0];
             if (provicenIds.Contains(tab.ProvinceId))
                 continue;
-            GameObject obj = AssetManager.InstantiateObjToParent(m_addressItem.gameObject, m_AdressSelectItemRoot.gameObject.transform, (i + 1000).ToString());
+            GameObject obj = AssetManager.InstantiateObjToParent(m_addressItem.gameObject, m_AdressSelectItemRoot.gameObject.transform, (i++ + 1000).ToString());
             if (null != obj)
             {
                 AddressSelectItemLogic m_itemLogic = obj.GetComponent<AddressSelectItemLogic>();
@@ -513,7 +513,7 @@ public class AdressAndBirthdayEditor : MonoBehaviour
             {
                 continue;
             }
-            GameObject obj = AssetManager.InstantiateObjToParent(m_addressItem.gameObject, m_AdressSelectItemRoot.gameObject.transform, (i + 1000).ToString());
+            GameObject obj = AssetManager.InstantiateObjToParent(m_addressItem.gameObject, m_AdressSelectItemRoot.gameObject.transform, (i++ + 1000).ToString());
             if (null != obj)
             {
                 AddressSelectItemLogic m_itemLogic = obj.GetComponent<AddressSelectItemLogic>();

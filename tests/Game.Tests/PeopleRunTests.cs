@@ -71,6 +71,28 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void FriendsRunSendsFlowersSavesTheSpaceTakesAnAwardAndGivesAPresent()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-friends.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            // Send before a flower is chosen: the notice, and one send in all.
+            Assert.Contains("Notice1/Label: \"Choose the flowers first.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_SEND_FLOWER {"));
+            Assert.Contains("CG_SEND_FLOWER {targetguid=2001 flowerdataid=22200 flowerSendCount=2 ", server);
+            Assert.Contains("Menu/Grid/8/Label: \"Send flowers\"", client);
+            Assert.Contains("Players/1000/Name: \"Cara\"", client);
+            Assert.Contains("CG_ADDFRIEND {guid=60003 ", server);
+            Assert.Contains("Birthday=\"1995-6-21\" PersonalLocation=\"Westmarch-Riverbend\"", server);
+            Assert.Contains("Location: \"Westmarch-Riverbend\"", client);
+            Assert.Contains("CG_ASKFOR_FRIENDPOINTVALUE_REWARD {friendGuid=2001 rewardindex=0}", server);
+            Assert.Contains("CG_PRESENT_ADD {FriendGuid=2001 GoodsId=2 GoodsCount=1}", server);
+            Assert.Contains("Goods/0/Name: \"Healing Herb\"", client);
+            Assert.Contains("CG_PRESENT_RECEIVE {BillGuid=60401}", server);
+        }
+
+        [Fact]
         public void MailViewListsTheServersMailAndATapShowsIt()
         {
             m_Run.StartServer("social.script");
