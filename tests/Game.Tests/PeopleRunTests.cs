@@ -93,6 +93,24 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void HongBaoRunSendsAndRobsRedPacketsAndShowsTheWealthBoard()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-hongbao.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            // Words too long: the notice, and one send in all.
+            Assert.Contains("Notice1/Label: \"The words are too long.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_HONGBAO_SEND {"));
+            Assert.Contains("CG_HONGBAO_SEND {strDesc=\"Happy wedding!\" nType=2 nChannel=3 nMaxCount=10 nMoneyType=1 nMoney=5000}", server);
+            Assert.Contains("CG_HONGBAO_ROB {Guid=60502 nChannel=3 nMoneyType=1}", server);
+            Assert.Contains("State: \"You robbed 300 gold.\"", client);
+            Assert.Contains("CG_HONGBAO_ROB {Guid=60503 nChannel=5 nMoneyType=2}", server);
+            Assert.Contains("List/Grid/1/m_PlayerRich_Name: \"Orin\"", client);
+            Assert.Contains("PlayerRichAward/1/Items/0/Count: \"500\"", client);
+        }
+
+        [Fact]
         public void MailViewListsTheServersMailAndATapShowsIt()
         {
             m_Run.StartServer("social.script");
