@@ -130,7 +130,7 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int mediumFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(MidiumFlowerID);
-        GameObject obj2 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 1.ToString());
+        GameObject obj2 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 2.ToString());
         if (obj2 != null)
         {
             GiveFlowersItem item = obj2.GetComponent<GiveFlowersItem>();
@@ -141,7 +141,7 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int bigFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(BigFlowerID);
-        GameObject obj3 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 1.ToString());
+        GameObject obj3 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 3.ToString());
 
         if (obj3 != null)
         {
@@ -154,7 +154,7 @@ public class GiveFlowersLogic : MonoBehaviour
 
         //情人节
         int ValentineSmallFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(ValentineSmallFlowerID);
-        GameObject obj4 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 1.ToString());
+        GameObject obj4 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 4.ToString());
         if (obj4 != null)
         {
             GiveFlowersItem item = obj4.GetComponent<GiveFlowersItem>();
@@ -165,7 +165,7 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int ValentineMediumFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(ValentineMidiumFlowerID);
-        GameObject obj5 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 1.ToString());
+        GameObject obj5 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 5.ToString());
         if (obj5 != null)
         {
             GiveFlowersItem item = obj5.GetComponent<GiveFlowersItem>();
@@ -176,7 +176,7 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int ValentineBigFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(ValentineBigFlowerID);
-        GameObject obj6 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 1.ToString());
+        GameObject obj6 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 6.ToString());
         if (obj6 != null)
         {
             GiveFlowersItem item = obj6.GetComponent<GiveFlowersItem>();

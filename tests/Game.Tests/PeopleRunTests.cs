@@ -111,6 +111,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ValentineRunShowsTheBoardsSendsARoseAndBuysInTheShop()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-valentine.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            Assert.Contains("CG_ASK_RANK {nType=75 nPage=0}", server);
+            Assert.Contains("List/Grid/1/m_Valentine_Name: \"Orin\"", client);
+            Assert.Contains("CG_SEND_FLOWER {targetguid=2001 flowerdataid=22203 flowerSendCount=1 ", server);
+            Assert.Contains("ValentineSongAwardGrid(Clone)/1/Items/0/Count: \"800\"", client);
+            // Buying before goods are chosen: the notice, and one purchase in all.
+            Assert.Contains("Notice1/Label: \"Choose the goods first.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_ASK_BUY_VALENTINE {"));
+            Assert.Contains("CG_ASK_BUY_VALENTINE {id=60701 count=1 type=0}", server);
+        }
+
+        [Fact]
         public void MailViewListsTheServersMailAndATapShowsIt()
         {
             m_Run.StartServer("social.script");
