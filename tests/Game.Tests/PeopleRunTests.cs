@@ -128,6 +128,22 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void ShareRunAsksForTheCodeListsItsUsersAndBuysAFashion()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-share.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            Assert.Contains("CG_SNSCODE_REQ {CodeType=0}", server);
+            Assert.Contains("m_ShareCodeLabel_Big: \"K7Q2M-X4PB9-TR3WL-Z8NHD\"", client);
+            Assert.Contains("UserList/0/Name: \"Cara\"", client);
+            // The code boxes submitted empty: the notice, and no code sent.
+            Assert.Contains("Notice1/Label: \"Type the whole code first.\"", client);
+            Assert.DoesNotContain("CG_SNSCODE_USE", server);
+            Assert.Contains("CG_SNSFASHION_BUY {AwardId=13}", server);
+        }
+
+        [Fact]
         public void MailViewListsTheServersMailAndATapShowsIt()
         {
             m_Run.StartServer("social.script");
