@@ -71,6 +71,79 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void FriendsRunSendsFlowersSavesTheSpaceTakesAnAwardAndGivesAPresent()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-friends.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            // Send before a flower is chosen: the notice, and one send in all.
+            Assert.Contains("Notice1/Label: \"Choose the flowers first.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_SEND_FLOWER {"));
+            Assert.Contains("CG_SEND_FLOWER {targetguid=2001 flowerdataid=22200 flowerSendCount=2 ", server);
+            Assert.Contains("Menu/Grid/8/Label: \"Send flowers\"", client);
+            Assert.Contains("Players/1000/Name: \"Cara\"", client);
+            Assert.Contains("CG_ADDFRIEND {guid=60003 ", server);
+            Assert.Contains("Birthday=\"1995-6-21\" PersonalLocation=\"Westmarch-Riverbend\"", server);
+            Assert.Contains("Location: \"Westmarch-Riverbend\"", client);
+            Assert.Contains("CG_ASKFOR_FRIENDPOINTVALUE_REWARD {friendGuid=2001 rewardindex=0}", server);
+            Assert.Contains("CG_PRESENT_ADD {FriendGuid=2001 GoodsId=2 GoodsCount=1}", server);
+            Assert.Contains("Goods/0/Name: \"Healing Herb\"", client);
+            Assert.Contains("CG_PRESENT_RECEIVE {BillGuid=60401}", server);
+        }
+
+        [Fact]
+        public void HongBaoRunSendsAndRobsRedPacketsAndShowsTheWealthBoard()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-hongbao.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            // Words too long: the notice, and one send in all.
+            Assert.Contains("Notice1/Label: \"The words are too long.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_HONGBAO_SEND {"));
+            Assert.Contains("CG_HONGBAO_SEND {strDesc=\"Happy wedding!\" nType=2 nChannel=3 nMaxCount=10 nMoneyType=1 nMoney=5000}", server);
+            Assert.Contains("CG_HONGBAO_ROB {Guid=60502 nChannel=3 nMoneyType=1}", server);
+            Assert.Contains("State: \"You robbed 300 gold.\"", client);
+            Assert.Contains("CG_HONGBAO_ROB {Guid=60503 nChannel=5 nMoneyType=2}", server);
+            Assert.Contains("List/Grid/1/m_PlayerRich_Name: \"Orin\"", client);
+            Assert.Contains("PlayerRichAward/1/Items/0/Count: \"500\"", client);
+        }
+
+        [Fact]
+        public void ValentineRunShowsTheBoardsSendsARoseAndBuysInTheShop()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-valentine.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            Assert.Contains("CG_ASK_RANK {nType=75 nPage=0}", server);
+            Assert.Contains("List/Grid/1/m_Valentine_Name: \"Orin\"", client);
+            Assert.Contains("CG_SEND_FLOWER {targetguid=2001 flowerdataid=22203 flowerSendCount=1 ", server);
+            Assert.Contains("ValentineSongAwardGrid(Clone)/1/Items/0/Count: \"800\"", client);
+            // Buying before goods are chosen: the notice, and one purchase in all.
+            Assert.Contains("Notice1/Label: \"Choose the goods first.\"", client);
+            Assert.Equal(1, HostRun.Count(server, "CG_ASK_BUY_VALENTINE {"));
+            Assert.Contains("CG_ASK_BUY_VALENTINE {id=60701 count=1 type=0}", server);
+        }
+
+        [Fact]
+        public void ShareRunAsksForTheCodeListsItsUsersAndBuysAFashion()
+        {
+            m_Run.StartServer("people.script");
+            m_Run.Start("people-share.txt");
+            m_Run.ToEnd();
+            string server = m_Run.Server, client = m_Run.Client;
+            Assert.Contains("CG_SNSCODE_REQ {CodeType=0}", server);
+            Assert.Contains("m_ShareCodeLabel_Big: \"K7Q2M-X4PB9-TR3WL-Z8NHD\"", client);
+            Assert.Contains("UserList/0/Name: \"Cara\"", client);
+            // The code boxes submitted empty: the notice, and no code sent.
+            Assert.Contains("Notice1/Label: \"Type the whole code first.\"", client);
+            Assert.DoesNotContain("CG_SNSCODE_USE", server);
+            Assert.Contains("CG_SNSFASHION_BUY {AwardId=13}", server);
+        }
+
+        [Fact]
         public void MailViewListsTheServersMailAndATapShowsIt()
         {
             m_Run.StartServer("social.script");
