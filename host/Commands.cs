@@ -8,7 +8,7 @@
 //   pinch x y gap1 gap2 seconds       two fingers about a point, their gap going from gap1 to gap2
 //   wait <seconds>                    game time passes before the next line
 //   look [<Class>]                    prints the active windows with their labels, toggles, inputs
-//                                     and buttons
+//                                     and buttons (look Camera: where the cameras stand)
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -320,6 +320,7 @@ namespace Host
                 else if (c is UIInput) m_Out.WriteLine(where + "input \"" + ((UIInput)c).value + "\"");
                 else if (c is UIProgressBar) m_Out.WriteLine(where + "bar " + ((UIProgressBar)c).value.ToString("0.00", CultureInfo.InvariantCulture));
                 else if (c is UIButton || c is UIImageButton) m_Out.WriteLine("  [button] " + t.name);
+                else if (c is Camera) m_Out.WriteLine(where + "camera at " + c.transform.position);
             }
             for (int i = 0; i < t.childCount; i++)
             {
