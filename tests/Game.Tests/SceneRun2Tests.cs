@@ -42,6 +42,7 @@ namespace Game.Tests
             Assert.Contains("List/Table/1/Missions/20003/Name: \"The Hermit's Jar\"", client);
             Assert.Contains("List/Table/0/Missions/20004/Name: \"Heyang Patrol\"", client);
             Assert.Contains("List/Table/2020/Name: \"The Guild Store\"", client);
+            Assert.Contains("List/Table/8001/Name: \"Lanterns for the Fair\"", client);
             Assert.Contains("Remind/Label: \"Tap the mission to go on with it.\"", client);
             // The line Mira is on: the notice, and only the other line is asked for.
             Assert.Contains("\"You are already on this line.\"", client);
