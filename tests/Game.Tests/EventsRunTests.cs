@@ -5,8 +5,9 @@ namespace Game.Tests
 {
     /// <summary>
     /// The events run (stubs/GameServer/events.txt with events.script): the chess board's free cell
-    /// opened, the next one refused by the code's box for want of yuanbao, the elite monsters and the
-    /// heavenly treasury; the live show duels (events-liveshow.txt): the host's frame and the viewer's.
+    /// opened, the next one refused by the code's box for want of yuanbao, the elite monsters, the
+    /// heavenly treasury and the order board (taking another's order refused, its own cancelled);
+    /// the live show duels (events-liveshow.txt): the host's frame and the viewer's.
     /// </summary>
     public class EventsRunTests : IDisposable
     {
@@ -18,13 +19,13 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void ChessCellOpensOnceAndTheDearOneIsRefused()
+        public void ChessCellOpensOnceTheDearOneIsRefusedAndTheOrderIsCancelled()
         {
             m_Run.StartServer("events.script");
             m_Run.Start("events.txt");
             m_Run.ToEnd();
             // The stand-in prints what it got a little later than the client sends it.
-            m_Run.Until(() => m_Run.Server.Contains("CG_ASK_ELITENPCCREATECD"), "the server did not print the run's last request");
+            m_Run.Until(() => m_Run.Server.Contains("CG_REQ_CHUANGONG_CANCELMISSION"), "the server did not print the run's last request");
             string server = m_Run.Server;
             string client = m_Run.Client;
 
@@ -36,6 +37,10 @@ namespace Game.Tests
             Assert.Contains("CG_ASK_ELITENPCCREATECD {askSceneClassId=5}", server);
             Assert.Contains("Scenes/5/Desc: \"Heyang Hills\"", client);
             Assert.Contains("Tiers/1/Name: \"Gate of Dust\"", client);
+            Assert.Contains("CG_REQ_CHUANGONG_MISSIONINFO", server);
+            Assert.Contains("Release/ExpLabel: \"40000 experience\"", client);
+            Assert.Contains("Notice1/Label: \"You have an order of your own already.\"", client);
+            Assert.Contains("[button] ReleaseBtn", client);
         }
 
         [Fact]
