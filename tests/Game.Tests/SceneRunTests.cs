@@ -66,6 +66,8 @@ namespace Game.Tests
             ground.transform.parent = new GameObject("Scene").transform;
             ground.layer = (int)EditorLayer.MOVELAYER;
             ground.AddComponent<BoxCollider>().size = new Vector3(1000f, 0f, 1000f);
+            // The root of the windows' fake models, as GameSceneLogic.CreateFakeObjRoot gives a game scene.
+            AssetManager.LoadObjAndBindToParent("Prefab/Pool/FakeObjRoot", null, "FakeObjRoot");
             new GameObject("GameScene").AddComponent<ActiveSceneLogic>();
 
             m_Listener.Start();
@@ -415,6 +417,38 @@ namespace Game.Tests
             Frames(1);
 
             Assert.True((float)scale.GetValue(ObjManager.MainPlayer.CameraController) < before);
+        }
+
+        [Fact]
+        public void TheAppearanceWindowsModelTurnsByADragAndZoomsByAPinch()
+        {
+            EnterScene();
+            new GameObject("FingerGestures").AddComponent<FingerGestures>();
+            GameObject.Find("Camera-UI").AddComponent<UICamera>();
+            Assert.True(UIManager.ShowUI(UIInfo.BeautifulRoot));
+            Frames(30);     // the hair tab's own move of the camera and model ends
+            Transform model = FashionWindow.Instance().m_FakeSpin.target;
+            Transform fakeCamera = GameManager.CurActiveScene.FakeCamera;
+            Assert.NotNull(model);
+            Quaternion turned = model.localRotation;
+            Vector3 at = fakeCamera.position;
+
+            // One finger across the model (the window's Model widget in the screen's middle).
+            Touch(560f, 420f, 760f, 420f, 20);
+            Assert.True(Quaternion.Angle(turned, model.localRotation) > 10f);
+
+            // Two fingers about the model moving together: the camera draws back.
+            for (int i = 0; i <= 20; i++)
+            {
+                float half = 150f - 100f * i / 20f;
+                TouchPhase phase = i == 0 ? TouchPhase.Began : i == 20 ? TouchPhase.Ended : TouchPhase.Moved;
+                Input.SetTouches(new Touch { fingerId = 0, position = new Vector2(640f - half, 420f), phase = phase },
+                    new Touch { fingerId = 1, position = new Vector2(640f + half, 420f), phase = phase });
+                Frames(1);
+            }
+            Input.SetTouches();
+            Frames(2);
+            Assert.True(Vector3.Distance(at, fakeCamera.position) > 0.1f);
         }
 
         [Fact]
