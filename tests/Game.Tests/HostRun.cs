@@ -32,6 +32,7 @@ namespace Game.Tests
             EnginePlayer.Reset();
             NetworkLogic.Disconnect();
             LoginData.listRoleData.Clear();
+            ResetGame();
             Folder = Path.Combine(Path.GetTempPath(), "hostrun-" + Guid.NewGuid().ToString("N"));
             Streaming = Path.Combine(Folder, "streaming");
             Persistent = Path.Combine(Folder, "persistent");
@@ -39,8 +40,19 @@ namespace Game.Tests
             Directory.CreateDirectory(Persistent);
         }
 
+        // A run starts (and leaves the tests after it) as a new game does: the game's settings
+        // before the server sends them, and no idle time counted towards the power-saving mode,
+        // whose waking touch would take the first tap.
+        static void ResetGame()
+        {
+            Games.GlobeDefine.GlobeVar._GameConfig = new Games.GlobeDefine.GameStruct_GameConfig();
+            ProcessInput.m_fLastClickTime = 120f;
+            Display.LeavePowerSafeMode();
+        }
+
         public void Dispose()
         {
+            ResetGame();
             NetworkLogic.Disconnect();
             if (m_Server != null && !m_Server.HasExited)
             {

@@ -24,7 +24,7 @@ namespace Game.Tests
             m_Run.Start("people-rank.txt");
             m_Run.ToEnd();
             string server = m_Run.Server;
-            foreach (int type in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 33, 58 })
+            foreach (int type in new[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 33, 58, 64 })
                 Assert.Contains("CG_ASK_RANK {nType=" + type + " nPage=0}", server);
             // Bob is already a friend: the row menu's add shows the notice and sends nothing.
             Assert.Contains("Notice1/Label: \"This player is already your friend.\"", m_Run.Client);
@@ -32,6 +32,7 @@ namespace Game.Tests
             Assert.Contains("m_Atk_Atk: \"5200\"", m_Run.Client);
             Assert.Contains("m_PetCom_PetName: \"Firefox\"", m_Run.Client);
             Assert.Contains("m_MoShen_Time: \"1:35\"", m_Run.Client);
+            Assert.Contains("m_worldName: \"Heyang\"", m_Run.Client);
             Assert.Contains("Boards/FamilyCom/List/Grid/1/m_FamilyCom_Name: \"Oakhold\"", m_Run.Client);
         }
 

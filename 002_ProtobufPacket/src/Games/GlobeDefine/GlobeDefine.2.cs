@@ -226,7 +226,9 @@ namespace Games.GlobeDefine
 		TYPE_NOMAL = 0,	//普通
 		TYPE_VIP = 1,
 		// Rank boards: the server's rank types (RANKTYPE numbers); a board is shown from grid RANK_x - 1.
-		// The boards RANKTYPE has no number for follow its MAX_COUNT, and RANK_MAX is one past them all.
+		// The big world PvP boards are RANKTYPE's TYPE_BWPVPP0-5 and TYPE_BWPVPFINAL (the rank menu
+		// reads them as TYPE_BWPVPPERSONAL0-5 and TYPE_BWPVPPPERSONALFINAL). The boards RANKTYPE has
+		// no number for follow its MAX_COUNT, and RANK_MAX is one past them all.
 		RANK_INVID = (int)RANKTYPE.TYPE_INVALID,
 		RANK_LV = (int)RANKTYPE.TYPE_PLAYERLEVELRANK,
 		RANK_COM = (int)RANKTYPE.TYPE_DAOFARANK,
@@ -284,14 +286,14 @@ namespace Games.GlobeDefine
 		RANK_VIPDEF_WATER,
 		RANK_VIPDEF_FIRE,
 		RANK_VIPDEF_SOIL,
-		RANK_BW_SELF_1V1,
+		RANK_BW_SELF_1V1 = (int)RANKTYPE.TYPE_BWPVPP0,
 		RANK_BW_SELF_2V2,
 		RANK_BW_SELF_3V3,
 		RANK_BW_SELF_4V4,
 		RANK_BW_SELF_5V5,
 		RANK_BW_SELF_6V6,
 		RANK_ONEVONE_GROUP,
-		RANK_VIPAPTITUDE,
+		RANK_VIPAPTITUDE = RANK_VIPDEF_SOIL + 1,
 		RANK_VIPATK,
 		RANK_VIPSPIRIT,
 		RANK_VIPHARM,
