@@ -14,38 +14,45 @@ namespace Host
 {
     public static class Program
     {
-        // Usage: Game [--frames N] [--persistent DIR] < typed commands (Commands.cs)
+        // Usage: Game [--frames N] [--persistent DIR] [--streaming DIR] < typed commands (Commands.cs)
         public static int Main(string[] args)
         {
             int frames = -1;
-            string persistent = null;
+            string persistent = null, streaming = null;
             for (int i = 0; i + 1 < args.Length; i += 2)
             {
                 if (args[i] == "--frames") frames = int.Parse(args[i + 1]);
                 else if (args[i] == "--persistent") persistent = args[i + 1];
+                else if (args[i] == "--streaming") streaming = args[i + 1];
             }
             string data = Path.Combine(FindRoot(), "data");
             if (persistent == null)
                 persistent = Path.Combine(Path.GetTempPath(), "game-persistent");
             Directory.CreateDirectory(persistent);
-            Start(data, persistent);
+            Start(data, persistent, streaming ?? Path.Combine(data, "StreamingAssets"));
             Commands commands = new Commands(Console.Out);
             commands.StartReading(Console.In);
             string tip = null;
+            bool done = false;
             for (int n = 0; n != frames && !EnginePlayer.QuitRequested; n++)
             {
                 commands.Step();
                 EnginePlayer.Frame(1f / 30f);
                 tip = ShowTip(tip);
+                if (!done && commands.InputEnded && commands.Done)
+                {
+                    done = true;
+                    Console.WriteLine("[host] typed commands done");
+                }
                 System.Threading.Thread.Sleep(5);
             }
             return 0;
         }
 
         // Sets the data folders, hands scene loading to Scenes.Build and builds the launch scene.
-        public static void Start(string data, string persistent)
+        public static void Start(string data, string persistent, string streaming)
         {
-            EnginePlayer.SetPaths(data, Path.Combine(data, "StreamingAssets"), persistent, Path.Combine(data, "Resources"));
+            EnginePlayer.SetPaths(data, streaming, persistent, Path.Combine(data, "Resources"));
             EnginePlayer.SceneLoader = Scenes.Build;
             Scenes.Build(0);
         }
@@ -70,7 +77,8 @@ namespace Host
     }
 
     // Which scene logic each scene number holds (Games.GlobeDefine.SCENE_DEFINE): 0 launch, 1 login,
-    // 2 the loading scene, the others game scenes (ActiveSceneLogic and the vegetation wind).
+    // 2 the loading scene, the others game scenes (ActiveSceneLogic and the vegetation wind, and the
+    // scene's own objects when data/Scenes holds them).
     public static class Scenes
     {
         public static UILabel LaunchTip;
@@ -105,13 +113,18 @@ namespace Host
             }
             else
             {
-                // A game scene's camera and its ground (the terrain's collider, at height 0, on the
-                // layer that taps on the ground hit); the scene's art is not shipped.
-                GameObject cam = new GameObject("Main Camera");
-                cam.tag = "MainCamera";
-                cam.AddComponent<Camera>();
+                // A game scene's own objects, its camera (unless the scene has one) and its ground
+                // (the terrain's collider, at height 0, on the layer that taps on the ground hit);
+                // the scene's art is not shipped.
+                Transform terrain = SceneObjects(level);
+                if (Camera.main == null)
+                {
+                    GameObject cam = new GameObject("Main Camera");
+                    cam.tag = "MainCamera";
+                    cam.AddComponent<Camera>();
+                }
                 GameObject ground = new GameObject("Ground");
-                ground.transform.parent = new GameObject("Scene").transform;
+                ground.transform.parent = terrain;
                 ground.layer = 11;
                 ground.AddComponent<BoxCollider>().size = new Vector3(2000f, 0f, 2000f);
                 // The scene's UI camera (found by name), whose UICamera turns touches into the UI's
@@ -124,6 +137,24 @@ namespace Host
                 Add("Games.Scene.ActiveSceneLogic");
                 Add("setupAtsMobileVegetationShaders");
             }
+        }
+
+        // The scene's own objects (its terrain root "Scene", triggers, teleporters, the cutscenes
+        // under "TV" ...), from data/Scenes/<level>.scene in the prefab form when the scene has one,
+        // made as the engine loads a scene: each object's fields set before its Awake. Returns the
+        // terrain root "Scene", where the ground goes.
+        static Transform SceneObjects(int level)
+        {
+            string file = Path.Combine(Application.dataPath, "Scenes", level + ".scene");
+            if (!File.Exists(file)) return new GameObject("Scene").transform;
+            GameObject asset = Prefab.Build(File.ReadAllLines(file), level + ".scene", true);
+            GameObject scene = (GameObject)Object.Instantiate(asset);
+            scene.name = asset.name;
+            Transform terrain = scene.transform.Find("Scene");
+            if (terrain != null) return terrain;
+            terrain = new GameObject("Scene").transform;
+            terrain.parent = scene.transform;
+            return terrain;
         }
 
         // A scene object holding one component, found by name so the start runs with the parts

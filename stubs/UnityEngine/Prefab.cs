@@ -12,6 +12,7 @@
 //                                        @Resource/Path (Resources.Load); [4] an array or List of 4
 //                                        (blank widgets for objects); [a, b]; "text" (or a class
 //                                        made from that text: an atlas's UISpriteData); 3; -1.5; true;
+//                                        a Vector3 (x, y, z);
 //                                        an enum member; null (the filler leaves it null);
 //                                        "GameObject.layer = 12" sets the object itself
 using System;
@@ -195,6 +196,11 @@ namespace UnityEngine
                 if (c == null) throw new FormatException(source + ": " + text + " holds no " + type.Name);
                 return c;
             }
+            if (type == typeof(Vector3) && text.StartsWith("(") && text.EndsWith(")"))
+            {
+                string[] xyz = text.Substring(1, text.Length - 2).Split(',');
+                return new Vector3(float.Parse(xyz[0], CultureInfo.InvariantCulture), float.Parse(xyz[1], CultureInfo.InvariantCulture), float.Parse(xyz[2], CultureInfo.InvariantCulture));
+            }
             if (type.IsEnum) return Enum.Parse(type, text);
             if (type == typeof(string)) return text;
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
@@ -225,7 +231,7 @@ namespace UnityEngine
 
         // Gives the component's null public GameObject and Component fields blank widgets: children
         // named after the field, holding a component of the field's type; null public arrays and
-        // Lists are made empty.
+        // Lists are made empty, null public curves empty curves.
         public static void Fill(Component logic) { Fill(logic, null); }
 
         static void Fill(Component logic, HashSet<string> explicitNull)
@@ -238,6 +244,12 @@ namespace UnityEngine
                 if (list && !field.IsInitOnly && field.GetValue(logic) == null && (explicitNull == null || !explicitNull.Contains(Key(logic, field.Name))))
                 {
                     field.SetValue(logic, t.IsArray ? Array.CreateInstance(t.GetElementType(), 0) : Activator.CreateInstance(t));
+                    continue;
+                }
+                // As the engine keeps it, a public curve that the prefab leaves out is an empty curve.
+                if (t == typeof(AnimationCurve) && field.GetValue(logic) == null)
+                {
+                    field.SetValue(logic, new AnimationCurve());
                     continue;
                 }
                 bool widget = t == typeof(GameObject) || (typeof(Component).IsAssignableFrom(t) && !t.IsAbstract);

@@ -23,14 +23,16 @@ namespace Game.Tests
             m_Run.StartServer("rebates.script");
             m_Run.Start("rebates.txt");
             m_Run.ToEnd();
+            // The stand-in prints what it got a little later than the client sends it.
+            m_Run.Until(() => m_Run.Server.Contains("CG_ASK_PAYACT {prizeType=0"), "the server did not print the run's last request");
             string server = m_Run.Server, client = m_Run.Client;
             string[] looks = client.Split("[look] ");
 
             // Two purchases (the first charge's product, the forever accrual) reach the billing
             // stand-in, which answers unpaid.
-            Assert.Contains(AndroidHelper.SdkCalls, c => c.StartsWith("doPay|") && c.Contains("|yb60|"));
-            Assert.Contains(AndroidHelper.SdkCalls, c => c.StartsWith("doPay|") && c.Contains("|foreveraccrual|"));
-            Assert.False(AndroidHelper.PayAnswersPaid);
+            Assert.Contains("sdk:pay fail 1|yb60|", client);
+            Assert.Contains("sdk:pay fail 3|foreveraccrual|", client);
+            Assert.DoesNotContain("sdk:pay success", client);
 
             // The growth fund's level 50 and the month accrual's day are claimed with their values.
             Assert.Contains("CG_ASK_PAYACT {prizeType=3 prizeParam1=50 prizeParam2=0}", server);
