@@ -109,6 +109,11 @@ namespace Game.Tests
             Assert.Contains("CG_HONGBAO_ROB {Guid=60503 nChannel=5 nMoneyType=2}", server);
             Assert.Contains("List/Grid/1/m_PlayerRich_Name: \"Orin\"", client);
             Assert.Contains("PlayerRichAward/1/Items/0/Count: \"500\"", client);
+            // The rewards' guild tab: each place's rewards, the cells past them hidden.
+            Assert.Contains("GuildRichAward/1/Items/0/Count: \"300\"", client);
+            Assert.Contains("GuildRichAward/1/Items/2/Count: \"10\"", client);
+            Assert.Contains("GuildRichAward/2/Items/0/Count: \"10000\"", client);
+            Assert.DoesNotContain("GuildRichAward/2/Items/1/", client);
         }
 
         [Fact]
