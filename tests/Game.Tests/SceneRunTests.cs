@@ -213,6 +213,21 @@ namespace Game.Tests
             Frames(1);
         }
 
+        // Two fingers on a line through a point over 20 frames, their gap going from one width to another.
+        static void Pinch(float x, float y, float gap1, float gap2)
+        {
+            for (int i = 0; i <= 20; i++)
+            {
+                float half = (gap1 + (gap2 - gap1) * i / 20f) / 2f;
+                TouchPhase phase = i == 0 ? TouchPhase.Began : i == 20 ? TouchPhase.Ended : TouchPhase.Moved;
+                Input.SetTouches(new Touch { fingerId = 0, position = new Vector2(x - half, y), phase = phase },
+                    new Touch { fingerId = 1, position = new Vector2(x + half, y), phase = phase });
+                Frames(1);
+            }
+            Input.SetTouches();
+            Frames(1);
+        }
+
         static void Tap(float x, float y) { Touch(x, y, x, y, 0); }
 
         int Count(ProtoPacket pak)
@@ -405,16 +420,7 @@ namespace Game.Tests
             float before = (float)scale.GetValue(ObjManager.MainPlayer.CameraController);
 
             // Two fingers about the screen's centre, their gap growing from 100 to 400 pixels.
-            for (int i = 0; i <= 20; i++)
-            {
-                float half = 50f + 150f * i / 20f;
-                TouchPhase phase = i == 0 ? TouchPhase.Began : i == 20 ? TouchPhase.Ended : TouchPhase.Moved;
-                Input.SetTouches(new Touch { fingerId = 0, position = new Vector2(640f - half, 360f), phase = phase },
-                    new Touch { fingerId = 1, position = new Vector2(640f + half, 360f), phase = phase });
-                Frames(1);
-            }
-            Input.SetTouches();
-            Frames(1);
+            Pinch(640f, 360f, 100f, 400f);
 
             Assert.True((float)scale.GetValue(ObjManager.MainPlayer.CameraController) < before);
         }
@@ -438,16 +444,8 @@ namespace Game.Tests
             Assert.True(Quaternion.Angle(turned, model.localRotation) > 10f);
 
             // Two fingers about the model moving together: the camera draws back.
-            for (int i = 0; i <= 20; i++)
-            {
-                float half = 150f - 100f * i / 20f;
-                TouchPhase phase = i == 0 ? TouchPhase.Began : i == 20 ? TouchPhase.Ended : TouchPhase.Moved;
-                Input.SetTouches(new Touch { fingerId = 0, position = new Vector2(640f - half, 420f), phase = phase },
-                    new Touch { fingerId = 1, position = new Vector2(640f + half, 420f), phase = phase });
-                Frames(1);
-            }
-            Input.SetTouches();
-            Frames(2);
+            Pinch(640f, 420f, 300f, 100f);
+            Frames(1);
             Assert.True(Vector3.Distance(at, fakeCamera.position) > 0.1f);
         }
 
