@@ -21,6 +21,13 @@ public class UIWrapContent : MonoBehaviour
 		SortBasedOnScrollMovement();
 	}
 
+	/// Turned on again after its content was reset (a wheel's new range), it tells its items again what
+	/// they show, as the widget does when its panel moves (before Start there are no children yet).
+	protected virtual void OnEnable()
+	{
+		WrapContent();
+	}
+
 	/// Orders the children by name and lays them out itemSize apart along the scroll view's direction.
 	public void SortBasedOnScrollMovement()
 	{

@@ -5,8 +5,9 @@ namespace Game.Tests
 {
     /// <summary>
     /// The team run (stubs/GameServer/team.txt with team.script) from the start: auto match without
-    /// a target refused, a target chosen, an applicant accepted, a near player invited, a platform
-    /// team asked to join; and the enemy team run (enemy.txt with enemy.script) in the PvP arena.
+    /// a target refused, a target chosen (the level wheels turn to its range), an applicant
+    /// accepted, a near player invited, a platform team asked to join; and the enemy team run
+    /// (enemy.txt with enemy.script) in the PvP arena.
     /// </summary>
     public class TeamRunTests : IDisposable
     {
@@ -28,6 +29,9 @@ namespace Game.Tests
             Assert.Contains("\"Choose a team target first.\"", client);
             Assert.Equal(1, HostRun.Count(server, "CG_ASK_AUTOTEAM {"));
             Assert.Contains("Targets/Table/1/SubName: \"Old Tomb\"", client);
+            string wheels = client.Substring(client.LastIndexOf("[look] TargetAdjust"));
+            Assert.Contains("MinLv/Wheel/0: \"30\"", wheels);
+            Assert.Contains("MaxLv/Wheel/0: \"50\"", wheels);
             Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=30 maxLevel=50}", server);
             Assert.Contains("Target/Name: \"Target: Old Tomb\"", client);
             Assert.Contains("Applicants/0/LabelName: \"Cara\"", client);
