@@ -108,7 +108,9 @@ namespace Game.Tests
             Assert.Contains("State: \"You robbed 300 gold.\"", client);
             Assert.Contains("CG_HONGBAO_ROB {Guid=60503 nChannel=5 nMoneyType=2}", server);
             Assert.Contains("List/Grid/1/m_PlayerRich_Name: \"Orin\"", client);
+            // The first place's three rewards: bound yuanbao, silver and the item.
             Assert.Contains("PlayerRichAward/1/Items/0/Count: \"500\"", client);
+            Assert.Contains("PlayerRichAward/1/Items/2/Count: \"5\"", client);
             // The rewards' guild tab: each place's rewards, the cells past them hidden.
             Assert.Contains("GuildRichAward/1/Items/0/Count: \"300\"", client);
             Assert.Contains("GuildRichAward/1/Items/2/Count: \"10\"", client);
@@ -126,7 +128,10 @@ namespace Game.Tests
             Assert.Contains("CG_ASK_RANK {nType=75 nPage=0}", server);
             Assert.Contains("List/Grid/1/m_Valentine_Name: \"Orin\"", client);
             Assert.Contains("CG_SEND_FLOWER {targetguid=2001 flowerdataid=22203 flowerSendCount=1 ", server);
+            // Each board's first place: its third reward, the item.
+            Assert.Contains("ValentineShouAwardGrid(Clone)/1/Items/2/Count: \"1\"", client);
             Assert.Contains("ValentineSongAwardGrid(Clone)/1/Items/0/Count: \"800\"", client);
+            Assert.Contains("ValentineSongAwardGrid(Clone)/1/Items/2/Count: \"3\"", client);
             // Buying before goods are chosen: the notice, and one purchase in all.
             Assert.Contains("Notice1/Label: \"Choose the goods first.\"", client);
             Assert.Equal(1, HostRun.Count(server, "CG_ASK_BUY_VALENTINE {"));
