@@ -30,9 +30,9 @@ namespace Game.Tests
             Assert.Equal(1, HostRun.Count(server, "CG_ASK_AUTOTEAM {"));
             Assert.Contains("Targets/Table/1/SubName: \"Old Tomb\"", client);
             string wheels = client.Substring(client.LastIndexOf("[look] TargetAdjust"));
-            Assert.Contains("MinLv/Wheel/0: \"30\"", wheels);
+            Assert.Contains("MinLv/Wheel/0: \"35\"", wheels);
             Assert.Contains("MaxLv/Wheel/0: \"50\"", wheels);
-            Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=30 maxLevel=50}", server);
+            Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=35 maxLevel=50}", server);
             Assert.Contains("Target/Name: \"Target: Old Tomb\"", client);
             Assert.Contains("Applicants/0/LabelName: \"Cara\"", client);
             Assert.Contains("CG_JOIN_TEAM_REQUEST_RESULT {requesterGuid=50202 result=1}", server);
