@@ -68,13 +68,13 @@ namespace Game.Tests
             Assert.Contains("CG_STALL_LOOK {page=0 publictime=0 order=-1 classid=1 subclassid=1 treasure=-1 quality=4", server);
             Assert.Equal(1, HostRun.Count(server, "CG_STALL_SEARCH {"));
             Assert.Contains("CG_STALL_SEARCH {ispublic=0 curpage=0 keystring=\"Ruby\"", server);
-            Assert.Contains("CG_STALL_BUY {stallguid=30503 count=2}", server);
+            Assert.Contains("CG_STALL_BUY {stallguid=30503 count=30}", server);
             Assert.Contains("CG_STALL_SELL {sellguid=30011 selltype=0 sellprice=880 sellcount=1}", server);
             Assert.Contains("CG_STALL_CANCELSELL {stallguid=30505}", server);
             Assert.Contains("CG_STALL_APPEAL {StallGuid=30520}", server);
 
             Assert.Contains(Looks(looks, "CentreNoticeRoot"), l => l.Contains("Type what to search for first."));
-            Assert.Contains(Looks(looks, "Buy"), l => l.Contains("Gold: \"4600\""));
+            Assert.Contains(Looks(looks, "Buy"), l => l.Contains("Gold: \"2000\""));
             Assert.Contains(Looks(looks, "Sell"), l => l.Contains("MyGoods/Grid/0/Name: \"Iron Blade\""));
             Assert.Contains(Looks(looks, "Review"), l => l.Contains("State: \"Appealed\""));
             // The bag's item tips (ShowType.Normal) offer selling and the stall.
