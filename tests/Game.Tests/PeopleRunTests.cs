@@ -45,7 +45,7 @@ namespace Game.Tests
             string server = m_Run.Server;
             Assert.Contains("CG_CHAT {Content=\"Hi&smile\" Channel=1 ", server);
             Assert.Contains("CG_CHAT {Content=\"Selling<aHealing Herba>\" Channel=1 Link=[0] SendCount=1 LinkItemGuid=[60201]}", server);
-            Assert.Contains("Background/Text: \"[491B0E]Selling <a,0,1,1,Healing Herb,a>[-]\"", m_Run.Client);
+            Assert.Contains("99997/Text: \"[491B0E]Selling Healing Herb[-]\"", m_Run.Client);
             // The empty loudspeaker line: the notice, and only the typed line goes out.
             Assert.Contains("Notice1/Label: \"Type something to send first.\"", m_Run.Client);
             Assert.Equal(1, HostRun.Count(server, "Channel=6 SendCount=1"));
