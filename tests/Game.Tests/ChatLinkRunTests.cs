@@ -1,0 +1,45 @@
+using System;
+using Xunit;
+
+namespace Game.Tests
+{
+    /// <summary>
+    /// The chat links run (stubs/GameServer/people-links.txt with links.script) from the start: other
+    /// players' lines show each link by its name with its button, and a tap on each link sends its
+    /// request (an item's download, a team join, a red packet robbed, a live show room entered); a
+    /// team link while in a team shows the notice and sends nothing.
+    /// </summary>
+    public class ChatLinkRunTests : IDisposable
+    {
+        readonly HostRun m_Run = new HostRun();
+
+        public void Dispose()
+        {
+            m_Run.Dispose();
+        }
+
+        [Fact]
+        public void EachLinkOfAChatLineShowsItsNameAndATapSendsItsRequest()
+        {
+            m_Run.StartServer("links.script");
+            m_Run.Start("people-links.txt");
+            m_Run.ToEnd();
+            m_Run.Until(() => m_Run.Server.Contains("CG_LIVESHOW_REQ_ENTER"), "the server did not print the run's last request");
+            string server = m_Run.Server, client = m_Run.Client;
+
+            Assert.Contains("99998/Text: \"[491B0E]Trading [A8AEB7]Iron Ore[-] for herbs[-]\"", client);
+            Assert.DoesNotContain("<a,", client);
+            Assert.Contains("CG_CHATLINK_DOWNLOAD {LinkType=0 DownloadIndex=37 Channel=1}", server);
+            Assert.Contains("m_ItemName: \"Iron Ore\"", client);
+            // Tamsin's team joined; Ivo's link while in her team: the notice, and one join in all.
+            Assert.Contains("CG_REQ_TEAM_JOIN {teamMemberGuid=4295060707}", server);
+            Assert.Equal(1, HostRun.Count(server, "CG_REQ_TEAM_JOIN {"));
+            Assert.Contains("Notice1/Label: \"You are already in a team.\"", client);
+            Assert.Contains("CG_HONGBAO_ROB {Guid=93601 nChannel=5 nMoneyType=2}", server);
+            Assert.Contains("State: \"You robbed 80 bound yuanbao.\"", client);
+            Assert.Contains("Box/Text: \"Enter this live show room?\"", client);
+            Assert.Contains("CG_LIVESHOW_REQ_ENTER {roomId=93801}", server);
+            Assert.Contains("View/ViewRoot/Room: \"Tamsin's Bounty\"", client);
+        }
+    }
+}
