@@ -46,6 +46,8 @@ namespace Game.Tests
 
             Assert.Contains("CG_REQ_CHALLENGE {opponentGuid=70501}", server);
             Assert.Contains("RankPos: \"Place 40\"", Array.FindAll(looks, l => l.StartsWith("PKoffline"))[1]);
+            // The record as the server sent it: Bob's challenge (isActive 0) names him as the challenger.
+            Assert.Contains("Text: \"Bob (combat 6200) challenged you; your place is now 42", Array.Find(looks, l => l.StartsWith("Record")));
             Assert.Contains("CG_OPEN_COPYSCENE {SceneID=218", server);
         }
     }
