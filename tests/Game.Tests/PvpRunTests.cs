@@ -29,6 +29,12 @@ namespace Game.Tests
             string client = m_Run.Client;
 
             Assert.Equal(1, HostRun.Count(server, "CG_BIGWORLDPVP_PRE_SIGNUP"));
+            // Signed up: the tier and score of the answer (group 1, 1000 points); the state is the
+            // event's (2510), not Valentine's.
+            string signedUp = Array.FindAll(client.Split("[look] "), l => l.StartsWith("TeamPK\n"))[1];
+            Assert.Contains("Group: \"Tier: Platinum\"", signedUp);
+            Assert.Contains("Score: \"Score: 1000\"", signedUp);
+            Assert.Contains("State: \"The event is not open.\"", signedUp);
             Assert.Contains("\"Your sword team is already signed up.\"", client);
             Assert.Contains("BWPFAwardGrid(Clone)/1/Items/1/Count: \"50000\"", client);
             Assert.Contains("BWPPAwardGrid(Clone)/2/Items/0/Count: \"12000\"", client);
