@@ -195,7 +195,7 @@ namespace Game.Tests
             // The empty set: the notice, and only the later save goes out.
             at = Next(looks, at, "Put a skill in the set's first slot first.");
             Assert.Equal(1, HostRun.Count(server, "CG_ASK_CHANGEAUTOSKILL"));
-            Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"\" skillIconIndex=0 loopIndex=-1 skillId=[1001]}", server);
+            Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"Skill set 1\" skillIconIndex=0 loopIndex=-1 skillId=[1001]}", server);
             Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=2 barInfo=1002}", server);
             Assert.Contains("CG_ASKSKILLSWITCHINFO", server);
             at = Next(looks, at, "[button] Plan1");
