@@ -31,6 +31,8 @@ namespace Game.Tests
             string server = m_Run.Server;
             string[] looks = m_Run.Client.Split("[look] ");
 
+            // The arena's row counts the challenges the server gave (PVEData under ActivityID.ChallBoss).
+            Assert.Contains("List/Grid/01--01-00-2026/Open: \"Open\"", Array.Find(looks, l => l.StartsWith("CopySceneRoot")));
             Assert.Contains("CG_ASK_ACTIVENESSAWARD {awardIndex=1}", server);
             Assert.Contains("CG_REQ_WORLD_GROUPINFO", server);
             // The Old Mine has no entries left: the notice, and only the Forest Cave is asked for.

@@ -10,7 +10,6 @@ namespace Games.GlobeDefine
         MengJingHeYang = (int)COPYSCENE_ID.ID_MENGJINGHEYANG,
         YaoShouTuXi = (int)COPYSCENE_ID.ID_YAOSHOUTUXI,
         ACTIVITY_YAO_SHOU_TU_XI = (int)COPYSCENE_ID.ID_YAOSHOUTUXI,      // 妖兽突袭
-        ChallBoss = (int)COPYSCENE_ID.ID_WORLDBOSS,
         MogudongActive = (int)COPYSCENE_ID.ID_ZHENMOGUDONG,
         Couple_CopyScene = (int)COPYSCENE_ID.ID_COUPLE_COPYSCENE,
 
@@ -43,6 +42,7 @@ namespace Games.GlobeDefine
         ACTIVITY_SHOUSHENG = ShouShen,                              // 兽神之潭
         PKOnline,
         PKOffline,
+        ChallBoss = PKOffline,                                      // the offline arena: its challenges (PVEData) are counted under this name
         MryUtTime,
         ACTIVITY_ID_NORMAL_LIJING_MONSTER,                          // 理境怪物
         ACTIVITY_ID_NORMAL_LIZHENG_MONSTER,                         // 理争怪物
