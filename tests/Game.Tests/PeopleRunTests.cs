@@ -146,6 +146,8 @@ namespace Game.Tests
             // The code boxes submitted empty: the notice, and no code sent.
             Assert.Contains("Notice1/Label: \"Type the whole code first.\"", client);
             Assert.DoesNotContain("CG_SNSCODE_USE", server);
+            // The buy box names the fashion of that award (its own box item).
+            Assert.Contains("Box/Text: \"Buy Spring Robe?\"", client);
             Assert.Contains("CG_SNSFASHION_BUY {AwardId=13}", server);
         }
 
