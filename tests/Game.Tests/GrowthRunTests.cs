@@ -83,8 +83,10 @@ namespace Game.Tests
             at = Next(looks, at, "Choose a material to gather first.");
             Assert.Equal(1, HostRun.Count(server, "CG_TALISMAN_JUQI "));
             Assert.Contains("CG_TALISMAN_JUQI {talismanGuid=40611 talismandataid=40601 consumeitemguid=[40612] consumeitemdataid=[40602]}", server);
+            // The preview adds the bell's supply and its own experience once: what is gathered.
+            at = Next(looks, at, "m_TalismanExp: \"[FFFFFF]30[e35609]+ 120[FFFFFF]/100\"");
             at = Next(looks, at, "m_TalismanExp: \"[FFFFFF]50[FFFFFF]/150\"");
-            Next(looks, at, "The talisman reached level 2.");
+            Assert.Contains("Gathered 120 experience.", looks[Next(looks, at, "The talisman reached level 2.")]);
             Assert.Contains("CG_TALISMAN_GUANMO {talismanGuid=40611 talismandataid=40601}", server);
             at = Next(looks, at, "m_ConsumeDaojucount: \"1/1\"");
             Assert.Contains("CG_TALISMANBLOODREFINE_ATTR {desttalismanid=40601 desttalismanGuid=40611 materialtalismanid=40602 materialtalismanGuid=40614}", server);

@@ -957,8 +957,8 @@ namespace Games.Item
         }
 
         /// <summary>
-        /// Juqi experience this talisman gives when fed to another: the row's supply value plus
-        /// what it has gathered itself.
+        /// Juqi experience this talisman supplies when fed to another: the row's supply value (its
+        /// callers add what it has gathered itself, JuqiExp).
         /// </summary>
         public int GetSupplyJuqiExp()
         {
@@ -967,8 +967,7 @@ namespace Games.Item
                 return 0;
             }
             Tab_UsableItem use = GetUsableItem();
-            int supply = use != null ? use.UseParamA : 0;
-            return supply + m_TalismanAttr.JuqiExp;
+            return use != null ? use.UseParamA : 0;
         }
 
         // ---------------------------------------------------------------- gems and usable items
