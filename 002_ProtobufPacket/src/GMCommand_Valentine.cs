@@ -793,6 +793,7 @@ public class ValentineLogic : MonoBehaviour
         }
         m_MenuWindow.Guid = oItem.Guid;
         m_MenuWindow.RankType = m_nRankType;
+        m_MenuWindow.Name = oItem.m_NameVal;
 
         //把菜单设置到子项的旁边
         int itemHeight = 40;

@@ -125,6 +125,8 @@ namespace Game.Tests
             string server = m_Run.Server, client = m_Run.Client;
             Assert.Contains("CG_ASK_RANK {nType=75 nPage=0}", server);
             Assert.Contains("List/Grid/1/m_Valentine_Name: \"Orin\"", client);
+            // The flowers window names the friend of the row tapped (the row menu hands on its name).
+            Assert.Contains("FriendPoints: \"Bob gains 10 charm.\"", client);
             Assert.Contains("CG_SEND_FLOWER {targetguid=2001 flowerdataid=22203 flowerSendCount=1 ", server);
             Assert.Contains("ValentineSongAwardGrid(Clone)/1/Items/0/Count: \"800\"", client);
             // Buying before goods are chosen: the notice, and one purchase in all.
