@@ -127,6 +127,8 @@ namespace Game.Tests
             string server = m_Run.Server, client = m_Run.Client;
             Assert.Contains("CG_ASK_RANK {nType=75 nPage=0}", server);
             Assert.Contains("List/Grid/1/m_Valentine_Name: \"Orin\"", client);
+            // The flowers window names the friend of the row tapped (the row menu hands on its name).
+            Assert.Contains("FriendPoints: \"Bob gains 10 charm.\"", client);
             Assert.Contains("CG_SEND_FLOWER {targetguid=2001 flowerdataid=22203 flowerSendCount=1 ", server);
             // Each board's first place: its third reward, the item.
             Assert.Contains("ValentineShouAwardGrid(Clone)/1/Items/2/Count: \"1\"", client);
@@ -151,6 +153,8 @@ namespace Game.Tests
             // The code boxes submitted empty: the notice, and no code sent.
             Assert.Contains("Notice1/Label: \"Type the whole code first.\"", client);
             Assert.DoesNotContain("CG_SNSCODE_USE", server);
+            // The buy box names the fashion of that award (its own box item).
+            Assert.Contains("Box/Text: \"Buy Spring Robe?\"", client);
             Assert.Contains("CG_SNSFASHION_BUY {AwardId=13}", server);
         }
 
