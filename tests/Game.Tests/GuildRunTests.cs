@@ -46,8 +46,10 @@ namespace Game.Tests
             Assert.Equal(1, HostRun.Count(server, "CG_GUILD_KICK {"));
             Assert.Contains("CG_GUILD_KICK {kicked=50201 kickreason=1}", server);
             Assert.DoesNotContain("\"Bob\"", Look(client, "MemberPage", true));
-            // The keyboard's max is the VIP row's daily limit (GuildBoxDayMax) less what was sent today.
-            Assert.Contains("CG_GUILDBOX_SEND {BoxMoney=500}", server);
+            // The keyboard's max is the VIP row's daily limit (GuildBoxDayMax) less what was sent today;
+            // the amount sent is the one typed after it.
+            Assert.Contains("Result: \"500\"", Look(client, "NumericKeyboard"));
+            Assert.Contains("CG_GUILDBOX_SEND {BoxMoney=250}", server);
             Assert.DoesNotContain("SendWnd/Money", Look(client, "LingBaoXiang", true));
             Assert.Contains("CG_GUILDBOX_OPENCHECK {BoxGuid=50612}", server);
             Assert.Contains("Success: \"Box opened.\"", Look(client, "LingBaoXiang", true));
