@@ -137,7 +137,13 @@ namespace UnityEngine
                 return dst;
             }
             if (vt.IsClass && vt != typeof(string) && vt.IsDefined(typeof(SerializableAttribute), false))
-                return s_MemberwiseClone.Invoke(value, null);
+            {
+                // A copy, its references into the copied tree pointed at the copies (a delegate's target).
+                object copy = s_MemberwiseClone.Invoke(value, null);
+                foreach (FieldInfo f in vt.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+                    if (typeof(Object).IsAssignableFrom(f.FieldType)) f.SetValue(copy, Remap(f.GetValue(copy), map));
+                return copy;
+            }
             return value;
         }
 

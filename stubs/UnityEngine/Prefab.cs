@@ -12,7 +12,9 @@
 //                                        @Resource/Path (Resources.Load); [4] an array or List of 4
 //                                        (blank widgets for objects); [a, b]; "text" (or a class
 //                                        made from that text: an atlas's UISpriteData); 3; -1.5; true;
-//                                        a Vector3 (x, y, z);
+//                                        a Vector3 (x, y, z); Class.Method for a class made from a behaviour and
+//                                        a method's name (a widget's event delegate), that class's component on
+//                                        the object (else the first in the prefab);
 //                                        an enum member; null (the filler leaves it null);
 //                                        "GameObject.layer = 12" sets the object itself
 using System;
@@ -145,13 +147,13 @@ namespace UnityEngine
             if (f == null && p == null) throw new FormatException(source + ": " + typeName + " has no " + member);
             Type memberType = f != null ? f.FieldType : p.PropertyType;
             if (value == "null") explicitNull.Add(Key(c, member));
-            object v = Value(root, value, memberType, source, member);
+            object v = Value(root, value, memberType, source, member, on);
             if (f != null) f.SetValue(c, v); else p.SetValue(c, v);
         }
 
         static string Key(Object c, string member) { return c.GetHashCode() + "." + member; }
 
-        static object Value(GameObject root, string text, Type type, string source, string member)
+        static object Value(GameObject root, string text, Type type, string source, string member, GameObject on)
         {
             if (text == "null") return null;
             if (text.StartsWith("[") && text.EndsWith("]"))
@@ -168,7 +170,7 @@ namespace UnityEngine
                 else if (inner.Length > 0)
                 {
                     foreach (string part in inner.Split(','))
-                        items.Add(Value(root, part.Trim(), element, source, member));
+                        items.Add(Value(root, part.Trim(), element, source, member, on));
                 }
                 if (type.IsArray)
                 {
@@ -195,6 +197,15 @@ namespace UnityEngine
                 Component c = go.GetComponent(type);
                 if (c == null) throw new FormatException(source + ": " + text + " holds no " + type.Name);
                 return c;
+            }
+            ConstructorInfo call = type.GetConstructor(new[] { typeof(MonoBehaviour), typeof(string) });
+            int dot = text.LastIndexOf('.');
+            if (call != null && dot > 0)
+            {
+                Type cls = FindType(text.Substring(0, dot));
+                Component target = cls == null ? null : on.GetComponent(cls) ?? root.GetComponentInChildren(cls, true);
+                if (!(target is MonoBehaviour)) throw new FormatException(source + ": no behaviour for " + text);
+                return call.Invoke(new object[] { target, text.Substring(dot + 1) });
             }
             if (type == typeof(Vector3) && text.StartsWith("(") && text.EndsWith(")"))
             {
