@@ -192,9 +192,9 @@ namespace Game.Tests
             string server = m_Run.Server;
             int at = Next(looks, 0, "[button] tabSkillBarInfo");
             at = Next(looks, at, "Skills/1002/m_SkillNameLable: \"Whirlwind\"");
-            // The empty set: the notice, and only the later save goes out.
+            // The empty set: the notice, and only the two later saves go out.
             at = Next(looks, at, "Put a skill in the set's first slot first.");
-            Assert.Equal(1, HostRun.Count(server, "CG_ASK_CHANGEAUTOSKILL"));
+            Assert.Equal(2, HostRun.Count(server, "CG_ASK_CHANGEAUTOSKILL"));
             Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"\" skillIconIndex=0 loopIndex=-1 skillId=[1001]}", server);
             Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=2 barInfo=1002}", server);
             Assert.Contains("CG_ASKSKILLSWITCHINFO", server);
