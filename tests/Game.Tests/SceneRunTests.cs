@@ -416,13 +416,22 @@ namespace Game.Tests
         {
             EnterScene();
             new GameObject("FingerGestures").AddComponent<FingerGestures>();
+            // The HUD's joystick, whose area (the screen's lower left quarter) a finger walks by.
+            GameObject.Find("Camera-UI").AddComponent<UICamera>();
+            Assert.True(UIManager.ShowUI(UIInfo.JoyStick));
+            Frames(10);     // her standing place goes out (CG_MOVE) before the pinch
             FieldInfo scale = typeof(CameraController).GetField("m_CameraScale", BindingFlags.NonPublic | BindingFlags.Instance);
             float before = (float)scale.GetValue(ObjManager.MainPlayer.CameraController);
+            Vector3 at = ObjManager.MainPlayer.Position;
+            int moves = Count(new CG_MOVE_PAK());
 
-            // Two fingers about the screen's centre, their gap growing from 100 to 400 pixels.
-            Pinch(640f, 360f, 100f, 400f);
+            // Two fingers on the scene's right, where no widget is, their gap growing from 100 to 400
+            // pixels: the camera comes closer and Mira stands still.
+            Pinch(900f, 500f, 100f, 400f);
 
             Assert.True((float)scale.GetValue(ObjManager.MainPlayer.CameraController) < before);
+            Assert.Equal(at, ObjManager.MainPlayer.Position);
+            Assert.Equal(moves, Count(new CG_MOVE_PAK()));
         }
 
         [Fact]
