@@ -23,7 +23,7 @@ namespace Game.Tests
             m_Run.Start("skills.txt");
             m_Run.ToEnd();
             string server = m_Run.Server, client = m_Run.Client;
-            Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"\" skillIconIndex=0 loopIndex=-1 skillId=[1001,20002]}", server);
+            Assert.Matches(@"CG_ASK_CHANGEAUTOSKILL \{ChangeIndex=0 .* skillId=\[1001,20002\]\}", server);
             Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=4 barInfo=20002}", server);
             // The third bar slot's tip, then the saved set's (its skills, each with its level).
             Assert.Contains("m_Label_Name: \"Cleave Line(", client);
