@@ -75,6 +75,16 @@ namespace Game.Tests
 
             Assert.Contains(Looks(looks, "CentreNoticeRoot"), l => l.Contains("Type what to search for first."));
             Assert.Contains(Looks(looks, "Buy"), l => l.Contains("Gold: \"2000\""));
+            // The buy count typed on the number keyboard: its keys are buttons, 3, 5, undo and 0 give 30.
+            string[] keyboard = Looks(looks, "NumericKeyboard");
+            Assert.Equal(2, keyboard.Length);
+            Assert.Contains("[button] Number3", keyboard[0]);
+            Assert.Contains("[button] Number0", keyboard[0]);
+            Assert.Contains("Result: \"35\"", keyboard[0]);
+            Assert.Contains("Result: \"30\"", keyboard[1]);
+            string panel = Array.FindLast(looks, l => l.StartsWith("BuyPanel\n"));
+            Assert.Contains("Number: \"30\"", panel);
+            Assert.Contains("TotalPrice: \"3000\"", panel);
             Assert.Contains(Looks(looks, "Sell"), l => l.Contains("MyGoods/Grid/0/Name: \"Iron Blade\""));
             Assert.Contains(Looks(looks, "Review"), l => l.Contains("State: \"Appealed\""));
             // The bag's item tips (ShowType.Normal) offer selling and the stall.

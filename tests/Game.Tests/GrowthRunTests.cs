@@ -199,6 +199,12 @@ namespace Game.Tests
             Assert.Equal(2, HostRun.Count(server, "CG_ASK_CHANGEAUTOSKILL"));
             Assert.Contains("CG_ASK_CHANGEAUTOSKILL {ChangeIndex=0 skillName=\"Skill set 1\" skillIconIndex=0 loopIndex=-1 skillId=[1001]}", server);
             Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=2 barInfo=1002}", server);
+            // Cleave Line, the second listed skill, dragged into the set's second slot and onto the bar's
+            // third; the third slot's tip, then the saved set's (its skills, each with its level).
+            Assert.Matches(@"CG_ASK_CHANGEAUTOSKILL \{ChangeIndex=0 .* skillId=\[1001,20002\]\}", server);
+            Assert.Contains("CG_ASK_CHANGESKILLBAR {barIndex=4 barInfo=20002}", server);
+            Assert.Contains("m_Label_Name: \"Cleave Line(", m_Run.Client);
+            Assert.Matches(@"m_Label_Desc: ""\[391007FF\]Slash\([^)]*\)\\nCleave Line\(", m_Run.Client);
             Assert.Contains("CG_ASKSKILLSWITCHINFO", server);
             at = Next(looks, at, "[button] Plan1");
             // Whirlwind raised a level with a skill point.
