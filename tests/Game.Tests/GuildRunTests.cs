@@ -49,6 +49,7 @@ namespace Game.Tests
             // The keyboard's max is the VIP row's daily limit (GuildBoxDayMax) less what was sent today;
             // the amount sent is the one typed after it.
             Assert.Contains("Result: \"500\"", Look(client, "NumericKeyboard"));
+            Assert.Contains("\"That is above the maximum.\"", client);
             Assert.Contains("CG_GUILDBOX_SEND {BoxMoney=250}", server);
             Assert.DoesNotContain("SendWnd/Money", Look(client, "LingBaoXiang", true));
             Assert.Contains("CG_GUILDBOX_OPENCHECK {BoxGuid=50612}", server);

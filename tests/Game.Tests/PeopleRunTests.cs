@@ -153,6 +153,9 @@ namespace Game.Tests
             // The code boxes submitted empty: the notice, and no code sent.
             Assert.Contains("Notice1/Label: \"Type the whole code first.\"", client);
             Assert.DoesNotContain("CG_SNSCODE_USE", server);
+            // The 14 tokens in the bag (item 25012) are counted on the tab and in each price.
+            Assert.Contains("Tokens: \"14\"", client);
+            Assert.Contains("Buy1/Price: \"[12FF00]14[-] tokens\"", client);
             // The buy box names the fashion of that award (its own box item).
             Assert.Contains("Box/Text: \"Buy Spring Robe?\"", client);
             Assert.Contains("CG_SNSFASHION_BUY {AwardId=13}", server);
