@@ -469,6 +469,8 @@ namespace Game.Tests
             GC_BROADCAST_ATTR_Handler.ReceivePacket(death);
             Frames(2);
             Assert.NotNull(ReliveController.Instance());
+            // A verse drawn from 1450-1500, each with its row.
+            Assert.NotEqual(string.Empty, ReliveController.Instance().m_PoesyLabel.text);
 
             ReliveController.Instance().OnClickNewbie();
             Frames(2);
