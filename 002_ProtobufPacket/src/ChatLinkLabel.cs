@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Text;
 using UnityEngine;
+using Games.Chat;
 
 /// <summary>
 /// The label of a chat line. Each link that ChatTool.TranslateLinkData2String writes into its
@@ -41,12 +42,21 @@ public class ChatLinkLabel : UILabel
                 break;
             }
 
-            // type, channel, the link's data, then the name; a mark whose values are not
-            // numbers stays as it is.
+            // type, channel, the type's data words (ChatTool.GetLinkDataCount; a link that is
+            // downloaded has its download index), then the name, which may hold commas; a mark
+            // whose values are not numbers stays as it is.
             string[] parts = content.Substring(pos + 3, endpos - pos - 3).Split(',');
             List<int> values = new List<int>();
-            bool isLink = parts.Length >= 3;
-            for (int i = 0; isLink && i < parts.Length - 1; ++i)
+            int type = -1;
+            int words = 0;
+            bool isLink = parts.Length >= 3 && int.TryParse(parts[0], out type);
+            if (isLink)
+            {
+                ProtobufPacket.GC_CHAT.LINKTYPE linkType = (ProtobufPacket.GC_CHAT.LINKTYPE)type;
+                words = 2 + (ChatTool.IsChatLinkNeedDownload(linkType) ? 1 : ChatTool.GetLinkDataCount(linkType));
+                isLink = parts.Length > words;
+            }
+            for (int i = 0; isLink && i < words; ++i)
             {
                 int value;
                 isLink = int.TryParse(parts[i], out value);
@@ -56,9 +66,10 @@ public class ChatLinkLabel : UILabel
             shown.Append(content, from, pos - from);
             if (isLink)
             {
-                shown.Append(parts[parts.Length - 1]);
+                string name = string.Join(",", parts, words, parts.Length - words);
+                shown.Append(name);
                 linkEnds.Add(shown.Length);
-                linkNames.Add(parts[parts.Length - 1]);
+                linkNames.Add(name);
                 linkValues.Add(values);
             }
             else
