@@ -3,5 +3,5 @@
 /// </summary>
 public enum NoticeDefine
 {
-    DECLINE_IN_BIGWORLD = 0,
+    DECLINE_IN_BIGWORLD = 41002,
 }

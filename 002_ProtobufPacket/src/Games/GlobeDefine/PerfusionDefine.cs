@@ -40,25 +40,26 @@ namespace Games.GlobeDefine
     }
 
     /// <summary>
-    /// Notice ids (string dictionary) shown by the perfusion window.
+    /// String dictionary ids of the perfusion window: its notices, and its help text for each
+    /// profession (MSG_ID_PERFUSION_HELP_*, Utils.HelpTips).
     /// </summary>
     public enum MsgID
     {
-        MSG_ID_UNOPEN = 0,
-        MSG_ID_PERFUSION_NO_ATTRS,
-        MSG_ID_CANOT_ADD_DIFF,
-        MSG_PERFUSION_ATTR_EXIST,
-        MSG_MAX_PERFUSED,
-        MSG_NO_TOOLS,
-        MSG_MAX_TOOLS,
-        MSG_ID_PERFUSION_FULL_LEVEL,
-        MSG_ID_NO_PERFUSED_ATTR,
-        MSG_CANNOT_CLEAR,
-        MSG_ID_LINGYU_NOT_ENOUGH,
-        MSG_ID_PERFUSION_HELP_QINGYUN,
-        MSG_ID_PERFUSION_HELP_TIANYIN,
-        MSG_ID_PERFUSION_HELP_GUIWANG,
-        MSG_ID_PERFUSION_HELP_HEHUAN,
+        MSG_ID_UNOPEN = 41020,
+        MSG_ID_PERFUSION_NO_ATTRS = 41021,
+        MSG_ID_CANOT_ADD_DIFF = 41022,
+        MSG_PERFUSION_ATTR_EXIST = 41023,
+        MSG_MAX_PERFUSED = 41024,
+        MSG_NO_TOOLS = 41025,
+        MSG_MAX_TOOLS = 41026,
+        MSG_ID_PERFUSION_FULL_LEVEL = 41027,
+        MSG_ID_NO_PERFUSED_ATTR = 41028,
+        MSG_CANNOT_CLEAR = 41029,
+        MSG_ID_LINGYU_NOT_ENOUGH = 41030,
+        MSG_ID_PERFUSION_HELP_QINGYUN = 41031,
+        MSG_ID_PERFUSION_HELP_TIANYIN = 41032,
+        MSG_ID_PERFUSION_HELP_GUIWANG = 41033,
+        MSG_ID_PERFUSION_HELP_HEHUAN = 41034,
     }
 
     /// <summary>
