@@ -10,7 +10,7 @@ namespace Games.GlobeDefine
         SystemNotice_Family_AnnounceTooLong = 41041,
         SystemNotice_Family_AnnounceIsFilter = 41042,
         SystemNotice_CreateFamily_OpenSys = 41043,
-        SystemNotice_CreateFamily_FamilyNameIsNull = 4,
+        SystemNotice_CreateFamily_FamilyNameIsNull = 41044,
         SystemNotice_CreateFamily_FamilyNameTooLong = 5,
         SystemNotice_FamilyOrGuild_Level = 41046,
         SystemNotice_CreateFamily_FamilyNeedTeam = 41047,
