@@ -1,5 +1,6 @@
 // Stand-in for the NGUI widget library (not NGUI): UICenterOnChild, brings the child nearest the scroll view's centre to the
-// centre and reports it through onCenter.
+// centre (at its start and when a drag of the scroll view ends): onCenter tells that child at once, and the panel
+// springs there (SpringPanel), telling onFinished when it arrives.
 using UnityEngine;
 
 public class UICenterOnChild : MonoBehaviour
@@ -8,6 +9,7 @@ public class UICenterOnChild : MonoBehaviour
 
 	public float springStrength = 8f;
 	public float nextPageThreshold = 0f;
+	public SpringPanel.OnFinished onFinished;
 	public OnCenterCallback onCenter;
 
 	UIScrollView mScrollView;
@@ -19,53 +21,67 @@ public class UICenterOnChild : MonoBehaviour
 
 	void OnDragFinished() { if (enabled) Recenter(); }
 
+	/// Finds the scroll view above (the first time, it listens to the end of its drags).
+	bool FindScrollView()
+	{
+		if (mScrollView == null)
+		{
+			mScrollView = NGUITools.FindInParents<UIScrollView>(gameObject);
+			if (mScrollView == null) return false;
+			mScrollView.onDragFinished += OnDragFinished;
+		}
+		return mScrollView.panel != null;
+	}
+
 	/// Centres the child closest to the middle of the view.
 	public void Recenter()
 	{
-		if (mScrollView == null) mScrollView = NGUITools.FindInParents<UIScrollView>(gameObject);
-		if (mScrollView == null || mScrollView.panel == null) return;
+		if (!FindScrollView()) return;
 		Transform trans = transform;
 		if (trans.childCount == 0) return;
-		Vector3 centre = PanelCentreInLocal();
+		Vector3 centre = PanelCentre();
 		float min = float.MaxValue;
 		Transform closest = null;
 		for (int i = 0; i < trans.childCount; ++i)
 		{
 			Transform t = trans.GetChild(i);
 			if (!t.gameObject.activeInHierarchy) continue;
-			float sqr = (t.localPosition - centre).sqrMagnitude;
+			float sqr = (t.position - centre).sqrMagnitude;
 			if (sqr < min)
 			{
 				min = sqr;
 				closest = t;
 			}
 		}
-		CenterOn(closest);
+		CenterOn(closest, centre);
 	}
 
-	/// Moves the scroll view so that 'target' sits at its centre.
+	/// Springs the scroll view so that 'target' sits at its centre.
 	public void CenterOn(Transform target)
 	{
-		if (mScrollView == null) mScrollView = NGUITools.FindInParents<UIScrollView>(gameObject);
-		if (target == null || mScrollView == null || mScrollView.panel == null) return;
-		Vector3 centre = PanelCentreInLocal();
-		Vector3 offset = target.localPosition - centre;
-		Vector3 s = transform.localScale;
-		offset = new Vector3(offset.x * s.x, offset.y * s.y, 0f);
-		if (!mScrollView.canMoveHorizontally) offset.x = 0f;
-		if (!mScrollView.canMoveVertically) offset.y = 0f;
-		mScrollView.MoveRelative(-offset);
-		mCenteredObject = target.gameObject;
+		if (FindScrollView()) CenterOn(target, PanelCentre());
+	}
+
+	void CenterOn(Transform target, Vector3 centre)
+	{
+		if (target != null && mScrollView != null && mScrollView.panel != null)
+		{
+			Transform panelTrans = mScrollView.panel.transform;
+			mCenteredObject = target.gameObject;
+			Vector3 offset = panelTrans.InverseTransformPoint(target.position) - panelTrans.InverseTransformPoint(centre);
+			if (!mScrollView.canMoveHorizontally) offset.x = 0f;
+			if (!mScrollView.canMoveVertically) offset.y = 0f;
+			offset.z = 0f;
+			SpringPanel.Begin(mScrollView.panel.gameObject, panelTrans.localPosition - offset, springStrength).onFinished = onFinished;
+		}
+		else mCenteredObject = null;
 		if (onCenter != null) onCenter(mCenteredObject);
 	}
 
-	/// The panel's clip centre in this object's space (this object sits under the scroll view).
-	Vector3 PanelCentreInLocal()
+	/// The panel's clip centre in world space.
+	Vector3 PanelCentre()
 	{
 		Vector4 clip = mScrollView.panel.finalClipRegion;
-		Vector3 c = new Vector3(clip.x, clip.y, 0f);
-		Vector3 lp = transform.localPosition;
-		Vector3 s = transform.localScale;
-		return new Vector3(s.x != 0f ? (c.x - lp.x) / s.x : 0f, s.y != 0f ? (c.y - lp.y) / s.y : 0f, 0f);
+		return mScrollView.panel.transform.TransformPoint(new Vector3(clip.x, clip.y, 0f));
 	}
 }

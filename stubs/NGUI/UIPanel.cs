@@ -13,6 +13,11 @@ public class UIPanel : UIRect
 	public Vector2 clipSoftness = new Vector2(4f, 4f);
 	public int sortingOrder = 0;
 
+	public delegate void OnClippingMoved(UIPanel panel);
+
+	/// Told each time the clip offset moves (a scroll view dragged or sprung).
+	public OnClippingMoved onClipMove;
+
 	public override float alpha
 	{
 		get { return mAlpha; }
@@ -39,7 +44,12 @@ public class UIPanel : UIRect
 	public Vector2 clipOffset
 	{
 		get { return mClipOffset; }
-		set { mClipOffset = value; }
+		set
+		{
+			if (Mathf.Abs(mClipOffset.x - value.x) <= 0.001f && Mathf.Abs(mClipOffset.y - value.y) <= 0.001f) return;
+			mClipOffset = value;
+			if (onClipMove != null) onClipMove(this);
+		}
 	}
 
 	/// Clip region with the offset applied.

@@ -71,6 +71,8 @@ public class UIScrollView : MonoBehaviour
 	public void DisableSpring()
 	{
 		currentMomentum = Vector3.zero;
+		SpringPanel sp = GetComponent<SpringPanel>();
+		if (sp != null) sp.enabled = false;
 	}
 
 	/// Moves the content by 'relative' and the clip offset the other way.

@@ -1,5 +1,7 @@
 // Stand-in for the NGUI widget library (not NGUI): UIWrapContent, reuses a few children for a long list: children are
-// spaced itemSize apart and onInitializeItem tells which list index each shows.
+// spaced itemSize apart (the first on top, the others below it), a child that its panel's moves carry more than half
+// the children's span from the panel's centre is carried round to the other end, and onInitializeItem tells which list
+// index each shows (its position over itemSize: 0 on top, -1 below it, 1 above it).
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -15,10 +17,14 @@ public class UIWrapContent : MonoBehaviour
 
 	protected List<Transform> mChildren = new List<Transform>();
 	protected bool mHorizontal = false;
+	UIPanel mPanel;
+	UIScrollView mScroll;
 
 	protected virtual void Start()
 	{
 		SortBasedOnScrollMovement();
+		WrapContent();
+		if (mScroll != null) mScroll.GetComponent<UIPanel>().onClipMove = OnMove;
 	}
 
 	/// Turned on again after its content was reset (a wheel's new range), it tells its items again what
@@ -28,11 +34,14 @@ public class UIWrapContent : MonoBehaviour
 		WrapContent();
 	}
 
+	protected virtual void OnMove(UIPanel panel) { WrapContent(); }
+
 	/// Orders the children by name and lays them out itemSize apart along the scroll view's direction.
 	public void SortBasedOnScrollMovement()
 	{
-		UIScrollView sv = NGUITools.FindInParents<UIScrollView>(gameObject);
-		mHorizontal = sv != null && sv.movement == UIScrollView.Movement.Horizontal;
+		mPanel = NGUITools.FindInParents<UIPanel>(gameObject);
+		mScroll = mPanel != null ? mPanel.GetComponent<UIScrollView>() : null;
+		mHorizontal = mScroll != null && mScroll.movement == UIScrollView.Movement.Horizontal;
 		mChildren.Clear();
 		for (int i = 0; i < transform.childCount; ++i) mChildren.Add(transform.GetChild(i));
 		mChildren.Sort(UIGrid.SortByName);
@@ -54,12 +63,39 @@ public class UIWrapContent : MonoBehaviour
 	{
 		if (onInitializeItem == null) return;
 		int realIndex = mHorizontal ? Mathf.RoundToInt(item.localPosition.x / itemSize)
-			: Mathf.RoundToInt(-item.localPosition.y / itemSize);
+			: Mathf.RoundToInt(item.localPosition.y / itemSize);
 		onInitializeItem(item.gameObject, index, realIndex);
 	}
 
+	/// Carries the children that are too far from the panel's centre round to the other end (within
+	/// minIndex..maxIndex unless both are equal), then tells every child what it shows.
 	public void WrapContent()
 	{
-		for (int i = 0; i < mChildren.Count; ++i) UpdateItem(mChildren[i], i);
+		if (mPanel == null || mChildren.Count == 0)
+		{
+			for (int i = 0; i < mChildren.Count; ++i) UpdateItem(mChildren[i], i);
+			return;
+		}
+		float extents = itemSize * mChildren.Count * 0.5f;
+		float ext2 = extents * 2f;
+		Vector4 clip = mPanel.finalClipRegion;
+		Vector3 center = transform.InverseTransformPoint(mPanel.transform.TransformPoint(new Vector3(clip.x, clip.y, 0f)));
+		bool allWithinRange = true;
+		for (int i = 0; i < mChildren.Count; ++i)
+		{
+			Transform t = mChildren[i];
+			Vector3 pos = t.localPosition;
+			float distance = mHorizontal ? pos.x - center.x : pos.y - center.y;
+			float shift = distance < -extents ? ext2 : distance > extents ? -ext2 : 0f;
+			if (shift != 0f)
+			{
+				if (mHorizontal) pos.x += shift; else pos.y += shift;
+				int realIndex = Mathf.RoundToInt((mHorizontal ? pos.x : pos.y) / itemSize);
+				if (minIndex == maxIndex || (minIndex <= realIndex && realIndex <= maxIndex)) t.localPosition = pos;
+				else allWithinRange = false;
+			}
+			UpdateItem(t, i);
+		}
+		if (mScroll != null) mScroll.restrictWithinPanel = !allWithinRange;
 	}
 }

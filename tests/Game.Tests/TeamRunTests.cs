@@ -5,7 +5,8 @@ namespace Game.Tests
 {
     /// <summary>
     /// The team run (stubs/GameServer/team.txt with team.script) from the start: auto match without
-    /// a target refused, a target chosen (the level wheels turn to its range), an applicant
+    /// a target refused, a target chosen (the level wheels turn to its range, drags on them pick the
+    /// levels sent), an applicant
     /// accepted, a near player invited, a platform team asked to join; and the enemy team run
     /// (enemy.txt with enemy.script) in the PvP arena.
     /// </summary>
@@ -27,12 +28,18 @@ namespace Game.Tests
             string server = m_Run.Server, client = m_Run.Client;
 
             Assert.Contains("\"Choose a team target first.\"", client);
-            Assert.Equal(1, HostRun.Count(server, "CG_ASK_AUTOTEAM {"));
+            Assert.Equal(2, HostRun.Count(server, "CG_ASK_AUTOTEAM {"));
             Assert.Contains("Targets/Table/1/SubName: \"Old Tomb\"", client);
-            string wheels = client.Substring(client.LastIndexOf("[look] TargetAdjust"));
+            string wheels = client.Substring(client.IndexOf("SubName: \"Old Tomb\""));
             Assert.Contains("MinLv/Wheel/0: \"35\"", wheels);
             Assert.Contains("MaxLv/Wheel/0: \"50\"", wheels);
-            Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=35 maxLevel=50}", server);
+            // The drags on the wheels: three rows up on the minimum, two on the maximum, then, in
+            // the window again, the minimum above the maximum, sent in order.
+            Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=38 maxLevel=52}", server);
+            Assert.Contains("CG_ASK_AUTOTEAM {targetID=50802 sceneClassID=-1 difficulty=0 minLevel=38 maxLevel=52", server);
+            Assert.Contains("Target/Levels: \"Level Lv.38 - Lv.52\"", client);
+            Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=44 maxLevel=46}", server);
+            Assert.DoesNotContain("minLevel=35 maxLevel=50", server);
             Assert.Contains("Target/Name: \"Target: Old Tomb\"", client);
             Assert.Contains("Applicants/0/LabelName: \"Cara\"", client);
             Assert.Contains("CG_JOIN_TEAM_REQUEST_RESULT {requesterGuid=50202 result=1}", server);
