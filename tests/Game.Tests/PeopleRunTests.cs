@@ -111,6 +111,10 @@ namespace Game.Tests
             // The first place's three rewards: bound yuanbao, silver and the item.
             Assert.Contains("PlayerRichAward/1/Items/0/Count: \"500\"", client);
             Assert.Contains("PlayerRichAward/1/Items/2/Count: \"5\"", client);
+            // Place 2's third reward and places 4 and 10 (the grid holds places 1 to 10, ten cells each).
+            Assert.Contains("PlayerRichAward/2/Items/2/Count: \"3\"", client);
+            Assert.Contains("PlayerRichAward/4/Items/1/Count: \"3000\"", client);
+            Assert.Contains("PlayerRichAward/10/Items/1/Count: \"2\"", client);
             // The rewards' guild tab: each place's rewards, the cells past them hidden.
             Assert.Contains("GuildRichAward/1/Items/0/Count: \"300\"", client);
             Assert.Contains("GuildRichAward/1/Items/2/Count: \"10\"", client);
@@ -134,6 +138,13 @@ namespace Game.Tests
             Assert.Contains("ValentineShouAwardGrid(Clone)/1/Items/2/Count: \"1\"", client);
             Assert.Contains("ValentineSongAwardGrid(Clone)/1/Items/0/Count: \"800\"", client);
             Assert.Contains("ValentineSongAwardGrid(Clone)/1/Items/2/Count: \"3\"", client);
+            // Place 2's third reward and the tier of places 4 to 10 (group 4); the given board's tier
+            // of places 6 to 10 is its group 5.
+            Assert.Contains("ValentineShouAwardGrid(Clone)/2/Items/2/Count: \"7\"", client);
+            Assert.Contains("ValentineShouAwardGrid(Clone)/4/Items/0/Count: \"4000\"", client);
+            Assert.Contains("ValentineShouAwardGrid(Clone)/4/Items/1/Count: \"6\"", client);
+            Assert.Contains("ValentineSongAwardGrid(Clone)/2/Items/2/Count: \"2\"", client);
+            Assert.Contains("ValentineSongAwardGrid(Clone)/5/Items/1/Count: \"4\"", client);
             // Buying before goods are chosen: the notice, and one purchase in all.
             Assert.Contains("Notice1/Label: \"Choose the goods first.\"", client);
             Assert.Equal(1, HostRun.Count(server, "CG_ASK_BUY_VALENTINE {"));

@@ -39,6 +39,13 @@ namespace Game.Tests
             Assert.Contains("BWPFAwardGrid(Clone)/1/Items/1/Count: \"50000\"", client);
             Assert.Contains("BWPPAwardGrid(Clone)/2/Items/0/Count: \"12000\"", client);
             Assert.Contains("BWPHAwardGrid(Clone)/2/Items/2/Count: \"5\"", client);
+            // The places past the third: the finals' fourth and 5th to 8th (group 5), the rounds'
+            // 4th and 10th, the third helper.
+            Assert.Contains("BWPFAwardGrid(Clone)/4/Items/2/Count: \"15\"", client);
+            Assert.Contains("BWPFAwardGrid(Clone)/5/Items/2/Count: \"8\"", client);
+            Assert.Contains("BWPPAwardGrid(Clone)/4/Items/2/Count: \"2\"", client);
+            Assert.Contains("BWPPAwardGrid(Clone)/10/Items/0/Count: \"3000\"", client);
+            Assert.Contains("BWPHAwardGrid(Clone)/3/Items/1/Count: \"3000\"", client);
             Assert.Contains("CG_ASK_WILDSCENEDUELINFO", server);
             Assert.Contains("Duels/List/1/Name: \"Dax\"", client);
             Assert.Contains("CG_BIGWORLD_ASK_DRAGON_LIST {nType=0}", server);
@@ -46,6 +53,8 @@ namespace Game.Tests
             Assert.Contains("CG_ASK_BIGWORLDSCENEBOSSINFO {askBossId=70801}", server);
             Assert.Contains("Bosses/0/Active: \"Up now\"", client);
             Assert.Contains("PKOnlineReward(Clone)/3/Items/1/Count: \"30\"", client);
+            // Group 2's first place (the grid's row 4).
+            Assert.Contains("PKOnlineReward(Clone)/4/Items/0/Count: \"24000\"", client);
         }
     }
 }
