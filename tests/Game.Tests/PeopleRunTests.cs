@@ -149,6 +149,8 @@ namespace Game.Tests
             Assert.Contains("Notice1/Label: \"Choose the goods first.\"", client);
             Assert.Equal(1, HostRun.Count(server, "CG_ASK_BUY_VALENTINE {"));
             Assert.Contains("CG_ASK_BUY_VALENTINE {id=60701 count=1 type=0}", server);
+            // The charm tab's box quotes the row's charm price.
+            Assert.Contains("Box/Text: \"Spend 20 charm for 1 x Rose?\"", client);
         }
 
         [Fact]
