@@ -40,9 +40,9 @@ public class AutoSearchPath
 /// <summary>
 /// Walks the main player along an auto path (on the GameManager object). A point of the scene
 /// the player is in is walked to with MoveTo; a point of another scene waits until the player
-/// gets there (by teleport or scene change) and is then walked to. On reaching the last point the
-/// path ends and its FinishCallBackEvent is pushed. Any move the player makes himself stops it
-/// (Obj_Char.BeforeMoveTo calls Stop).
+/// gets there (by teleport or scene change) and is then walked to. On reaching the last point (the
+/// player stopped within ARRIVE_RANGE of it) the path ends and its FinishCallBackEvent is pushed.
+/// Any move the player makes himself stops it (Obj_Char.BeforeMoveTo calls Stop).
 /// </summary>
 public class AutoSearchAgent : MonoBehaviour
 {
@@ -119,7 +119,7 @@ public class AutoSearchAgent : MonoBehaviour
             return;
         }
         Vector3 pos = player.Position;
-        if (Vector2.Distance(new Vector2(pos.x, pos.z), new Vector2(cur.PosX, cur.PosZ)) <= ARRIVE_RANGE)
+        if (!player.IsMoving && Vector2.Distance(new Vector2(pos.x, pos.z), new Vector2(cur.PosX, cur.PosZ)) <= ARRIVE_RANGE)
         {
             ReachPoint();
         }
