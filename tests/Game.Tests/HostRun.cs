@@ -129,5 +129,22 @@ namespace Game.Tests
         {
             return text.Split(part).Length - 1;
         }
+
+        // The places (x, z) of the CG_MOVE requests that the server printed, in their order.
+        public static System.Collections.Generic.List<float[]> Moves(string server)
+        {
+            System.Collections.Generic.List<float[]> moves = new System.Collections.Generic.List<float[]>();
+            foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(server, @"CG_MOVE \{posx=(\S+) posz=(\S+) "))
+            {
+                moves.Add(new float[] { float.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture), float.Parse(m.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture) });
+            }
+            return moves;
+        }
+
+        // Whether a place (x, z) lies within range of (x0, z0).
+        public static bool Near(float[] place, float x0, float z0, float range)
+        {
+            return Math.Sqrt((place[0] - x0) * (place[0] - x0) + (place[1] - z0) * (place[1] - z0)) <= range;
+        }
     }
 }

@@ -37,6 +37,11 @@ namespace Game.Tests
             Assert.Contains("Scroll/Grid/1001/Name: \"Evenings\"", client);
             Assert.Contains("CG_ADDFRIEND {guid=50412", server);
             Assert.Contains("List/Grid/50412/Real/Name: \"Sela\"", client.Substring(client.LastIndexOf("[look] ReservePage")));
+            // The reserve's go button walks Mira to the village square (ChatLinkPath 4), the my-master
+            // page's to Elder Lin (ChatLinkPath 3), where she stops.
+            System.Collections.Generic.List<float[]> moves = HostRun.Moves(server);
+            Assert.Contains(moves, place => HostRun.Near(place, 30f, 45f, 1f));
+            Assert.True(HostRun.Near(moves[moves.Count - 1], 17f, 31f, 1f), "Mira did not walk to Elder Lin");
         }
     }
 }
