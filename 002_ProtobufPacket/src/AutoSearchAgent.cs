@@ -40,9 +40,9 @@ public class AutoSearchPath
 /// <summary>
 /// Walks the main player along an auto path (on the GameManager object). A point of the scene
 /// the player is in is walked to with MoveTo; a point of another scene waits until the player
-/// gets there (by teleport or scene change) and is then walked to. On reaching the last point (the
-/// player stopped within ARRIVE_RANGE of it) the path ends and its FinishCallBackEvent is pushed.
-/// Any move the player makes himself stops it (Obj_Char.BeforeMoveTo calls Stop).
+/// gets there (by teleport or scene change) and is then walked to. On reaching the last point the
+/// path ends, and its FinishCallBackEvent is pushed where the player stops (MoveTo walks on to
+/// STOP_RANGE). Any move the player makes himself stops it (Obj_Char.BeforeMoveTo calls Stop).
 /// </summary>
 public class AutoSearchAgent : MonoBehaviour
 {
@@ -52,6 +52,8 @@ public class AutoSearchAgent : MonoBehaviour
 
     private AutoSearchPath m_Path = null;
     private bool m_bMovingToPoint = false;
+    // 到达事件 (玩家停下时发出)
+    private GameEvent m_ArrivalEvent = null;
 
     // 最终目标点 (同一目标不重复寻路用)
     public AutoSearchPoint m_EndPointCache = null;
@@ -84,6 +86,7 @@ public class AutoSearchAgent : MonoBehaviour
         m_Path = null;
         m_EndPointCache = null;
         m_bMovingToPoint = false;
+        m_ArrivalEvent = null;
     }
 
     // 删除该场景的所有路点 (场景内传送后)
@@ -103,6 +106,12 @@ public class AutoSearchAgent : MonoBehaviour
 
     void Update()
     {
+        if (null != m_ArrivalEvent && null != ObjManager.MainPlayer && !ObjManager.MainPlayer.IsMoving)
+        {
+            GameEvent arrivalEvent = m_ArrivalEvent;
+            m_ArrivalEvent = null;
+            Singleton<EventSystem>.GetInstance().PushEvent(arrivalEvent);
+        }
         if (null == m_Path)
         {
             return;
@@ -119,7 +128,7 @@ public class AutoSearchAgent : MonoBehaviour
             return;
         }
         Vector3 pos = player.Position;
-        if (!player.IsMoving && Vector2.Distance(new Vector2(pos.x, pos.z), new Vector2(cur.PosX, cur.PosZ)) <= ARRIVE_RANGE)
+        if (Vector2.Distance(new Vector2(pos.x, pos.z), new Vector2(cur.PosX, cur.PosZ)) <= ARRIVE_RANGE)
         {
             ReachPoint();
         }
@@ -159,7 +168,7 @@ public class AutoSearchAgent : MonoBehaviour
         Stop();
         if (null != finishEvent && finishEvent.EventID != Games.GlobeDefine.EVENT_DEFINE.EVENT_INVALID)
         {
-            Singleton<EventSystem>.GetInstance().PushEvent(finishEvent);
+            m_ArrivalEvent = finishEvent;
         }
     }
 }
