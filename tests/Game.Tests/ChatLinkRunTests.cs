@@ -32,10 +32,10 @@ namespace Game.Tests
             Assert.Contains("99998/Text: \"[491B0E]Trading [A8AEB7]Iron Ore[-] for herbs[-]\"", client);
             Assert.DoesNotContain("<a,", client);
             // The main screen's chat frame, the system line and the loudspeaker roll show the names.
-            Assert.Contains("[-][FFFFFF]Caravans gather at Westgate Market at dusk[-]\"", client);
+            Assert.Contains("[-][FFFFFF]Caravans gather at the village square at dusk[-]\"", client);
             Assert.Contains("Ivo: [-][FFFFFF]My new title [ffffff]Boar Slayer[-][-]\"", client);
             Assert.Contains("Tamsin: [-][FFFFFF]Selling [A8AEB7]Healing Herb[-] by the crate[-]\"", client);
-            Assert.Contains("99992/Text: \"[491B0E]Caravans gather at Westgate Market at dusk\"", client);
+            Assert.Contains("99992/Text: \"[491B0E]Caravans gather at the village square at dusk\"", client);
             Assert.Contains("LoudSpeaker/Frame/Line: \"[FF4E00][Tamsin] Selling [A8AEB7]Healing Herb[-] by the crate[-]\"", client);
             Assert.Contains("99993/Text: \"[491B0E]My new title [ffffff]Boar Slayer[-][-]\"", client);
             Assert.Contains("99995/Text: \"[491B0E]Luck, health, and wealth to all![-]\"", client);
