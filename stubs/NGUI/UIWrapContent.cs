@@ -24,7 +24,7 @@ public class UIWrapContent : MonoBehaviour
 	{
 		SortBasedOnScrollMovement();
 		WrapContent();
-		if (mScroll != null) mScroll.GetComponent<UIPanel>().onClipMove = OnMove;
+		if (mScroll != null) mPanel.onClipMove = OnMove;
 	}
 
 	/// Turned on again after its content was reset (a wheel's new range), it tells its items again what
