@@ -17,6 +17,19 @@ namespace GameServer
         static Dictionary<short, Type> s_clientByID;
         static Dictionary<string, short> s_clientIDByName;
 
+        // The script's clock: its moment, and the time since the server started that runs on from it.
+        public static DateTime? Clock;
+        static readonly System.Diagnostics.Stopwatch s_sinceStart = System.Diagnostics.Stopwatch.StartNew();
+
+        static DateTime Now()
+        {
+            if (Clock == null)
+            {
+                throw new FormatException("now and today need a clock line in the script");
+            }
+            return Clock.Value.AddSeconds(Math.Floor(s_sinceStart.Elapsed.TotalSeconds));
+        }
+
         /// <summary>Client message ID -> message class, read from every CG_*_PAK wrapper.</summary>
         public static Dictionary<short, Type> ClientMessages
         {
@@ -269,13 +282,13 @@ namespace GameServer
             }
             if (text == "today")
             {
-                DateTime day = DateTime.Now;
+                DateTime day = Now();
                 return Convert.ChangeType(day.Year * 10000 + day.Month * 100 + day.Day, type, CultureInfo.InvariantCulture);
             }
             if (text == "now" || text.StartsWith("now+"))
             {
                 long later = text == "now" ? 0 : long.Parse(text.Substring(4), CultureInfo.InvariantCulture);
-                return Convert.ChangeType(DateTimeOffset.UtcNow.ToUnixTimeSeconds() + later, type, CultureInfo.InvariantCulture);
+                return Convert.ChangeType(new DateTimeOffset(Now()).ToUnixTimeSeconds() + later, type, CultureInfo.InvariantCulture);
             }
             return Convert.ChangeType(text, type, CultureInfo.InvariantCulture);
         }

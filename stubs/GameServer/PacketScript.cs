@@ -26,9 +26,10 @@ namespace GameServer
     ///                              them); such a rule goes before the plain one of that message
     ///   send [&lt;ID&gt;] &lt;GC_CLASS&gt; f=v ...  one server message (without ID: its ESERVER_MSG number);
     ///                              more f=v may follow on indented lines
-    /// Values: 12, -3, 1.5, true, "text", [1,2,3], ["a","b"], now (the current Unix time in seconds,
+    ///   clock yyyy-MM-dd HH:mm     the server's time (UTC) when it starts; it runs on from there
+    /// Values: 12, -3, 1.5, true, "text", [1,2,3], ["a","b"], now (the server's time as Unix seconds,
     /// for a number field), now+N (N seconds later), today
-    /// (the local date as the number yyyyMMdd). Paths: a.b=1 (nested message),
+    /// (the server's date as the number yyyyMMdd); the last three need a clock line. Paths: a.b=1 (nested message),
     /// list[0].name="x" (entry of a repeated message field). # starts a comment.
     /// </summary>
     public class PacketScript
@@ -48,6 +49,9 @@ namespace GameServer
 
         // Trigger ("connect", a number, or a CG_ name) -> sends in order.
         public readonly Dictionary<string, List<ScriptSend>> Rules = new Dictionary<string, List<ScriptSend>>();
+
+        // The clock line's moment, or null where the script has none.
+        public DateTime? Clock;
 
         public static PacketScript Load(string path)
         {
@@ -95,6 +99,15 @@ namespace GameServer
                         script.Rules[trigger] = current;
                     }
                     lastSend = null;
+                }
+                else if (head == "clock")
+                {
+                    DateTime clock;
+                    if (tokens.Count != 3 || !DateTime.TryParseExact(tokens[1] + " " + tokens[2], "yyyy-MM-dd HH:mm", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.AdjustToUniversal | System.Globalization.DateTimeStyles.AssumeUniversal, out clock))
+                    {
+                        throw Error(source, i + 1, "expected: clock yyyy-MM-dd HH:mm");
+                    }
+                    script.Clock = clock;
                 }
                 else if (head == "send")
                 {

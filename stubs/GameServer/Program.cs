@@ -53,6 +53,7 @@ namespace GameServer
                 if (scriptPath != null)
                 {
                     script = PacketScript.Load(scriptPath);
+                    Messages.Clock = script.Clock;
                     Check(script);
                 }
             }
