@@ -59,7 +59,7 @@ namespace Games.Table
 
 		public Int32 getAttrTypeCount()
 		{
-			return (Int32)_ID.ID_ATTRTYPE2 - (Int32)_ID.ID_ATTRTYPE1 + 1;
+			return ((Int32)_ID.ID_ATTRTYPE2 - (Int32)_ID.ID_ATTRTYPE1) / 2 + 1;
 		}
 
 		/// <summary>
@@ -67,14 +67,14 @@ namespace Games.Table
 		/// </summary>
 		public Int32 GetAttrTypebyIndex(Int32 idx)
 		{
-			if(idx >= 0 && idx < (Int32)_ID.ID_ATTRTYPE2 - (Int32)_ID.ID_ATTRTYPE1 + 1)
+			if(idx >= 0 && idx < ((Int32)_ID.ID_ATTRTYPE2 - (Int32)_ID.ID_ATTRTYPE1) / 2 + 1)
 				return m_AttrType[idx]; 
 			return -1;
 		}
 
 		public Int32 getAttrValueCount()
 		{
-			return (Int32)_ID.ID_ATTRVALUE2 - (Int32)_ID.ID_ATTRVALUE1 + 1;
+			return ((Int32)_ID.ID_ATTRVALUE2 - (Int32)_ID.ID_ATTRVALUE1) / 2 + 1;
 		}
 
 		/// <summary>
@@ -82,7 +82,7 @@ namespace Games.Table
 		/// </summary>
 		public Int32 GetAttrValuebyIndex(Int32 idx)
 		{
-			if(idx >= 0 && idx < (Int32)_ID.ID_ATTRVALUE2 - (Int32)_ID.ID_ATTRVALUE1 + 1)
+			if(idx >= 0 && idx < ((Int32)_ID.ID_ATTRVALUE2 - (Int32)_ID.ID_ATTRVALUE1) / 2 + 1)
 				return m_AttrValue[idx]; 
 			return -1;
 		}

@@ -89,6 +89,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GemSetAttrRowGivesItsTwoAttributePairs()
+        {
+            // The shipped file (header lines only) with one row: ATTRTYPE1 VALUE1 ATTRTYPE2 VALUE2 alternate.
+            WriteDownloadedTable("GemSetAttr.txt", File.ReadAllText(Path.Combine(m_Resources, "Bundle", Tab_GemSetAttr.GetInstanceFile())) +
+                "1\tset\t0\t3\t3\t5\t100\t6\t200\n");
+            Assert.True(TableManager.InitTable_GemSetAttr());
+            Tab_GemSetAttr row = TableManager.GetGemSetAttrByID(1, 0);
+
+            // GemLogic.JoinGemAttrTotalString's loop.
+            List<string> pairs = new List<string>();
+            for (int i = 0; i < row.getAttrTypeCount(); ++i)
+                pairs.Add(row.GetAttrTypebyIndex(i) + "+" + row.GetAttrValuebyIndex(i));
+
+            Assert.Equal(new[] { "5+100", "6+200" }, pairs);
+        }
+
+        [Fact]
         public void TablePartsAreReadInTurn()
         {
             // Part "-1" holds only rows: the header lines are those of part 0.
