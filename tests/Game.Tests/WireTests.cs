@@ -139,6 +139,23 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void VerifyCodeWithANodeReadsBack()
+        {
+            GC_VERIFYCODE_SYNC sync = new GC_VERIFYCODE_SYNC();
+            sync.typeId = 3;
+            sync.question = "题";
+            _VERIFYCODENODE node = new _VERIFYCODENODE();
+            node.answer = "ab";
+            node.rotate = 90f;
+            sync.verifyNode.Add(node);
+
+            GC_VERIFYCODE_SYNC back = GC_VERIFYCODE_SYNC.Deserialize(GC_VERIFYCODE_SYNC.SerializeToBytes(sync));
+
+            Assert.Equal("ab", back.verifyNode.Single().answer);
+            Assert.Equal(90f, back.verifyNode.Single().rotate);
+        }
+
+        [Fact]
         public void TruncatedMessageFails()
         {
             CG_LOGIN login = new CG_LOGIN();

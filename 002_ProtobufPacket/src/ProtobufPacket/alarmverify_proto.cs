@@ -106,9 +106,9 @@ namespace ProtobufPacket {
   
     public static _VERIFYCODENODE DeserializeLengthDelimited(global::System.IO.Stream stream, _VERIFYCODENODE instance) {
         global::System.IO.BinaryReader br = new global::System.IO.BinaryReader(stream);
-        // The limit combines the current stream position with the varint length prefix. Reading
+        // The limit is the position after the varint length prefix plus that length. Reading
         // stops exactly at that limit.
-        long limit = stream.Position + SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+        long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
         int b;
         while (true) {
             // Landing exactly on the limit ends the message. Passing it means a field ran over the
@@ -343,7 +343,7 @@ namespace ProtobufPacket {
     public static GC_VERIFYCODE_SYNC DeserializeLengthDelimited(global::System.IO.Stream stream, GC_VERIFYCODE_SYNC instance) {
         if (instance.verifyNode == null)
             instance.verifyNode = new global::System.Collections.Generic.List<_VERIFYCODENODE>();
-        long limit = stream.Position + SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+        long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
         int b;
         while (true) {
             if (stream.Position >= limit)
@@ -580,7 +580,7 @@ namespace ProtobufPacket {
     }
   
     public static GC_COUPLEBP_SUCCESSCOUNT_SYNC DeserializeLengthDelimited(global::System.IO.Stream stream, GC_COUPLEBP_SUCCESSCOUNT_SYNC instance) {
-        long limit = stream.Position + SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+        long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
         int b;
         while (true) {
             if (stream.Position >= limit)
@@ -767,7 +767,7 @@ namespace ProtobufPacket {
     }
   
     public static CG_FELLOW_FLY DeserializeLengthDelimited(global::System.IO.Stream stream, CG_FELLOW_FLY instance) {
-        long limit = stream.Position + SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream);
+        long limit = SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt32(stream) + stream.Position;
         int b;
         while (true) {
             if (stream.Position >= limit)
