@@ -126,8 +126,8 @@ namespace PGP_MOBILEPCGAME_SDK
 			// knows the limit.
 			StringBuilder devId = new StringBuilder(256);
 			UInt32 ret = OneSdk_QueryDeviceUuid(sdkHandle, devId, (UInt32)devId.Capacity);
-			// deviceId is set only when the call returns 0. Any other result leaves it null.
-			deviceId = ret == 0 ? devId.ToString() : null;
+			// deviceId is set only when the call returns 0xE0000000. Any other result leaves it null.
+			deviceId = ret == 0xE0000000 ? devId.ToString() : null;
 			return ret;
 		}
 

@@ -14,8 +14,7 @@ namespace PGP_MOBILEPCGAME_SDK
         /// </summary>
         public UInt32 CC_ERROR_UNKNOWN = 0xFFFFFFFF;
         /// <summary>
-        /// This "no error" value is 0xE0000000, not 0. QueryDeviceUuid fills its out value only on
-        /// 0, so check which value a call actually returns before comparing results.
+        /// This "no error" value is 0xE0000000, not 0.
         /// </summary>
         public UInt32 CC_ERR_NO_ERROR = 0xE0000000;
         public UInt32 CC_ERR_HANDLE_INVALID = 0xE0000001;
@@ -89,7 +88,7 @@ namespace PGP_MOBILEPCGAME_SDK
         }
 
         /// <summary>
-        /// deviceId comes back null whenever the native call does not return 0.
+        /// deviceId comes back null whenever the native call does not return CC_ERR_NO_ERROR.
         /// </summary>
         public UInt32 OneSdk_QueryDeviceUuid(IntPtr sdkHandle, out string deviceId)
         {
