@@ -4,5 +4,5 @@
 public enum eSelectRoleResult
 {
     SelectRoleResult_Success = 0,
-    SelectRoleResult_Failed_NotInSameBigCity,
+    SelectRoleResult_Failed_NotInSameBigCity = 2,
 }
