@@ -509,7 +509,7 @@ public class GameManager
 
 
     /// <summary>
-    /// Professions 0 to 3 have effect lists, and 1 and 3 share one. Any other value, or no list,
+    /// Professions 0 to 3 have effect lists. Any other value, or no list,
     /// enters the scene without preloading.
     /// </summary>
     static void BeginPreLoadProEffect(int curPro)
@@ -527,7 +527,7 @@ public class GameManager
                 filelist = GameDefine_Preload.effectQingYun;
                 break;
             case 1:
-                filelist = GameDefine_Preload.effectHeHuan;
+                filelist = GameDefine_Preload.effectTianYin;
                 break;
         }
 
