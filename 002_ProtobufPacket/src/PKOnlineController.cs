@@ -978,15 +978,15 @@ public class PKOnlineController : MonoBehaviour
         m_Finish_RankScore[nIndex].text = StrDictionary.GetClientDictionaryString("#{2512}", data.score);
         m_Finish_RankGrade[nIndex].spriteName = GetGradeName((int)data.group);
 
-        // Type 0 (server-wide) shows placeForGroup and type 1 (group) shows place, both shifted
+        // Type 0 (server-wide) shows place and type 1 (group) shows placeForGroup, both shifted
         // from 0-based to 1-based.
         if (m_ShowListType == 0)
         {
-            m_Finish_RankRank[nIndex].text = (data.placeForGroup + 1).ToString();
+            m_Finish_RankRank[nIndex].text = (data.place + 1).ToString();
         }
         else if (m_ShowListType == 1)
         {
-            m_Finish_RankRank[nIndex].text = (data.place + 1).ToString();
+            m_Finish_RankRank[nIndex].text = (data.placeForGroup + 1).ToString();
         }
     }
 
