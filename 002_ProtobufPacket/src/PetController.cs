@@ -384,7 +384,7 @@ public class PetController : MonoBehaviour
 			// 刷新下
 			if (ObjManager.MainPlayer != null)
 			{
-				// Later matches override earlier ones, so the skill tab wins, then star, then
+				// Later matches override earlier ones, so the train tab wins, then star, then
 				// kiss.
 				if (GlobeVar._GameConfig.m_bOpenFellowKiss && ObjManager.MainPlayer.Level >= GlobeVar._GameConfig.m_nOpenFellowKissLevel)
 				{
@@ -394,7 +394,7 @@ public class PetController : MonoBehaviour
 				{
 					m_TrainTabController.ChangeTab("ListButton02");
 				}
-				if (GlobeVar._GameConfig.m_bOpenFellowSkill && ObjManager.MainPlayer.Level >= GlobeVar._GameConfig.m_nOpenFellowSkillLevel)
+				if (GlobeVar._GameConfig.m_bOpenFellowTrain && ObjManager.MainPlayer.Level >= GlobeVar._GameConfig.m_nOpenFellowTrainLevel)
 				{
 					m_TrainTabController.ChangeTab("ListButton01");
 				}
