@@ -6,7 +6,7 @@ namespace Game.Tests
     /// <summary>
     /// The pvp run (stubs/GameServer/pvp.txt with pvp.script): the big world PvP's sign-up (and the
     /// second sign-up that only shows the code's notice), its three reward views, the PK settings'
-    /// kills and duels, the dragons' guilds, the scene bosses and the hepta duel's rewards.
+    /// kills and duels, the dragons' guilds, the scene bosses and the hepta duel's rewards and places.
     /// </summary>
     public class PvpRunTests : IDisposable
     {
@@ -24,7 +24,7 @@ namespace Game.Tests
             m_Run.Start("pvp.txt");
             m_Run.ToEnd();
             // The stand-in prints what it got a little later than the client sends it.
-            m_Run.Until(() => m_Run.Server.Contains("CG_HEPTADUEL_REQ_LIST"), "the server did not print the run's last request");
+            m_Run.Until(() => m_Run.Server.Contains("CG_HEPTADUEL_REQ_LIST {type=1}"), "the server did not print the run's last request");
             string server = m_Run.Server;
             string client = m_Run.Client;
 
@@ -55,6 +55,15 @@ namespace Game.Tests
             Assert.Contains("PKOnlineReward(Clone)/3/Items/1/Count: \"30\"", client);
             // Group 2's first place (the grid's row 4).
             Assert.Contains("PKOnlineReward(Clone)/4/Items/0/Count: \"24000\"", client);
+            // Its places: server-wide (type 0) Mira is 2nd by place; in her group's list (type 1)
+            // she is 1st and Bob 2nd by placeForGroup.
+            string[] places = Array.FindAll(client.Split("[look] "), l => l.StartsWith("PKOnline\n") && l.Contains("Ranks/1/Rank"));
+            Assert.Contains("Ranks/1/PlayerName: \"Mira\"\n  Finish/Ranks/1/Score: \"Score 1800\"\n  Finish/Ranks/1/Rank: \"2\"", places[1]);
+            Assert.Contains("Ranks/0/PlayerName: \"Mira\"\n  Finish/Ranks/0/Score: \"Score 1800\"\n  Finish/Ranks/0/Rank: \"1\"", places[2]);
+            Assert.Contains("Ranks/1/Rank: \"2\"\n  [button] ChangeList\n  Finish/ChangeList/Group", places[2]);
+            // Mira (profession 1) preloads her own effects.
+            Assert.Contains("Bundle/Effect/tianyin_jn_sanduanji_01", client);
+            Assert.DoesNotContain("hehuan_jn_", client);
         }
     }
 }
