@@ -140,11 +140,7 @@ public class ChatFunctionWindow : MonoBehaviour
                 bigEmotion.Add(equipSprite.atlas.spriteList[i].name);
         }
 
-        // Small pages hold EmotionPerPage_Small sprites each, but the page count divides by
-        // EmotionPerPage_Small+1, so the two do not always agree. With 70 small sprites: 70/36
-        // rounds up to 2 pages, and the fill loop places 35 per page, so all 70 fit. With 71
-        // sprites it is still 2 pages, and sprite 70 never gets a button.
-        int smallPageCount = Mathf.CeilToInt(smallEmotion.Count/(float)(EmotionPerPage_Small+1)); //小表情页数
+        int smallPageCount = Mathf.CeilToInt(smallEmotion.Count/(float)(EmotionPerPage_Small)); //小表情页数
         // Each big emoticon takes BigEmotionFrame consecutive sprites in the atlas, so the sprite
         // count is divided by the frame count before paging. The first division is integer
         // division. Example: 110 sprites / 3 = 36 emoticons, 36/18 = 2 pages, and the 2 leftover

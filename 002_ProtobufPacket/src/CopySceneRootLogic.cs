@@ -1347,9 +1347,7 @@ public class CopySceneRootLogic : MonoBehaviour {
 
     public static bool ShouldShowRetPot()
 	{
-        // Pages 0 and 1 are checked here while the tabs use pages 1, 2 and 3, so this outer hint
-        // and the per-tab red dots can disagree.
-        if (ShouldPageShowRedPot(0) || ShouldPageShowRedPot(1) || GameManager.PlayerDataPool.ShowSurveyRedDot())
+        if (ShouldPageShowRedPot(1) || ShouldPageShowRedPot(2) || GameManager.PlayerDataPool.ShowSurveyRedDot())
             return true;
 		return false;
 	}

@@ -72,22 +72,20 @@ public class CutsceneCustomChar : CutscenePlayer
 		
 		if (m_NameSex == 0)
 		{
-			// Random.Range with ints excludes its upper bound, so with 7 names only indices 0 to 5
-			// are ever picked.
-			int nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length - 1);
+			int nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length);
 			// The comparison uses the raw name key, not the looked-up string.
 			while (m_MaleRandomName[nRandom] == ObjManager.MainPlayer.RoleName)
 			{
-				nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length - 1);
+				nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length);
 			}
 			return StrDictionary.GetClientDictionaryString(m_MaleRandomName[nRandom]);	
 		}
 		else
 		{
-			int nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length - 1);
+			int nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length);
 			while (m_FemaleRandomName[nRandom] == ObjManager.MainPlayer.RoleName)
 			{
-				nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length - 1);
+				nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length);
 			}
 			return StrDictionary.GetClientDictionaryString(m_FemaleRandomName[nRandom]);	
 		}

@@ -92,20 +92,19 @@ public class CutsceneCustomPro : CutscenePlayer
 		}
 		if (m_NameSex[ObjManager.MainPlayer.Profession] == 0)
 		{
-			// The upper bound is exclusive, so the last name in the list is never chosen.
-			int nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length - 1);
+			int nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length);
 			while (m_MaleRandomName[nRandom] == ObjManager.MainPlayer.RoleName)
 			{
-				nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length - 1);
+				nRandom = UnityEngine.Random.Range(0, m_MaleRandomName.Length);
 			}
 			return StrDictionary.GetClientDictionaryString(m_MaleRandomName[nRandom]);	
 		}
 		else
 		{
-			int nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length - 1);
+			int nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length);
 			while (m_FemaleRandomName[nRandom] == ObjManager.MainPlayer.RoleName)
 			{
-				nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length - 1);
+				nRandom = UnityEngine.Random.Range(0, m_FemaleRandomName.Length);
 			}
 			return StrDictionary.GetClientDictionaryString(m_FemaleRandomName[nRandom]);	
 		}

@@ -386,9 +386,7 @@ public class EquipLevelUp : MonoBehaviour
 				}
 				if (newPolishLevel > 0 && tab_PolishGain2 != null && tab_PolishGain2.GetAddvalbyIndex(newPolishLevel - 1) > 0.0)
 				{
-					// The polish bonus here is taken from the current item's base stat, while the
-					// refinement bonus above uses the new item's base stat.
-					newExtraValue += (int)(equip.mItem.GetMainAttr(l) * tab_PolishGain2.GetAddvalbyIndex(newPolishLevel - 1));
+					newExtraValue += (int)(item.GetMainAttr(l) * tab_PolishGain2.GetAddvalbyIndex(newPolishLevel - 1));
 				}
 				UILabel label = this.m_NewAttr[attrIndex];
 				label.text = label.text + "[2aff00]+" + ((int)newExtraValue).ToString();

@@ -74,6 +74,7 @@ public class FuncBtnLock : MonoBehaviour {
 		{
 			m_LockSprite.SetActive(ObjManager.MainPlayer.Level < m_UnlockLevel);
 			Utils.FadeToGray(ObjManager.MainPlayer.Level < m_UnlockLevel, gameObject);
+			m_bLocked = ObjManager.MainPlayer.Level < m_UnlockLevel;
 		}
         
         if (m_LockType == LockType.Master)

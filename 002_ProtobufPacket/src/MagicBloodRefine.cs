@@ -1061,9 +1061,7 @@ public class MagicBloodRefine : MonoBehaviour {
     {
         Item majorItem = m_majorTalisman.GetGameItem();
         Item materialItem = m_materialTalisman.GetGameItem();
-        // majorItem is tested twice here, so a null materialItem is not stopped before the IsValid
-        // call below.
-        if (majorItem == null || majorItem == null)
+        if (majorItem == null || materialItem == null)
         {
             return 0;
         }

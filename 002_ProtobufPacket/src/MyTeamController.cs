@@ -849,8 +849,8 @@ public class MyTeamController : MonoBehaviour
             int noGainResetCount = GameManager.PlayerDataPool.GetCopySceneResetNoGainCount(bufferSceneID);
             int masterPointCount = GameManager.PlayerDataPool.GetCopySceneMasterPointCount(bufferSceneID);
             // The master-point prompt takes priority over the no-reward prompts whenever that
-            // feature is on and the count is 0 or more.
-            if (GlobeVar._GameConfig.m_bOpenCopySceneMasterPoint && masterPointCount >= 0)
+            // feature is on and the count is above 0.
+            if (GlobeVar._GameConfig.m_bOpenCopySceneMasterPoint && masterPointCount > 0)
             {
                 MessageBoxController.OpenOKCancelBox(StrDictionary.GetDicByID(7679), string.Empty, doEnter);
             }
