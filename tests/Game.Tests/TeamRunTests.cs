@@ -36,7 +36,7 @@ namespace Game.Tests
             // The drags on the wheels: three rows up on the minimum, two on the maximum, then, in
             // the window again, the minimum above the maximum, sent in order.
             Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=38 maxLevel=52}", server);
-            Assert.Contains("CG_ASK_AUTOTEAM {targetID=50802 sceneClassID=-1 difficulty=0 minLevel=38 maxLevel=52", server);
+            Assert.Contains("CG_ASK_AUTOTEAM {targetID=50802 sceneClassID=50812 difficulty=0 minLevel=38 maxLevel=52", server);
             Assert.Contains("Target/Levels: \"Level Lv.38 - Lv.52\"", client);
             Assert.Contains("CG_TEAM_TARGET {targetID=50802 minLevel=44 maxLevel=46}", server);
             Assert.DoesNotContain("minLevel=35 maxLevel=50", server);
@@ -49,6 +49,10 @@ namespace Game.Tests
             Assert.Contains("CG_ASK_TEAMPLATFORMINFO {targetID=50801}", server);
             Assert.Contains("Teams/Grid/TeamPlatformItem(Clone)/Leader: \"Bob\"", client.Substring(client.LastIndexOf("[look] FastJoinTeam")));
             Assert.Contains("CG_REQ_TEAM_JOIN {teamMemberGuid=50201}", server);
+            // The Old Tomb's enter button, no entries and no master points left: the box of the
+            // entries without rewards, and OK asks to open the dungeon.
+            Assert.Contains("Box/Text: \"No rewarded entries are left today; 2 entries without rewards remain. Enter anyway?\"", client);
+            Assert.Contains("CG_OPEN_COPYSCENE {SceneID=50812 Mode=1 Grade=0}", server);
         }
 
         [Fact]
