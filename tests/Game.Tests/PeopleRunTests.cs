@@ -44,6 +44,8 @@ namespace Game.Tests
             m_Run.ToEnd();
             string server = m_Run.Server;
             Assert.Contains("CG_CHAT {Content=\"Hi&smile\" Channel=1 ", server);
+            // The 36th small emotion has a button on the second page (35 a page).
+            Assert.Contains("CG_CHAT {Content=\"Night&star\" Channel=1 ", server);
             Assert.Contains("CG_CHAT {Content=\"Selling<aHealing Herba>\" Channel=1 Link=[0] SendCount=1 LinkItemGuid=[60201]}", server);
             Assert.Contains("99997/Text: \"[491B0E]Selling Healing Herb[-]\"", m_Run.Client);
             // The empty loudspeaker line: the notice, and only the typed line goes out.
