@@ -54,6 +54,8 @@ namespace Game.Tests
             Assert.Contains(Looks(looks, "Refine"), l => l.Contains("Grid/1000/Level: \"[0060FF]Refine +6\""));
             Assert.Contains(Looks(looks, "Perfusion"), l => l.Contains("Attr0/Desc: \"(Perfusion +3)Attack+30\""));
             Assert.Contains(Looks(looks, "LevelUp"), l => l.Contains("Grid/0/Name: \"Jade Sword II Lv.150\""));
+            // The level-up preview: refine +9 (0.45) and polish 2 (0.04), both of Jade Sword II's 260.
+            Assert.Contains(Looks(looks, "LevelUp"), l => l.Contains("New/Attr0: \"[6d3d27]Attack +260[2aff00]+127\""));
             Assert.Contains(Looks(looks, "Polish"), l => l.Contains("Grid/1001/PolishLevel: \"[2AFF00]Polish 1\""));
             Assert.Contains(Looks(looks, "Gem"), l => l.Contains("Socket0/Name: \"Fine Ruby\""));
             // Inheriting with no material chosen: the notice, and the one inherit sent is the later one.
