@@ -13,8 +13,7 @@ public class StallPricePanel : MonoBehaviour
     private ulong m_SavedFellowId;
 
     /// <summary>
-    /// Tax rate is multiplied straight into the total and the result is clamped to
-    /// m_TaxMin..m_TaxMax.
+    /// Tax rate is a percent of the total, clamped to m_TaxMin..m_TaxMax.
     /// </summary>
     private int m_RecommandPrice;
     private int m_TaxRate;
@@ -622,9 +621,7 @@ public class StallPricePanel : MonoBehaviour
                 nTotal = nPrice * nCount;
             }
 
-            // m_TaxRate is an int, so any nonzero rate gives at least the total; the clamp to
-            // min/max decides the shown tax.
-            float temp = m_TaxRate * nTotal;
+            float temp = (long)m_TaxRate * nTotal / 100;
             int nTax = (int)temp;
 
             if (nTax > m_TaxMax)

@@ -86,6 +86,9 @@ namespace Game.Tests
             Assert.Contains("Number: \"30\"", panel);
             Assert.Contains("TotalPrice: \"3000\"", panel);
             Assert.Contains(Looks(looks, "Sell"), l => l.Contains("MyGoods/Grid/0/Name: \"Iron Blade\""));
+            // The sell tax at rate 5 is 5% of 880 (10..100): 44, over Mira's 43 silver, so the cost box offers gold.
+            Assert.Contains(Looks(looks, "PricePanel"), l => l.Contains("Sell/Tax: \"44\"\n  Sell/Total: \"880\""));
+            Assert.Contains(Looks(looks, "MessageBoxRoot"), l => l.Contains("spend 1 gold for 100 silver"));
             Assert.Contains(Looks(looks, "Review"), l => l.Contains("State: \"Appealed\""));
             // The bag's item tips (ShowType.Normal) offer selling and the stall.
             string tips = Array.Find(looks, l => l.StartsWith("ItemTips\n"));
