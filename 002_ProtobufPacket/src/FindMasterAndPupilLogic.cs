@@ -281,9 +281,7 @@ public class FindMasterAndPupilLogic : MonoBehaviour {
 					MasterLbItemData itemData = new MasterLbItemData();
 
 					itemData.m_PlayerGuid			= packet.lbItems[i].playerGuid;
-					// The guild guid field is filled from playerGuid, the same value as
-					// m_PlayerGuid.
-					itemData.m_PlayerGuildGuid		= packet.lbItems[i].playerGuid;
+					itemData.m_PlayerGuildGuid		= packet.lbItems[i].playerGuildGuid;
 					itemData.m_PlayerGuildName		= packet.lbItems[i].playerGuildName;
 					itemData.m_PlayerName			= packet.lbItems[i].playerName;
 					itemData.m_PlayerLevel			= packet.lbItems[i].playerLevel;
@@ -340,8 +338,7 @@ public class FindMasterAndPupilLogic : MonoBehaviour {
 	/// </summary>
 	public void OnClickShowPreviousPage()
 	{
-		// Guards only page 0 and below; from page 1 this still requests page 0.
-		if(m_CurShowPage <= 0)
+		if(m_CurShowPage <= 1)
 		{
 			return;
 		}

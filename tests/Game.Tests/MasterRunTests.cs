@@ -31,6 +31,9 @@ namespace Game.Tests
             Assert.Contains("CG_UPDATE_MASTERPUPIL_LABLE {masterandpupillable=[50751,50754]}", server);
             Assert.Contains("NextBtn/Label: \"Done\"", client);
             Assert.Contains("List/Grid/1000/Tags/0: \"Fighter\"", client);
+            // Orin's guild, and Sela's invalid guild guid (her playerGuid set) shows "No guild".
+            Assert.Contains("List/Grid/1000/Guild: \"Aurora\"", client);
+            Assert.Contains("List/Grid/1001/Guild: \"No guild\"", client);
             Assert.Contains("Filter/Scroll/Table/1001/Items/1000/Name: \"Evenings\"", client);
             Assert.Contains("filterLbIds=[50753] dimname=\"\"}", server);
             Assert.Contains("dimname=\"Sela\"}", server);
