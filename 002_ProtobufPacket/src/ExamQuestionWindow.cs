@@ -365,14 +365,14 @@ public class ExamQuestionWindow : MonoBehaviour
         {
             if (i < ExamData.m_answers.Count)
             {
+                answerItems[i].gameObject.SetActive(true);
                 answerItems[i].SetAnswer(ExamData.m_answers[i]);
                 answerItems[i].SetCorrectState(ExamAnswerItem.CorrectState.NONE);
                 answerItems[i].SetSelectState(ExamAnswerItem.SelectState.UNSELECT);
             }
             else
             {
-                // Surplus answer items are hidden here. Nothing here re-activates them, so a
-                // hidden item stays hidden on a later question with more answers.
+                // Surplus answer items are hidden here.
                 answerItems[i].gameObject.SetActive(false);
             }
         }

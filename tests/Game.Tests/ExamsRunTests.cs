@@ -5,7 +5,7 @@ namespace Game.Tests
 {
     /// <summary>
     /// The exams run (stubs/GameServer/exams.txt with exams.script): the exam's enter page from the
-    /// activity window, the examiner's option that starts round one, an answer and the next question,
+    /// activity window, the examiner's option that starts round one, two answers and the next questions,
     /// and the lantern riddle with its empty-answer notice.
     /// </summary>
     public class ExamsRunTests : IDisposable
@@ -31,9 +31,13 @@ namespace Game.Tests
             Assert.Contains("enterWindow/Title: \"The county exam\"", Array.Find(looks, l => l.StartsWith("WenQuRoot")));
             Assert.Contains("CG_EXAM_SELECTCATEGORY {categoryType=-1}", server);
             Assert.Contains("CG_EXAM_ANSWERQUESTION {answer=[2] questionIndex=0}", server);
-            string second = Array.FindLast(looks, l => l.StartsWith("questionWindow"));
-            Assert.Contains("History: \"Question 1\\nRight\\nExperience +500\\nSilver +100\"", second);
-            Assert.Contains("Zone/Question: \"How many strings has the classical zither?\"", second);
+            string[] questions = Array.FindAll(looks, l => l.StartsWith("questionWindow"));
+            Assert.Contains("History: \"Question 1\\nRight\\nExperience +500\\nSilver +100\"", questions[1]);
+            Assert.Contains("Zone/Question: \"How many strings has the classical zither?\"", questions[1]);
+            // A 2-answer question, then a 4-answer one shows all four again.
+            Assert.DoesNotContain("Zone/Answers/2/", questions[1]);
+            Assert.Contains("CG_EXAM_ANSWERQUESTION {answer=[0] questionIndex=1}", server);
+            Assert.Contains("Zone/Answers/3/Text: \"Riding\"", questions[2]);
 
             // The empty riddle answer: only the notice; the typed one goes out once.
             Assert.Contains("\"Type your answer first.\"", Array.Find(looks, l => l.StartsWith("CentreNoticeRoot")));
