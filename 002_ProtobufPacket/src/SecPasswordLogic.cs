@@ -392,9 +392,7 @@ public class SecPasswordLogic : MonoBehaviour
             return;
         }
 
-        // Compares the old password's length with the confirmation and shows notice 7209 when they
-        // differ.
-        if (m_ModifyPasswordOld.value.Length != m_ModifyPasswordSure.value.Length)
+        if (m_ModifyPassword.value.Length != m_ModifyPasswordSure.value.Length)
         {
             Utils.CentreNotice(7209, false);
             return;

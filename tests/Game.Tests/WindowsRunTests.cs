@@ -12,6 +12,7 @@ namespace Game.Tests
     /// <summary>
     /// Every window that UIInfo names has its prefab file under data/Resources/Prefab/UI, and it
     /// builds: Resources.Load gives a GameObject, holding the sub-panel for the entries that name one.
+    /// The windows run (stubs/GameServer/windows.txt with windows.script) changes the second password.
     /// </summary>
     public class WindowsRunTests : IDisposable
     {
@@ -50,6 +51,21 @@ namespace Game.Tests
                 }
             }
             Assert.True(missing.Count == 0, "no prefab or sub-panel for:\n" + string.Join("\n", missing));
+        }
+
+        [Fact]
+        public void TheSecondPasswordChangesToOneOfAnotherLength()
+        {
+            using (HostRun run = new HostRun())
+            {
+                run.StartServer("windows.script");
+                run.Start("windows.txt");
+                run.ToEnd();
+                // A confirmation of another length than the new password: 7209, nothing sent; then the change.
+                Assert.Contains("Notice1/Label: \"The passwords do not match.\"", run.Client);
+                Assert.Equal(1, HostRun.Count(run.Server, "CG_SET_OR_MODIFY_SECPASSWORD {"));
+                Assert.Contains("CG_SET_OR_MODIFY_SECPASSWORD {optiontype=1 oldPassword=\"1234\" newPassword=\"567890\"", run.Server);
+            }
         }
     }
 }
