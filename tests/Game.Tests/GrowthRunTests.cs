@@ -73,6 +73,19 @@ namespace Game.Tests
         }
     
         [Fact]
+        public void PetsTrainRunOpensTheTrainPageForHeroBelowTheSkillLevel()
+        {
+            m_Run.StartServer("pets.script");
+            m_Run.Start("pets-train.txt");
+            m_Run.ToEnd();
+            Assert.Contains("CG_SELECT_ROLE {roleguid=1001}", m_Run.Server);
+            string[] looks = m_Run.Client.Split("[look] ");
+            // Pet skills open at 20, the train page at 10: Hero (12) gets the train page, not the star page.
+            int at = Next(looks, 0, "[button] TrainButton");
+            Assert.Contains("Train/Train/m_DouzhiLabel: \"1000/1500\"", looks[at]);
+        }
+    
+        [Fact]
         public void TalismanRunShowsTheCollectionAndEachPageSendsItsRequest()
         {
             string[] looks = Run("talisman");
