@@ -75,8 +75,7 @@ public class AutoPlaySettingController : MonoBehaviour
     private int mCurOtherColor = 1;
 
     /// <summary>
-    /// This starts at 0 and is not loaded in Init_PickUpInfo. Closing the panel without choosing a
-    /// level saves 0.
+    /// Init_PickUpInfo loads it from the saved setting, which OnDisable saves back.
     /// </summary>
     private int mSetPickupMinLevel = 0;
 
@@ -743,7 +742,7 @@ public class AutoPlaySettingController : MonoBehaviour
             m_OtherColorSelect[i].InitData(i, AutoPickupColorItem.PickupItemTypeSet.PickupItemTypeSet_Ohter, this);
         }
 
-        m_PickUpMinLevel.text = Utils.GetLevelName(AutoPlayerData.PlayerAutoData.m_MinPickUpItemLevel);
+        m_PickUpMinLevel.text = Utils.GetLevelName(mSetPickupMinLevel = AutoPlayerData.PlayerAutoData.m_MinPickUpItemLevel);
     }
 
     public void OnClickChooseMinLevel()

@@ -116,9 +116,7 @@ public class AutoSkillSetLoopLogic : UIControllerBase<AutoSkillSetLoopLogic>
                     if (collDownInfo != null)
                     {
                         int nCDTime = collDownInfo.CDTime; // 技能CD时间
-                        // Unlike the check made at save time, a cooldown exactly equal to the loop
-                        // time passes here.
-                        if ((nCDTime - loopTime) > 0)
+                        if ((nCDTime - loopTime) >= 0)
                         {
                             Utils.CentreNotice(StrDictionary.GetClientDictionaryString("#{2935}", i + 1), false);
                             return;

@@ -141,10 +141,8 @@ public class OldAccountItemLogic : MonoBehaviour {
         // 31 or more go past the int width.
         if ((dataInfo.m_nBonusFlag & (1 << m_PacketTabInfo.Id)) != 0)
         {
-            if (m_PacketTabInfo.IsAddExpAddtion == 1 && dataInfo.m_nExpAddtionTime > 0)
+            if (m_PacketTabInfo.IsAddExpAddtion == 1)
             {
-                // This inner branch is entered only when m_nExpAddtionTime > 0, so this condition
-                // is never true and the remaining-time text always shows.
                 if (dataInfo.m_nExpAddtionTime < 1)
                 {
                     m_InfoLabel.text = StrDictionary.GetClientDictionaryString("#{3666}");

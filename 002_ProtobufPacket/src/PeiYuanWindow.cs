@@ -377,9 +377,7 @@ public class PeiYuanWindow : MonoBehaviour
                 }
                 else
                 {
-                    // A refused add clears bit 0, not the bit for this row. This bit stays set, so
-                    // the next tick tries again and may show the notice again.
-                    m_IsAddPress.Set(0, false);
+                    m_IsAddPress.Set((int)ATTR_TO_BASEATTR_INDEX[i], false);
                 }
             }
 
@@ -397,7 +395,7 @@ public class PeiYuanWindow : MonoBehaviour
                 {
                     if (GameManager.PlayerDataPool.PlayerPeiYuan.GetAttrModifyCountByIndex((int)ATTR_TO_BASEATTR_INDEX[i]) < addCount)
                     {
-                        GameManager.PlayerDataPool.PlayerPeiYuan.AddAttrModifyCount((int)ATTR_TO_BASEATTR_INDEX[i], -(GameManager.PlayerDataPool.PlayerPeiYuan.GetAttrModifyCountByIndex(0)));
+                        GameManager.PlayerDataPool.PlayerPeiYuan.AddAttrModifyCount((int)ATTR_TO_BASEATTR_INDEX[i], -(GameManager.PlayerDataPool.PlayerPeiYuan.GetAttrModifyCountByIndex((int)ATTR_TO_BASEATTR_INDEX[i])));
                     }
                     else
                     {
@@ -408,8 +406,7 @@ public class PeiYuanWindow : MonoBehaviour
                 }
                 else
                 {
-                    // Like the add branch, this clears bit 0 rather than the bit for this row.
-                    m_IsDelPress.Set(0, false);
+                    m_IsDelPress.Set((int)ATTR_TO_BASEATTR_INDEX[i], false);
                 }
             }
         }

@@ -86,9 +86,6 @@ public class SceneGrassTrigger : MonoBehaviour
         {
             float curTime = Time.realtimeSinceStartup;
             float delaTime = curTime - lastTime;
-            // The timer drops here and again in UpdateWind, so a push lasts about half of
-            // fCoolDown.
-            m_windTimer -= delaTime;
             lastTime = curTime;
 
             // Real time is used, so the effect ignores Time.timeScale.

@@ -181,9 +181,7 @@ public class TeamTargetAdjust : MonoBehaviour
 					if ( platformList[j].IsGuildAct == 1 && ! GameManager.PlayerDataPool.IsHaveGuild() )
 						continue ;
 
-					// This checks entry 0's scene for every j, so the festival rule hides or keeps
-					// the whole group at once.
-					if ( platformList[0].SceneID == 218 && ! FestivalController.IsOpenSpringFestivalMonsterNian() )
+					if ( platformList[j].SceneID == 218 && ! FestivalController.IsOpenSpringFestivalMonsterNian() )
 						continue ;	//特殊处理  15集的时候要加入这个活动
 
 					if ( act == null )

@@ -39,9 +39,7 @@ public class SoaringPreheatData
     }
 
     /// <summary>
-    /// Finds the first tier whose limit is still at or above the current count, then looks for
-    /// unclaimed tiers before it. A count equal to a tier's limit therefore still counts that tier
-    /// as out of reach here, although GetRewardCanGetByIndex treats it as claimable.
+    /// Finds the first tier whose limit is above the current count, then unclaimed tiers before it.
     /// </summary>
     public bool IsThereIsNewRewardToGet()
     {
@@ -55,7 +53,7 @@ public class SoaringPreheatData
                 continue;
             }
 
-            if (rewardById.RewardCountLimit >= CurFinishSoarPerson)
+            if (rewardById.RewardCountLimit > CurFinishSoarPerson)
             {
                 cannotGetCount = i;
                 break;
