@@ -61,6 +61,8 @@ namespace Game.Tests
             Assert.Contains("Mine/0/MyTimes: \"Mine: 2\"", Look(looks, "DuoBao", 1));
             Assert.Contains("CG_ASK_BONUS_OLDACCOUNTPACKET {nAwardId=0}", server);
             Assert.Contains("Rows/0/Gained: \"Claimed\"", Look(looks, "LaoZhangHao", 1));
+            // Its experience bonus, 0 hours left, shows as ended.
+            Assert.Contains("Rows/0/Info: \"Experience bonus ended\"", Look(looks, "LaoZhangHao", 1));
             // The cash back needs more recharge: a notice, no request.
             Assert.DoesNotContain("CG_ASK_CASHBACK_OLDACCOUNTPACKET", server);
             Assert.Contains("Recharge 180 more to get the cash back.", Look(looks, "CentreNoticeRoot", 2));
