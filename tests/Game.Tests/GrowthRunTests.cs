@@ -184,7 +184,10 @@ namespace Game.Tests
             at = Next(looks, at, "Nothing cultivated to apply.");
             Assert.Equal(1, HostRun.Count(server, "CG_PEIYUAN_REQ_ADD_ADDITION_ATTR"));
             Assert.Contains("CG_PEIYUAN_REQ_ADD_ADDITION_ATTR {AdditionType=[0] AdditionCount=[3]}", server);
-            Next(looks, at, "m_AllBaseAttrCount: \"Cultivated 3/100\"");
+            at = Next(looks, at, "m_AllBaseAttrCount: \"Cultivated 3/100\"");
+            // + held on max mana: two points with the two pills left; the refused third's notice once.
+            at = Next(looks, at, "Attrs/1/Count: \"2\"");
+            Assert.Equal(1, HostRun.Count(looks[at + 1], "Not enough cultivation pills."));
         }
     
         [Fact]
