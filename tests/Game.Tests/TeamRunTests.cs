@@ -29,6 +29,10 @@ namespace Game.Tests
 
             Assert.Contains("\"Choose a team target first.\"", client);
             Assert.Equal(2, HostRun.Count(server, "CG_ASK_AUTOTEAM {"));
+            // Dungeons opened: Nian's Den (scene 218) is left out while the spring festival is closed.
+            string dungeons = client.Split("[look] TargetAdjust")[2];
+            Assert.Contains("Children/1/Name: \"Old Tomb\"", dungeons);
+            Assert.DoesNotContain("Nian's Den", dungeons);
             Assert.Contains("Targets/Table/1/SubName: \"Old Tomb\"", client);
             string wheels = client.Substring(client.IndexOf("SubName: \"Old Tomb\""));
             Assert.Contains("MinLv/Wheel/0: \"35\"", wheels);
