@@ -51,6 +51,9 @@ namespace Game.Tests
             Assert.Contains("List/Table/2020/Name: \"The Guild Store\"", client);
             Assert.Contains("List/Table/8001/Name: \"Lanterns for the Fair\"", client);
             Assert.Contains("Remind/Label: \"Tap the mission to go on with it.\"", client);
+            // The least pick-up level picked (30) stays after the settings are opened and closed again.
+            string[] autoPlay = client.Split("[look] AutoFightPage");
+            Assert.Contains("PickUp/MinLevel: \"Lv.30\"", autoPlay[autoPlay.Length - 1]);
             // The line Mira is on: the notice, and only the other line is asked for.
             Assert.Contains("\"You are already on this line.\"", client);
             Assert.Equal(1, HostRun.Count(server, "CG_REQ_CHANGEINST"));
