@@ -214,7 +214,10 @@ namespace Game.Tests
             at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"1\"");
             Assert.Contains("m_RemainPointLabel: \"Skill points left: 3\"", looks[at]);
             Assert.Contains("CG_SKILL_LEVEL_UP {skillId=1002}", server);
-            Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"2\"");
+            at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"2\"");
+            // A loop as long as Whirlwind's cooldown (8 s): its settings refuse it and stay open.
+            at = Next(looks, at, "m_LoopTimeLabel: \"8.0s\"");
+            Assert.Contains("Slot 3: the skill's cooldown is not shorter than the loop.", looks[at + 1]);
         }
     
         [Fact]
