@@ -197,7 +197,10 @@ namespace Game.Tests
             at = Next(looks, at, "Nothing cultivated to apply.");
             Assert.Equal(1, HostRun.Count(server, "CG_PEIYUAN_REQ_ADD_ADDITION_ATTR"));
             Assert.Contains("CG_PEIYUAN_REQ_ADD_ADDITION_ATTR {AdditionType=[0] AdditionCount=[3]}", server);
-            Next(looks, at, "m_AllBaseAttrCount: \"Cultivated 3/100\"");
+            at = Next(looks, at, "m_AllBaseAttrCount: \"Cultivated 3/100\"");
+            // + held on max mana: two points with the two pills left; the refused third's notice once.
+            at = Next(looks, at, "Attrs/1/Count: \"2\"");
+            Assert.Equal(1, HostRun.Count(looks[at + 1], "Not enough cultivation pills."));
         }
     
         [Fact]
@@ -224,7 +227,10 @@ namespace Game.Tests
             at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"1\"");
             Assert.Contains("m_RemainPointLabel: \"Skill points left: 3\"", looks[at]);
             Assert.Contains("CG_SKILL_LEVEL_UP {skillId=1002}", server);
-            Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"2\"");
+            at = Next(looks, at, "Pages/FirstLayer/0/m_SkillLevel: \"2\"");
+            // A loop as long as Whirlwind's cooldown (8 s): its settings refuse it and stay open.
+            at = Next(looks, at, "m_LoopTimeLabel: \"8.0s\"");
+            Assert.Contains("Slot 3: the skill's cooldown is not shorter than the loop.", looks[at + 1]);
         }
     
         [Fact]
