@@ -28,11 +28,11 @@ namespace Game.Tests
             Assert.Contains("Text: \"Well done. The fields are quiet again.\"", m_Run.Client);
             m_Run.Until(() => m_Run.Server.Contains("GC_MISSION_COMMIT_RET"), "the dialog did not commit");
             Assert.Contains("CG_MISSION_COMMIT {nMisID=101}", m_Run.Server);
-            // The tracker's basket, walked to from the square, is picked where Mira stops; Bram's path
-            // link walks her to the wild boar's place (ChatLinkPath 8).
             m_Run.ToEnd();
             // The scene map's walk from the elder crosses the armed field: its cutscene's actors.
             Assert.Contains("[look] Hero\n[look] Villager\n[look] Farmer\n", m_Run.Client);
+            // The tracker's basket, walked to from the square, is picked where Mira stops; Bram's path
+            // link walks her to the wild boar's place (ChatLinkPath 8).
             Assert.Contains("CG_MISSION_STATE {nMisID=20002 State=2}", m_Run.Server);
             System.Collections.Generic.List<float[]> moves = HostRun.Moves(m_Run.Server);
             Assert.True(HostRun.Near(moves[moves.Count - 1], 18.5f, 27.5f, 1f), "the path link did not walk Mira to the boar's place");
