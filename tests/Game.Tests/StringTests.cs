@@ -30,6 +30,8 @@ namespace Game.Tests
         public void Dispose()
         {
             Directory.Delete(m_Persistent, true);
+            // The shipped rows again, for the tests after these.
+            TableManager.InitTable_StrDictionary();
         }
 
         void LoadDictionary(string rows)

@@ -33,6 +33,9 @@ namespace Game.Tests
         {
             EnginePlayer.Reset();
             Directory.Delete(m_Persistent, true);
+            // The shipped rows again, for the tests after these.
+            TableManager.InitTable_FellowPoint();
+            TableManager.InitTable_GemSetAttr();
         }
 
         // A downloaded table under persistentDataPath/ResData/Table wins over the shipped one.
