@@ -59,10 +59,11 @@ public class AdaptionSkyBox : MonoBehaviour
     private Material m_MoonMat = null;
     /// <summary>
     /// Shared by every AdaptionSkyBox instance: -1 means no slide is pending, and 0 or 1 is the
-    /// target value of the skybox material's "_Slider". Entering one area can therefore retarget a
-    /// slide another area started.
+    /// target value of the skybox material's "_Slider". Only s_SliderOwner steps the slide, and
+    /// another area waits for a pending slide to finish before starting its own.
     /// </summary>
     static private float s_DstSlider = -1f;
+    static private AdaptionSkyBox s_SliderOwner = null;
 
     /// <summary>
     /// Any early return leaves m_bInited false, so FixedUpdate never does anything for this
@@ -96,6 +97,16 @@ public class AdaptionSkyBox : MonoBehaviour
         // sphere test.
         m_ColliderPosition = gameObject.transform.position;
         m_bInited = true;
+    }
+
+    void OnDestroy()
+    {
+        // A slide left pending by a destroyed owner would keep every other area from entering.
+        if (s_SliderOwner == this)
+        {
+            s_DstSlider = -1f;
+            s_SliderOwner = null;
+        }
     }
 
     /// <summary>
@@ -147,16 +158,18 @@ public class AdaptionSkyBox : MonoBehaviour
         // Exact float compares: if the slider is mid-slide (neither 0 nor 1), m_bHasEnter stays
         // false. Enter is then retried each FixedUpdate until the slide ends, while the zoom light
         // and fog flag are still applied on every attempt.
-        if (fSlider == 0f)
+        if (fSlider == 0f && (s_DstSlider < 0f || s_SliderOwner == this))
         {
             m_MeshMat.SetTexture("_B", m_DstTexture2D);
             s_DstSlider = 1f;
+            s_SliderOwner = this;
             m_bHasEnter = true;
         }
-        else if (fSlider == 1f)
+        else if (fSlider == 1f && (s_DstSlider < 0f || s_SliderOwner == this))
         {
             m_MeshMat.SetTexture("_A", m_DstTexture2D);
             s_DstSlider = 0f;
+            s_SliderOwner = this;
             m_bHasEnter = true;
         }
 
@@ -207,7 +220,7 @@ public class AdaptionSkyBox : MonoBehaviour
         // The slide runs even after leaving, so a started cross-fade always finishes. At 0.01 per
         // tick, a full 0→1 slide takes 100 fixed steps, which is 2 s at the default 0.02 s
         // timestep.
-        if (s_DstSlider >= 0f)
+        if (s_DstSlider >= 0f && s_SliderOwner == this)
         {
             float fCurSlider = m_MeshMat.GetFloat("_Slider");
             if (s_DstSlider < fCurSlider)
