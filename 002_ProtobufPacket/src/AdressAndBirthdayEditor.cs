@@ -621,7 +621,7 @@ public class AdressAndBirthdayEditor : MonoBehaviour
             m_SelfRelationInfo.FriendSex = 1;
         }
         // If nothing changed, the panel is refreshed and no request is sent.
-        if (oldBirthday == GameManager.PlayerDataPool.SelfRelationData.FriendBirthday && oldAddress == GameManager.PlayerDataPool.SelfRelationData.FriendLocation && oldSex == GameManager.PlayerDataPool.SelfRelationData.FriendSex)
+        if (oldBirthday == m_SelfRelationInfo.FriendBirthday && oldAddress == m_SelfRelationInfo.FriendLocation && oldSex == m_SelfRelationInfo.FriendSex)
         {
             if (m_PersonalSpaceIns != null)
             {
