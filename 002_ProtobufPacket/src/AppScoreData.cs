@@ -185,6 +185,7 @@ public class AppScoreData
 			AppScoreData.m_data.lastLoginDay = -1;
 			AppScoreData.m_data.loginCount = 0;
 			AppScoreData.m_data.alreadyTipTime = 0;
+			AppScoreData.m_data.lastProgramVersion = PlatformHelper.GetProgramVersion();
 		}
 		if (AppScoreData.m_data.firstLoginDay < 0)
 		{
