@@ -267,6 +267,8 @@ public class AutoPolishSet : MonoBehaviour {
 					{
 					case (int)PolishAutoBlessIndex.YunLu_Bind:
 					case (int)PolishAutoBlessIndex.YunLu_UnBind:
+						m_CurYunLuId = -1;
+						GetYunLuCount(index);
 						mBlessToolId = m_CurYunLuId;
 						break;
 					case (int)PolishAutoBlessIndex.LiuShu_Bind:
@@ -348,7 +350,10 @@ public class AutoPolishSet : MonoBehaviour {
 			m_BlessToolCount[(int)PolishAutoBlessIndex.YunLu_Bind].text = GetYunLuCount((int)PolishAutoBlessIndex.YunLu_Bind).ToString();
 		}
 		
-		UseBlessUp();
+		if(!BlessToolSelect(UserConfigData.GetAutoPolishBlessIndex().ToString()))
+		{
+			UseBlessUp();
+		}
 	}
 	/// <summary>
 	/// 使用祝福设置</summary>
