@@ -81,9 +81,9 @@ public class AutoRefineSet : MonoBehaviour
 			m_MinRefineLevel.text = min.ToString();
 		}
 		int max = UserConfigData.GetAutoRefineMaxLevel();
-		// A stored stop level below the current level is replaced by 15, the same cap used by the
-		// picker.
-		if(m_CurLevel > max)
+		// A stored stop level at or below the current level is replaced by 15, the same cap used
+		// by the picker.
+		if(m_CurLevel >= max)
 		{
 			max = 15;
 			UserConfigData.SetAutoRefineMaxLevel(max);
@@ -304,7 +304,14 @@ public class AutoRefineSet : MonoBehaviour
 			m_BlessToolCount[(int)BlessToolSelectType.WanBiFu_Bind].text = GetWanBiCount((int)BlessToolSelectType.WanBiFu_Bind).ToString();
 		}
 		
-		UseBlessUp();
+		for(int i = 0; i < m_BlessSelect.Length; i++)
+		{
+			m_BlessSelect[i].SetActive(false);
+		}
+		if(!BlessToolSelect(UserConfigData.GetAutoRefineBlessIndex().ToString()))
+		{
+			UseBlessUp();
+		}
 	}
 	public void AutoUseGoldCoinSet()
 	{
@@ -381,7 +388,7 @@ public class AutoRefineSet : MonoBehaviour
 	{
 		m_MaxRefineLevelSelect.gameObject.SetActive(true);
 		// The picker range runs from current+1 to 15. The preset is the stored stop level, which
-		// InitInfo has already kept at or above the current level.
+		// InitInfo has already kept above the current level.
 		m_MaxRefineLevelSelect.InitNumAutoRefineSet(this,m_CurLevel  + 1,15,  UINumCentrePickUp.NUMPICKERTYPE.TYPE_AUTOREFINE_MAXLEVEL, UserConfigData.GetAutoRefineMaxLevel());
 	}
 	/// <summary>
