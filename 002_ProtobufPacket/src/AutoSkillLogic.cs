@@ -240,6 +240,7 @@ public class AutoSkillLogic : UIControllerBase<AutoSkillLogic>
     {
         // 单个不合法
         bool Invali = false;
+        int nDroppedSlot = -1;
         for (int i = 0; i < 6; i++)
         {
             float nDistance = Vector3.Distance(m_MoveBtTrans.position, m_ShowItemLogic[i].transform.position);
@@ -268,6 +269,7 @@ public class AutoSkillLogic : UIControllerBase<AutoSkillLogic>
                     m_ShowBarItemLogic[i].InitInfo(CurSeleItem.SkillBase, CurSeleItem.SkillEx, -1, ShowBarItemLogic.ITEMTYPE.TYPE_FORAUTOSKILL_RIGHT);
 
                     UpdateAutoSkillTimeInfo();
+                    nDroppedSlot = i;
                 }
 
                 // Only the first matching slot is handled, even when the drop itself is refused.
@@ -277,7 +279,7 @@ public class AutoSkillLogic : UIControllerBase<AutoSkillLogic>
 
         m_MoveBtTrans.gameObject.SetActive(false);
 
-        // Dropping an item that came from a group slot anywhere other than a slot clears that slot
+        // Dropping an item that came from a group slot anywhere other than that slot clears it
         // in the working copy.
         if (!Invali)
         {
@@ -290,7 +292,8 @@ public class AutoSkillLogic : UIControllerBase<AutoSkillLogic>
                     if (m_nCurSeleAutoSkillIndex >= 0 &&
                         m_nCurSeleAutoSkillIndex < (int)EGAUTOSKILLINDEX.ENUM_MAXSIZE &&
                         nCurSeleAutoSkillIdex.Index >= 0 &&
-                        nCurSeleAutoSkillIdex.Index < (int)EGAUTOSKILLINDEX.KEY_SUM)
+                        nCurSeleAutoSkillIdex.Index < (int)EGAUTOSKILLINDEX.KEY_SUM &&
+                        nCurSeleAutoSkillIdex.Index != nDroppedSlot)
                     {
                         m_TmpAutoSkillInfoList[m_nCurSeleAutoSkillIndex].SkillIdInfo[nCurSeleAutoSkillIdex.Index] = -1;
                         UpdateCurSeleAutoSkillInfo();
