@@ -211,7 +211,7 @@ public class BWPPController : UIControllerBase<BWPPController>
                     strPoint += ".";
                 }
 
-                labelMatchTime.text = m_MatchingStr + strPoint;
+                labelMatchTime.text = strTime + " " + m_MatchingStr + strPoint;
             }
         }
     }
