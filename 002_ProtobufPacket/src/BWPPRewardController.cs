@@ -112,7 +112,7 @@ public class BWPPRewardController : UIControllerBase<BWPPRewardController>
         CG_LEAVE_COPYSCENE_PAK sendpackage = new CG_LEAVE_COPYSCENE_PAK();
         sendpackage.data.Param = 0;
         sendpackage.SendPacket();
-        UIManager.CloseUI(UIInfo.FightReward);
+        UIManager.CloseUI(UIInfo.BWPPReward);
     }
 
 }
