@@ -138,9 +138,8 @@ public class BWPvPHAwardItem : MonoBehaviour
                    nPlace++;
                }
 
-               // Checked on every row, not only type 1 rows, so a row of another type that
-               // directly follows the Nth type 1 row can also match. The break leaves only the
-               // inner list, so a later list can replace the pick.
+               // Checked on every row, not only type 1 rows; it first holds at the Nth type 1
+               // row. The break leaves the inner list, and the outer loop stops once a pick is made.
                if (nPlace == m_nPlace)
                {
                    stAwardInfo = stConfig;
@@ -148,6 +147,8 @@ public class BWPvPHAwardItem : MonoBehaviour
                }
 
            }
+           if (stAwardInfo != null)
+               break;
        }
        if (stAwardInfo == null)
            return;
