@@ -72,8 +72,7 @@ public class BigWorldPVPRank : MonoBehaviour
         m_FinalRankGameObj.SetActive(false);
         // ulong.MaxValue marks a missing team, so a player without a team never sees the
         // current-ranking tab.
-        if (BigWorldPVPData.m_bwppMatchInfo.m_teamGuid == ulong.MaxValue)
-             objTabCurrent.SetActive(false);
+        objTabCurrent.SetActive(BigWorldPVPData.m_bwppMatchInfo.m_teamGuid != ulong.MaxValue);
 
         ReqRankInfo();
         // FreshRank draws right after the request from whatever data is already cached; a newer
