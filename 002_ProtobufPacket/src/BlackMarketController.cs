@@ -130,6 +130,8 @@ public class BlackMarketController : MonoBehaviour
     {
         m_ShopLabel.SetActive(true);
         m_GoodsInfo.SetActive(false);
+        m_CurSeclectBMItemInfo = null;
+        m_CurGoodsCurrency = CURRENCY_TYPE.CURRENCY_TYPE_SILVERCOIN;
 
         m_CostSumPic.spriteName = Utils.GetCurrencyTypePic(CURRENCY_TYPE.CURRENCY_TYPE_SILVERCOIN);//yinliangtubiao
         m_CostSumLabel.text = "0";
