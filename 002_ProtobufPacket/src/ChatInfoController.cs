@@ -149,6 +149,7 @@ public class ChatInfoController : MonoBehaviour
 		PlayerData.delegateOnUpdateNewChatRed -= UpdateNewChatRed;
 
 		m_bInited = false;
+		m_bLock = false;
 		m_WaitMainPlayer = false;
 		m_OldChannel = string.Empty;
 	}
@@ -757,6 +758,8 @@ public class ChatInfoController : MonoBehaviour
 		int index = m_ChatInput.value.LastIndexOf(delstring);
 		if (index < 0)
 		{
+			m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+			OnDelEmotionClick();
 			return;
 		}
 
@@ -799,7 +802,7 @@ public class ChatInfoController : MonoBehaviour
 
 	public void LockChatInfo()
 	{
-		if (m_SpeakBtn.IsRecording)
+		if (m_SpeakBtn.IsRecording || m_bLock)
 		{
 			return;
 		}
