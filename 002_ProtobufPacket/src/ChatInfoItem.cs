@@ -283,6 +283,7 @@ public class ChatInfoItem : MonoBehaviour
         // The red-envelope background is turned off first because reused rows may still show it;
         // HongBaoItem turns it back on only for envelope links.
         m_ChatBGHongbao.gameObject.SetActive(false);
+        m_ChatBackground.gameObject.SetActive(true);
         HongBaoItem(item);
     }
 
@@ -365,6 +366,7 @@ public class ChatInfoItem : MonoBehaviour
         }
         else
         {
+            m_BigEmotion.SetActive(false);
             String messageContent = item.Content;
 
             if (messageContent.Contains("#{"))
