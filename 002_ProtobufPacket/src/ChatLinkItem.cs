@@ -108,7 +108,7 @@ public class ChatLinkItem : UnityEngine.MonoBehaviour
             if (m_LinkData.Count >= ChatTool.GetLinkDataCount(ProtobufPacket.GC_CHAT.LINKTYPE.LINK_TEAM))
             {
                 //合并ulong
-                guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)m_LinkData[1]));
+                guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)(uint)m_LinkData[1]));
             }
             if (guid == ulong.MaxValue)
             {
@@ -144,7 +144,7 @@ public class ChatLinkItem : UnityEngine.MonoBehaviour
             if (m_LinkData.Count >= ChatTool.GetLinkDataCount(ProtobufPacket.GC_CHAT.LINKTYPE.LINK_REFINEITEM))
             {
                 //合并ulong
-                ulong guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)m_LinkData[1]));
+                ulong guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)(uint)m_LinkData[1]));
                 if (ForRefineController.Instance() != null)
                 {
                     ForRefineController.Instance().ShowTipsByLink(guid);
@@ -161,7 +161,7 @@ public class ChatLinkItem : UnityEngine.MonoBehaviour
             if (m_LinkData.Count >= ChatTool.GetLinkDataCount(ProtobufPacket.GC_CHAT.LINKTYPE.LINK_AID))
             {
                 //合并ulong
-                ulong guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)m_LinkData[1]));
+                ulong guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)(uint)m_LinkData[1]));
                 int misid = m_LinkData[2];
                 // Checked both here and again in AidOk, because the data could change between the
                 // box opening and the confirm.
@@ -228,7 +228,7 @@ public class ChatLinkItem : UnityEngine.MonoBehaviour
                 return;
             }
 
-            ulong _guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)m_LinkData[1]));
+            ulong _guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)(uint)m_LinkData[1]));
             if (_guid == ulong.MaxValue)
             {
                 return;
@@ -262,7 +262,7 @@ public class ChatLinkItem : UnityEngine.MonoBehaviour
                 req.data.posX = m_LinkData[2];
                 req.data.posZ = m_LinkData[3];
 
-                ulong diePlayerGuid = (((ulong)((ulong)m_LinkData[4] << 32)) + ((ulong)m_LinkData[5]));
+                ulong diePlayerGuid = (((ulong)((ulong)m_LinkData[4] << 32)) + ((ulong)(uint)m_LinkData[5]));
                 if (diePlayerGuid == ulong.MaxValue)
                 {
                     return;
@@ -285,7 +285,7 @@ public class ChatLinkItem : UnityEngine.MonoBehaviour
                 return;
             }
 
-            ulong helpGuid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)m_LinkData[1]));
+            ulong helpGuid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)(uint)m_LinkData[1]));
             if (helpGuid == ulong.MaxValue)
             {
                 return;
@@ -315,7 +315,7 @@ public class ChatLinkItem : UnityEngine.MonoBehaviour
     {
         if (m_LinkData.Count >= ChatTool.GetLinkDataCount(ProtobufPacket.GC_CHAT.LINKTYPE.LINK_AID))
         {
-            ulong guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)m_LinkData[1]));
+            ulong guid = (((ulong)((ulong)m_LinkData[0] << 32)) + ((ulong)(uint)m_LinkData[1]));
             int misid = m_LinkData[2];
             if (guid == ulong.MaxValue || misid < 0)
             {
