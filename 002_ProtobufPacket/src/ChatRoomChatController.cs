@@ -652,6 +652,10 @@ public class ChatRoomChatController : MonoBehaviour
         }
         // Pausing starts from an empty buffer, so the count on the new-message badge only covers
         // messages since this pause.
+        if (m_bLock)
+        {
+            return;
+        }
         m_bLock = true;
         if (m_LockBuffer != null)
         {
@@ -1053,6 +1057,8 @@ public class ChatRoomChatController : MonoBehaviour
         int index = m_ChatInput.value.LastIndexOf(strSearch);
         if (index < 0)
         {
+            m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+            OnDelEmotionClick();
             return;
         }
         if (index + strSearch.Length >= m_ChatInput.value.Length)
