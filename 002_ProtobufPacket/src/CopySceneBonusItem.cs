@@ -43,6 +43,7 @@ public class CopySceneBonusItem : MonoBehaviour
         {
             if ((bool)m_ItemIcon) { Item.SetIcon(m_ItemIcon, line.Atlas, line.Icon); }
             if ((bool)m_ItemName) { m_ItemName.text = line.Name; }
+            if ((bool)m_ItemNumber) { m_ItemNumber.text = nCount.ToString(); }
             if ((bool)m_ItemQuality) { m_ItemQuality.spriteName = ItemColorStr.GetColorSprite(line.Color); }
         }
     }
