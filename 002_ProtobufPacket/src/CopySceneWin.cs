@@ -273,7 +273,7 @@ public class CopySceneWin : UnityEngine.MonoBehaviour
         {
             // Clicking again while the flip plays does nothing, so one card cannot start two
             // reveals at once.
-            if (this.m_CardAnimations[nChooseIndex].isPlaying) return;
+            if (this.m_CardAnimations[nChooseIndex].isPlaying || this.m_CardUIShow[nChooseIndex]) return;
             this.m_CardAnimations[nChooseIndex].Play("CardDraw");//播放翻牌动画
             this.StartCoroutine(OpenCard(nChooseIndex));
         }
