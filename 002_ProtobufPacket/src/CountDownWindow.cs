@@ -22,7 +22,7 @@ public class CountDownWindow : MonoBehaviour
         if (null != animCountDown)
         {
             animCountDown.Reset();
-            // Any track ending counts as finished. The callback is cleared after it runs, so it
+            // Any track ending counts as finished. The callback is cleared before it runs, so it
             // fires at most once per ShowCountDown.
             animCountDown.state.End += UpdateFinish;
         }
@@ -43,8 +43,9 @@ public class CountDownWindow : MonoBehaviour
 
         if (m_delFinish != null)
         {
-            m_delFinish();
+            CountDownWindow.DelegateFinish delFinish = m_delFinish;
             m_delFinish = null;
+            delFinish();
         }
     }
 
