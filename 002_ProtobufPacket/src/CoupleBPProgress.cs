@@ -124,6 +124,7 @@ public class CoupleBPProgress : UnityEngine.MonoBehaviour
         // / 100 = 2 px.
         m_Instance.mMoveDis = m_Instance.m_Slider.width / (info.mProgressTime * 10);
         m_Instance.m_delProgressOver = info._delProgressOver;
+        m_Instance.mMoveLength = 0;
         // The zone starts at least a fifth of the way in and ends inside the slider. Range(int,
         // int) excludes the upper bound.
         int randomX = UnityEngine.Random.Range(m_Instance.m_Slider.width / 5, m_Instance.m_Slider.width - m_Instance.m_HighLight.width);
