@@ -6,6 +6,7 @@ public class CutsceneNpc : MonoBehaviour
 	
 	CutscenePaoPao m_PaoPao;
 	string m_ContentBuffer = string.Empty;
+	bool m_IsLoadingPaoPao = false;
 	
 	void OnDisable()
 	{
@@ -22,6 +23,7 @@ public class CutsceneNpc : MonoBehaviour
 	/// </summary>
 	void OnLoadPaoPao(GameObject resPaoPao)
 	{
+		m_IsLoadingPaoPao = false;
 		if (null == resPaoPao)
 		{
 			return ;
@@ -47,6 +49,11 @@ public class CutsceneNpc : MonoBehaviour
 		if (null == m_PaoPao)
 		{
 			m_ContentBuffer = szContent;
+			if (m_IsLoadingPaoPao)
+			{
+				return ;
+			}
+			m_IsLoadingPaoPao = true;
 			AssetManager.LoadHeadInfoPrefab(UIInfo.CutscenePaoPao, gameObject, "CutscenePaoPao", OnLoadPaoPao);
 			return ;
 		}
