@@ -57,6 +57,7 @@ public class CycleDailySignItemLogic : MonoBehaviour {
 		// The claimed marks are reset before the state is applied, because this item object is
 		// reused for different days.
 		m_HaveAwardSprite.gameObject.SetActive(false);
+		Utils.FadeToGray(false, m_GrayRoot);
 		SetSignInItemHalfVipRewarded(false);
 
 		switch ((MonthCardDataInfo.DaySignInStates)itemStatus)
