@@ -205,14 +205,14 @@ public class DailyDrawWindow : MonoBehaviour
 
     /// <summary>
     /// Runs every ROTATE_INTERVAL_NORMAL seconds from the InvokeRepeating started in OnEnable. Each
-    /// call adds Time.deltaTime to m_RotateInterval, and the highlight steps once that total passes
+    /// call adds ROTATE_INTERVAL_NORMAL to m_RotateInterval, and the highlight steps once that total passes
     /// the interval for the current phase.
     /// </summary>
     void Tick_DrawingBonus()
     {
         if (m_Drawing)
         {
-            m_RotateInterval += Time.deltaTime;
+            m_RotateInterval += ROTATE_INTERVAL_NORMAL;
             if (m_RotateEndTime - Time.time > 0.0f && m_RotateInterval >= ROTATE_INTERVAL_NORMAL)
             {
                 m_RotateInterval = 0.0f;
@@ -260,7 +260,7 @@ public class DailyDrawWindow : MonoBehaviour
         }
         else if (TenTimesDrawing)
         {
-            m_RotateInterval += Time.deltaTime;
+            m_RotateInterval += ROTATE_INTERVAL_NORMAL;
             if (m_RotateEndTime - Time.time > 0.0f && m_RotateInterval >= ROTATE_INTERVAL_NORMAL)
             {
                 m_RotateInterval = 0.0f;
