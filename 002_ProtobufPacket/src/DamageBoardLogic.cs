@@ -46,7 +46,7 @@ public class DamageBoardLogic : MonoBehaviour
         }
         if (null == m_TweenScaleMinus)
         {
-            m_TweenScaleMinus = Utils.TryAddComponent<TweenScale>(gameObject);
+            m_TweenScaleMinus = gameObject.AddComponent<TweenScale>();
         }
     }
 
