@@ -1044,9 +1044,9 @@ public class EquipPerfusion : MonoBehaviour
         {
             //灌注石类型和装备保存灌注类型不一致
             int proType = mSelectedEquip.mItem.GetPAtype();
-            // A stone whose type is none fits any equipment. Otherwise the stone type must equal
+            // Equipment whose type is none accepts any stone. Otherwise the stone type must equal
             // the type already stored on the equipment.
-            if (cgtab.AttrType != (int)PERFUSIONATTR_TYPE.PERFUSIONATTR_NONE && cgtab.AttrType != proType)
+            if (proType != (int)PERFUSIONATTR_TYPE.PERFUSIONATTR_NONE && cgtab.AttrType != proType)
             {
                 if (proType == (int)PERFUSIONATTR_TYPE.PERFUSIONATTR_PHYC)
                 {
@@ -2597,7 +2597,7 @@ public class EquipPerfusion : MonoBehaviour
                     m_CurTool.m_Count.gameObject.SetActive(false);
                     m_ToolAddSprite.gameObject.SetActive(true);
                 }
-                else if(oldattr == -1 && equiproType != cgtab.AttrType)
+                else if(oldattr == -1 && equiproType != (int)PERFUSIONATTR_TYPE.PERFUSIONATTR_NONE && equiproType != cgtab.AttrType)
                 {
                     Utils.FadeToGray(true, m_CurTool.gameObject);
                     m_CurTool.m_Count.gameObject.SetActive(false);
