@@ -1457,10 +1457,11 @@ public class EquipPolish : MonoBehaviour
 			return;
 		}
 
-        // Throttle: a new attempt is refused until one second after the last request was sent, so
-        // a request still in flight cannot be doubled by fast clicks. mLastPolishTime starts at
-        // zero, so the first click after startup only passes once Time.time reaches one second.
-        if (Time.time - mLastPolishTime < 1f)
+        // Throttle: outside auto mode, a new attempt is refused until one second after the last
+        // request was sent, so a request still in flight cannot be doubled by fast clicks. Auto
+        // steps already wait for each result. mLastPolishTime starts at zero, so the first click
+        // after startup only passes once Time.time reaches one second.
+        if (!mIsInAutoPolish && Time.time - mLastPolishTime < 1f)
         {
             Utils.CentreNotice("#{1632}");
             return;
