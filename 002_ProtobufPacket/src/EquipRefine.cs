@@ -1381,6 +1381,8 @@ public class EquipRefine : MonoBehaviour
 
         m_RefineButtonDown.gameObject.SetActive(true);
 
+        mPressTime = float.MinValue;
+
         if (mSelectedEquip == null || mSelectedEquip.CurItem == null || mSelectedEquip.CurItem.mItem == null)
         {
             return;
@@ -1562,8 +1564,8 @@ public class EquipRefine : MonoBehaviour
             }
 
             // The press time is recorded only after every check has passed. If a dialog
-            // interrupted the press, mPressTime keeps its old value, so the tap test in
-            // OnReleaseRefine measures from the last real press.
+            // interrupted the press, mPressTime stays cleared, so the release in
+            // OnReleaseRefine does not count as a tap.
             mPressTime = Time.time;
         }
 
@@ -1834,7 +1836,7 @@ public class EquipRefine : MonoBehaviour
                     // param=2时位百分比奸否需要玉璧
                     //小于此等级无法进行强化。成功率不变
                     //大于此等级可以进行强化。但是成功率不变。不需要消耗玉壁
-                    else if (item.Type == 2 && item.Param <= curLevel)
+                    if (item.Type == 2 && item.Param <= curLevel)
                     {
                         mIsBlessInvalid = true;
                     }
