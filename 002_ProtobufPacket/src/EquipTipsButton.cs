@@ -413,10 +413,9 @@ public class EquipTipsButton : MonoBehaviour
 		{
 			ChatRoomChatController.SetTipsBtnLink(m_Item);
 		}
-		else if (RelationController.Instance() != null)
+		else if (RelationController.Instance() != null && RelationController.Instance().IsChatWndOpenedInSocial())
 		{
-			if(RelationController.Instance().IsChatWndOpenedInSocial())
-				RelationController.Instance().SetTipsBtnLink(m_Item);
+			RelationController.Instance().SetTipsBtnLink(m_Item);
 		}
 		else if (LoudSpeakerWindow.Instance() != null && LoudSpeakerWindow.Instance().m_LoudSpeakerSend.activeSelf)
 		{
