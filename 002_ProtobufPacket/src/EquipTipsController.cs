@@ -154,6 +154,9 @@ public class EquipTipsController :
         this.m_EquipInfo.Init(this.m_Equip);
         this.m_EquipButton.Init(this.m_Equip, type);
 
+        if (m_CompareEquipTooltips.activeSelf)
+            CloseCompare();
+
         // Comparison opens only for types viewing an item that is not worn, and only when the
         // matching worn slot holds a valid item.
         if (type == ShowType.UnEquiped
