@@ -87,9 +87,9 @@ public class FamilyList
         
         dicList.Sort((FamilyPreviewInfo s1, FamilyPreviewInfo s2) =>
         {
-            // string.CompareTo uses culture-sensitive comparison, so the order of names follows
+            // string.Compare uses culture-sensitive comparison, so the order of names follows
             // the current culture.
-            return s1.FamilyName.ToString().CompareTo(s2.FamilyName.ToString());
+            return string.Compare(s1.FamilyName, s2.FamilyName);
         });
         dic.Clear();
         foreach (FamilyPreviewInfo pair in dicList)
