@@ -65,12 +65,15 @@ public class FamilyMemberItem : MonoBehaviour
 
     public void CleanUp()
     {
-        // Without an m_Empty object only the flag is set; the card's widgets keep their old
-        // content.
+        // Without an m_Empty object the whole card is hidden; UpdateInfo shows it again.
         if (null != m_Empty)
         {
             m_Empty.SetActive(true);
             m_ModelView.gameObject.SetActive(false);
+        }
+        else
+        {
+            this.gameObject.SetActive(false);
         }
         m_IsEmpty = true;
     }
