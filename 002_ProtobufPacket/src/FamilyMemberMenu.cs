@@ -53,6 +53,8 @@ public class FamilyMemberMenu : MonoBehaviour
         }
 
 
+        m_kickMember.SetActive(true);
+
         // Applied after the temp-member check, so non-chiefs never see promote or kick.
         if (!GameManager.PlayerDataPool.IsFamilyChief())
         {
