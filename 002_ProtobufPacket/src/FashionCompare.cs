@@ -75,7 +75,7 @@ public class FashionCompare : IComparer<int>
         {
             if (leftData.ShowSort == -1)
             {
-                return 1;
+                return (rightData.ShowSort == -1) ? 0 : 1;
             }
             else if (rightData.ShowSort == -1)
             {
@@ -83,9 +83,8 @@ public class FashionCompare : IComparer<int>
             }
             else
             {
-                // Equal ShowSort values return 1, never 0, so ties are ordered by argument
-                // position.
-                return (leftData.ShowSort < rightData.ShowSort) ? -1 : 1;
+                // Equal ShowSort values return 0.
+                return (leftData.ShowSort < rightData.ShowSort) ? -1 : ((leftData.ShowSort > rightData.ShowSort) ? 1 : 0);
             }
         }
         else
