@@ -159,6 +159,10 @@ public class FashionWindow : MonoBehaviour
 		m_ChooseColorIndex = -1;
 		m_ChooseColorEffectVisual = -1;
 		OnRecoverPosClick();
+		if (GameManager.CurActiveScene != null && GameManager.CurActiveScene.FakeCamera != null)
+		{
+			GameManager.CurActiveScene.FakeCamera.position = m_FakeCameraPos_Far;
+		}
 		//取消fake模型
 		if(m_PlayerFake != null)
 		{
@@ -585,8 +589,11 @@ public class FashionWindow : MonoBehaviour
 	void StartAutoDrag(float toLocalPosY)
 	{
 		m_ToDrag = toLocalPosY;
-		// This needs a scene with a non-null FakeCamera. It is not checked here, unlike in the
-		// other camera methods.
+		// This needs a scene with a non-null FakeCamera, like the other camera methods.
+		if (GameManager.CurActiveScene == null || GameManager.CurActiveScene.FakeCamera == null)
+		{
+			return;
+		}
 		m_ChangeDrag = m_ToDrag - GameManager.CurActiveScene.FakeCamera.localPosition.y;
 		m_ChangeDragTimer = 0;
 		
