@@ -54,6 +54,9 @@ public class FindMasterAndPupilItemLogic : MonoBehaviour {
         // Every card starts unselected; selection goes through the parent's SelectLbItem.
         SetItemSelected(false);
 
+        if (m_PlayerLbData == null)
+            return;
+
         int listIndex = 0;
         for (int i = 0; i < m_PlayerLbData.m_MasterAndPupilLbs.Length; i++)
         {
