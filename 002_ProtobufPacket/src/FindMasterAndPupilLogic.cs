@@ -101,9 +101,10 @@ public class FindMasterAndPupilLogic : MonoBehaviour {
 		ShowMasterLbTagInfo(false);
 		//重置选择的条件的初始化状态.
 		m_CurSortMethodId = 2;//默认按照战力排序。
-		// Clearing the filter tags and the list type resets the search conditions, but
-		// m_SearNameStr keeps any earlier name, so it is still sent with the next request.
+		// Clearing the filter tags, the searched name and the list type resets the search
+		// conditions.
 		m_CurFilterLbs.Clear();
+		m_SearNameStr = string.Empty;
 		m_curListType = REQLISTTYPE.DEFAULT_FILTER;
 		//请求第一页.
 		ReqFirstPage();
