@@ -582,7 +582,7 @@ public class ForRefineViewer : MonoBehaviour {
 		{
 			packet.SendPacket();
 		}
-		if( oldIndex != mCurToolIndex && mCurToolIndex >= 0 && mCurToolIndex < m_EquipList.Length)
+		if( oldIndex != mCurToolIndex && mCurToolIndex >= 0 && mCurToolIndex < m_ToolList.Length)
 		{
 			m_ToolList[mCurToolIndex].m_Add.SetActive(true);
 		}
