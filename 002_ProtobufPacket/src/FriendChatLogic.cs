@@ -415,14 +415,14 @@ public class FriendChatLogic : MonoBehaviour
             return;
         }
 
-        // The header is updated before the sender check below, so a message from some other player
-        // still changes the name shown here.
+        // The header is updated before the sender check below, but only for this player's own
+        // messages or the shown partner's messages.
         if (item.SenderGuid == mainPlayer.GUID.ToString())
         {
             //我自己
             m_TargetPlayerName.text = item.ReceiverName;
         }
-        else
+        else if (m_friendRelationInfo == null || m_friendRelationInfo.Guid.ToString() == item.SenderGuid)
         {
             //发送者
             m_TargetPlayerName.text = item.SenderName;
@@ -1046,10 +1046,17 @@ public class FriendChatLogic : MonoBehaviour
         if (m_LinkInfo.Count >= 3)
         {
             string lastLinkName = string.Format("[{0}]", m_LinkInfo[m_LinkInfo.Count - 1].m_LinkName);
-            // The input text is assumed to still hold the last link's "[name]". If that name was
-            // deleted by hand, LastIndexOf returns -1 and Remove throws.
+            // The last link's "[name]" is replaced in place. If that name was deleted by hand, the
+            // new link is appended at the end instead.
             int slashindex = m_ChatInput.value.LastIndexOf(lastLinkName);
-            m_ChatInput.value = m_ChatInput.value.Remove(slashindex, lastLinkName.Length);
+            if (slashindex >= 0)
+            {
+                m_ChatInput.value = m_ChatInput.value.Remove(slashindex, lastLinkName.Length);
+            }
+            else
+            {
+                slashindex = m_ChatInput.value.Length;
+            }
             m_LinkInfo.RemoveAt(m_LinkInfo.Count - 1);
 
             m_LinkInfo.Add(linkInfo);
