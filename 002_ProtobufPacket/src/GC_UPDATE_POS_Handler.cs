@@ -71,9 +71,9 @@ public class GC_UPDATE_POS_Handler
 			}
 
 			// 传给自己的事件为强制传送
-	 		if (ObjID == ObjManager.MainPlayer.ServerID)
+	 		if (ObjID == ObjManager.MainPlayer.ServerID && packet.has_pos_x && packet.has_pos_z)
 	 		{
-				// This runs even when the packet lacks coordinates, so missing fields give 0.
+				// This runs only when the packet carries both coordinates.
 				ObjManager.ForceSetObjPos(ObjID, packet.pos_x / 100.0f, packet.pos_z / 100.0f);
 				// The camera is reset after the jump so it does not trail from the old spot.
 				ObjManager.MainPlayer.CameraController.InitCameraController();
