@@ -337,6 +337,12 @@ public class GameManager
             return;
         }
 
+        if (null == TableManager.GetSceneClassByID(gameSceneID, 0))
+        {
+            LogModule.ErrorLog("scene class not find: " + gameSceneID);
+            return;
+        }
+
         // Must be saved before LoadGameScene overwrites m_RunningScene with the target id.
         LastSceneId = RunningScene;
 
