@@ -175,14 +175,14 @@ public class GameSceneLogic : MonoBehaviour
         {
             // Saves the player's own settings before forcing them off here, so the else branch can
             // put them back when a later scene is entered.
-            m_OthersSkillEffectEnable = PlayerPreferenceData.OthersSkillEffectEnable ? 1 : 0;
+            if (m_OthersSkillEffectEnable == -1) { m_OthersSkillEffectEnable = PlayerPreferenceData.OthersSkillEffectEnable ? 1 : 0; }
             PlayerPreferenceData.OthersSkillEffectEnable = false;
 
-            m_SystemShowOtherPlayerCount = PlayerPreferenceData.SystemShowOtherPlayerCount;
+            if (m_SystemShowOtherPlayerCount == -1) { m_SystemShowOtherPlayerCount = PlayerPreferenceData.SystemShowOtherPlayerCount; }
             PlayerPreferenceData.SystemShowOtherPlayerCount = 0;
             PlayerPreferenceData.SystemPlayerCount = 0;
 
-            m_SystemWallVisionEnable = PlayerPreferenceData.SystemWallVisionEnable ? 1 : 0;
+            if (m_SystemWallVisionEnable == -1) { m_SystemWallVisionEnable = PlayerPreferenceData.SystemWallVisionEnable ? 1 : 0; }
             PlayerPreferenceData.SystemWallVisionEnable = false;
         }
         else
@@ -190,10 +190,12 @@ public class GameSceneLogic : MonoBehaviour
             if (m_OthersSkillEffectEnable != -1)
             {
                 PlayerPreferenceData.OthersSkillEffectEnable = m_OthersSkillEffectEnable == 1 ? true : false;
+                m_OthersSkillEffectEnable = -1;
             }
             if (m_SystemShowOtherPlayerCount != -1)
             {
                 PlayerPreferenceData.SystemShowOtherPlayerCount = m_SystemShowOtherPlayerCount;
+                m_SystemShowOtherPlayerCount = -1;
                 // Turns the restored count back into its selector index: 0, 5, 7 and 10 give 0 to
                 // 3. Any other count leaves SystemPlayerCount as it was.
                 switch (PlayerPreferenceData.SystemShowOtherPlayerCount)
@@ -218,6 +220,7 @@ public class GameSceneLogic : MonoBehaviour
             if (m_SystemWallVisionEnable != -1)
             {
                 PlayerPreferenceData.SystemWallVisionEnable = m_SystemWallVisionEnable == 1 ? true : false;
+                m_SystemWallVisionEnable = -1;
             }
         }
 
