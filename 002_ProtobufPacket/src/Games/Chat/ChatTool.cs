@@ -622,9 +622,9 @@ namespace Games.Chat
                     {
                         newString += string.Format("{0},", item.LinkDownloadIndex[link_need_downloadindex]);
                         ++link_need_downloadindex;
-                        // count also advances for download links, so those links still occupy a
-                        // slot in the LinkData walk.
-                        ++count;
+                        // Download links take no LinkData values (GetLinkDataCount returns 0 for
+                        // them), so count does not move here.
+                        count += ChatTool.GetLinkDataCount(type);
                     }
                 }
                 else
@@ -705,7 +705,7 @@ namespace Games.Chat
                     {
                         newString += string.Format("{0},", item.LinkDownloadIndex[link_need_downloadindex]);
                         ++link_need_downloadindex;
-                        ++count;
+                        count += ChatTool.GetLinkDataCount(type);
                     }
                 }
                 else
