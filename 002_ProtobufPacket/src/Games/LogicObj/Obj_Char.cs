@@ -374,6 +374,10 @@ namespace Games.LogicObj
                 LogModule.ErrorLog("init model need initdata");
                 return false;
             }
+            if (initData == null)
+            {
+                return false;
+            }
 
             // In the tutorial scene players skip this branch and are dressed by the fixed visuals
             // below.
