@@ -194,6 +194,8 @@ namespace Games.LogicObj
 
             m_RecommandActId = GetRecommandActId();
             StartCoroutine(UpdateRecommand());
+
+            m_fLastRequestTeleportInSceneTime = Time.time;
         }
 
         IEnumerator GCAfterMainPlayerCreate()
@@ -950,7 +952,7 @@ namespace Games.LogicObj
 			set{ m_fLastRequestTeleportInSceneTime = value; }
 		}
 		
-		private float m_fLastRequestTeleportInSceneTime = Time.time;
+		private float m_fLastRequestTeleportInSceneTime = 0.0f;
 		private static float s_fTeleportInSceneInterval = 5.0f;
 		public bool IsCanUsingTeleportInScene()
 		{
