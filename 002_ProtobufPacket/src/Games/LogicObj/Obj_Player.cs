@@ -1283,10 +1283,11 @@ namespace Games.LogicObj
                 }
 
 
-                // Vector2.Distance drops the z axis here, so only x and y are compared. A follower
+                // The distance is measured on the ground plane (x and z), so height is ignored. A follower
                 // 2.0 behind its target offset speeds up by 2.0 / 0.4 = 5 on top of the leader's
                 // speed; within 0.4 it simply matches the leader.
-                float dis = Vector2.Distance(ObjTransform.position, leader.ObjTransform.position);
+                float dis = Vector2.Distance(new Vector2(ObjTransform.position.x, ObjTransform.position.z),
+                    new Vector2(leader.ObjTransform.position.x, leader.ObjTransform.position.z));
                 if (dis - offset > 0.4f)
                 {
                     MoveSpeed += (dis - offset) / 0.4f;
