@@ -30,7 +30,7 @@ namespace Games.LogicObj
 		private Vector3 	m_ChaseDest;
 		private int         m_ChaseTimer       = 0;
 		private bool 		m_BindObjStop      = false;
-		private float       m_LastTime         = Time.time;
+		private float       m_LastTime         = 0f;
 
 		public Obj_Talisman()
 		{
@@ -137,6 +137,7 @@ namespace Games.LogicObj
 
 		public void Init(int modelid, bool bPlayChase)
 		{
+			m_LastTime = Time.time;
 			Tab_AvatarModel ava = TableManager.GetAvatarModelByID(modelid, 0);
 			if (ava == null)
 			{
