@@ -1310,7 +1310,7 @@ namespace Games.Mission
                 return;
 
             if (misDic.ComitNpcDataID > ERR_VALUE)
-                return;
+                nNPCID = misDic.ComitNpcDataID;
 
             DialogController.ShowMissionUI(nMisID, nNPCID);
         }
