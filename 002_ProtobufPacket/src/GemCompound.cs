@@ -230,7 +230,7 @@ public class GemCompound : MonoBehaviour
 
             compoundtimes = curSelectStackCount / needmaterialnum;
             int mod = curSelectStackCount % needmaterialnum;
-            if (mod > 0 && leftnum >= mod)
+            if (mod > 0 && leftnum >= needmaterialnum - mod)
             {
                 compoundtimes++;
             }
