@@ -522,15 +522,19 @@ public class GemLevelUp : MonoBehaviour
             int sum = 0;
             int num = 0;
             // Walks from the lowest level upward. The products of each level feed the next one as
-            // extra material. i == 0 is the level just below the target, where the inlaid gem
-            // itself adds one.
+            // extra material. The inlaid gem itself adds one at its own level.
+            int curlevel = -1;
+            if (GemLogic.Instance() != null)
+            {
+                curlevel = GemData.GetGemLevel(GemLogic.Instance().GetCurSelectGemSlotId());
+            }
             for (int i = m_NeedGemInPack.Count - 1; i >= 0; i--)
             {
                 GemInfo info = m_NeedGemInPack[i];
 
                 int gemId = info.gemId;
                 int gemnum = info.gemNum + num;
-                if (i == 0)
+                if (GemData.GetGemLevel(gemId) == curlevel)
                 {
                     gemnum++;
                 }
