@@ -555,13 +555,12 @@ public class GemLogic : MonoBehaviour
     {
         gemList.Sort(delegate (Games.Item.Item x, Games.Item.Item y)
         {
-            // The check on x comes first, so two gems that both share an attribute compare as 1 in
-            // either order, which does not give a consistent ordering between them.
-            if (GemData.HaveSameAttrGem(equipSlot, x.DataID))
+            // Two gems that both share an attribute, or both do not, are ordered by priority.
+            if (GemData.HaveSameAttrGem(equipSlot, x.DataID) && !GemData.HaveSameAttrGem(equipSlot, y.DataID))
             {
                 return 1;
             }
-            else if (GemData.HaveSameAttrGem(equipSlot, y.DataID))
+            else if (GemData.HaveSameAttrGem(equipSlot, y.DataID) && !GemData.HaveSameAttrGem(equipSlot, x.DataID))
             {
                 return -1;
             }
