@@ -10,6 +10,7 @@ public class GeneStageListWindow : MonoBehaviour
     public ListWrapController m_WrapController;
 
     private int m_CurStage = -1;
+    private int m_MaxStage = -1;
     private void OnEnable()
     {
         Tab_GenePoint curPoint = TableManager.GetGenePointByID(GameManager.PlayerDataPool.GeneInfo.CurGene, 0);
@@ -42,6 +43,7 @@ public class GeneStageListWindow : MonoBehaviour
         // Row count for three stages per row, e.g. 7 stages gives ceil(7 / 3) = 3 rows.
         int n = Mathf.CeilToInt(nStage / 3f);
 
+        m_MaxStage = nStage;
         m_WrapController.InitList(n, OnUpdateStageListItem, true);
     }
 
@@ -54,9 +56,9 @@ public class GeneStageListWindow : MonoBehaviour
         geneStageListItem.InitItemInfo();
         for (int i = index * 3; i < (index + 1) * 3; ++i)
         {
-            // Row index 2 covers stages 7 to 9; only stages up to m_CurStage + 1 are added, so the
+            // Row index 2 covers stages 7 to 9; only stages up to m_MaxStage are added, so the
             // last row may be partly empty.
-            if (i + 1 <= m_CurStage + 1)
+            if (i + 1 <= m_MaxStage)
             {
                 geneStageListItem.AddInfo(i + 1);
             }
