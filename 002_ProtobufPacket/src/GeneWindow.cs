@@ -200,9 +200,9 @@ public class GeneWindow : MonoBehaviour {
         int cost = 0;
         if (curPoint.Branch == -1)
         {
-            // Integer division rounds down here, unlike the ceil used for the paid amount: 220
-            // missing exp at CostSilver 5 shows 2 * 5 = 10.
-            cost = (chooseGenePoint.NeedExp - GameManager.PlayerDataPool.GeneInfo.GeneExp) / 100 * chooseGenePoint.CostSilver;
+            // Rounds up like the paid amount: 220
+            // missing exp at CostSilver 5 shows 3 * 5 = 15.
+            cost = Mathf.CeilToInt((chooseGenePoint.NeedExp - GameManager.PlayerDataPool.GeneInfo.GeneExp) / 100f) * chooseGenePoint.CostSilver;
         }
         else
         {
