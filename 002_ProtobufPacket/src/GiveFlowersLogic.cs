@@ -295,12 +295,12 @@ public class GiveFlowersLogic : MonoBehaviour
         {
             return;
         }
-        // Unlike the plus button, keyboard input is capped at the owned count. An out-of-range
-        // value resets the quantity to 1 without refreshing the label, so the display keeps the
-        // old number.
-        if (value < 1 || value > m_CurSelectedItem.GetCurSelectedItemCount())
+        // Like the plus button, keyboard input is capped at 999 and not at the owned count. An
+        // out-of-range value resets the quantity to 1 and refreshes the label.
+        if (value < 1 || value > MAX_BUY_ITEMCOUNT)
         {
             m_WillGiveFlowerNum = 1;
+            UpdateAddNum();
             return;
         }
         m_WillGiveFlowerNum = value;
