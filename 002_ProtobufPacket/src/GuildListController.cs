@@ -265,6 +265,13 @@ public class GuildListController : MonoBehaviour
             }
         }
 
+        // The items are bound to the new list, so the selection starts again from item 0.
+        if (null != m_CurSelectGuildListItem)
+        {
+            m_CurSelectGuildListItem.SetSelectState(false);
+            m_CurSelectGuildListItem = null;
+        }
+
         int nGuildAcount = m_GuildShowList.Count;
         m_WrapController.InitList(nGuildAcount, OnUpdateGuildListItem, true);
 
@@ -294,14 +301,21 @@ public class GuildListController : MonoBehaviour
 
         if (0 <= index && index < m_GuildShowList.Count)
         {
+            // A recycled item that was selected loses its selection when bound to another guild.
+            if (logic == m_CurSelectGuildListItem && logic.PreviewInfo.GuildGuid != m_GuildShowList[index].GuildGuid)
+            {
+                m_CurSelectGuildListItem = null;
+            }
+
             // Display numbers are one-based: index 0 shows as 1.
             logic.InitGuildListItem(index + 1, m_GuildShowList[index]);
 
             logic.SetParent(this);
+            logic.SetSelectState(logic == m_CurSelectGuildListItem);
 
-            // Item 0 is auto-selected on each draw. Since OnSelectItem toggles, redrawing an
-            // already selected item 0 clears the selection.
-            if(index == 0)
+            // Item 0 is auto-selected only when nothing is selected yet, so a redraw keeps
+            // an existing selection.
+            if(index == 0 && null == m_CurSelectGuildListItem)
             {
                 OnSelectItem(logic);
             }
