@@ -269,6 +269,13 @@ public class GuildMemberLogic : MonoBehaviour
         // An out-of-range index leaves the row with whatever member it showed before.
         if (index >= 0 && index < m_ShowMemberList.Count)
         {
+            // A recycled row that was selected loses its selection when bound to another member.
+            if (GuildMemberListItem == m_CurSelectGuildMemberListItem
+                && (null == GuildMemberListItem.MemberInfo || GuildMemberListItem.MemberInfo.Guid != m_ShowMemberList[index].Guid))
+            {
+                CancelGuildMemberItemSelected();
+                ShowPopMenu(false);
+            }
             GuildMemberListItem.InitGuildMemberListItem(m_ShowMemberList[index]);
             // The parent is set on every rebind so clicks on recycled rows still reach this
             // screen.
