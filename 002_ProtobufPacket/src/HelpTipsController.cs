@@ -85,6 +85,7 @@ public class HelpTipsController : MonoBehaviour
 		if (null == Instance())
 		{
 			UIManager.CloseUI(UIInfo.HelpTips);		
+			return;
 		}
 		
 		string szContent = (string)(paramList[0]);
