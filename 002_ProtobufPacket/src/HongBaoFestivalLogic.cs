@@ -27,6 +27,8 @@ public class HongBaoFestivalLogic : UIControllerBase<HongBaoFestivalLogic>
         // Registered on enable and cleared on disable, so Instance() is null while the panel is
         // hidden; SetCanChangeTab relies on that.
         UIControllerBase<HongBaoFestivalLogic>.SetInstance(this);
+        CancelInvoke("SetCanChangeTab");
+        m_bIsCanChangeTab = true;
         m_TabController.delTabChanged = OnTabChange;
         // The will-change hook can veto a switch; the changed hook then requests that channel's
         // list.
