@@ -81,6 +81,11 @@ public class InviteFriendTeamLogic : MonoBehaviour
         // m_DeafultCopySceneId is static, so the dungeon chosen elsewhere survives across openings
         // of this panel. Any id not listed here, including 0, falls back to the YaoShou toggle.
         // These ids are separate from the 1 to 5 codes sent in OnClickSendInvite.
+        m_CopySceneForYaoShou.value = false;
+        m_CopySceneForShouShen.value = false;
+        m_CopySceneForZhenMo.value = false;
+        m_CopySceneForShenWu.value = false;
+        m_CopySceneForMoShen.value = false;
         switch (m_DeafultCopySceneId)
         {
             case 43: 
