@@ -178,8 +178,8 @@ public class ItemPromptController : MonoBehaviour
 
         if (bChangeCurrent)
         {
-            // Only ShowPromptOver is cancelled here. An auto-use countdown started for the old
-            // head keeps repeating.
+            // Both the display timer and any auto-use countdown of the old head are cancelled here.
+            CancelInvoke("ShowPromptAutoUse");
             CancelInvoke("ShowPromptOver");
 
             if (m_ItemPromptList.Count > 0)
@@ -311,7 +311,7 @@ public class ItemPromptController : MonoBehaviour
 
                     // Auto-use restarts its counter at -1 and fires at once. The first tick shows
                     // 15 and equips when the count reaches 15.
-                    if (ObjManager.MainPlayer.Level <= EquipAutoUseLevel)
+                    if (ObjManager.MainPlayer != null && ObjManager.MainPlayer.Level <= EquipAutoUseLevel)
                     {
                         m_EquipAutoUseTime = -1;
                         this.InvokeRepeating("ShowPromptAutoUse", 0, 1);
@@ -475,7 +475,14 @@ public class ItemPromptController : MonoBehaviour
             // changes its binding.
             if (m_ItemPromptList[0].m_Item.Bind == false && m_ItemPromptList[0].m_Item.GetBindType() == 2)
 			{
-				MessageBoxController.OpenOKCancelBox(349, -1, OnClickEquipOK, OnClickEquipCancel);
+				ItemPrompt oPrompt = m_ItemPromptList[0];
+				MessageBoxController.OpenOKCancelBox(349, -1, () => { OnClickEquipOK(oPrompt); }, () =>
+				{
+					if (m_ItemPromptList.Count > 0 && m_ItemPromptList[0] == oPrompt)
+					{
+						OnClickEquipCancel();
+					}
+				});
 			}
 			else
 			{
@@ -546,16 +553,25 @@ public class ItemPromptController : MonoBehaviour
         }
     }
 
-    private void OnClickEquipOK()
+    private void OnClickEquipOK(ItemPrompt oPrompt = null)
     {
+        if (oPrompt == null)
+        {
+            oPrompt = m_ItemPromptList[0];
+        }
         CG_EQUIP_ITEM_PAK packet = new CG_EQUIP_ITEM_PAK();
-        packet.data.equipguid = m_ItemPromptList[0].m_Item.Guid;
+        packet.data.equipguid = oPrompt.m_Item.Guid;
         packet.SendPacket();
 
         // The combat value before equipping is saved so the power-up reminder can show the change.
         PowerUpLogic.s_mOldCombatValue = GameManager.PlayerDataPool.CombatValue;
         PowerUpLogic.s_bShowRemind = true;
 
+        // A confirm answered after its prompt has left the head leaves the queue to its own timers.
+        if (m_ItemPromptList.Count <= 0 || m_ItemPromptList[0] != oPrompt)
+        {
+            return;
+        }
         CancelInvoke("ShowPromptAutoUse");
         CancelInvoke("ShowPromptOver");
         ShowPromptOver();
