@@ -414,9 +414,9 @@ public class ItemTipsButton : MonoBehaviour
             }
             else if (m_Item.GetClass() == 2)
             {
-                // The class 2 cases below never return. After a panel opens or a notice shows,
-                // control falls through to the DataID checks and then to the final false, so
-                // OnClickBatchUseOK still sends the use request.
+                // The class 2 cases below return true after a panel opens or a notice shows, so
+                // OnClickBatchUseOK sends no use request. Other subclasses fall through to the
+                // DataID checks.
                 if (ObjManager.MainPlayer == null)
                     return false;
 
@@ -438,7 +438,7 @@ public class ItemTipsButton : MonoBehaviour
                         {
                             Utils.CentreNotice(5108);
                         }
-                        break;
+                        return true;
 
 					case 11:
 						if (GlobeVar._GameConfig.m_bOpenSamsara && 
@@ -455,7 +455,7 @@ public class ItemTipsButton : MonoBehaviour
 						{
 							Utils.CentreNotice(6959);
 						}
-						break;
+						return true;
 					
                     case 2:
                         if (GlobeVar._GameConfig.m_bOpenPerfusion &&
@@ -471,7 +471,7 @@ public class ItemTipsButton : MonoBehaviour
                         {
                             Utils.CentreNotice(5109);
                         }
-                        break;
+                        return true;
 
                     case 9:
                         if (GlobeVar._GameConfig.m_bOpenEquipLevelUp &&
@@ -487,7 +487,7 @@ public class ItemTipsButton : MonoBehaviour
                         {
                             Utils.CentreNotice(5110);
                         }
-                        break;
+                        return true;
                 }
             }
 
