@@ -238,6 +238,7 @@ public class LimitShopWindow : MonoBehaviour
         m_PagePicGrid.Reposition();
 
         int nNewGoodsIndex = 0;   // 可能会有新物品出现在当前位置
+        bool bCurGoodsFound = false;
         m_CurPage = null;
         int nLastGoodsIndex = -1;
         for (int page = 0; page < nPage; page++)
@@ -315,6 +316,7 @@ public class LimitShopWindow : MonoBehaviour
                     // Holds a page number despite its name: the page that now contains the goods
                     // shown before the refresh.
                     nNewGoodsIndex = nTempPage;
+                    bCurGoodsFound = true;
                 }
             }
         }
@@ -323,6 +325,12 @@ public class LimitShopWindow : MonoBehaviour
         m_PageGrid.Reposition();
         // 设置新创建的物品中如果有刷新前显示的物品界面鼠标滑动至新页面
         m_DragPage.MoveToPage(nNewGoodsIndex);
+
+        // 刷新前显示的物品不在新列表中则清空显示
+        if (nCurGoodsIndex != -1 && !bCurGoodsFound)
+        {
+            CleanGoodsInfo();
+        }
 
         // 刷新界面时继续显示刷新前显示的物品
         if (m_CurPage != null && nCurGoodsIndex != -1)
