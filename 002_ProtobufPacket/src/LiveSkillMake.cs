@@ -1781,6 +1781,8 @@ public class LiveSkillMake : MonoBehaviour
 
 			return;
 
+		mIsIgnoreSubJoin = false;
+
 		int isZhuan = IsSkillZhuanJing((int)mCurType);
 
 
