@@ -183,7 +183,7 @@ public class LoginAvatarItem : MonoBehaviour
 		}
 
         // When a clip ends, clip 18 plays, and 0.5 s later the idle clip 0 takes over.
-        if (curAnimationLogic.Animation != null && 
+        if (curAnimationLogic != null && curAnimationLogic.Animation != null && 
             !curAnimationLogic.Animation.isPlaying)
         {
             curAnimationLogic.Play(18);
@@ -296,7 +296,7 @@ public class LoginAvatarItem : MonoBehaviour
 
             if(m_ChangeEuler.x > 180f)
             {
-                m_ChangeEuler = new Vector3(360f - m_ChangeEuler.x, m_ChangeEuler.y, m_ChangeEuler.z);
+                m_ChangeEuler = new Vector3(m_ChangeEuler.x - 360f, m_ChangeEuler.y, m_ChangeEuler.z);
             }
             else if (m_ChangeEuler.x < -180f)
             {
@@ -304,7 +304,7 @@ public class LoginAvatarItem : MonoBehaviour
             }
             if (m_ChangeEuler.y > 180f)
             {
-                m_ChangeEuler = new Vector3(m_ChangeEuler.x, 360f - m_ChangeEuler.y, m_ChangeEuler.z);
+                m_ChangeEuler = new Vector3(m_ChangeEuler.x, m_ChangeEuler.y - 360f, m_ChangeEuler.z);
             }
             else if (m_ChangeEuler.y < -180f)
             {
@@ -312,7 +312,7 @@ public class LoginAvatarItem : MonoBehaviour
             }
             if (m_ChangeEuler.z > 180f)
             {
-                m_ChangeEuler = new Vector3(m_ChangeEuler.x, m_ChangeEuler.y, 360f - m_ChangeEuler.z);
+                m_ChangeEuler = new Vector3(m_ChangeEuler.x, m_ChangeEuler.y, m_ChangeEuler.z - 360f);
             }
             else if (m_ChangeEuler.z < -180f)
             {
