@@ -269,6 +269,7 @@ public class LoveWallFind : MonoBehaviour
 
         // Query type 3 is the search; the results go to UserLoveWallData_Search, which
         // UpdateResult reads.
+        m_CurPage = 0;
         LoveWallData.AskForInfo(filter, 3);
     }
 
