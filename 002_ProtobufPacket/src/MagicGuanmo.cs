@@ -44,8 +44,8 @@ public class MagicGuanmo : MonoBehaviour
 
 
     /// <summary>
-    /// Set only by InitGuanmoInfo. It is left unchanged when no valid talisman is equipped, so the
-    /// lock and refine checks also test it themselves.
+    /// Set only by InitGuanmoInfo. It is cleared when no valid talisman is equipped, and the lock
+    /// and refine checks also test it themselves.
     /// </summary>
     private Games.Item.Item CurEquipedTalisMan = null;
 
@@ -94,6 +94,7 @@ public class MagicGuanmo : MonoBehaviour
     public void InitGuanmoInfo()
     {
         Games.Item.Item curEquipedTalisMan = GameManager.PlayerDataPool.EquipPack.GetItem(9);
+        CurEquipedTalisMan = null;
         if (curEquipedTalisMan == null)
         {
             m_EquipedTalismanSlot.ClearInfo();
@@ -647,7 +648,9 @@ public class MagicGuanmo : MonoBehaviour
             if (m_curLockCount >= 2)
             {
                 Utils.CentreNotice("#{1790}");
+                lockProtectvalue = true;
                 m_lockIndex[lockIndex].value = false;
+                lockProtectvalue = false;
             }
             else
             {
