@@ -138,8 +138,8 @@ public class MagicMakeTogether : MonoBehaviour
         m_listForSort.Clear();
         foreach (Item item in m_magicWeaponItemList)
         {
-            // SortedList rejects duplicate keys, so two backpack items sharing a SortId throw
-            // here; an item with no table row throws on the null lookup.
+            // MySort never reports two keys equal, so items sharing a SortId are all kept; an item
+            // with no table row throws on the null lookup.
             m_listForSort.Add(GetMagicWeaponItem(item.DataID).SortId, item);
         }
 
@@ -235,6 +235,8 @@ public class MagicMakeTogether : MonoBehaviour
             int num = 0;
             for (int i = 0; i < m_magicWeaponItemList.Count; i++)
             {
+                if (m_magicWeaponItemList[i] == m_choosedItem1)
+                    continue;
                 // If no first item is chosen, neither branch runs and the list stays empty.
                 if (IsItemCanBeMakeTogtherWithTarget(m_choosedItem1.DataID, m_magicWeaponItemList[i].DataID))
                 {
@@ -378,6 +380,8 @@ public class MagicMakeTogether : MonoBehaviour
             // Unlike the first slot, the second slot is filled only on confirm in
             // OnClickChooseStuffSure.
             m_choosedItem2 = item.SelfItem;
+            if (m_choosedItem1 != null && m_choosedItem2 != null)
+                IsItemCanBeMakeTogtherWithTarget(m_choosedItem1.DataID, m_choosedItem2.DataID);
         }
         m_curSelectedItem = item;
         
