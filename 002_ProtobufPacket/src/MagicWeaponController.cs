@@ -162,6 +162,9 @@ public class MagicWeaponController : MonoBehaviour
                     case 5:
                         m_tabBtnController.ChangeTab("tabInherit");
                         break;
+                    case 2:
+                        m_tabBtnController.ChangeTab("tabMakeTogether");
+                        break;
                     case 1:
                         m_tabBtnController.ChangeTab("tabJuqi");
                         break;
