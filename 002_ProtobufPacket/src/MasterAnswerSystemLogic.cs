@@ -86,12 +86,12 @@ public class MasterAnswerSystemLogic : MonoBehaviour {
 			m_QuestionContent.text = questionItem.QuestionContent;
 			
 			int iNumAnswer = questionItem.getAnswerCount();
-			// count advances only when an item is created, so a negative answer id is checked
-			// again on every later pass; i limits the loop to iNumAnswer passes.
+			// count advances only when an item is created; i walks the answer slots and
+			// limits the loop to iNumAnswer passes.
 			for (int i = 0, count = 0; count < iNumAnswer && i < iNumAnswer; i++)
 			{
 				// A negative id marks an unused answer slot.
-				if(questionItem.GetAnswerbyIndex(count) < 0)
+				if(questionItem.GetAnswerbyIndex(i) < 0)
 				{
 					continue;
 				}
@@ -103,7 +103,7 @@ public class MasterAnswerSystemLogic : MonoBehaviour {
 					MasterAnswerItemLogic answerItem = go.GetComponent<MasterAnswerItemLogic>();
 					if (null != answerItem)
 					{
-						answerItem.InitAnsewerById(questionItem.GetAnswerbyIndex(count),this,count);
+						answerItem.InitAnsewerById(questionItem.GetAnswerbyIndex(i),this,count);
 						count ++;//计数.
 					}
 				}
