@@ -213,7 +213,7 @@ public class MessageBoxController : MonoBehaviour
 
     /// <summary>
     /// Resets per-box state before a new box is configured. It does not reset deleCountDownOver,
-    /// deleDynamic, m_bCDEnable or m_bCountDownDefaultOK.
+    /// deleDynamic or m_bCountDownDefaultOK.
     /// </summary>
     private void CleanData()
     {
@@ -226,6 +226,7 @@ public class MessageBoxController : MonoBehaviour
 
         m_ePassword = MessageBoxController.PASSWORD.INVALID;
         CountDown = 0;
+        m_bCDEnable = false;
         // Re-shows the root in case an earlier delayed wait box left it hidden.
         ShowBox();
     }
@@ -537,8 +538,8 @@ public class MessageBoxController : MonoBehaviour
             m_Instance.deleCountDownOver = info._delCountDownOver;
             // Assigned before CountDown so that the setter already locks the counted button.
             m_Instance.m_bCDEnable = info._bCDEnable;
-            m_Instance.CountDown = info._fCountDown;
             m_Instance.m_bCountDownDefaultOK = info._defaultOK;
+            m_Instance.CountDown = info._fCountDown;
             m_Instance.m_ePassword = info._password;
             m_Instance.ShowMessageBox(info._title, info._text, MESSAGEBOX_TYPE.TYPE_OKCANCEL);
         }
