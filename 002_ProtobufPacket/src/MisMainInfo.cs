@@ -199,7 +199,7 @@ public class MisMainInfo : MonoBehaviour
         int Temp = 0;
         // Section IDs are walked as 0..nSectionID. Gaps return null and are skipped, and no
         // section after the end chapter's one is built.
-        for (int j = 0; j < TableManager.GetMisChapter().Count && j <= nSectionID; j++)
+        for (int j = 0; j <= nSectionID; j++)
         {
             List<Tab_MisChapter> Record = TableManager.GetMisChapterByID(j);
             if (Record == null)
