@@ -30,8 +30,15 @@ public class MisShiJuLogic : MonoBehaviour
     // Use this for initialization
     void Start()
     {
+        InitUI();
+        ShowShiJu();
         // Closes the window after m_StartCloseDelayTime seconds whatever the animation state.
         Invoke("CloseShiJuUI", m_StartCloseDelayTime);
+    }
+
+    void Update()
+    {
+        UpdateShiJuAni();
     }
 
     void OnDestroy()
