@@ -88,6 +88,7 @@ public class MonthCardSignItemLogic : MonoBehaviour {
 		}
 		else if((MonthCardDataInfo.DaySignInStates)itemStatus == MonthCardDataInfo.DaySignInStates.VIPSIGNED)
 		{
+			SetSignInItemRewarded(true);
 		}
 		else if((MonthCardDataInfo.DaySignInStates)itemStatus == MonthCardDataInfo.DaySignInStates.VIPSIGNEDHALF)
 		{
