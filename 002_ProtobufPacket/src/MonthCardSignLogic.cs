@@ -516,7 +516,7 @@ public class MonthCardSignLogic : MonoBehaviour {
 	public void GainRewardSucessfully()
 	{
 		// The new day is highlighted but the old one is not un-highlighted, and
-		// CurSelectedDayIndex is not updated here.
+		// CurSelectedDayIndex is updated by TryMoveToNextDay.
 		TryMoveToNextDay(m_currentSelectedIndex + 1);
 		RefreshTotalCounts();
 		
@@ -621,6 +621,7 @@ public class MonthCardSignLogic : MonoBehaviour {
 			
 			currentSelectedItem = temp;
 			m_currentSelectedIndex = destIndex;
+			GameManager.PlayerDataPool.MonthCardInfo.CurSelectedDayIndex = m_currentSelectedIndex;
 			
 			DealWithButtonStates();
 		}
