@@ -85,6 +85,7 @@ public class OpenPlayEffect : MonoBehaviour
         //reset data for pos and alpha effect 
         m_CountTimer = 0f;
         m_bCanPlay = true;
+        m_bPlayEffect = false;
         m_PlayDirection = true;
 
         // The delay is measured from the moment of enabling, in scaled Time.time.
