@@ -136,6 +136,7 @@ public class OtherPersonalSpace : MonoBehaviour
                     m_TeamLeaderSp.spriteName = "OthDuiYou";
                 }
                 m_InviteTeamLable.text = StrDictionary.GetDicByID(297);
+                m_IsInOtherTeam = false;
             }
             
 
