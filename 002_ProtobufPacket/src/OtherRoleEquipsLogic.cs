@@ -57,14 +57,14 @@ public class OtherRoleEquipsLogic : MonoBehaviour
         m_PlayerName.text = playername;
         // The samsara flag is always hidden here, whatever nLev holds.
         m_SamsaraFlag.SetActive(false);
-        // The label is only ever deactivated here, never reactivated; a later call with a positive
-        // VIP level sets its text but leaves it hidden.
+        // The label is hidden for a VIP level of zero or less, and shown with its text otherwise.
         if( viplevel <= 0 )
         {
             m_Viplevel.gameObject.SetActive(false);
         }
         else
         {
+            m_Viplevel.gameObject.SetActive(true);
             m_Viplevel.text = "V" + viplevel;
         }
     }
