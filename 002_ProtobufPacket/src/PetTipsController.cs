@@ -104,7 +104,7 @@ public class PetTipsController : MonoBehaviour {
 		if(m_FakeObjParent == null)
 			return;
 		int count = m_FakeObjParent.childCount;
-		for(int i =0 ;i < count; ++i)
+		for(int i = count - 1; i >= 0; --i)
 		{
 			if(m_FakeObjParent.GetChild(i))
 			{
@@ -287,7 +287,7 @@ public class PetTipsController : MonoBehaviour {
 		if(m_FakeObjParent == null)
 			return;
 		int count = m_FakeObjParent.childCount;
-		for(int i =0 ;i < count; ++i)
+		for(int i = count - 1; i >= 0; --i)
 		{
 			if(m_FakeObjParent.GetChild(i))
 			{
@@ -332,7 +332,7 @@ public class PetTipsController : MonoBehaviour {
         {
             ChatRoomChatController.SetTipsBtnLink(staticFellow);
         }
-        else if (RelationController.Instance() != null)
+        else if (RelationController.Instance() != null && RelationController.Instance().IsChatWndOpenedInSocial())
         {
             if(RelationController.Instance().IsChatWndOpenedInSocial())
                 RelationController.Instance().SetTipsBtnLink(staticFellow);
