@@ -175,23 +175,17 @@ public class PetWindow_Skill : MonoBehaviour {
 				int typeId = m_CurFellow.GetAstrologyTypeId();
 
 				// 学习过的同星石类型
-				if (m_CurFellow.IsOwnSameBaseSkill(skillIdX))
+				bool ownX = m_CurFellow.IsOwnSameBaseSkill(skillIdX);
+				if (ownX != m_CurFellow.IsOwnSameBaseSkill(skillIdY))
 				{
-					return 1;
-				}
-				if (m_CurFellow.IsOwnSameBaseSkill(skillIdY))
-				{
-					return -1;
+					return ownX ? 1 : -1;
 				}
 
 				// 学习过的 同类技能已满
-				if (m_CurFellow.IsSameTypeSkillFull(skillIdX))
+				bool fullX = m_CurFellow.IsSameTypeSkillFull(skillIdX);
+				if (fullX != m_CurFellow.IsSameTypeSkillFull(skillIdY))
 				{
-					return 1;
-				}
-				if (m_CurFellow.IsSameTypeSkillFull(skillIdY))
-				{
-					return -1;
+					return fullX ? 1 : -1;
 				}
 
 				// Arguments are swapped (y against x) so a higher priority sorts earlier.
