@@ -135,8 +135,8 @@ public class PlayerFindLogic : MonoBehaviour
             m_ShowFindItems[count].gameObject.SetActive(true);
             m_ShowFindItems[count].InitPlayerFindItem(frdInfo);
 
-            // Only the first filled row is auto-selected; a selection made by the user before the
-            // result arrives is kept.
+            // Only the first filled row is auto-selected; clearing the list also clears the
+            // previous selection.
             if (m_SelectItem == null)
             {
                 SetSelectPlayerItem(m_ShowFindItems[count]);
@@ -297,6 +297,7 @@ public class PlayerFindLogic : MonoBehaviour
         {
             item.gameObject.SetActive(false);
         }
+        SetSelectPlayerItem(null);
     }
 
     public void OpenNearByTab()
