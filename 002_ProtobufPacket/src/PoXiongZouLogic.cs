@@ -213,6 +213,10 @@ public class PoXiongZouLogic : UIControllerBase<PoXiongZouLogic>
         // Loops over the shorter of the two lists so mismatched lengths cannot index out of range.
         for (int i = 0; i < retPak.NpcDataId.Count && i < retPak.NpcCDTime.Count ; i++)
         {
+            if (retPak.NpcDataId[i] == -1)
+            {
+                continue;
+            }
             bool bupdate = false;
             Tab_EliteNpcInfo teinfo = TableManager.GetEliteNpcInfoByID(retPak.NpcDataId[i], 0);
             if (teinfo != null && teinfo.SceneId == m_SeleSceneItem.SceneId)
