@@ -337,8 +337,8 @@ public class PowerUpTips_FaBaoLogic : UIControllerBase<PowerUpTips_FaBaoLogic>
 
     /// <summary>
     /// Uses the same table target as UpdateTarInfo for the rise/decline arrow. The
-    /// enough/not-enough mark compares instead with the built target talisman's own blood combat
-    /// value.
+    /// enough/not-enough mark compares instead with the built target talisman's own combat value
+    /// of the same kind.
     /// </summary>
     void UpdateSelfInfo()
     {
@@ -406,12 +406,12 @@ public class PowerUpTips_FaBaoLogic : UIControllerBase<PowerUpTips_FaBaoLogic>
 
         // 战力差值
         int curCombatVal = GetCurCombatVaule(m_nCurType);
-        // This uses the blood combat value even for TYPE_JQ, whereas curCombatVal for TYPE_JQ is
-        // the naked value.
+        // This uses the same kind of combat value as curCombatVal: naked for TYPE_JQ, blood
+        // otherwise.
         int tarCombatVal = 0;
         if(m_TarFabaoItem != null)
         {
-            tarCombatVal = m_TarFabaoItem.GetTalismanBloodCombatVal();
+            tarCombatVal = m_nCurType == PowerUpType.TYPE_JQ ? m_TarFabaoItem.GetNakedCombatVal() : m_TarFabaoItem.GetTalismanBloodCombatVal();
         }
 
         m_curCombatLabel.text = StrDictionary.GetClientDictionaryString("#{6544}", curCombatVal);
