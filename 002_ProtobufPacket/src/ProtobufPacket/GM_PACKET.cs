@@ -731,8 +731,9 @@ namespace ProtobufPacket
 							// Unknown field numbers are skipped by wire type and their contents
 							// are discarded. They are not kept for re-serialization.
 							ProtocolParser.SkipKey(stream, key);
-							break;
+							continue;
 					}
+					ProtocolParser.SkipKey(stream, key);
 					break;
 			}
 		}
@@ -1150,8 +1151,9 @@ namespace ProtobufPacket
 								continue;
 							default:
 								ProtocolParser.SkipKey(stream, key);
-								break;
+								continue;
 						}
+						ProtocolParser.SkipKey(stream, key);
 						break;
 				}
 			}
@@ -1562,8 +1564,9 @@ namespace ProtobufPacket
 								continue;
 							default:
 								ProtocolParser.SkipKey(stream, key);
-								break;
+								continue;
 						}
+						ProtocolParser.SkipKey(stream, key);
 						break;
 				}
 			}
