@@ -19,7 +19,7 @@ public class PsychicCompare : IComparer<Psychic>
     {
         if ( null == left || left.IsValid( ) == false )
         {
-            return 1;
+            return ( null == right || right.IsValid( ) == false ) ? 0 : 1;
         }
 
         if ( null == right || right.IsValid( ) == false )
@@ -30,7 +30,7 @@ public class PsychicCompare : IComparer<Psychic>
         Tab_PsychicAttr tabPsychicLeft = TableManager.GetPsychicAttrByID( left.DataId, 0 );
         if ( null == tabPsychicLeft )
         {
-            return 1;
+            return ( null == TableManager.GetPsychicAttrByID( right.DataId, 0 ) ) ? 0 : 1;
         }
 
         Tab_PsychicAttr tabPsychicRight = TableManager.GetPsychicAttrByID( right.DataId, 0 );
@@ -42,6 +42,11 @@ public class PsychicCompare : IComparer<Psychic>
         if ( tabPsychicLeft.SubClassID != tabPsychicRight.SubClassID )
         {
             return ( tabPsychicLeft.SubClassID < tabPsychicRight.SubClassID ) ? -1 : 1;
+        }
+
+        if ( tabPsychicLeft.ClassID == tabPsychicRight.ClassID )
+        {
+            return 0;
         }
 
         return ( tabPsychicLeft.ClassID < tabPsychicRight.ClassID ) ? -1 : 1;
