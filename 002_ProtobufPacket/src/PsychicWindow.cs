@@ -768,7 +768,10 @@ public class PsychicWindow : MonoBehaviour
             }
 
             if (PsySubClassID == -1)
-                break;
+            {
+                index++;
+                continue;
+            }
 
             foreach (KeyValuePair<int, List<Tab_PsychicStageAttr>> kvpStageAttr in TableManager.GetPsychicStageAttr())
             {
