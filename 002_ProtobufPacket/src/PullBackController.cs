@@ -89,7 +89,7 @@ public class PullBackController : MonoBehaviour
 		// rebuilds the selected page.
 		ChangeBackTab(m_DefaultTab);
 
-        // Each enable starts another one-second repeat; nothing shown here cancels it on disable.
+        // Each enable starts a one-second repeat; OnDisable cancels it.
         InvokeRepeating("UpdateSecond", 1f, 1f);
     }
 
@@ -101,6 +101,8 @@ public class PullBackController : MonoBehaviour
 
         // Resets the default tab so the next open starts on the award tab.
         m_DefaultTab = BackTab.BackTab_Award;
+
+        CancelInvoke("UpdateSecond");
     }
 
     void ChangeBackTab(BackTab Tab)
