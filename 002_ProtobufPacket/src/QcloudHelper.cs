@@ -252,6 +252,7 @@ public class QcloudHelper : MonoBehaviour
                                 {
                                     stream.Write(bytesarray, 0, readSize);
                                 }
+                                fileStream.Close();
                             }
                             else
                             {
@@ -259,6 +260,7 @@ public class QcloudHelper : MonoBehaviour
                                 fileStream.Seek(offset, SeekOrigin.Begin);
                                 Int32 readSize = fileStream.Read(bytesarray, 0, bytesarray.Length);
                                 stream.Write(bytesarray, 0, readSize);
+                                fileStream.Close();
                             }                        
                         }
                         // The closing boundary is written even with no file, so Delete sends an
