@@ -18,6 +18,10 @@ public class RankItemMenu : MonoBehaviour {
 	public string Name = string.Empty;						// 角色名称
 	public ulong PetGuid = ulong.MaxValue; 					/// 宠物Guid
 
+	private ulong m_ChatGuid = ulong.MaxValue;
+	private int m_ChatProfession = 0;
+	private string m_ChatName = string.Empty;
+
 	/// <summary>
 	/// Every button ends by deactivating this object, so this reset runs after each action and the
 	/// next opening must set Guid again.
@@ -122,8 +126,11 @@ public class RankItemMenu : MonoBehaviour {
 	/// </summary>
 	public void OnClickPrivateChat()
 	{
-		// Chat setup waits for the social UI to load; this menu's fields are read in the callback,
-		// after SetActive(false) has run OnDisable.
+		// Chat setup waits for the social UI to load; the target is copied here because the callback
+		// runs after SetActive(false) has run OnDisable.
+		m_ChatGuid = Guid;
+		m_ChatProfession = Profession;
+		m_ChatName = Name;
 		UIManager.ShowUI (UIInfo.SocialRoot, OnSocialLoaded);
 		gameObject.SetActive (false);
 	}
@@ -190,9 +197,9 @@ public class RankItemMenu : MonoBehaviour {
 			SocialRootController.EnterRelationType = SocialRootController.RELATION_ENTER_TYPE.RELATION_LIST_CHATRELATION;
 
 			// 私聊
-			SocialRootController.RelationToFriend.Guid = Guid;
-			SocialRootController.RelationToFriend.Profession = Profession;
-			SocialRootController.RelationToFriend.Name = Name;
+			SocialRootController.RelationToFriend.Guid = m_ChatGuid;
+			SocialRootController.RelationToFriend.Profession = m_ChatProfession;
+			SocialRootController.RelationToFriend.Name = m_ChatName;
 			SocialRootController.Instance().UpdateRelationPanel();
 		}
 	}
