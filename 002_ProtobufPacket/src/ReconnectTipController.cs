@@ -36,6 +36,7 @@ public class ReconnectTipController : UIControllerBase<ReconnectTipController>
         m_bConnectOrgWorld = true;
         if (null != ReconnectTipController.Instance())
         {
+            m_bConnectOrgWorld = false;
             ReconnectTipController.Instance().ReconnectToServer(false);
         }
         else
@@ -51,6 +52,7 @@ public class ReconnectTipController : UIControllerBase<ReconnectTipController>
         m_bigWorldPort = port;
         if (null != ReconnectTipController.Instance())
         {
+            m_bConnectBigWorld = false;
             ReconnectTipController.Instance().ConnectToBigWorld(ip, port);
         }
         else
@@ -126,6 +128,7 @@ public class ReconnectTipController : UIControllerBase<ReconnectTipController>
 
     public void ConnectToBigWorld(string ip, int port)
     {
+        m_bCounting = false;
         if (null != objBack)
         {
             objBack.SetActive(false);
@@ -138,6 +141,7 @@ public class ReconnectTipController : UIControllerBase<ReconnectTipController>
 
     public void ReconnectToServer(bool bShowWaiting = true)
     {
+        m_bCounting = false;
         if (bShowWaiting)
         {
             ShowWaiting();
