@@ -84,7 +84,7 @@ public class RectSkillWarningEffect : MonoBehaviour
 			vec3.x = fCurDis_W;
 			vec3.y = fCurDis_L;
 			m_InsideTransform.localScale = vec3;
-			m_InsideTransform.transform.localPosition = new Vector3(0, m_InsideTransform.transform.localPosition.y - m_fSpeed_Y * Time.deltaTime, 0);
+			m_InsideTransform.transform.localPosition = new Vector3(0, m_fSpeed_Y * (m_duringTime - (Time.realtimeSinceStartup - m_startFillTime)), 0);
 		}
 	}
 }
