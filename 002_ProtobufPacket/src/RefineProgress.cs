@@ -41,11 +41,12 @@ public class RefineProgress : MonoBehaviour
                 }
                 else
                 {
-                    // The duration grows by 0.005 each frame, so the bar slows down a little as it
+                    // The duration grows by 0.005 each frame, but never by more than the frame's
+                    // time, so the bar slows down a little as it
                     // runs. Because of the 0.2 head start, the bar fills when about 80% of the
                     // current duration has passed. For example, with runtime 1.0 it fills after
                     // roughly 0.8 s plus the per-frame growth.
-                    m_fTime += 0.005f;
+                    m_fTime += Mathf.Min(0.005f, Time.deltaTime);
 
                     Percent = (Time.time - m_fBeginTime) / m_fTime + 0.2f;
                 }
