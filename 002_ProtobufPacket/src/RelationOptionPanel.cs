@@ -216,6 +216,7 @@ public class RelationOptionPanel : MonoBehaviour
                 friendItemins.FradePlayerPhotoToGray(false);
             }
             m_SendFlowerBtn.gameObject.SetActive(true);
+            Utils.FadeToGray(false, m_DeafultHeadSp.gameObject);
             m_HeadTexture.color = new Color(1.0f, m_HeadTexture.color.g, m_HeadTexture.color.b);
             m_DeafultHeadSp.color = new Color(1.0f, m_DeafultHeadSp.color.g, m_DeafultHeadSp.color.b);
         }
