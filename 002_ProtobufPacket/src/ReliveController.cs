@@ -61,6 +61,7 @@ public class ReliveController : MonoBehaviour
     private static ReliveController m_Instance;
     private DateTime m_OpenTime;
     private static bool bShowHelp = false;
+    private bool m_bAutoRelived = false;
     static public ReliveController Instance()
     {
         return m_Instance;
@@ -364,18 +365,19 @@ public class ReliveController : MonoBehaviour
             // Auto-revive needs auto-combat on and the toggle set. The low-level path revives in
             // place after 5 seconds, and only if scene relive type 0 is enabled. Higher levels use
             // the entry revive after 25 seconds, and only if relive type 1 is enabled.
-            if (m_ControllerLogic != null && m_ControllerLogic.m_AutoReliveToggle && m_ControllerLogic.m_AutoReliveToggle.value)
+            if (!m_bAutoRelived && m_ControllerLogic != null && m_ControllerLogic.m_AutoReliveToggle && m_ControllerLogic.m_AutoReliveToggle.value)
             {
                 //原地复活
                 if (ObjManager.MainPlayer.Level <= 30)
                 {
-                    // Nothing stops this from firing again. While the screen stays open past the
-                    // threshold, the request is sent on every FixedUpdate.
+                    // This fires once per opening of the screen. m_bAutoRelived is reset in
+                    // OnEnable.
                     if (diffTick >= 5)
                     {
                         Tab_SceneClass table = TableManager.GetSceneClassByID(GameManager.RunningScene, 0);
                         if (null != table && table.GetReliveTypebyIndex(0) == 1)
                         {
+                            m_bAutoRelived = true;
                             OnClickNewbie();
                         }
                     }
@@ -387,6 +389,7 @@ public class ReliveController : MonoBehaviour
                         Tab_SceneClass table = TableManager.GetSceneClassByID(GameManager.RunningScene, 0);
                         if (null != table && table.GetReliveTypebyIndex(1) == 1)
                         {
+                            m_bAutoRelived = true;
                             OnClickEntry();
                         }
                     }
@@ -396,6 +399,8 @@ public class ReliveController : MonoBehaviour
     }
     void OnEnable()
     {
+        m_bAutoRelived = false;
+
         if (GameManager.RunningScene == 703)
         {
             // In scene 703 the panel is made almost invisible instead of hidden, so its logic and
