@@ -157,12 +157,13 @@ public class SceneMapController : MonoBehaviour
             for (int i = 0; i < m_ObjMapTeamDotList.Count; ++i)
             {
                 // Dots beyond the team size are hidden. A dot for an invalid member, the player,
-                // or someone in another scene keeps its last state.
+                // or someone in another scene is hidden too.
                 if (i < GameManager.PlayerDataPool.TeamInfo.teamMember.Length)
                 {
                     TeamMember member = GameManager.PlayerDataPool.TeamInfo.teamMember[i];
 
                     ulong guid = member.Guid;
+                    m_ObjMapTeamDotList[i].gameObject.SetActive(false);
                     if (member.IsValid() && ObjManager.MainPlayer.GUID != guid)
                     {
                         if (member.SceneClassID == GameManager.RunningScene)
@@ -600,22 +601,17 @@ public class SceneMapController : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Reverse of ScenePosToMapPos, but the seamless offset is added to the map coordinates before
-	/// scaling, and the z offset goes to the unused z component. The two are only exact inverses
-	/// when the offsets are zero.
+	/// Reverse of ScenePosToMapPos; the seamless offset is added back in scene units after
+	/// scaling.
 	/// </summary>
 	private Vector3 MapPosToScenePos(Vector3 mapPos, Tab_SceneClass curTabScene)
 	{
-        mapPos = new Vector3(mapPos.x + curTabScene.SeamlessOffSetX,
-            mapPos.y,
-            mapPos.z + curTabScene.SeamlessOffsetZ);
-
         float scale = m_TextureMap.width / (float)curTabScene.SceneMapLogicWidth;
         float logicPosX = (mapPos.x + m_TextureMap.width * 0.5f) / scale;
         float logicPosZ = (mapPos.y + m_TextureMap.height * 0.5f) / scale;
 
 
-        return new Vector3(logicPosX, 0, logicPosZ);
+        return new Vector3(logicPosX + curTabScene.SeamlessOffSetX, 0, logicPosZ + curTabScene.SeamlessOffsetZ);
 	}
 
     public void OnShowWorldBossClick()
@@ -705,7 +701,7 @@ public class SceneMapController : MonoBehaviour
             {
                 itemObj.transform.parent = m_MapRoot;
                 itemObj.transform.localScale = Vector3.one;
-                itemObj.transform.localPosition = Vector3.zero;
+                itemObj.transform.localPosition = new Vector3(-25600.0f, -25600.0f, 0.0f);
 
                 UISprite itemSprite = itemObj.GetComponent<UISprite>();
                 if (null != itemSprite)
