@@ -89,6 +89,12 @@ public class ShareRootLogic : MonoBehaviour
         // 销毁摄影师
         ObjManager.DestroyFakeObj("PlayerFakeObj");
         m_FakeObj = null;
+
+        if (m_LoadedTexture != null)
+        {
+            Destroy(m_LoadedTexture);
+            m_LoadedTexture = null;
+        }
     }
 
     /// <summary>
@@ -286,6 +292,8 @@ public class ShareRootLogic : MonoBehaviour
         BeginShare((int)SHARE_TYPE.LINE);
     }
 
+    private Texture2D m_LoadedTexture = null;
+
     IEnumerator LoadLocalImage(string url)
     {
         // The path is used as a file URL so that WWW can read the saved JPG from local storage.
@@ -303,11 +311,16 @@ public class ShareRootLogic : MonoBehaviour
         }
         else
         {
-            m_ScreenShot.mainTexture = www.texture;
+            if (m_LoadedTexture != null)
+            {
+                Destroy(m_LoadedTexture);
+            }
+            m_LoadedTexture = www.texture;
+            m_ScreenShot.mainTexture = m_LoadedTexture;
             m_InfoLabel.text = m_Info;
             m_ScreenShot.gameObject.SetActive(true);
 
-            m_SmallScreenShot.mainTexture = www.texture;
+            m_SmallScreenShot.mainTexture = m_LoadedTexture;
         }
     }
 
