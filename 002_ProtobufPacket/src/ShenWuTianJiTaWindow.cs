@@ -282,8 +282,13 @@ public class ShenWuTianJiTaWindow : MonoBehaviour
 
         if (m_bShowMasterPoint == false)
         {
-            // Shows at most as many drops as there are bonus slots. Slots left over stay hidden
-            // from CleanUp.
+            // Shows at most as many drops as there are bonus slots. All slots are hidden first so
+            // slots left over stay hidden.
+            for (int index = 0; index < m_BonusItems.Length; ++index)
+            {
+                if (m_BonusItems[index] != null)
+                    m_BonusItems[index].gameObject.SetActive(false);
+            }
             for (int index = 0; index < m_BonusItems.Length && index < shenwu.getDropCount(); ++index)
             {
                 if (m_BonusItems[index] == null)
