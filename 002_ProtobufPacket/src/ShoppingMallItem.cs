@@ -306,7 +306,7 @@ public class ShoppingMallItem : MonoBehaviour
         m_KnaspackItemBox.enabled = false;
 
         // 折扣
-        if (limitShopInfo[nShopInfoIndex].m_Discount < limitShopInfo[nShopInfoIndex].m_Price)
+        if (limitShopInfo[nShopInfoIndex].m_Discount > 0 && limitShopInfo[nShopInfoIndex].m_Discount < limitShopInfo[nShopInfoIndex].m_Price)
         {
             if (limitShopInfo[nShopInfoIndex].m_Price > 0)
             {
