@@ -150,11 +150,11 @@ public class ShowBarItemLogic : MonoBehaviour
         m_SkillBase         = null;
         m_SkillEx           = null;
         m_nAutoSkillIndex   = -1;
-        // This clears the shared AutoSkillInfo entry in PlayerDataPool in place, not just this
-        // item's reference to it.
+        // This drops only this item's reference; the shared AutoSkillInfo entry in PlayerDataPool
+        // stays intact.
         if (m_AutoSkillBarInfo != null)
         {
-            m_AutoSkillBarInfo.CleanUp();
+            m_AutoSkillBarInfo = null;
         }
         m_nItemType         = ITEMTYPE.TYPE_INVAILD;
         m_SkillNameLable.text = string.Empty;
