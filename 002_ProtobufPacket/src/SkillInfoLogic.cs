@@ -686,9 +686,9 @@ public class SkillInfoLogic : UIControllerBase<SkillInfoLogic>
 				}
 			}
 		}   
-		// This line runs even when nothing is selected, so CurSelItem must be non-null by the time
-		// this method is reached.
-		m_SkillLevelUpBt.isEnabled = CurSelItem.IsSkillCanLevelUp();
+		// This line runs even when nothing is selected; with no selection the level-up button is
+		// disabled.
+		m_SkillLevelUpBt.isEnabled = CurSelItem != null && CurSelItem.IsSkillCanLevelUp();
 	}
 	
 	private bool IsSkillPointEnough(Tab_SkillLevelUp _skillLevelUp, out string notice)
