@@ -66,6 +66,7 @@ public class SkillLayerIncShowLogic : UIControllerBase<SkillLayerIncShowLogic>
 
         if (EffectCameraLogic.Instance() == null)
         {
+            UIManager.CloseUI(UIInfo.SkillLayerInc);
             return;
         }
 
