@@ -1001,7 +1001,7 @@ public class SpiritsData
 				{
 					continue;
 				}
-				int attrValuebyIndex = spiritsAttrLevelupByID.GetAttrValuebyIndex(level - 1);
+				int attrValuebyIndex = spiritsAttrLevelupByID.GetAttrValuebyIndex(level);
 				num += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(attrTypebyIndex, attrValuebyIndex);
 			}
 			for (i = 0; i < spiritsByID.getAffectionConditonValueCount() && i < spiritsByID.getAffectionGainsTypeCount() && i < spiritsByID.getAffectionGainsValueCount(); i++)
