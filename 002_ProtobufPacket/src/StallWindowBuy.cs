@@ -158,6 +158,16 @@ public class StallWindowBuy : MonoBehaviour
                 m_CurIndex = Games.GlobeDefine.STALL_FRAME.SELECT_BIG_CLASS_HANDMAKE;
                 m_LeftOptionController.ChangeTab("HandMake");
             }
+            else if (nUIIndex == (int)Games.GlobeDefine.STALL_FRAME_SUBINDEX.SUBINDEX_FELLOW_BEGIN)
+            {
+                m_CurIndex = Games.GlobeDefine.STALL_FRAME.SELECT_BIG_CLASS_FELLOW;
+                m_LeftOptionController.ChangeTab("Fellow");
+            }
+            else if (nUIIndex == (int)Games.GlobeDefine.STALL_FRAME_SUBINDEX.SUBINDEX_OTHER_BEGIN)
+            {
+                m_CurIndex = Games.GlobeDefine.STALL_FRAME.SELECT_BIG_CLASS_OTHER;
+                m_LeftOptionController.ChangeTab("Other");
+            }
             else if (nUIIndex == (int)Games.GlobeDefine.STALL_FRAME_SUBINDEX.SUBINDEX_ABOUT_FELLOW_BEGIN)
             {
                 m_CurIndex = Games.GlobeDefine.STALL_FRAME.SELECT_ABOUT_FELLOW;
