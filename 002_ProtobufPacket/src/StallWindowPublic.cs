@@ -681,8 +681,10 @@ public class StallWindowPublic : MonoBehaviour {
     public void OnClickPageNum()
     {
         int nMin = STALLDATAPUBLIC.PAGE_CUR;
-        // The keypad's upper bound comes from search counts even on the favourites tab.
-        int nMax = Mathf.CeilToInt(StallData.UserLookData_Public.m_AllCount / (float)GoodsCount_PerPage);
+        // The keypad's upper bound comes from favourite counts on the favourites tab, search counts otherwise.
+        int nMax = (m_CurIndex == STALLDATAPUBLIC.VALID_FAVOINT)
+            ? Mathf.CeilToInt(StallData.UserFavoriteData.ValidSize() / (float)GoodsCount_PerPage)
+            : Mathf.CeilToInt(StallData.UserLookData_Public.m_AllCount / (float)GoodsCount_PerPage);
 
         NumericKeyboardWindow.ShowGameNumKeyBoard(new NumericKeyboardWindow.OnSubmitClick(OnAfterClickPageNum), nMin, nMax, string.Empty);
     }
@@ -693,6 +695,12 @@ public class StallWindowPublic : MonoBehaviour {
     /// </summary>
     void OnAfterClickPageNum(int nInputPage)
     {
+        if (m_CurIndex == STALLDATAPUBLIC.VALID_FAVOINT)
+        {
+            FillGoods(true, nInputPage);
+            return;
+        }
+
         //当前大页数
         int nBigPage = STALLDATAPUBLIC.READ_PAGE;
 
