@@ -48,6 +48,7 @@ public class StoryPlayerController : MonoBehaviour
     private Obj_Fake m_PlayerFakeObj;
     private Obj_Fake m_NpcFakeObj;
     private Camera m_FakeCamera;
+    private float m_fFakeCameraFov = 0.0f;
 
     static StoryPlayerController m_Instance;
     public static StoryPlayerController Instance()
@@ -61,6 +62,7 @@ public class StoryPlayerController : MonoBehaviour
         if (GameManager.CurActiveScene != null && GameManager.CurActiveScene.FakeCamera != null)
         {
             m_FakeCamera = GameManager.CurActiveScene.FakeCamera.GetComponent<Camera>();
+            m_fFakeCameraFov = m_FakeCamera.fieldOfView;
         }
     }
 
@@ -91,6 +93,10 @@ public class StoryPlayerController : MonoBehaviour
         if (m_NpcFakeObj != null)
         {
             AssetManager.DestroyObj(m_NpcFakeObj.gameObject);
+        }
+        if (m_FakeCamera)
+        {
+            m_FakeCamera.fieldOfView = m_fFakeCameraFov;
         }
         m_Instance = null;
     }
@@ -295,14 +301,16 @@ public class StoryPlayerController : MonoBehaviour
         //关闭剧情界面
         UIManager.CloseUI(UIInfo.StoryPlayer);
 
-        if (m_delStoryOver != null)
-        {
-            // The callback runs after the close request and before CleanUp, so m_oParam is still
-            // set.
-            m_delStoryOver.Invoke(m_oParam);
-        }
-
+        OnStoryOver delStoryOver = m_delStoryOver;
+        object param = m_oParam;
         CleanUp();
+
+        if (delStoryOver != null)
+        {
+            // The callback runs after the close request and after CleanUp, with the parameter
+            // saved beforehand.
+            delStoryOver.Invoke(param);
+        }
     }
 
     void InitAniDialog(string text)
@@ -340,6 +348,7 @@ public class StoryPlayerController : MonoBehaviour
             //月刷新对话
             if (m_nAniDialogTextIndex >= m_strAniDialog.Length)
             {
+                ShowAniDialogEnd();
                 return;
             }
 
@@ -352,6 +361,7 @@ public class StoryPlayerController : MonoBehaviour
 
             if (m_nAniDialogTextIndex >= m_strAniDialog.Length)
             {
+                ShowAniDialogEnd();
                 return;
             }
 
@@ -554,8 +564,8 @@ public class StoryPlayerController : MonoBehaviour
     {
         if (m_FakeCamera)
         {
-            // Each call widens the field of view by 5 degrees, and nothing here resets it.
-            m_FakeCamera.fieldOfView += 5.0f;
+            // Each call sets the field of view 5 degrees wider than its value when this screen woke.
+            m_FakeCamera.fieldOfView = m_fFakeCameraFov + 5.0f;
         }
     }
 }
