@@ -332,11 +332,13 @@ public class SwordTeam
             {
                 if (member.Job == 2)
                 {
-                    m_SwordTeamReserveMemberList.Add(member.Guid, member);                
+                    if (!m_SwordTeamReserveMemberList.ContainsKey(member.Guid))
+                        m_SwordTeamReserveMemberList.Add(member.Guid, member);
                 }
                 else
                 {
-                    m_SwordTeamMemberList.Add(member.Guid, member);                
+                    if (!m_SwordTeamMemberList.ContainsKey(member.Guid))
+                        m_SwordTeamMemberList.Add(member.Guid, member);
                 }
             }
         }
@@ -628,11 +630,11 @@ public class SwordTeamList
             return null;
         //先存放到list中进行排序，然后重新生成一个dic返回
         List<SwordTeamPreviewInfo> lst = new List<SwordTeamPreviewInfo>(dic);
-        // string.CompareTo compares using the current culture, so the order can vary with the
+        // string.Compare compares using the current culture, so the order can vary with the
         // device locale.
         lst.Sort(delegate(SwordTeamPreviewInfo s1, SwordTeamPreviewInfo s2)
         {
-            return s1.SwordTeamName.ToString().CompareTo(s2.SwordTeamName.ToString());
+            return string.Compare(s1.SwordTeamName, s2.SwordTeamName);
         });
         // Rewrites the caller's list in place with the sorted order. It also returns the sorted
         // copy, which is a separate list in the same order.
