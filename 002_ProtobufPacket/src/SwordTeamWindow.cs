@@ -55,9 +55,10 @@ public class SwordTeamMemberMenu : MonoBehaviour
         }
 
         // Re-enabled on every open because the menu object is reused, and a previous open by a
-        // non-chief may have hidden it. The kick button is never re-enabled here, so it keeps
-        // whatever state it was last given.
+        // non-chief may have hidden it. The kick button is re-enabled here for the same
+        // reason.
         m_ChangeJob.SetActive(true);
+        m_kickMember.SetActive(true);
 
         if (!GameManager.PlayerDataPool.IsSwordTeamChief())
         {
