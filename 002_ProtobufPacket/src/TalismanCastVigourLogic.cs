@@ -630,9 +630,9 @@ public class TalismanCastVigourLogic : MonoBehaviour
         int curLvl = GameManager.PlayerDataPool.TalismanVigourList.GetTargetCastVigourLevel(m_curSelectedItem.SelfItem.DataID);
         int curExp = GameManager.PlayerDataPool.TalismanVigourList.GetTargetCastVigourExp(m_curSelectedItem.SelfItem.DataID);
         int nextLvlExp = GameManager.PlayerDataPool.TalismanVigourList.GetTargetCastLevelExp(m_curSelectedItem.SelfItem.DataID, curLvl +1);
-        // Integer division rounds down: needing 250 exp at 100 per item gives 2 items, so this
-        // request never passes the next level threshold and can be 0 when under 100 exp is left.
-        int maxLevelUpCount = (nextLvlExp - curExp) / m_PerDaoJuAddExp;
+        // Rounded up: needing 250 exp at 100 per item gives 3 items, so this request reaches the
+        // next level threshold and is at least 1 when any exp is left.
+        int maxLevelUpCount = (nextLvlExp - curExp + m_PerDaoJuAddExp - 1) / m_PerDaoJuAddExp;
 
         // Capped by what the backpack holds, so with 1 item in hand and 2 allowed only 1 is sent.
         int costDaojuCount = Mathf.Min(GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(m_addVigourDaojuId), maxLevelUpCount);
