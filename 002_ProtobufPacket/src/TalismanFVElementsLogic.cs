@@ -356,6 +356,10 @@ public class TalismanFVElementsLogic : MonoBehaviour
         }
         
         DesideTruePanels(talismanId);
+        if (m_TrueElementItems == null)
+        {
+            return;
+        }
 
         if (m_CurSelectedFVElem == null)
         {
@@ -756,8 +760,8 @@ public class TalismanFVElementsLogic : MonoBehaviour
             }
         }
 
-        // When no panel was chosen, m_TrueElementItems keeps its earlier value; InitFVElemitems
-        // then iterates it, and it is null before the first successful call.
+        // When no panel was chosen, m_TrueElementItems keeps its earlier value; it is null before
+        // the first successful call, and InitFVElemitems then stops.
         if (goTemp != null)
         {
             m_TrueElementItems = goTemp.GetComponentsInChildren<TalismanFVElementItem>();
