@@ -72,9 +72,9 @@ public class TalismanList
 	//查询成就是否已收集
     public bool GetTalisCollectStatusByCollectId(int index)
     {
-        // Collect ids at or above the entry count are rejected before the search, so this treats
-        // collect ids as running from 0 to Count-1.
-        if (index < 0 || index >= m_TalismanList.Count)
+        // Negative collect ids are rejected before the search; collect ids are table values, not
+        // positions in the list.
+        if (index < 0)
         {
             return false;
         }
@@ -92,7 +92,7 @@ public class TalismanList
     public int GetTalismanItemIdByCollectId(int index)
     {
         // Uses the same bound as the status lookup; -1 means not found.
-        if (index < 0 || index >= m_TalismanList.Count)
+        if (index < 0)
         {
             return -1;
         }
