@@ -101,9 +101,8 @@ public class TalismanVigourList
             if (index < 0)
                 index = 0;
 
-            // Index 0 is never read here, so level 1, level 0, or a row with a single usable entry
-            // always returns 0.
-            if(index > 0 && index < tabLevel.getCastVigourValueLevelCount())
+            // Only the usable part of the row is read; a row with no usable entry returns 0.
+            if(index >= 0 && index < iCount)
             {
                 return tabLevel.GetCastVigourValueLevelbyIndex(index);
             }
@@ -345,9 +344,8 @@ public class TalismanVigourList
                resonanceAttrType = tabResAttr.ResonanceAttrType;
                // Resonance level N reads index N-1.
                int iLevel = GetTargetResonanceLevel(MainTalismanId,iItemId) - 1;
-               // This check uses > rather than >=, so an index equal to the row count is not
-               // clamped here.
-               if (iLevel > tabResAttr.getCastAttrValueLevelCount()) iLevel = tabResAttr.getCastAttrValueLevelCount() - 1;
+               // The index is clamped into the row.
+               if (iLevel >= tabResAttr.getCastAttrValueLevelCount()) iLevel = tabResAttr.getCastAttrValueLevelCount() - 1;
                if (iLevel < 0) iLevel = 0;
                return tabResAttr.GetCastAttrValueLevelbyIndex(iLevel);
            }
@@ -405,7 +403,7 @@ public class TalismanVigourList
         {
             resonanceAttrType = tabResAttr.ResonanceAttrType;
             int iLevel = resLevel - 1;
-            if (iLevel > tabResAttr.getCastAttrValueLevelCount()) iLevel = tabResAttr.getCastAttrValueLevelCount() - 1;
+            if (iLevel >= tabResAttr.getCastAttrValueLevelCount()) iLevel = tabResAttr.getCastAttrValueLevelCount() - 1;
             if (iLevel < 0) iLevel = 0;
             return tabResAttr.GetCastAttrValueLevelbyIndex(iLevel);
         }
