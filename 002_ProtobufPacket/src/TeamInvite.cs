@@ -92,6 +92,8 @@ public class TeamInvite : MonoBehaviour {
         if (nMemberCount > 0) {
             m_WrapController.InitList(nMemberCount, OnUpdateMemberItem, true);
             gameObject.SetActive(true);
+        } else {
+            gameObject.SetActive(false);
         }
     }
 
@@ -122,6 +124,8 @@ public class TeamInvite : MonoBehaviour {
         if (nMemberCount > 0) {
             m_WrapController.InitList(nMemberCount, OnUpdateMemberItem, true);
             gameObject.SetActive(true);
+        } else {
+            gameObject.SetActive(false);
         }
     }
 
