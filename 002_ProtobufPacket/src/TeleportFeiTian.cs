@@ -38,6 +38,11 @@ public class TeleportFeiTian : MonoBehaviour
 		m_nTarSceneID = -1;
 	}
 
+	private void CleanTarPointDelayed()
+	{
+		CleanTarPoint();
+	}
+
 	void Start()
 	{
 		if (null == m_TeleportTransform)
@@ -90,7 +95,7 @@ public class TeleportFeiTian : MonoBehaviour
 			if ( Vector3.Distance( m_MainPlayerTransform.position, m_TeleportTransform.position ) <= ActiveRadius )
 			{
 				SendChangeScene();
-				Invoke( "TeleportFeiTian.CleanTarPoint", 10f );
+				Invoke( "CleanTarPointDelayed", 10f );
 				m_bValid = false;
 				m_fLastInvaildTime = Time.time;
 			}
