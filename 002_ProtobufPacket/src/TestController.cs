@@ -274,7 +274,7 @@ public class TestController : MonoBehaviour
             m_fVerticalRaw = -1.5f;
             
         }
-        else
+        else if (Mathf.Abs(m_fVerticalRaw) > 1.0f)
         {
             
             m_fVerticalRaw = 0.0f;
@@ -291,7 +291,7 @@ public class TestController : MonoBehaviour
             
             m_fHorizonRaw = 1.5f;
         }
-        else
+        else if (Mathf.Abs(m_fHorizonRaw) > 1.0f)
         {
             m_fHorizonRaw = 0.0f;
         }
@@ -457,8 +457,8 @@ public class TestController : MonoBehaviour
 
     public bool JustKeyBoard { get { return m_bJustKeyBoard; } set { m_bJustKeyBoard = value; } }
     /// <summary>
-    /// Drag is ignored while pinching. The sign of the change in DeltaMove.x turns the camera a
-    /// fixed m_RotateSpeed degrees per event, whatever the drag size.
+    /// Drag is ignored while pinching. The sign of the x move since the last event turns the
+    /// camera a fixed m_RotateSpeed degrees per event, whatever the drag size.
     /// </summary>
     void OnDrag(DragGesture gesture)
     {
@@ -479,7 +479,7 @@ public class TestController : MonoBehaviour
         else if (ContinuousGesturePhase.Updated == gesture.Phase)
         {
  
-            float deltadrag = gesture.DeltaMove.x;
+            float deltadrag = gesture.TotalMove.x;
             // 99999 marks that no previous drag value exists yet; the first update only records a
             // baseline, and the end phase resets it.
             if (99999.0f == m_LastDrag)
@@ -489,7 +489,9 @@ public class TestController : MonoBehaviour
             }
             if (deltadrag != m_LastDrag)
             {
+                float curdrag = deltadrag;
                 deltadrag -= m_LastDrag;
+                m_LastDrag = curdrag;
             }
             else
             {
