@@ -18,7 +18,7 @@ public class TitleTypeCompare : System.Collections.Generic.IComparer<Games.Table
         if (left.ShowSort == right.ShowSort)
         {
             // Equal ShowSort values are ordered by Id, lower first.
-            return left.Id < right.Id ? -1 : 1;
+            return left.Id.CompareTo(right.Id);
         }
 
         // A ShowSort of -1 sorts after every other value.
