@@ -954,7 +954,7 @@ public class GoodsCompare : IComparer<Games.Table.Tab_YuanBaoShop>
         // order stays stable.
         if(left.ShowSort == right.ShowSort)
         {
-            return left.Id < right.Id ? -1 : 1;
+            return left.Id < right.Id ? -1 : (left.Id > right.Id ? 1 : 0);
         }
         
         // A sort value of -1 means unranked, so those items go after all ranked ones.
@@ -984,7 +984,7 @@ public class RecommendGoodsCompare : IComparer<Games.Table.Tab_YuanBaoShop>
         
         if(left.RecommendSort == right.RecommendSort)
         {
-            return left.Id < right.Id ? -1 : 1;
+            return left.Id < right.Id ? -1 : (left.Id > right.Id ? 1 : 0);
         }
         
         // Unranked recommendations (-1) go last, the same way GoodsCompare treats ShowSort.
