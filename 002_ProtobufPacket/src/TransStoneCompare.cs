@@ -77,7 +77,7 @@ public class TransStoneCompare : IComparer<int>
         {
             if (left_info.ShowSort == -1)
             {
-                return 1;
+                return right_info.ShowSort == -1 ? 0 : 1;
             }
 
             if (right_info.ShowSort == -1)
@@ -85,8 +85,8 @@ public class TransStoneCompare : IComparer<int>
                 return -1;
             }
 
-            // Equal ShowSort values return 1, never 0.
-            return left_info.ShowSort < right_info.ShowSort ? -1 : 1;
+            // Equal ShowSort values return 0.
+            return left_info.ShowSort.CompareTo(right_info.ShowSort);
         }
         
         return -1;
