@@ -156,6 +156,8 @@ public class TransparentController : MonoBehaviour
             }
         }
 
+        m_EnteredObjs.RemoveWhere(c => c == null);
+
         foreach (Collider col in m_EnteredObjs)
         {
             GameObject enteredObj = col.gameObject;
@@ -198,7 +200,8 @@ public class TransparentController : MonoBehaviour
 
             foreach (var item in m_AllEffs)
             {
-                item.Value.renderer.sharedMaterials = item.Value.orgMats;   
+                if (item.Value.renderer != null)
+                    item.Value.renderer.sharedMaterials = item.Value.orgMats;   
             }
             
             m_AllEffs.Clear();
@@ -269,7 +272,12 @@ public class TransparentController : MonoBehaviour
 
         // The original materials return only after the fade-in finishes. If the renderer was
         // destroyed meanwhile, only its entry is dropped.
-        yield return StartCoroutine(TweenAlpha(info));
+        Coroutine tween = StartCoroutine(TweenAlpha(info));
+        info.curCoroutine = tween;
+        yield return tween;
+
+        if (info.curCoroutine != tween)
+            yield break;
 
         if (r == null)
         {
@@ -307,7 +315,7 @@ public class TransparentController : MonoBehaviour
 
         info.delta = 1;
 
-        StartCoroutine(TweenAlpha(info));
+        info.curCoroutine = StartCoroutine(TweenAlpha(info));
     }
 
 
