@@ -402,25 +402,28 @@ public class UserConfigData : MonoBehaviour {
     }
 
     private static bool m_IsLoadEquipLocalData = false;
+    private static string m_EquipPlayLoadedFile = null;
 
     // true 有数据
     public static bool ReadEquipPlayLocalData()
     {
-        // The load runs once per process. After that, later calls return true with whatever data
-        // is in memory, even if MainPlayer has since changed.
-        if (m_IsLoadEquipLocalData) return true;
+        // The load runs once per main player file. Later calls return true with the data in
+        // memory until MainPlayer changes, which resets to defaults and loads again.
+        if (m_IsLoadEquipLocalData && m_EquipPlayLoadedFile == GetEquipPlayFileName()) return true;
+        if (m_IsLoadEquipLocalData) { m_EquipPlayData = new EquipPlayLocalData(); m_IsLoadEquipLocalData = false; }
         string file = GetEquipPlayFileName();
         try
         {
             // 读文件
             string strValue = string.Empty;
-            // When there is no main player, file is null and the read is skipped. strValue then
-            // stays empty and goes to the parser, so the catch below is what handles that case.
-            if (file != null && Utils.ReadFileString(file, ref strValue) == false) return false;
+            // When there is no main player, file is null and nothing is loaded yet, so a later
+            // call can try again.
+            if (file == null || Utils.ReadFileString(file, ref strValue) == false) return false;
 
             // This replaces the defaults created in InitDoc. Fields missing from the file keep the
             // values the EquipPlayLocalData constructor gives them.
             m_EquipPlayData = JsonMapper.ToObject<EquipPlayLocalData>(strValue);
+            m_EquipPlayLoadedFile = file;
             m_IsLoadEquipLocalData = true;
             return true;
         }
