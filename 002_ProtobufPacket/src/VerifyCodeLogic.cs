@@ -42,9 +42,7 @@ public class VerifyCodeLogic : MonoBehaviour
             if (m_answerList[i] != null)
             {
                 m_answerList[i].text = list[i].answerChar;
-                // Rotate is relative, so the angle adds to whatever rotation the label already
-                // has.
-                m_answerList[i].transform.Rotate( Vector3.forward, list[i].rotate );
+                m_answerList[i].transform.localRotation = Quaternion.AngleAxis( list[i].rotate, Vector3.forward );
             }
         }
 
@@ -70,7 +68,7 @@ public class VerifyCodeLogic : MonoBehaviour
             if (  m_answerList[i] != null)
             {
                 m_answerList[i].text = info.verifyNode[i].answer;
-                m_answerList[i].transform.Rotate( Vector3.forward, info.verifyNode[i].rotate );
+                m_answerList[i].transform.localRotation = Quaternion.AngleAxis( info.verifyNode[i].rotate, Vector3.forward );
             }
         }
     }
