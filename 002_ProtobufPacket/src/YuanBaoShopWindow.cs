@@ -454,7 +454,10 @@ public class YuanBaoShopWindow : MonoBehaviour
             if (m_CurPage == null && i == defaultPageIndex)
             {
                 m_CurPage = sp;
-                m_PagePic[i].spriteName = "Button08Pus";
+                if (i < m_PagePic.Count)
+                {
+                    m_PagePic[i].spriteName = "Button08Pus";
+                }
             }
 
             // Only the default page and its two ring neighbours get goods items. The other pages
