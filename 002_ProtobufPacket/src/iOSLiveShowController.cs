@@ -140,7 +140,7 @@ public class iOSLiveShowController : MonoBehaviour
     {
         SetCameraSpirits(PlatformHelper.IsLiveShowCameraEnable());
         SetSoundSpirits(PlatformHelper.IsLiveShowMicEnable());
-        SetPauseSpirits(!PlatformHelper.IsLiveShowPause());
+        SetPauseSpirits(PlatformHelper.IsLiveShowPause());
     }
 
     private void SetCameraSpirits(bool bEnable)
