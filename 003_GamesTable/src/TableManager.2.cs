@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 using UnityEngine;
 
 namespace Games.Table
@@ -269,13 +270,13 @@ namespace Games.Table
 
         public static float ConvertToSingle(string value)
         {
-            // Same '*' rule. Convert.ToSingle parses using the current culture's number format.
+            // Same '*' rule. Convert.ToSingle parses using the invariant culture's number format.
             if (value.Length >= 1 && value[0] == '*')
             {
                 string tmp = value.Substring(1);
-                return System.Convert.ToSingle(tmp);
+                return System.Convert.ToSingle(tmp, CultureInfo.InvariantCulture);
             }
-            return System.Convert.ToSingle(value);
+            return System.Convert.ToSingle(value, CultureInfo.InvariantCulture);
         }
 
 
