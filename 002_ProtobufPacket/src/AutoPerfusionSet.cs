@@ -13,9 +13,9 @@ public class AutoPerfusionSet : UnityEngine.MonoBehaviour
     {
         m_PerfusionIns = ins;
         m_CurLevel = curlevel;
-        // If the stored cap is below the current level, it is reset to 100 and saved.
+        // If the stored cap is at or below the current level, it is reset to 100 and saved.
         int tempLv = UserConfigData.GetAutoPerfusionLevel();
-        if (m_CurLevel > tempLv)
+        if (m_CurLevel >= tempLv)
         {
             tempLv = 100;
             UserConfigData.SetAutoPerfusionLevel(tempLv);
