@@ -376,11 +376,14 @@ public class LoudSpeakerWindow : MonoBehaviour
             int pos = m_LoudSpeakerInput.value.LastIndexOf(tmp);
 
             if (pos < 0)
+            {
+                m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+                OnDelEmotionClick();
                 return;
+            }
 
             // The whole "&emotion" token is removed only when it ends the input. "hi&12" becomes
-            // "hi", while "hi&12x" loses just the "x". If the token is not found, nothing changes
-            // and the list keeps its entry.
+            // "hi", while "hi&12x" loses just the "x".
             if ((pos + tmp.Length) >= m_LoudSpeakerInput.value.Length)
             {
                 if (pos == 0)
