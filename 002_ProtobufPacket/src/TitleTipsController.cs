@@ -77,12 +77,9 @@ public class TitleTipsController : MonoBehaviour
         {
             ChatRoomChatController.SetTipsBtnLink(m_TitleId, m_TitleName);
         }
-        else if (RelationController.Instance() != null)
+        else if (RelationController.Instance() != null && RelationController.Instance().IsChatWndOpenedInSocial())
         {
-            if (RelationController.Instance().IsChatWndOpenedInSocial())
-            {
-                RelationController.Instance().SetTipsBtnLink(m_TitleId, m_TitleName);
-            }
+            RelationController.Instance().SetTipsBtnLink(m_TitleId, m_TitleName);
         }
         else if (LoudSpeakerWindow.Instance() != null && LoudSpeakerWindow.Instance().m_LoudSpeakerSend.activeSelf)
         {
