@@ -62,13 +62,14 @@ public class CycleDailySignItemLogic : MonoBehaviour {
 
 		switch ((MonthCardDataInfo.DaySignInStates)itemStatus)
 		{
-            // VIPSIGNED and NOTSIGNEN leave no claimed mark. Only a normal claim greys the slot.
+            // NOTSIGNEN leaves no claimed mark. A normal or a full VIP claim greys the slot.
             case MonthCardDataInfo.DaySignInStates.NORMALSIGNED:
                 SetSignInItemRewarded(true);
 				break;
             case MonthCardDataInfo.DaySignInStates.NOTSIGNEN:
                 break;
             case MonthCardDataInfo.DaySignInStates.VIPSIGNED:
+                SetSignInItemRewarded(true);
                 break;
             case MonthCardDataInfo.DaySignInStates.VIPSIGNEDHALF:
 				SetSignInItemHalfVipRewarded(true);
