@@ -123,7 +123,7 @@ public class JiXingGaoZhaoController : MonoBehaviour
         int _size = _dic.Count;
         // Keys are treated as tier indices 0 to 6; a missing key skips that row rather than
         // shifting later tiers up.
-        for ( int i = 0; i < _size && i < 7; ++i )
+        for ( int i = 0; i < 7; ++i )
         {
             if ( !_dic.ContainsKey( i ) )
                 continue;
