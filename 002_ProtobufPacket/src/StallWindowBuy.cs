@@ -888,6 +888,10 @@ public class StallWindowBuy : MonoBehaviour
     {
         int nMin = 1;
         int nMax = Mathf.CeilToInt((float)StallData.UserLookData_Buy.m_AllCount / GoodsCount_PerPage);
+        if (m_CurIndex == 0)
+        {
+            nMax = Mathf.CeilToInt((float)StallData.UserFavoriteData.ValidSize() / GoodsCount_PerPage);
+        }
         NumericKeyboardWindow.ShowGameNumKeyBoard(OnAfterClickPageNum, nMin, nMax);
     }
 
@@ -900,6 +904,11 @@ public class StallWindowBuy : MonoBehaviour
     /// </summary>
     void OnAfterClickPageNum(int nInputPage)
     {
+        if (m_CurIndex == 0)
+        {
+            FillGoods(true, nInputPage);
+            return;
+        }
         int nLookCount = 3;
         if (nLookCount <= 0)
         {
