@@ -350,7 +350,7 @@ public class CameraController : MonoBehaviour
         }
         else if (ContinuousGesturePhase.Updated == gesture.Phase)
         {
-            float deltadrag = gesture.DeltaMove.x;
+            float deltadrag = gesture.TotalMove.x;
             if (99999.0f == m_LastDrag)
             {
                 m_LastDrag = deltadrag;
@@ -361,6 +361,7 @@ public class CameraController : MonoBehaviour
                 return;
             }
             deltadrag -= m_LastDrag;
+            m_LastDrag = gesture.TotalMove.x;
             if (null != CameraTransform && null != m_PlayerTransform)
             {
                 m_CameraTransform.RotateAround(m_PlayerTransform.position, new Vector3(0, 1, 0), deltadrag > 0 ? m_RotateSpeed : -m_RotateSpeed);
