@@ -559,9 +559,8 @@ public class ExcGoodsCompare : IComparer<Tab_ExchangeShop>
         }
         if (left.ShowSort == right.ShowSort)
         {						
-            // Equal ShowSort values fall back to ascending Id; an item compared with itself
-            // returns 1, not 0.
-            return left.Id < right.Id ? -1 : 1;
+            // Equal ShowSort values fall back to ascending Id.
+            return left.Id.CompareTo(right.Id);
         }
         // ShowSort -1 means unsorted and is always placed after any ranked item.
         if (left.ShowSort == -1)
