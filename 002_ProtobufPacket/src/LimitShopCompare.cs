@@ -44,9 +44,7 @@ public class LimitShopCompare : IComparer<LimitShopGoods>
     {
         if (left.m_ShowSort == right.m_ShowSort)
         {
-            // Equal indexes still return 1, never 0, so the comparer is not consistent for an item
-            // compared with itself; goods indexes are expected to be unique.
-            return left.m_GoodsIndex < right.m_GoodsIndex ? -1 : 1;
+            return left.m_GoodsIndex.CompareTo(right.m_GoodsIndex);
         }
         else
         {
