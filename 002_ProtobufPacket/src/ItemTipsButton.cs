@@ -713,16 +713,15 @@ public class ItemTipsButton : MonoBehaviour
         if (m_Item == null || !m_Item.IsValid())
             return;
 
-        // Targets are tried in this order. If the relation controller exists but its chat is not
-        // open in social, nothing is linked, and the loudspeaker or general chat is not tried.
+        // Targets are tried in this order: the chat room, the social chat when it is open, the
+        // loudspeaker, then the general chat.
         if (ChatRoomChatController.Instance() != null)
         {
             ChatRoomChatController.SetTipsBtnLink(m_Item);
         }
-        else if (RelationController.Instance() != null)
+        else if (RelationController.Instance() != null && RelationController.Instance().IsChatWndOpenedInSocial())
         {
-            if (RelationController.Instance().IsChatWndOpenedInSocial())
-                RelationController.Instance().SetTipsBtnLink(m_Item);
+            RelationController.Instance().SetTipsBtnLink(m_Item);
         }
         else if (LoudSpeakerWindow.Instance() != null && LoudSpeakerWindow.Instance().m_LoudSpeakerSend.activeSelf)
         {
