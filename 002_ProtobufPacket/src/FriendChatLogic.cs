@@ -866,6 +866,8 @@ public class FriendChatLogic : MonoBehaviour
         int searchIndex = m_ChatInput.value.LastIndexOf(searchName);
         if (searchIndex < 0)
         {
+            m_InputEmotionList.RemoveAt(m_InputEmotionList.Count - 1);
+            OnDelEmotionClick();
             return;
         }
 
