@@ -479,7 +479,7 @@ public class CycleDailySignLogic : MonoBehaviour
 
     /// <summary>
     /// Requests the day held in the pool's CurSelectedDayIndex, not m_currentSelectedIndex. The two
-    /// are only kept equal by ChangeChooseItem.
+    /// are kept equal by ChangeChooseItem and TryMoveToNextDay.
     /// </summary>
     void SendGetAwardMessage()
     {
@@ -590,8 +590,8 @@ public class CycleDailySignLogic : MonoBehaviour
     }
 
     /// <summary>
-    /// Selects destIndex if it exists, but does not clear the old cell's highlight or update the
-    /// pool's selected day.
+    /// Selects destIndex if it exists and stores it as the pool's selected day, but does not clear
+    /// the old cell's highlight.
     /// </summary>
     public void TryMoveToNextDay(int destIndex)
     {
@@ -608,6 +608,7 @@ public class CycleDailySignLogic : MonoBehaviour
             currentSelectedItem = item;
 
             m_currentSelectedIndex = destIndex;
+            GameManager.PlayerDataPool.DailySignInfo.CurSelectedDayIndex = m_currentSelectedIndex;
             DealWithButtonStates();
         }
     }
