@@ -751,8 +751,9 @@ namespace ProtobufPacket
 					// messages that carry extra fields still be read.
 					default:
 						ProtocolParser.SkipKey(stream, key);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
 			}
 			
 
@@ -1286,8 +1287,9 @@ namespace ProtobufPacket
 					// Unknown fields are skipped. Their bytes still count toward the limit.
 					default:
 						ProtocolParser.SkipKey(stream, key);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
 			}
 			
 
@@ -1803,8 +1805,9 @@ namespace ProtobufPacket
 					// Unknown fields are skipped inside the limit.
 					default:
 						ProtocolParser.SkipKey(stream, key);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
 			}
 			
 
