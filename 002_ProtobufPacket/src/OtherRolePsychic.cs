@@ -449,9 +449,8 @@ public class OtherRolePsychic : MonoBehaviour
         }
         //属性表
         int index1 = 0;
-        // This walks the stages like InitPsychicStageAttr, but stops at the first locked or
-        // unmatched stage, so a later matched stage after a gap is not counted here even though
-        // its label shows a bonus. The count is also capped by the number of stage labels.
+        // This walks the stages like InitPsychicStageAttr, skipping an unmatched stage and stopping
+        // at the first locked one. The count is also capped by the number of stage labels.
         foreach (var item in TableManager.GetPsychicStage())
         {
             if (item.Value == null || item.Value.Count <= 0)
@@ -512,7 +511,8 @@ public class OtherRolePsychic : MonoBehaviour
 
             if (subClass == -1)
             {
-                break;
+                index1++;
+                continue;
             }
 
             //读表
@@ -622,7 +622,7 @@ public class OtherRolePsychic : MonoBehaviour
     }
     /// <summary>
     /// Combat power of all slotted companions plus every matched stage. Unlike GetAttrRefix, this
-    /// keeps checking later stages after one fails and is not capped by the label count.
+    /// keeps checking stages past a locked one and is not capped by the label count.
     /// </summary>
     public int GetPsychicTotalRefixCombat(int profession)
     {
