@@ -255,8 +255,9 @@ if(instance.LinkColorParam == null)
                     // This lets newer senders add fields without breaking this reader.
                     default:
                         global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, keyData);
-                        break;
+                        continue;
                 }
+                global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, keyData);
             }
             
             return instance;
@@ -360,8 +361,9 @@ if(instance.LinkColorParam == null)
                         continue;
                     default:
                         global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, keyData);
-                        break;
+                        continue;
                 }
+                global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, keyData);
             }
             // A field whose payload crosses the limit leaves Position beyond it. That is reported
             // here, after the field has already been applied to the instance.
@@ -465,8 +467,9 @@ if(instance.LinkColorParam == null)
                         continue;
                     default:
                         global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, keyData);
-                        break;
+                        continue;
                 }
+                global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, keyData);
             }
             // A field that overran the given length is detected only here, after its value was
             // already stored.
