@@ -242,7 +242,7 @@ namespace ProtobufPacket
                     // skipped by their wire type so that newer senders stay readable.
                     default:
                         ProtocolParser.SkipKey(stream, key);
-                        break;
+                        continue;
                     // Field 0 is never valid in the wire format. Seeing it means the reader has
                     // lost its place in the stream.
                     case 0:
@@ -470,6 +470,7 @@ namespace ProtobufPacket
                         continue;
                     }
                 }
+                ProtocolParser.SkipKey(stream, key);
             }
             
             return instance;
@@ -556,7 +557,7 @@ namespace ProtobufPacket
                 {
                     default:
                         ProtocolParser.SkipKey(stream, key);
-                        break;
+                        continue;
                     case 0:
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     case 16:
@@ -777,6 +778,7 @@ namespace ProtobufPacket
                         continue;
                     }
                 }
+                ProtocolParser.SkipKey(stream, key);
             }
             
             return instance;
@@ -858,7 +860,7 @@ namespace ProtobufPacket
                 {
                     default:
                         ProtocolParser.SkipKey(stream, key);
-                        break;
+                        continue;
                     case 0:
                         throw new Exception("Invalid field id: 0, something went wrong in the stream");
                     case 16:
@@ -1079,6 +1081,7 @@ namespace ProtobufPacket
                         continue;
                     }
                 }
+                ProtocolParser.SkipKey(stream, key);
             }
             
             return instance;
