@@ -296,8 +296,9 @@ using SilentOrbit.ProtocolBuffers;
           // sender do not stop the read.
           default:
             ProtocolParser.SkipKey(stream, key);
-            break;
+            continue;
                     }
+        ProtocolParser.SkipKey(stream, key);
       }
       
       return instance;
@@ -521,8 +522,9 @@ using SilentOrbit.ProtocolBuffers;
             continue;
           default:
             ProtocolParser.SkipKey(stream, key);
-            break;
+            continue;
                     }
+        ProtocolParser.SkipKey(stream, key);
       }
       
       return instance;
@@ -739,8 +741,9 @@ using SilentOrbit.ProtocolBuffers;
             continue;
           default:
             ProtocolParser.SkipKey(stream, key);
-            break;
+            continue;
                     }
+        ProtocolParser.SkipKey(stream, key);
       }
       
       return instance;
