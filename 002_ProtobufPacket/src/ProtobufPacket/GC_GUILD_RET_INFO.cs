@@ -531,9 +531,9 @@ namespace ProtobufPacket {
               case 0:
                 throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
               case 16:
-                // If the wire type does not match, the break leaves the inner switch and then the
-                // outer one, so the loop goes on to the next key without reading this field's
-                // payload. The payload bytes are not skipped here.
+                // If the wire type does not match, the break leaves the inner switch and the
+                // SkipKey after it discards this field's payload by its wire type, so the loop
+                // goes on to the next key without reading the payload into the list.
                 if(key.WireType != global::SilentOrbit.ProtocolBuffers.Wire.Varint)
                   break;
                 instance.memberHisContirbute.Add((int)global::SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream));
@@ -602,8 +602,9 @@ namespace ProtobufPacket {
                 // Unknown field numbers are skipped with the wire type taken from the key. This
                 // lets newer senders add fields without breaking this reader.
                 global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
             }
+            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             break;
         }
       }
@@ -785,8 +786,9 @@ namespace ProtobufPacket {
                 continue;
               default:
                 global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
             }
+            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             break;
         }
       }
@@ -962,8 +964,9 @@ namespace ProtobufPacket {
                 continue;
               default:
                 global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
             }
+            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             break;
         }
       }
