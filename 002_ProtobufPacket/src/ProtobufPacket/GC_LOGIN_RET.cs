@@ -256,9 +256,9 @@ namespace ProtobufPacket
                                 throw new Exception("Invalid field id: 0, something went wrong in the stream");
                             case 16:
                                 // If the wire type does not match what this field expects, control
-                                // breaks out of the inner switch and then the outer one. The value
-                                // is not read or skipped, so the next loop pass reads its first
-                                // byte as a key.
+                                // breaks out of the inner switch to the SkipKey after it. The value
+                                // is skipped by its wire type, not read, so the next loop pass
+                                // starts at the following key.
                                 if(key.WireType != Wire.Varint)
                                     break;
                                 instance.roleweaponrefinevisuallist.Add((int) ProtocolParser.ReadUInt64(stream));
@@ -298,8 +298,9 @@ namespace ProtobufPacket
                                 // its wire type. This lets a newer sender add fields without
                                 // breaking this reader.
                                 ProtocolParser.SkipKey(stream, key);
-                                break;
+                                continue;
                         }
+                        ProtocolParser.SkipKey(stream, key);
                         break;
                 }
             }
@@ -448,8 +449,9 @@ namespace ProtobufPacket
                                 continue;
                             default:
                                 ProtocolParser.SkipKey(stream, key);
-                                break;
+                                continue;
                         }
+                        ProtocolParser.SkipKey(stream, key);
                         break;
                 }
             }
@@ -593,8 +595,9 @@ namespace ProtobufPacket
                                 continue;
                             default:
                                 ProtocolParser.SkipKey(stream, key);
-                                break;
+                                continue;
                         }
+                        ProtocolParser.SkipKey(stream, key);
                         break;
                 }
             }
