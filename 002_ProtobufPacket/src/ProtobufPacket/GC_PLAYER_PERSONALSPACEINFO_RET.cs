@@ -666,8 +666,9 @@ namespace ProtobufPacket
 					// decode.
 					default:
 						ProtocolParser.SkipKey(stream, key);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
             }
 
 			
@@ -878,8 +879,9 @@ namespace ProtobufPacket
 
 					default:
 						ProtocolParser.SkipKey(stream, key);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
             }
 
 			
@@ -1084,8 +1086,9 @@ namespace ProtobufPacket
 
 					default:
 						ProtocolParser.SkipKey(stream, key);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, key);
             }
 
 			
