@@ -403,8 +403,9 @@ namespace ProtobufPacket
 					// schema still parse.
 					default:
 						ProtocolParser.SkipKey(stream, k);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, k);
 			}
 		
 
@@ -545,8 +546,9 @@ namespace ProtobufPacket
 						continue;
 					default:
 						ProtocolParser.SkipKey(stream, k);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, k);
 			}
 		
 
@@ -688,8 +690,9 @@ namespace ProtobufPacket
 						continue;
 					default:
 						ProtocolParser.SkipKey(stream, k);
-						break;
+						continue;
 				}
+				ProtocolParser.SkipKey(stream, k);
 			}
 		
 
