@@ -260,8 +260,9 @@ namespace ProtobufPacket
 								// Unknown fields are skipped according to their wire type, so
 								// messages from a newer schema still decode.
 								ProtocolParser.SkipKey(stream, key);
-								break;
+								continue;
 						}
+						ProtocolParser.SkipKey(stream, key);
 						break;
 				}
 			}
@@ -409,8 +410,9 @@ namespace ProtobufPacket
                             }
                         	default:
 								ProtocolParser.SkipKey(stream, key);
-								break;
+								continue;
 						}
+						ProtocolParser.SkipKey(stream, key);
 						break;
 				}
 			}
@@ -559,8 +561,9 @@ namespace ProtobufPacket
                             }
                         	default:
 								ProtocolParser.SkipKey(stream, key);
-								break;
+								continue;
 						}
+						ProtocolParser.SkipKey(stream, key);
 						break;
 				}
 			}
