@@ -1090,6 +1090,7 @@ namespace ProtobufPacket{
                     }
 
                 }
+                ProtocolParser.SkipKey(stream, key);
                 
             }
             
@@ -1398,6 +1399,7 @@ namespace ProtobufPacket{
                     }
 
                 }
+                ProtocolParser.SkipKey(stream, key);
                 
             }
             
@@ -1699,6 +1701,7 @@ namespace ProtobufPacket{
                     }
 
                 }
+                ProtocolParser.SkipKey(stream, key);
                 
             }
             
