@@ -668,8 +668,9 @@ namespace ProtobufPacket {
                         // lets an older client read messages that carry newer fields.
                         default:
                           global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                          break;
+                          continue;
                       }
+                      global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
                       break;
                 }
             }
@@ -818,8 +819,9 @@ namespace ProtobufPacket {
                 continue;
               default:
                 global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
             }
+            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             break;
         }
       }
@@ -971,8 +973,9 @@ namespace ProtobufPacket {
                 continue;
               default:
                 global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
             }
+            global::SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
             break;
         }
       }
