@@ -249,7 +249,7 @@ namespace ProtobufPacket
                             case 16:
                                 // A field number from the message only counts when it arrives as a
                                 // varint. With any other wire type, control leaves the inner
-                                // switch and reaches the outer break.
+                                // switch, and the value is skipped before the outer break.
                                 if (k.WireType != SilentOrbit.ProtocolBuffers.Wire.Varint) break;
                                 instance.WeaponId.Add((int)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream));
                                 continue;
@@ -295,8 +295,9 @@ namespace ProtobufPacket
                                 // An unknown field is skipped according to its wire type, so newer
                                 // senders can add fields without breaking this reader.
                                 SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, k);
-                                break;
+                                continue;
                         }
+                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, k);
                         // This leaves the outer switch, not the loop, so reading goes on with the
                         // next key.
                         break;
@@ -462,8 +463,9 @@ namespace ProtobufPacket
                                 continue;
                             default:
                                 SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, k);
-                                break;
+                                continue;
                         }
+                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, k);
                         break;
                 }
             }
@@ -622,8 +624,9 @@ namespace ProtobufPacket
                                 continue;
                             default:
                                 SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, k);
-                                break;
+                                continue;
                         }
+                        SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, k);
                         break;
                 }
             }
