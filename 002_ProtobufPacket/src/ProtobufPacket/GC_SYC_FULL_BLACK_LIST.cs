@@ -182,7 +182,7 @@ namespace ProtobufPacket
                                     // Unknown fields are skipped by wire type, so a newer sender
                                     // can add fields without breaking this reader.
                                     ProtocolParser.SkipKey(stream, key);
-                                    break;
+                                    continue;
                                 // Field 0 is not a legal protobuf field number. Seeing it means
                                 // the reader has lost its place in the byte stream, so decoding
                                 // stops with an exception.
@@ -206,6 +206,7 @@ namespace ProtobufPacket
                                     instance.DelFriendTime.Add((uint)ProtocolParser.ReadUInt32(stream));
                                     continue;
                             }
+                            ProtocolParser.SkipKey(stream, key);
                         }
                         break;
                 }
@@ -315,7 +316,7 @@ namespace ProtobufPacket
                             {
                                 default:
                                     ProtocolParser.SkipKey(stream, key);
-                                    break;
+                                    continue;
                                 case 0:
                                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                                 case 16:
@@ -334,6 +335,7 @@ namespace ProtobufPacket
                                     instance.DelFriendTime.Add((uint)ProtocolParser.ReadUInt32(stream));
                                     continue;
                             }
+                            ProtocolParser.SkipKey(stream, key);
                         }
                         break;
                 }
@@ -437,7 +439,7 @@ namespace ProtobufPacket
                             {
                                 default:
                                     ProtocolParser.SkipKey(stream, key);
-                                    break;
+                                    continue;
                                 case 0:
                                     throw new Exception("Invalid field id: 0, something went wrong in the stream");
                                 case 16:
@@ -456,6 +458,7 @@ namespace ProtobufPacket
                                     instance.DelFriendTime.Add((uint)ProtocolParser.ReadUInt32(stream));
                                     continue;
                             }
+                            ProtocolParser.SkipKey(stream, key);
                         }
                         break;
                 }
