@@ -329,6 +329,7 @@ namespace ProtobufPacket
                                 ProtocolParser.SkipKey(stream, key);
                                 continue;
                         }
+                        ProtocolParser.SkipKey(stream, key);
                         break;
                 }
             }
@@ -576,6 +577,7 @@ namespace ProtobufPacket
                                 ProtocolParser.SkipKey(stream, key);
                                 continue;
                         }
+                        ProtocolParser.SkipKey(stream, key);
                         break;
                 }
             }
@@ -816,6 +818,7 @@ namespace ProtobufPacket
                                 ProtocolParser.SkipKey(stream, key);
                                 continue;
                         }
+                        ProtocolParser.SkipKey(stream, key);
                         break;
                 }
             }
