@@ -367,7 +367,7 @@ namespace ProtobufPacket
                 // Fields not listed here are skipped by their wire type, so extra fields from the
                 // sender do not stop the parse.
                 pb.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
               case 0:
                 // Field number 0 is not valid in protocol buffers. A key decoding to it means the
                 // reader has lost its place in the stream.
@@ -656,6 +656,7 @@ namespace ProtobufPacket
                 instance.samsaraGrowUp_AlreadyLevel = (int)pb.ProtocolParser.ReadUInt64(stream);
                 continue;
             }
+            pb.ProtocolParser.SkipKey(stream, key);
             // Leaves the outer switch; the loop then reads the next key byte.
             break;
         }
@@ -742,7 +743,7 @@ namespace ProtobufPacket
             {
               default:
                 pb.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
               case 0:
                 throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
               case 16:
@@ -1021,6 +1022,7 @@ namespace ProtobufPacket
                 instance.samsaraGrowUp_AlreadyLevel = (int)pb.ProtocolParser.ReadUInt64(stream);
                 continue;
             }
+            pb.ProtocolParser.SkipKey(stream, key);
             break;
         }
       }
@@ -1105,7 +1107,7 @@ namespace ProtobufPacket
             {
               default:
                 pb.ProtocolParser.SkipKey(stream, key);
-                break;
+                continue;
               case 0:
                 throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
               case 16:
@@ -1384,6 +1386,7 @@ namespace ProtobufPacket
                 instance.samsaraGrowUp_AlreadyLevel = (int)pb.ProtocolParser.ReadUInt64(stream);
                 continue;
             }
+            pb.ProtocolParser.SkipKey(stream, key);
             break;
         }
       }
