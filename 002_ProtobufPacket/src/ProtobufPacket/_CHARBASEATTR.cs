@@ -531,7 +531,7 @@ namespace ProtobufPacket
 				    throw new global::System.Exception("Invalid field id: 0, something went wrong in the stream");
 				case 16:
 				    // With a mismatched wire type, break leaves the value unread and falls out to
-				    // the outer break; the next loop pass then reads value bytes as a key.
+				    // the SkipKey after this switch, which skips it by its wire type.
 				    if(key.WireType != SilentOrbit.ProtocolBuffers.Wire.Varint)
 					break;
 				    instance.MaxXp = (int)SilentOrbit.ProtocolBuffers.ProtocolParser.ReadUInt64(stream);
@@ -583,8 +583,9 @@ namespace ProtobufPacket
                             	    // Unknown fields are skipped by wire type so newer senders can
                             	    // add fields without breaking this reader.
                             	    SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-				    break;
+				    continue;
 			    }
+			    SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
                         }
                         break;
                 }
@@ -713,8 +714,9 @@ namespace ProtobufPacket
 				    continue;
 				default:
                             	    SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-				    break;
+				    continue;
 			    }
+			    SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
                         }
                         break;
                 }
@@ -842,8 +844,9 @@ namespace ProtobufPacket
 				    continue;
 				default:
                             	    SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
-				    break;
+				    continue;
 			    }
+			    SilentOrbit.ProtocolBuffers.ProtocolParser.SkipKey(stream, key);
                         }
                         break;
                 }
