@@ -231,7 +231,7 @@ namespace ProtobufPacket{
 									// their wire type, so a sender with newer fields can still be
 									// read.
 									ProtocolParser.SkipKey(stream, key);
-									break;
+									continue;
 								// Field number 0 is never valid in protobuf. Reaching it means the
 								// reader has lost its place in the byte stream, so parsing stops
 								// with an exception rather than continuing with misread data.
@@ -328,6 +328,7 @@ namespace ProtobufPacket{
 									instance.isvaluableinstall = ProtocolParser.ReadBool(stream);
 									continue;
 							}
+							ProtocolParser.SkipKey(stream, key);
 							
 							break;
 						}
@@ -432,7 +433,7 @@ namespace ProtobufPacket{
 							{
 								default:
 									ProtocolParser.SkipKey(stream, key);
-									break;
+									continue;
 								case 0:
 									throw new Exception("Invalid field id: 0, something went wrong in the stream");
 								case 16:
@@ -523,6 +524,7 @@ namespace ProtobufPacket{
 									instance.isvaluableinstall = ProtocolParser.ReadBool(stream);
 									continue;
 							}
+							ProtocolParser.SkipKey(stream, key);
 							
 							break;
 						}
@@ -625,7 +627,7 @@ namespace ProtobufPacket{
 							{
 								default:
 									ProtocolParser.SkipKey(stream, key);
-									break;
+									continue;
 								case 0:
 									throw new Exception("Invalid field id: 0, something went wrong in the stream");
 								case 16:
@@ -716,6 +718,7 @@ namespace ProtobufPacket{
 									instance.isvaluableinstall = ProtocolParser.ReadBool(stream);
 									continue;
 							}
+							ProtocolParser.SkipKey(stream, key);
 							
 							break;
 						}
