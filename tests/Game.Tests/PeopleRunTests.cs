@@ -34,6 +34,9 @@ namespace Game.Tests
             Assert.Contains("m_MoShen_Time: \"1:35\"", m_Run.Client);
             Assert.Contains("m_worldName: \"Heyang\"", m_Run.Client);
             Assert.Contains("Boards/FamilyCom/List/Grid/1/m_FamilyCom_Name: \"Oakhold\"", m_Run.Client);
+            // The row menu's private chat opens the chat with Bob: his friend points, the talk opened to him.
+            Assert.Contains("CG_CHAT_PERSONAL {Content=\"\" ReciverGuid=2001}", server);
+            Assert.Contains("m_FriendValue: \"900\"", m_Run.Client);
         }
 
         [Fact]
