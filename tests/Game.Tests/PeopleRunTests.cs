@@ -125,6 +125,10 @@ namespace Game.Tests
             Assert.Contains("GuildRichAward/1/Items/2/Count: \"10\"", client);
             Assert.Contains("GuildRichAward/2/Items/0/Count: \"10000\"", client);
             Assert.DoesNotContain("GuildRichAward/2/Items/1/", client);
+            // The red packet tab left within 4 s and opened again: it and the world channel tapped later
+            // each ask for the packets (the first open, then three more), and no "wait" notice shows.
+            Assert.Equal(4, HostRun.Count(server, "CG_HONGBAO_ASK_UPDATE {nChannel=5}"));
+            Assert.DoesNotContain("Wait a moment before switching channels.", client);
         }
 
         [Fact]
