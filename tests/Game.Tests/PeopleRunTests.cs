@@ -49,6 +49,9 @@ namespace Game.Tests
             Assert.Contains("CG_CHAT {Content=\"Hi&smile\" Channel=1 ", server);
             // The 36th small emotion has a button on the second page (35 a page).
             Assert.Contains("CG_CHAT {Content=\"Night&star\" Channel=1 ", server);
+            // The smile typed over ("Hello!"): delete takes the last character off, and "Hello" goes out.
+            Assert.Contains("Main/Input: input \"Hello\"", m_Run.Client);
+            Assert.Contains("CG_CHAT {Content=\"Hello\" Channel=1 ", server);
             Assert.Contains("CG_CHAT {Content=\"Selling<aHealing Herba>\" Channel=1 Link=[0] SendCount=1 LinkItemGuid=[60201]}", server);
             Assert.Contains("99997/Text: \"[491B0E]Selling Healing Herb[-]\"", m_Run.Client);
             // The empty loudspeaker line: the notice, and only the typed line goes out.
