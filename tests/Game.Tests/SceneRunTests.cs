@@ -409,6 +409,12 @@ namespace Game.Tests
 
             Assert.True(Vector3.Angle(before, Camera.main.transform.forward) > 10f);
             Assert.Equal(new Vector3(20f, 0f, 30f), ObjManager.MainPlayer.Position);
+            // The drag to the right turned the camera one way round Mira; a quick swipe back to the
+            // left (three frames, fast then slowing) turns it the other way.
+            Vector3 turned = Camera.main.transform.forward;
+            Assert.True(Vector3.Cross(before, turned).y > 0f);
+            Touch(700f, 500f, 300f, 500f, 3);
+            Assert.True(Vector3.Cross(turned, Camera.main.transform.forward).y < 0f);
         }
 
         [Fact]
