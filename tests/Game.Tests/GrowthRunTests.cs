@@ -107,6 +107,9 @@ namespace Game.Tests
             at = Next(looks, at, "m_TalismanMajorExp: \"[FFFFFF]90[FFFFFF]/150\"");
             Assert.Contains("CG_TALISMAN_ADD_CASTEXP {costVigourCount=1 VigourItemId=40601}", server);
             at = Next(looks, at, "m_talismanCastExp: \"50/100\"");
+            // The one-level button at 50/100 casts the one Vigour Jade that fills the level.
+            Assert.DoesNotContain("CG_TALISMAN_ADD_CASTEXP {costVigourCount=0", server);
+            Assert.Equal(2, HostRun.Count(server, "CG_TALISMAN_ADD_CASTEXP {costVigourCount=1 VigourItemId=40601}"));
             // The refining window: the first five-element slot 1 -> 2.
             at = Next(looks, at, "Panels/2/0/m_AttrDesSun: \"Attack+ 5\"");
             Assert.Contains("CG_TALISMAN_FIVEELEM_LEVELUP {talismanId=40601 elemindex=0 costcount=0}", server);
