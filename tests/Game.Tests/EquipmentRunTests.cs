@@ -111,6 +111,9 @@ namespace Game.Tests
 
             Assert.Contains(Looks(looks, "CentreNoticeRoot"), l => l.Contains("Please choose goods first"));
             Assert.Contains(Looks(looks, "LimitShop"), l => l.Contains("You may buy 2 more."));
+            // Goods the server gives no discount (Discount 0) show no discount badge, only their plain price.
+            Assert.All(Looks(looks, "LimitShop"), l => Assert.DoesNotContain("/10 price", l));
+            Assert.Contains(Looks(looks, "LimitShop"), l => l.Contains("Grid/1/MoneyLabel: \"120\"") && l.Contains("GoodsInfo/Price: \"Price: 120\""));
             Assert.Contains(Looks(looks, "Exchange"), l => l.Contains("Own: \"150\""));
             Assert.Contains(Looks(looks, "BuChang"), l => l.Contains("Tier1/FreeButton/Label: \"Claimed\""));
             // A reward's preview (ShowType.Info) offers neither use nor sale.
