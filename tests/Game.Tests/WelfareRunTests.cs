@@ -35,12 +35,15 @@ namespace Game.Tests
             string server = m_Run.Server;
             string[] looks = m_Run.Client.Split("[look] ");
 
-            // The daily draw: the free draw goes out, the wheel stops on the server's prize (slot 6)
+            // The daily draw: the free draw goes out, the wheel stops on the server's prize (slot 3)
             // and takes it; one free draw is left.
             Assert.Contains("CG_DRAW_DAILYDRAWBONUS {bfree=true}", server);
             Assert.Contains("CG_GET_DAILYDRAWBONUS {bfree=true}", server);
             string draw = Look(looks, "ChouJiang", 1);
-            Assert.Contains("Pool/5/Won: \"Won\"", draw);
+            Assert.Contains("Pool/2/Won: \"Won\"", draw);
+            // The wheel steps every 0.1 s, a turn and three slow steps: the three seconds Mira waits
+            // after her tap see the prize won and taken before she goes on to the CD key.
+            Assert.InRange(server.IndexOf("CG_GET_DAILYDRAWBONUS"), 0, server.IndexOf("CG_CDKEY_APPLY"));
             Assert.Contains("DrawFree/Label: \"Free draw (1/2)\"", draw);
 
             // The CD key: the empty key only shows the code's notice; the typed one goes out once.
