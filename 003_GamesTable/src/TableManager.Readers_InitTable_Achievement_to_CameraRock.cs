@@ -251,8 +251,7 @@ namespace Games.Table
         {
             if(value.Length >= 1 && value[0] == '*')
             {
-                string tmp = value.Substring(1);
-                return System.Convert.ToInt32(tmp);
+                return System.Convert.ToInt32(value.Substring(1));
             }
             return System.Convert.ToInt32(value);
         }
@@ -262,8 +261,7 @@ namespace Games.Table
             // Same '*' rule as ConvertToInt32, giving a 64-bit result.
             if(value.Length >= 1 && value[0] == '*')
             {
-                string tmp = value.Substring(1);
-                return System.Convert.ToInt64(tmp);
+                return System.Convert.ToInt64(value.Substring(1));
             }
             return System.Convert.ToInt64(value);
         }
@@ -273,8 +271,7 @@ namespace Games.Table
             // Same '*' rule. Convert.ToSingle parses using the invariant culture's number format.
             if (value.Length >= 1 && value[0] == '*')
             {
-                string tmp = value.Substring(1);
-                return System.Convert.ToSingle(tmp, CultureInfo.InvariantCulture);
+                return System.Convert.ToSingle(value.Substring(1), CultureInfo.InvariantCulture);
             }
             return System.Convert.ToSingle(value, CultureInfo.InvariantCulture);
         }
