@@ -50,88 +50,88 @@ namespace Games.Psychic
             // The type codes passed below must stay in step with the ones used by SetPsychicAttr
             // and GetPsychicStageAttrCombat. Otherwise the power shown and the labels shown will
             // describe different stats.
-            float num = 0f;
+            float combatValue = 0f;
             if (psychicAttrByID.MaxHP > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0, psychicAttrByID.MaxHP, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.MAXHP, psychicAttrByID.MaxHP, profession);
             }
             if (psychicAttrByID.MaxMP > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(1, psychicAttrByID.MaxMP, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.MAXMP, psychicAttrByID.MaxMP, profession);
             }
             if (psychicAttrByID.Attack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(5, psychicAttrByID.Attack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.ATTACK, psychicAttrByID.Attack, profession);
             }
             if (psychicAttrByID.Defense > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(6, psychicAttrByID.Defense, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DEFENSE, psychicAttrByID.Defense, profession);
             }
             if (psychicAttrByID.Hit > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(7, psychicAttrByID.Hit, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.HIT, psychicAttrByID.Hit, profession);
             }
             if (psychicAttrByID.Dodge > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(8, psychicAttrByID.Dodge, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DODGE, psychicAttrByID.Dodge, profession);
             }
             if (psychicAttrByID.Critical > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(9, psychicAttrByID.Critical, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CRITICAL, psychicAttrByID.Critical, profession);
             }
             if (psychicAttrByID.Decritical > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(10, psychicAttrByID.Decritical, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DECRITICAL, psychicAttrByID.Decritical, profession);
             }
             if (psychicAttrByID.CritDamageAdd > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(11, psychicAttrByID.CritDamageAdd, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CRIDAMAGEADD, psychicAttrByID.CritDamageAdd, profession);
             }
             if (psychicAttrByID.CritDamageDec > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(12, psychicAttrByID.CritDamageDec, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CRIDAMAGEDEC, psychicAttrByID.CritDamageDec, profession);
             }
             if (psychicAttrByID.DizzyAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x11, psychicAttrByID.DizzyAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DIZZYATTACK, psychicAttrByID.DizzyAttack, profession);
             }
             if (psychicAttrByID.CharmAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x12, psychicAttrByID.CharmAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CHARMATTACK, psychicAttrByID.CharmAttack, profession);
             }
             if (psychicAttrByID.LethargyAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x13, psychicAttrByID.LethargyAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.LETHARGYATTACK, psychicAttrByID.LethargyAttack, profession);
             }
             if (psychicAttrByID.HaltAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(20, psychicAttrByID.HaltAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.HALTATTCAK, psychicAttrByID.HaltAttack, profession);
             }
             if (psychicAttrByID.DizzyDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x16, psychicAttrByID.DizzyDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DIZZYDEF, psychicAttrByID.DizzyDef, profession);
             }
             if (psychicAttrByID.CharmDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x17, psychicAttrByID.CharmDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CHARMDEF, psychicAttrByID.CharmDef, profession);
             }
             if (psychicAttrByID.LethargyDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x18, psychicAttrByID.LethargyDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.LETHARGYDEF, psychicAttrByID.LethargyDef, profession);
             }
             if (psychicAttrByID.HaltDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x19, psychicAttrByID.HaltDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.HALTDEF, psychicAttrByID.HaltDef, profession);
             }
             if (psychicAttrByID.AllDebuffAtt > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x1b, psychicAttrByID.AllDebuffAtt, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.ALLDEBUFFATTACK, psychicAttrByID.AllDebuffAtt, profession);
             }
             if (psychicAttrByID.AllDebuffDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x1c, psychicAttrByID.AllDebuffDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.ALLDEBUFFDEF, psychicAttrByID.AllDebuffDef, profession);
             }
-            return num;
+            return combatValue;
         }
 
         /// <summary>
@@ -145,88 +145,88 @@ namespace Games.Psychic
             {
                 return 0f;
             }
-            float num = 0f;
+            float combatValue = 0f;
             if (psychicStageAttrByID.MaxHP > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0, psychicStageAttrByID.MaxHP, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.MAXHP, psychicStageAttrByID.MaxHP, profession);
             }
             if (psychicStageAttrByID.MaxMP > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(1, psychicStageAttrByID.MaxMP, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.MAXMP, psychicStageAttrByID.MaxMP, profession);
             }
             if (psychicStageAttrByID.Attack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(5, psychicStageAttrByID.Attack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.ATTACK, psychicStageAttrByID.Attack, profession);
             }
             if (psychicStageAttrByID.Defense > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(6, psychicStageAttrByID.Defense, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DEFENSE, psychicStageAttrByID.Defense, profession);
             }
             if (psychicStageAttrByID.Hit > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(7, psychicStageAttrByID.Hit, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.HIT, psychicStageAttrByID.Hit, profession);
             }
             if (psychicStageAttrByID.Dodge > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(8, psychicStageAttrByID.Dodge, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DODGE, psychicStageAttrByID.Dodge, profession);
             }
             if (psychicStageAttrByID.Critical > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(9, psychicStageAttrByID.Critical, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CRITICAL, psychicStageAttrByID.Critical, profession);
             }
             if (psychicStageAttrByID.Decritical > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(10, psychicStageAttrByID.Decritical, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DECRITICAL, psychicStageAttrByID.Decritical, profession);
             }
             if (psychicStageAttrByID.CritDamageAdd > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(11, psychicStageAttrByID.CritDamageAdd, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CRIDAMAGEADD, psychicStageAttrByID.CritDamageAdd, profession);
             }
             if (psychicStageAttrByID.CritDamageDec > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(12, psychicStageAttrByID.CritDamageDec, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CRIDAMAGEDEC, psychicStageAttrByID.CritDamageDec, profession);
             }
             if (psychicStageAttrByID.DizzyAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x11, psychicStageAttrByID.DizzyAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DIZZYATTACK, psychicStageAttrByID.DizzyAttack, profession);
             }
             if (psychicStageAttrByID.CharmAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x12, psychicStageAttrByID.CharmAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CHARMATTACK, psychicStageAttrByID.CharmAttack, profession);
             }
             if (psychicStageAttrByID.LethargyAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x13, psychicStageAttrByID.LethargyAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.LETHARGYATTACK, psychicStageAttrByID.LethargyAttack, profession);
             }
             if (psychicStageAttrByID.HaltAttack > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(20, psychicStageAttrByID.HaltAttack, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.HALTATTCAK, psychicStageAttrByID.HaltAttack, profession);
             }
             if (psychicStageAttrByID.DizzyDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x16, psychicStageAttrByID.DizzyDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.DIZZYDEF, psychicStageAttrByID.DizzyDef, profession);
             }
             if (psychicStageAttrByID.CharmDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x17, psychicStageAttrByID.CharmDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.CHARMDEF, psychicStageAttrByID.CharmDef, profession);
             }
             if (psychicStageAttrByID.LethargyDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x18, psychicStageAttrByID.LethargyDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.LETHARGYDEF, psychicStageAttrByID.LethargyDef, profession);
             }
             if (psychicStageAttrByID.HaltDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x19, psychicStageAttrByID.HaltDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.HALTDEF, psychicStageAttrByID.HaltDef, profession);
             }
             if (psychicStageAttrByID.AllDebuffAtt > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x1b, psychicStageAttrByID.AllDebuffAtt, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.ALLDEBUFFATTACK, psychicStageAttrByID.AllDebuffAtt, profession);
             }
             if (psychicStageAttrByID.AllDebuffDef > 0)
             {
-                num += Obj_Char.CalculateCombatValueByAttrType(0x1c, psychicStageAttrByID.AllDebuffDef, profession);
+                combatValue += Obj_Char.CalculateCombatValueByAttrType((int)COMBATATTRTYPE.ALLDEBUFFDEF, psychicStageAttrByID.AllDebuffDef, profession);
             }
-            return num;
+            return combatValue;
         }
 
         /// <summary>
@@ -235,7 +235,7 @@ namespace Games.Psychic
         /// </summary>
         public static int GetPsychicTotalSlotCount(int nStageId)
         {
-            int num = 0;
+            int slotCount = 0;
             foreach (KeyValuePair<int, List<Tab_PsychicStage>> pair in TableManager.GetPsychicStage())
             {
                 if ((pair.Value != null) && (pair.Value.Count > 0))
@@ -254,11 +254,11 @@ namespace Games.Psychic
                         {
                             break;
                         }
-                        num++;
+                        slotCount++;
                     }
                 }
             }
-            return num;
+            return slotCount;
         }
 
         /// <summary>
@@ -283,310 +283,310 @@ namespace Games.Psychic
                 // Fills addLevel with the levels at which the attribute count grows. The unlock
                 // rows below are driven by that list.
                 int finalAttrCount = GetFinalAttrCount(dataid, ref addLevel);
-                int num3 = 0;
+                int row = 0;
                 if (psychicAttrByID.MaxHP > 0)
                 {
                     // Each of these guards stops filling once either list runs out of rows. Any
                     // stats after that point are silently dropped.
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string combatAttrNameByType = GlobeVar.GetCombatAttrNameByType(0);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { combatAttrNameByType, psychicAttrByID.MaxHP });
-                    num3++;
+                    string maxHpName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.MAXHP);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { maxHpName, psychicAttrByID.MaxHP });
+                    row++;
                 }
                 if (psychicAttrByID.MaxMP > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str2 = GlobeVar.GetCombatAttrNameByType(1);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str2, psychicAttrByID.MaxMP });
-                    num3++;
+                    string maxMpName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.MAXMP);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { maxMpName, psychicAttrByID.MaxMP });
+                    row++;
                 }
                 if (psychicAttrByID.Attack > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str3 = GlobeVar.GetCombatAttrNameByType(5);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str3, psychicAttrByID.Attack });
-                    num3++;
+                    string attackName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.ATTACK);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { attackName, psychicAttrByID.Attack });
+                    row++;
                 }
                 if (psychicAttrByID.Defense > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str4 = GlobeVar.GetCombatAttrNameByType(6);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str4, psychicAttrByID.Defense });
-                    num3++;
+                    string defenseName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DEFENSE);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { defenseName, psychicAttrByID.Defense });
+                    row++;
                 }
                 if (psychicAttrByID.Hit > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str5 = GlobeVar.GetCombatAttrNameByType(7);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str5, psychicAttrByID.Hit });
-                    num3++;
+                    string hitName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.HIT);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { hitName, psychicAttrByID.Hit });
+                    row++;
                 }
                 if (psychicAttrByID.Dodge > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str6 = GlobeVar.GetCombatAttrNameByType(8);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str6, psychicAttrByID.Dodge });
-                    num3++;
+                    string dodgeName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DODGE);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { dodgeName, psychicAttrByID.Dodge });
+                    row++;
                 }
                 if (psychicAttrByID.Critical > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str7 = GlobeVar.GetCombatAttrNameByType(9);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str7, psychicAttrByID.Critical });
-                    num3++;
+                    string criticalName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CRITICAL);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { criticalName, psychicAttrByID.Critical });
+                    row++;
                 }
                 if (psychicAttrByID.Decritical > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str8 = GlobeVar.GetCombatAttrNameByType(10);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str8, psychicAttrByID.Decritical });
-                    num3++;
+                    string decriticalName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DECRITICAL);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { decriticalName, psychicAttrByID.Decritical });
+                    row++;
                 }
                 if (psychicAttrByID.CritDamageAdd > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str9 = GlobeVar.GetCombatAttrNameByType(11);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str9, psychicAttrByID.CritDamageAdd });
-                    num3++;
+                    string critDamageAddName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CRIDAMAGEADD);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { critDamageAddName, psychicAttrByID.CritDamageAdd });
+                    row++;
                 }
                 if (psychicAttrByID.CritDamageDec > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str10 = GlobeVar.GetCombatAttrNameByType(12);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str10, psychicAttrByID.CritDamageDec });
-                    num3++;
+                    string critDamageDecName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CRIDAMAGEDEC);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { critDamageDecName, psychicAttrByID.CritDamageDec });
+                    row++;
                 }
                 if (psychicAttrByID.DizzyAttack > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str11 = GlobeVar.GetCombatAttrNameByType(0x11);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str11, psychicAttrByID.DizzyAttack });
-                    num3++;
+                    string dizzyAttackName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DIZZYATTACK);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { dizzyAttackName, psychicAttrByID.DizzyAttack });
+                    row++;
                 }
                 if (psychicAttrByID.CharmAttack > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str12 = GlobeVar.GetCombatAttrNameByType(0x12);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str12, psychicAttrByID.CharmAttack });
-                    num3++;
+                    string charmAttackName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CHARMATTACK);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { charmAttackName, psychicAttrByID.CharmAttack });
+                    row++;
                 }
                 if (psychicAttrByID.LethargyAttack > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str13 = GlobeVar.GetCombatAttrNameByType(0x13);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str13, psychicAttrByID.LethargyAttack });
-                    num3++;
+                    string lethargyAttackName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.LETHARGYATTACK);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { lethargyAttackName, psychicAttrByID.LethargyAttack });
+                    row++;
                 }
                 if (psychicAttrByID.HaltAttack > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str14 = GlobeVar.GetCombatAttrNameByType(20);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str14, psychicAttrByID.HaltAttack });
-                    num3++;
+                    string haltAttackName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.HALTATTCAK);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { haltAttackName, psychicAttrByID.HaltAttack });
+                    row++;
                 }
                 if (psychicAttrByID.DizzyDef > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str15 = GlobeVar.GetCombatAttrNameByType(0x16);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str15, psychicAttrByID.DizzyDef });
-                    num3++;
+                    string dizzyDefName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DIZZYDEF);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { dizzyDefName, psychicAttrByID.DizzyDef });
+                    row++;
                 }
                 if (psychicAttrByID.CharmDef > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str16 = GlobeVar.GetCombatAttrNameByType(0x17);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str16, psychicAttrByID.CharmDef });
-                    num3++;
+                    string charmDefName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CHARMDEF);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { charmDefName, psychicAttrByID.CharmDef });
+                    row++;
                 }
                 if (psychicAttrByID.LethargyDef > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str17 = GlobeVar.GetCombatAttrNameByType(0x18);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str17, psychicAttrByID.LethargyDef });
-                    num3++;
+                    string lethargyDefName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.LETHARGYDEF);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { lethargyDefName, psychicAttrByID.LethargyDef });
+                    row++;
                 }
                 if (psychicAttrByID.HaltDef > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str18 = GlobeVar.GetCombatAttrNameByType(0x19);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str18, psychicAttrByID.HaltDef });
-                    num3++;
+                    string haltDefName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.HALTDEF);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { haltDefName, psychicAttrByID.HaltDef });
+                    row++;
                 }
                 if (psychicAttrByID.AllDebuffAtt > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str19 = GlobeVar.GetCombatAttrNameByType(0x1b);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str19, psychicAttrByID.AllDebuffAtt });
-                    num3++;
+                    string allDebuffAttName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.ALLDEBUFFATTACK);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { allDebuffAttName, psychicAttrByID.AllDebuffAtt });
+                    row++;
                 }
                 if (psychicAttrByID.AllDebuffDef > 0)
                 {
-                    if (num3 >= attrObject.Count)
+                    if (row >= attrObject.Count)
                     {
                         return;
                     }
-                    if (num3 >= attrLabel.Count)
+                    if (row >= attrLabel.Count)
                     {
                         return;
                     }
-                    string str20 = GlobeVar.GetCombatAttrNameByType(0x1c);
-                    attrObject[num3].SetActive(true);
-                    attrLabel[num3].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { str20, psychicAttrByID.AllDebuffDef });
-                    num3++;
+                    string allDebuffDefName = GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.ALLDEBUFFDEF);
+                    attrObject[row].SetActive(true);
+                    attrLabel[row].text = StrDictionary.GetClientDictionaryString("#{7970}", new object[] { allDebuffDefName, psychicAttrByID.AllDebuffDef });
+                    row++;
                 }
-                // Unlock rows continue directly after the last stat row, at index num3 + i.
+                // Unlock rows continue directly after the last stat row, at index row + i.
                 if (!showUnlock)
                 {
                     return;
@@ -594,11 +594,11 @@ namespace Games.Psychic
                 for (int i = 0; i < addLevel.Count; i++)
                 {
                     // The unlock preview stops at the first row that has no UI object or no label.
-                    if ((num3 + i) >= attrObject.Count)
+                    if ((row + i) >= attrObject.Count)
                     {
                         return;
                     }
-                    if ((num3 + i) >= attrLabel.Count)
+                    if ((row + i) >= attrLabel.Count)
                     {
                         return;
                     }
@@ -607,120 +607,120 @@ namespace Games.Psychic
                     // row is skipped.
                     int idx = addLevel[i];
                     int psychicLevelDataId = GetPsychicLevelDataId(dataid, idx);
-                    int num6 = GetPsychicLevelDataId(dataid, idx - 1);
-                    Tab_PsychicAttr attr2 = TableManager.GetPsychicAttrByID(psychicLevelDataId, 0);
-                    if (attr2 != null)
+                    int lowerLevelDataId = GetPsychicLevelDataId(dataid, idx - 1);
+                    Tab_PsychicAttr unlockAttr = TableManager.GetPsychicAttrByID(psychicLevelDataId, 0);
+                    if (unlockAttr != null)
                     {
-                        Tab_PsychicAttr attr3 = TableManager.GetPsychicAttrByID(num6, 0);
-                        if (attr3 != null)
+                        Tab_PsychicAttr lowerAttr = TableManager.GetPsychicAttrByID(lowerLevelDataId, 0);
+                        if (lowerAttr != null)
                         {
                             // The row is shown before any stat has been matched. If no stat is
                             // newly positive at this level, the row becomes visible with whatever
                             // text it already had.
-                            attrObject[num3 + i].SetActive(true);
-                            string str21;
+                            attrObject[row + i].SetActive(true);
+                            string unlockText;
                             // Only the first stat that is zero at the lower level and positive at
                             // the unlock level is reported, checked in the same order as above. A
                             // level that adds two stats shows only one of them.
-                            if (((attr3.MaxHP <= 0) && (attr2.MaxHP > 0)) && ((attr3.MaxHP <= 0) && (attr2.MaxHP > 0)))
+                            if (((lowerAttr.MaxHP <= 0) && (unlockAttr.MaxHP > 0)) && ((lowerAttr.MaxHP <= 0) && (unlockAttr.MaxHP > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0), attr2.MaxHP }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.MAXHP), unlockAttr.MaxHP }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.MaxMP <= 0) && (attr2.MaxMP > 0)) && ((attr3.MaxMP <= 0) && (attr2.MaxMP > 0)))
+                            else if (((lowerAttr.MaxMP <= 0) && (unlockAttr.MaxMP > 0)) && ((lowerAttr.MaxMP <= 0) && (unlockAttr.MaxMP > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(1), attr2.MaxMP }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.MAXMP), unlockAttr.MaxMP }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.Attack <= 0) && (attr2.Attack > 0)) && ((attr3.Attack <= 0) && (attr2.Attack > 0)))
+                            else if (((lowerAttr.Attack <= 0) && (unlockAttr.Attack > 0)) && ((lowerAttr.Attack <= 0) && (unlockAttr.Attack > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(5), attr2.Attack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.ATTACK), unlockAttr.Attack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.Defense <= 0) && (attr2.Defense > 0)) && ((attr3.Defense <= 0) && (attr2.Defense > 0)))
+                            else if (((lowerAttr.Defense <= 0) && (unlockAttr.Defense > 0)) && ((lowerAttr.Defense <= 0) && (unlockAttr.Defense > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(6), attr2.Defense }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DEFENSE), unlockAttr.Defense }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.Hit <= 0) && (attr2.Hit > 0)) && ((attr3.Hit <= 0) && (attr2.Hit > 0)))
+                            else if (((lowerAttr.Hit <= 0) && (unlockAttr.Hit > 0)) && ((lowerAttr.Hit <= 0) && (unlockAttr.Hit > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(7), attr2.Hit }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.HIT), unlockAttr.Hit }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.Dodge <= 0) && (attr2.Dodge > 0)) && ((attr3.Dodge <= 0) && (attr2.Dodge > 0)))
+                            else if (((lowerAttr.Dodge <= 0) && (unlockAttr.Dodge > 0)) && ((lowerAttr.Dodge <= 0) && (unlockAttr.Dodge > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(8), attr2.Dodge }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DODGE), unlockAttr.Dodge }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.Critical <= 0) && (attr2.Critical > 0)) && ((attr3.Critical <= 0) && (attr2.Critical > 0)))
+                            else if (((lowerAttr.Critical <= 0) && (unlockAttr.Critical > 0)) && ((lowerAttr.Critical <= 0) && (unlockAttr.Critical > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(9), attr2.Critical }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CRITICAL), unlockAttr.Critical }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.Decritical <= 0) && (attr2.Decritical > 0)) && ((attr3.Decritical <= 0) && (attr2.Decritical > 0)))
+                            else if (((lowerAttr.Decritical <= 0) && (unlockAttr.Decritical > 0)) && ((lowerAttr.Decritical <= 0) && (unlockAttr.Decritical > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(10), attr2.Decritical }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DECRITICAL), unlockAttr.Decritical }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.CritDamageAdd <= 0) && (attr2.CritDamageAdd > 0)) && ((attr3.CritDamageAdd <= 0) && (attr2.CritDamageAdd > 0)))
+                            else if (((lowerAttr.CritDamageAdd <= 0) && (unlockAttr.CritDamageAdd > 0)) && ((lowerAttr.CritDamageAdd <= 0) && (unlockAttr.CritDamageAdd > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(11), attr2.CritDamageAdd }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CRIDAMAGEADD), unlockAttr.CritDamageAdd }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.CritDamageDec <= 0) && (attr2.CritDamageDec > 0)) && ((attr3.CritDamageDec <= 0) && (attr2.CritDamageDec > 0)))
+                            else if (((lowerAttr.CritDamageDec <= 0) && (unlockAttr.CritDamageDec > 0)) && ((lowerAttr.CritDamageDec <= 0) && (unlockAttr.CritDamageDec > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(12), attr2.CritDamageDec }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CRIDAMAGEDEC), unlockAttr.CritDamageDec }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.DizzyAttack <= 0) && (attr2.DizzyAttack > 0)) && ((attr3.DizzyAttack <= 0) && (attr2.DizzyAttack > 0)))
+                            else if (((lowerAttr.DizzyAttack <= 0) && (unlockAttr.DizzyAttack > 0)) && ((lowerAttr.DizzyAttack <= 0) && (unlockAttr.DizzyAttack > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x11), attr2.DizzyAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DIZZYATTACK), unlockAttr.DizzyAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.CharmAttack <= 0) && (attr2.CharmAttack > 0)) && ((attr3.CharmAttack <= 0) && (attr2.CharmAttack > 0)))
+                            else if (((lowerAttr.CharmAttack <= 0) && (unlockAttr.CharmAttack > 0)) && ((lowerAttr.CharmAttack <= 0) && (unlockAttr.CharmAttack > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x12), attr2.CharmAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CHARMATTACK), unlockAttr.CharmAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.LethargyAttack <= 0) && (attr2.LethargyAttack > 0)) && ((attr3.LethargyAttack <= 0) && (attr2.LethargyAttack > 0)))
+                            else if (((lowerAttr.LethargyAttack <= 0) && (unlockAttr.LethargyAttack > 0)) && ((lowerAttr.LethargyAttack <= 0) && (unlockAttr.LethargyAttack > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x13), attr2.LethargyAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.LETHARGYATTACK), unlockAttr.LethargyAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.HaltAttack <= 0) && (attr2.HaltAttack > 0)) && ((attr3.HaltAttack <= 0) && (attr2.HaltAttack > 0)))
+                            else if (((lowerAttr.HaltAttack <= 0) && (unlockAttr.HaltAttack > 0)) && ((lowerAttr.HaltAttack <= 0) && (unlockAttr.HaltAttack > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(20), attr2.HaltAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.HALTATTCAK), unlockAttr.HaltAttack }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.DizzyDef <= 0) && (attr2.DizzyDef > 0)) && ((attr3.DizzyDef <= 0) && (attr2.DizzyDef > 0)))
+                            else if (((lowerAttr.DizzyDef <= 0) && (unlockAttr.DizzyDef > 0)) && ((lowerAttr.DizzyDef <= 0) && (unlockAttr.DizzyDef > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x16), attr2.DizzyDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.DIZZYDEF), unlockAttr.DizzyDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.CharmDef <= 0) && (attr2.CharmDef > 0)) && ((attr3.CharmDef <= 0) && (attr2.CharmDef > 0)))
+                            else if (((lowerAttr.CharmDef <= 0) && (unlockAttr.CharmDef > 0)) && ((lowerAttr.CharmDef <= 0) && (unlockAttr.CharmDef > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x17), attr2.CharmDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.CHARMDEF), unlockAttr.CharmDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.LethargyDef <= 0) && (attr2.LethargyDef > 0)) && ((attr3.LethargyDef <= 0) && (attr2.LethargyDef > 0)))
+                            else if (((lowerAttr.LethargyDef <= 0) && (unlockAttr.LethargyDef > 0)) && ((lowerAttr.LethargyDef <= 0) && (unlockAttr.LethargyDef > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x18), attr2.LethargyDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.LETHARGYDEF), unlockAttr.LethargyDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.HaltDef <= 0) && (attr2.HaltDef > 0)) && ((attr3.HaltDef <= 0) && (attr2.HaltDef > 0)))
+                            else if (((lowerAttr.HaltDef <= 0) && (unlockAttr.HaltDef > 0)) && ((lowerAttr.HaltDef <= 0) && (unlockAttr.HaltDef > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x19), attr2.HaltDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.HALTDEF), unlockAttr.HaltDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.AllDebuffAtt <= 0) && (attr2.AllDebuffAtt > 0)) && ((attr3.AllDebuffAtt <= 0) && (attr2.AllDebuffAtt > 0)))
+                            else if (((lowerAttr.AllDebuffAtt <= 0) && (unlockAttr.AllDebuffAtt > 0)) && ((lowerAttr.AllDebuffAtt <= 0) && (unlockAttr.AllDebuffAtt > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x1b), attr2.AllDebuffAtt }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.ALLDEBUFFATTACK), unlockAttr.AllDebuffAtt }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
-                            else if (((attr3.AllDebuffDef <= 0) && (attr2.AllDebuffDef > 0)) && ((attr3.AllDebuffDef <= 0) && (attr2.AllDebuffDef > 0)))
+                            else if (((lowerAttr.AllDebuffDef <= 0) && (unlockAttr.AllDebuffDef > 0)) && ((lowerAttr.AllDebuffDef <= 0) && (unlockAttr.AllDebuffDef > 0)))
                             {
-                                str21 = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType(0x1c), attr2.AllDebuffDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
-                                attrLabel[num3 + i].text = str21;
+                                unlockText = StrDictionary.GetClientDictionaryString("#{7971}", new object[] { GlobeVar.GetCombatAttrNameByType((int)COMBATATTRTYPE.ALLDEBUFFDEF), unlockAttr.AllDebuffDef }) + StrDictionary.GetClientDictionaryString("#{7344}", new object[] { addLevel[i] });
+                                attrLabel[row + i].text = unlockText;
                             }
                         }
                     }
@@ -745,8 +745,8 @@ namespace Games.Psychic
             }
             // The result is clamped so a negative stored Exp can never make the total drop below
             // 0.
-            int num = CalculatePsychicExp(psychic.DataId) + psychic.Exp;
-            return Mathf.Max(0, num);
+            int totalExp = CalculatePsychicExp(psychic.DataId) + psychic.Exp;
+            return Mathf.Max(0, totalExp);
         }
 
         /// <summary>
@@ -766,23 +766,23 @@ namespace Games.Psychic
             {
                 if ((pair.Value != null) && (pair.Value.Count > 0))
                 {
-                    Tab_PsychicAttr local2 = pair.Value[0];
-                    if (local2 != null)
+                    Tab_PsychicAttr levelAttr = pair.Value[0];
+                    if (levelAttr != null)
                     {
                         // Only rows of the same class and subclass count. Rows from other spirit
                         // lines are passed over, not treated as the end.
-                        if ((local2.ClassID != psychicAttrByID.ClassID) || (local2.SubClassID != psychicAttrByID.SubClassID))
+                        if ((levelAttr.ClassID != psychicAttrByID.ClassID) || (levelAttr.SubClassID != psychicAttrByID.SubClassID))
                         {
                             continue;
                         }
                         // Stops at the first matching row that is not below the current level.
                         // This assumes the table enumerates each line in ascending level order; a
                         // higher level seen early would cut the sum short.
-                        if (local2.Level >= psychicAttrByID.Level)
+                        if (levelAttr.Level >= psychicAttrByID.Level)
                         {
                             break;
                         }
-                        baseExp += local2.NeedExp;
+                        baseExp += levelAttr.NeedExp;
                     }
                 }
             }
@@ -798,117 +798,117 @@ namespace Games.Psychic
         public static int GetFinalAttrCount(int dataid, ref List<int> addLevel)
         {
             addLevel.Clear();
-            int num = 0;
+            int maxAttrCount = 0;
             Tab_PsychicAttr psychicAttrByID = TableManager.GetPsychicAttrByID(dataid, 0);
             if (psychicAttrByID == null)
             {
-                return num;
+                return maxAttrCount;
             }
             // The 1000-step cap ends the walk even if NextPsychic links ever form a loop.
             for (int i = 0; i < 0x3e8; i++)
             {
                 // This count must check the same stats as SetPsychicAttr. Otherwise the unlock
                 // levels will not line up with the labels.
-                int num3 = 0;
+                int attrCount = 0;
                 if (psychicAttrByID.MaxHP > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.MaxMP > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.Attack > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.Defense > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.Hit > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.Dodge > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.Critical > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.Decritical > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.CritDamageAdd > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.CritDamageDec > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.DizzyAttack > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.CharmAttack > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.LethargyAttack > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.HaltAttack > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.DizzyDef > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.CharmDef > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.LethargyDef > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.HaltDef > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.AllDebuffAtt > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
                 if (psychicAttrByID.AllDebuffDef > 0)
                 {
-                    num3++;
+                    attrCount++;
                 }
-                if (num < num3)
+                if (maxAttrCount < attrCount)
                 {
                     // The first level sets the baseline count. It is not an unlock, so it is never
                     // added to addLevel.
-                    if (num != 0)
+                    if (maxAttrCount != 0)
                     {
                         addLevel.Add(psychicAttrByID.Level);
                     }
-                    num = num3;
+                    maxAttrCount = attrCount;
                 }
                 // A NextPsychic of -1, or any id missing from the table, ends the chain and
                 // returns the count reached so far.
                 psychicAttrByID = TableManager.GetPsychicAttrByID(psychicAttrByID.NextPsychic, 0);
                 if (psychicAttrByID == null)
                 {
-                    return num;
+                    return maxAttrCount;
                 }
             }
-            return num;
+            return maxAttrCount;
         }
 
         /// <summary>
@@ -1002,7 +1002,7 @@ namespace Games.Psychic
         /// </summary>
         public static int GetSlotClassByTotalSlot(int nTotalSlot)
         {
-            int num = 0;
+            int slotIndex = 0;
             foreach (KeyValuePair<int, List<Tab_PsychicStage>> pair in TableManager.GetPsychicStage())
             {
                 // Only entries holding exactly one row are walked here, while
@@ -1010,22 +1010,22 @@ namespace Games.Psychic
                 // the slot count if an entry has more rows.
                 if ((pair.Value != null) && (pair.Value.Count == 1))
                 {
-                    Tab_PsychicStage local2 = pair.Value[0];
-                    if (local2 != null)
+                    Tab_PsychicStage stage = pair.Value[0];
+                    if (stage != null)
                     {
-                        for (int i = 0; i < local2.getSlotClassCount(); i++)
+                        for (int i = 0; i < stage.getSlotClassCount(); i++)
                         {
                             // Only exactly -1 ends a stage's slot list here, where
                             // GetPsychicTotalSlotCount stops at any negative value.
-                            if (local2.GetSlotClassbyIndex(i) == -1)
+                            if (stage.GetSlotClassbyIndex(i) == -1)
                             {
                                 break;
                             }
-                            if (num == nTotalSlot)
+                            if (slotIndex == nTotalSlot)
                             {
-                                return local2.GetSlotClassbyIndex(i);
+                                return stage.GetSlotClassbyIndex(i);
                             }
-                            num++;
+                            slotIndex++;
                         }
                     }
                 }
@@ -1091,7 +1091,7 @@ namespace Games.Psychic
                 return 0;
             }
             int result = 0;
-            int num2 = 0;
+            int steps = 0;
             while (true)
             {
                 if (psychicAttr.Id == newdataid)
@@ -1108,10 +1108,10 @@ namespace Games.Psychic
                 {
                     break;
                 }
-                num2++;
+                steps++;
                 // The walk is capped at 100 steps, so a looping chain or a far target returns a
                 // partial sum.
-                if (num2 >= 100)
+                if (steps >= 100)
                 {
                     break;
                 }
