@@ -167,17 +167,17 @@ public class SpiritsData
 	{
 		SpiritsData.activeMatrixIDList.Clear();
 		// Tracks the smallest active formation id. It stays -1 when the packet lists none.
-		int num = -1;
+		int smallestMatrixId = -1;
 		foreach (int item in packet.activeMatrixID)
 		{
 			SpiritsData.activeMatrixIDList.Add(item);
-			if (num == -1)
+			if (smallestMatrixId == -1)
 			{
-				num = item;
+				smallestMatrixId = item;
 			}
-			else if (num > item)
+			else if (smallestMatrixId > item)
 			{
-				num = item;
+				smallestMatrixId = item;
 			}
 		}
 		PowerUpLogic.WaitValueChange();
@@ -186,9 +186,9 @@ public class SpiritsData
 			// The new formation is shown only after UpdateMatrixUnlockInfo set the unlock flag and
 			// more than one formation is active. The flag is cleared only while the controller
 			// exists, so otherwise it carries over to the next update.
-			if (SpiritsData.activeMatrixIDList.Count > 1 && SpiritsData.m_bUnlockNewMatrix && num >= 0)
+			if (SpiritsData.activeMatrixIDList.Count > 1 && SpiritsData.m_bUnlockNewMatrix && smallestMatrixId >= 0)
 			{
-				UIControllerBase<SpiritsController>.Instance().OnShowMatrix(num);
+				UIControllerBase<SpiritsController>.Instance().OnShowMatrix(smallestMatrixId);
 			}
 			else
 			{
@@ -213,16 +213,14 @@ public class SpiritsData
 			SpiritsMatrix value = new SpiritsMatrix(packet.matrixID, false, spiritsMatrixByID.SpiritsCount);
 			SpiritsData.matrixMap.Add(value.id, value);
 			SpiritsData.m_newMatrixID = packet.matrixID;
-			// 3 is the same id as MatrixLevelUpTipID and MatrixAlwaysUnlockID.
-			if (SpiritsData.m_newMatrixID == 3)
+			if (SpiritsData.m_newMatrixID == SpiritsData.MatrixLevelUpTipID)
 			{
 				SpiritsData.bHaveMatrixLevelUpTip = true;
 			}
 		}
 		if (UIControllerBase<SpiritsController>.Instance() != null)
 		{
-			// 199 is AddMatrixSoundID.
-			GameManager.SoundManager.PlaySoundEffect(199, 1f);
+			GameManager.SoundManager.PlaySoundEffect(SpiritsData.AddMatrixSoundID, 1f);
 			UIControllerBase<SpiritsController>.Instance().OnMatrixDataUpdate();
 			if (SpiritsData.m_newMatrixID >= 0)
 			{
@@ -279,17 +277,17 @@ public class SpiritsData
 		{
 			spiritsMatrix = SpiritsData.matrixMap[packet.newMatrixID];
 		}
-		SpiritsMatrix spiritsMatrix2 = null;
+		SpiritsMatrix oldSpiritsMatrix = null;
 		if (SpiritsData.matrixMap.ContainsKey(packet.oldMatrixID))
 		{
-			spiritsMatrix2 = SpiritsData.matrixMap[packet.oldMatrixID];
+			oldSpiritsMatrix = SpiritsData.matrixMap[packet.oldMatrixID];
 		}
 		// The index is range-checked, so a slot outside the array leaves both the slot and the
 		// active flag unchanged.
-		if (spiritsMatrix2 != null && packet.oldMatrixIndex >= 0 && packet.oldMatrixIndex < spiritsMatrix2.spiritsIDs.Length)
+		if (oldSpiritsMatrix != null && packet.oldMatrixIndex >= 0 && packet.oldMatrixIndex < oldSpiritsMatrix.spiritsIDs.Length)
 		{
-			spiritsMatrix2.spiritsIDs[packet.oldMatrixIndex] = -1;
-			spiritsMatrix2.isActive = packet.oldMatrixIsActive;
+			oldSpiritsMatrix.spiritsIDs[packet.oldMatrixIndex] = -1;
+			oldSpiritsMatrix.isActive = packet.oldMatrixIsActive;
 		}
 		if (spiritsMatrix != null && packet.newMatrixIndex >= 0 && packet.newMatrixIndex < spiritsMatrix.spiritsIDs.Length)
 		{
@@ -304,39 +302,38 @@ public class SpiritsData
 			spiritsInfo.matrixID = -1;
 			spiritsInfo.matrixIndex = -1;
 		}
-		bool flag = false;
+		bool loveActivated = false;
 		if (SpiritsData.spiritsMap.ContainsKey(packet.spiritsID))
 		{
-			SpiritsInfo spiritsInfo2 = SpiritsData.spiritsMap[packet.spiritsID];
-			spiritsInfo2.matrixID = packet.newMatrixID;
-			spiritsInfo2.matrixIndex = packet.newMatrixIndex;
+			SpiritsInfo movedCard = SpiritsData.spiritsMap[packet.spiritsID];
+			movedCard.matrixID = packet.newMatrixID;
+			movedCard.matrixIndex = packet.newMatrixIndex;
 			// First checks whether the moved card's own bonds are now active. If not, it asks each
 			// other card in the new formation whether it has a bond with the moved card, and stops
 			// at the first match.
-			flag = spiritsInfo2.CheckLoveActive();
+			loveActivated = movedCard.CheckLoveActive();
 		}
-		if (!flag && spiritsMatrix != null)
+		if (!loveActivated && spiritsMatrix != null)
 		{
 			for (int i = 0; i < spiritsMatrix.spiritsIDs.Length; i++)
 			{
-				int num = spiritsMatrix.spiritsIDs[i];
-				if (num >= 0 && num != packet.spiritsID && SpiritsData.spiritsMap.ContainsKey(num))
+				int otherCardId = spiritsMatrix.spiritsIDs[i];
+				if (otherCardId >= 0 && otherCardId != packet.spiritsID && SpiritsData.spiritsMap.ContainsKey(otherCardId))
 				{
-					SpiritsInfo spiritsInfo3 = SpiritsData.spiritsMap[num];
-					if (spiritsInfo3.CheckTargetLoveActive(packet.spiritsID))
+					SpiritsInfo otherCard = SpiritsData.spiritsMap[otherCardId];
+					if (otherCard.CheckTargetLoveActive(packet.spiritsID))
 					{
-						flag = true;
+						loveActivated = true;
 						break;
 					}
 				}
 			}
 		}
-		if (flag && null != EffectCameraLogic.Instance())
+		if (loveActivated && null != EffectCameraLogic.Instance())
 		{
-			// 198 and 205 are LoveActiveSoundID and LoveActiveEffectID. They play only when the
-			// effect camera exists.
-			GameManager.SoundManager.PlaySoundEffect(198, 1f);
-			EffectCameraLogic.Instance().PlaySceneEffect(205);
+			// The bond sound and effect play only when the effect camera exists.
+			GameManager.SoundManager.PlaySoundEffect(SpiritsData.LoveActiveSoundID, 1f);
+			EffectCameraLogic.Instance().PlaySceneEffect(SpiritsData.LoveActiveEffectID);
 		}
 		PowerUpLogic.WaitValueChange();
 		if (UIControllerBase<SpiritsController>.Instance() != null)
@@ -457,8 +454,8 @@ public class SpiritsData
 		int spiritsLevelRetDotTipDay = PlayerPreferenceData.SpiritsLevelRetDotTipDay;
 		// When the stored day equals today's day number, the tip is hidden for the rest of the
 		// day.
-		int num = Utils.DateToNumeralDay(System.DateTime.Now);
-		if (spiritsLevelRetDotTipDay == num)
+		int today = Utils.DateToNumeralDay(System.DateTime.Now);
+		if (spiritsLevelRetDotTipDay == today)
 		{
 			return false;
 		}
@@ -493,8 +490,8 @@ public class SpiritsData
 			return false;
 		}
 		int spiritsMatrixUnlockTipDay = PlayerPreferenceData.SpiritsMatrixUnlockTipDay;
-		int num = Utils.DateToNumeralDay(System.DateTime.Now);
-		if (spiritsMatrixUnlockTipDay == num)
+		int today = Utils.DateToNumeralDay(System.DateTime.Now);
+		if (spiritsMatrixUnlockTipDay == today)
 		{
 			return false;
 		}
@@ -514,8 +511,8 @@ public class SpiritsData
 			return false;
 		}
 		int spiritsTipDay = PlayerPreferenceData.SpiritsTipDay;
-		int num = Utils.DateToNumeralDay(System.DateTime.Now);
-		if (spiritsTipDay == num)
+		int today = Utils.DateToNumeralDay(System.DateTime.Now);
+		if (spiritsTipDay == today)
 		{
 			return false;
 		}
@@ -586,11 +583,11 @@ public class SpiritsData
 		}
 		else
 		{
-			SpiritsInfo spiritsInfo = SpiritsData.spiritsMap[targetID];
-			SpiritsInfo spiritsInfo2 = SpiritsData.spiritsMap[spiritsID];
+			SpiritsInfo targetCard = SpiritsData.spiritsMap[targetID];
+			SpiritsInfo card = SpiritsData.spiritsMap[spiritsID];
 			// The bond counts as active only when both cards are owned and placed in the same
 			// formation, and that formation is active.
-			if (!spiritsInfo2.isOwned || !spiritsInfo.isOwned || spiritsInfo2.matrixID < 0 || spiritsInfo2.matrixID != spiritsInfo.matrixID || !SpiritsData.activeMatrixIDList.Contains(spiritsInfo2.matrixID))
+			if (!card.isOwned || !targetCard.isOwned || card.matrixID < 0 || card.matrixID != targetCard.matrixID || !SpiritsData.activeMatrixIDList.Contains(card.matrixID))
 			{
 				result = false;
 			}
@@ -635,80 +632,80 @@ public class SpiritsData
 
 	public static float GetMatrixCombatValue(int matrixID)
 	{
-		float num = 0f;
+		float combatValue = 0f;
 		Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.MainPlayer;
 		if (null == mainPlayer)
 		{
-			return num;
+			return combatValue;
 		}
 		if (!SpiritsData.activeMatrixIDList.Contains(matrixID) || matrixID < 0)
 		{
-			return num;
+			return combatValue;
 		}
 		if (!SpiritsData.matrixMap.ContainsKey(matrixID))
 		{
-			return num;
+			return combatValue;
 		}
 		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
-			return num;
+			return combatValue;
 		}
 		SpiritsMatrix spiritsMatrix = SpiritsData.matrixMap[matrixID];
 		// Starts at 12 so the tier lookup gives the top tier (5) when every slot holds a card of
 		// level 12 or more. The lowest orgLevel among the slotted cards wins: levels 4, 7 and 10
 		// give a minimum of 4, which is tier 2.
-		int num2 = 12;
-		float num3 = 0f;
+		int lowestCardLevel = 12;
+		float cardsValue = 0f;
 		// The formation's own attributes count only when every slot up to spiritsCount holds an
-		// owned card. Each owned card's value is added to num3 either way.
-		bool flag = true;
+		// owned card. Each owned card's value is added to cardsValue either way.
+		bool matrixComplete = true;
 		for (int i = 0; i < spiritsMatrix.spiritsCount; i++)
 		{
 			if (i < spiritsMatrix.spiritsIDs.Length)
 			{
-				int num4 = spiritsMatrix.spiritsIDs[i];
+				int cardId = spiritsMatrix.spiritsIDs[i];
 				SpiritsInfo spiritsInfo = null;
-				if (SpiritsData.spiritsMap.ContainsKey(num4))
+				if (SpiritsData.spiritsMap.ContainsKey(cardId))
 				{
-					spiritsInfo = SpiritsData.spiritsMap[num4];
+					spiritsInfo = SpiritsData.spiritsMap[cardId];
 				}
 				if (spiritsInfo != null && spiritsInfo.isOwned)
 				{
-					if (spiritsInfo.orgLevel < num2)
+					if (spiritsInfo.orgLevel < lowestCardLevel)
 					{
-						num2 = spiritsInfo.orgLevel;
+						lowestCardLevel = spiritsInfo.orgLevel;
 					}
-					num3 += spiritsInfo.GetCombatValue();
+					cardsValue += spiritsInfo.GetCombatValue();
 				}
 				else
 				{
 					// An empty slot, an unknown id or an unowned card turns off the formation
 					// bonus but keeps the other cards' values.
-					flag = false;
+					matrixComplete = false;
 				}
 			}
 			else
 			{
-				flag = false;
+				matrixComplete = false;
 			}
 		}
-		if (flag)
+		if (matrixComplete)
 		{
-			int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(num2);
-			int num5 = 0;
+			int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(lowestCardLevel);
+			int attrIndex = 0;
 			// Stops at the tier count or at the table's attribute count, whichever is smaller, so
 			// a tier above the table length cannot read past it.
-			while (num5 < matrixAttrByLevel && num5 < spiritsMatrixByID.getAttrTypeCount())
+			while (attrIndex < matrixAttrByLevel && attrIndex < spiritsMatrixByID.getAttrTypeCount())
 			{
-				num += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(spiritsMatrixByID.GetAttrTypebyIndex(num5), spiritsMatrix.GetAttrValue(num5), mainPlayer.Profession);
-				num5++;
+				combatValue += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(spiritsMatrixByID.GetAttrTypebyIndex(attrIndex), spiritsMatrix.GetAttrValue(attrIndex), mainPlayer.Profession);
+				attrIndex++;
 			}
 		}
 		// Card values are added after the bonus, so an incomplete formation still reports the sum
 		// of its cards.
-		num += num3;
-		return num;
+		combatValue += cardsValue;
+		return combatValue;
 	}
 
 	public static System.Collections.Generic.Dictionary<int, int> GetMatrixCombatAttrList(int matrixID)
@@ -733,23 +730,23 @@ public class SpiritsData
 			return dictionary;
 		}
 		SpiritsMatrix spiritsMatrix = SpiritsData.matrixMap[matrixID];
-		int num = 12;
-		bool flag = true;
+		int lowestCardLevel = 12;
+		bool matrixComplete = true;
 		for (int i = 0; i < spiritsMatrix.spiritsCount; i++)
 		{
 			if (i < spiritsMatrix.spiritsIDs.Length)
 			{
-				int num2 = spiritsMatrix.spiritsIDs[i];
+				int cardId = spiritsMatrix.spiritsIDs[i];
 				SpiritsInfo spiritsInfo = null;
-				if (SpiritsData.spiritsMap.ContainsKey(num2))
+				if (SpiritsData.spiritsMap.ContainsKey(cardId))
 				{
-					spiritsInfo = SpiritsData.spiritsMap[num2];
+					spiritsInfo = SpiritsData.spiritsMap[cardId];
 				}
 				if (spiritsInfo != null && spiritsInfo.isOwned)
 				{
-					if (spiritsInfo.orgLevel < num)
+					if (spiritsInfo.orgLevel < lowestCardLevel)
 					{
-						num = spiritsInfo.orgLevel;
+						lowestCardLevel = spiritsInfo.orgLevel;
 					}
 					System.Collections.Generic.Dictionary<int, int> combatAttrList = spiritsInfo.GetCombatAttrList();
 					System.Collections.Generic.Dictionary<int, int>.Enumerator enumerator = combatAttrList.GetEnumerator();
@@ -767,28 +764,28 @@ public class SpiritsData
 				}
 				else
 				{
-					flag = false;
+					matrixComplete = false;
 				}
 			}
 			else
 			{
-				flag = false;
+				matrixComplete = false;
 			}
 		}
-		if (flag)
+		if (matrixComplete)
 		{
-			int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(num);
+			int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(lowestCardLevel);
 			for (int j = 0; j < matrixAttrByLevel && j < spiritsMatrixByID.getAttrTypeCount(); j++)
 			{
-				int num3 = spiritsMatrixByID.GetAttrTypebyIndex(j);
+				int attrType = spiritsMatrixByID.GetAttrTypebyIndex(j);
 				int attrValue = spiritsMatrix.GetAttrValue(j);
-				if (!dictionary.ContainsKey(num3))
+				if (!dictionary.ContainsKey(attrType))
 				{
-					dictionary.Add(num3, attrValue);
+					dictionary.Add(attrType, attrValue);
 				}
 				else
 				{
-					dictionary[num3] += attrValue;
+					dictionary[attrType] += attrValue;
 				}
 			}
 		}
@@ -802,43 +799,43 @@ public class SpiritsData
 	/// </summary>
 	public static int GetMatrixCombatValue(int matrixID, System.Collections.Generic.List<ProtobufPacket.OtherPlayerSpiritsData> spiritsDataList, System.Collections.Generic.List<int> matrixAttrLevels, int profession)
 	{
-		float num = 0f;
+		float combatValue = 0f;
 		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
 			return 0;
 		}
-		int num2 = 12;
-		float num3 = 0f;
-		bool flag = true;
+		int lowestCardLevel = 12;
+		float cardsValue = 0f;
+		bool matrixComplete = true;
 		for (int i = 0; i < spiritsMatrixByID.SpiritsCount; i++)
 		{
 			if (i < spiritsDataList.Count)
 			{
 				int id = spiritsDataList[i].id;
-				if (spiritsDataList[i].level < num2)
+				if (spiritsDataList[i].level < lowestCardLevel)
 				{
-					num2 = spiritsDataList[i].level;
+					lowestCardLevel = spiritsDataList[i].level;
 				}
-				num3 += SpiritsInfo.GetCombatValue(spiritsDataList, profession, i);
+				cardsValue += SpiritsInfo.GetCombatValue(spiritsDataList, profession, i);
 			}
 			else
 			{
-				flag = false;
+				matrixComplete = false;
 			}
 		}
-		if (flag)
+		if (matrixComplete)
 		{
-			int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(num2);
-			int num4 = 0;
-			while (num4 < matrixAttrByLevel && num4 < spiritsMatrixByID.getAttrTypeCount())
+			int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(lowestCardLevel);
+			int attrIndex = 0;
+			while (attrIndex < matrixAttrByLevel && attrIndex < spiritsMatrixByID.getAttrTypeCount())
 			{
-				num += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(spiritsMatrixByID.GetAttrTypebyIndex(num4), SpiritsMatrix.GetAttrValue(matrixID, num4, matrixAttrLevels), profession);
-				num4++;
+				combatValue += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(spiritsMatrixByID.GetAttrTypebyIndex(attrIndex), SpiritsMatrix.GetAttrValue(matrixID, attrIndex, matrixAttrLevels), profession);
+				attrIndex++;
 			}
 		}
-		num += num3;
-		return (int)num;
+		combatValue += cardsValue;
+		return (int)combatValue;
 	}
 
 	/// <summary>
@@ -847,62 +844,62 @@ public class SpiritsData
 	/// </summary>
 	public static float GetMatrixCombatValueNoTrain(int matrixID)
 	{
-		float num = 0f;
+		float combatValue = 0f;
 		Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.MainPlayer;
 		if (null == mainPlayer)
 		{
-			return num;
+			return combatValue;
 		}
 		if (!SpiritsData.activeMatrixIDList.Contains(matrixID) || matrixID < 0)
 		{
-			return num;
+			return combatValue;
 		}
 		if (!SpiritsData.matrixMap.ContainsKey(matrixID))
 		{
-			return num;
+			return combatValue;
 		}
 		Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 		if (spiritsMatrixByID == null)
 		{
-			return num;
+			return combatValue;
 		}
 		SpiritsMatrix spiritsMatrix = SpiritsData.matrixMap[matrixID];
-		int num2 = 12;
-		float num3 = 0f;
+		int lowestCardLevel = 12;
+		float cardsValue = 0f;
 		for (int i = 0; i < spiritsMatrix.spiritsCount; i++)
 		{
 			if (i < spiritsMatrix.spiritsIDs.Length)
 			{
-				int num4 = spiritsMatrix.spiritsIDs[i];
+				int cardId = spiritsMatrix.spiritsIDs[i];
 				SpiritsInfo spiritsInfo = null;
-				if (SpiritsData.spiritsMap.ContainsKey(num4))
+				if (SpiritsData.spiritsMap.ContainsKey(cardId))
 				{
-					spiritsInfo = SpiritsData.spiritsMap[num4];
+					spiritsInfo = SpiritsData.spiritsMap[cardId];
 				}
 				if (spiritsInfo != null && spiritsInfo.isOwned)
 				{
-					if (spiritsInfo.orgLevel < num2)
+					if (spiritsInfo.orgLevel < lowestCardLevel)
 					{
-						num2 = spiritsInfo.orgLevel;
+						lowestCardLevel = spiritsInfo.orgLevel;
 					}
-					num3 += spiritsInfo.GetCombatValueNoTrain();
+					cardsValue += spiritsInfo.GetCombatValueNoTrain();
 				}
 			}
 		}
-		num += num3;
-		return num;
+		combatValue += cardsValue;
+		return combatValue;
 	}
 
 	public static float GetTotalCombatValue()
 	{
-		float num = 0f;
+		float combatValue = 0f;
 		System.Collections.Generic.Dictionary<int, SpiritsInfo>.ValueCollection.Enumerator enumerator = SpiritsData.spiritsMap.Values.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			SpiritsInfo current = enumerator.Current;
 			if (current.isOwned)
 			{
-				num += current.GetCombatValue();
+				combatValue += current.GetCombatValue();
 			}
 		}
 		// Owned card values are summed before this check, so with no main player only the card
@@ -910,71 +907,71 @@ public class SpiritsData
 		Games.LogicObj.Obj_MainPlayer mainPlayer = ObjManager.MainPlayer;
 		if (null == mainPlayer)
 		{
-			return num;
+			return combatValue;
 		}
-		System.Collections.Generic.List<int>.Enumerator enumerator2 = SpiritsData.activeMatrixIDList.GetEnumerator();
-		while (enumerator2.MoveNext())
+		System.Collections.Generic.List<int>.Enumerator matrixEnumerator = SpiritsData.activeMatrixIDList.GetEnumerator();
+		while (matrixEnumerator.MoveNext())
 		{
-			int current2 = enumerator2.Current;
-			if (!SpiritsData.matrixMap.ContainsKey(current2))
+			int matrixID = matrixEnumerator.Current;
+			if (!SpiritsData.matrixMap.ContainsKey(matrixID))
 			{
 				continue;
 			}
-			Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(current2, 0);
+			Games.Table.Tab_SpiritsMatrix spiritsMatrixByID = Games.Table.TableManager.GetSpiritsMatrixByID(matrixID, 0);
 			if (spiritsMatrixByID == null)
 			{
 				continue;
 			}
-			SpiritsMatrix spiritsMatrix = SpiritsData.matrixMap[current2];
-			int num2 = 12;
-			bool flag = true;
+			SpiritsMatrix spiritsMatrix = SpiritsData.matrixMap[matrixID];
+			int lowestCardLevel = 12;
+			bool matrixComplete = true;
 			for (int i = 0; i < spiritsMatrix.spiritsCount; i++)
 			{
 				if (i < spiritsMatrix.spiritsIDs.Length)
 				{
-					int num3 = spiritsMatrix.spiritsIDs[i];
+					int cardId = spiritsMatrix.spiritsIDs[i];
 					SpiritsInfo spiritsInfo = null;
-					if (SpiritsData.spiritsMap.ContainsKey(num3))
+					if (SpiritsData.spiritsMap.ContainsKey(cardId))
 					{
-						spiritsInfo = SpiritsData.spiritsMap[num3];
+						spiritsInfo = SpiritsData.spiritsMap[cardId];
 					}
 					if (spiritsInfo != null && spiritsInfo.isOwned)
 					{
-						if (spiritsInfo.orgLevel < num2)
+						if (spiritsInfo.orgLevel < lowestCardLevel)
 						{
-							num2 = spiritsInfo.orgLevel;
+							lowestCardLevel = spiritsInfo.orgLevel;
 						}
 					}
 					else
 					{
-						flag = false;
+						matrixComplete = false;
 					}
 				}
 				else
 				{
-					flag = false;
+					matrixComplete = false;
 				}
 			}
 			// As in GetMatrixCombatValue, the bonus for each active formation needs every slot
 			// filled by an owned card. Card values are not added again here because the first loop
 			// already counted every owned card.
-			if (flag)
+			if (matrixComplete)
 			{
-				int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(num2);
-				int num4 = 0;
-				while (num4 < matrixAttrByLevel && num4 < spiritsMatrixByID.getAttrTypeCount())
+				int matrixAttrByLevel = SpiritsData.GetMatrixAttrByLevel(lowestCardLevel);
+				int attrIndex = 0;
+				while (attrIndex < matrixAttrByLevel && attrIndex < spiritsMatrixByID.getAttrTypeCount())
 				{
-					num += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(spiritsMatrixByID.GetAttrTypebyIndex(num4), spiritsMatrix.GetAttrValue(num4), mainPlayer.Profession);
-					num4++;
+					combatValue += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(spiritsMatrixByID.GetAttrTypebyIndex(attrIndex), spiritsMatrix.GetAttrValue(attrIndex), mainPlayer.Profession);
+					attrIndex++;
 				}
 			}
 		}
-		return num;
+		return combatValue;
 	}
 
 	public static float GetSpiritsListCombatValue(System.Collections.Generic.List<int> spiritsList)
 	{
-		float num = 0f;
+		float combatValue = 0f;
 		System.Collections.Generic.List<int>.Enumerator enumerator = spiritsList.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
@@ -1002,7 +999,7 @@ public class SpiritsData
 					continue;
 				}
 				int attrValuebyIndex = spiritsAttrLevelupByID.GetAttrValuebyIndex(level);
-				num += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(attrTypebyIndex, attrValuebyIndex);
+				combatValue += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(attrTypebyIndex, attrValuebyIndex);
 			}
 			for (i = 0; i < spiritsByID.getAffectionConditonValueCount() && i < spiritsByID.getAffectionGainsTypeCount() && i < spiritsByID.getAffectionGainsValueCount(); i++)
 			{
@@ -1013,11 +1010,11 @@ public class SpiritsData
 				{
 					int affectionGainsTypebyIndex = spiritsByID.GetAffectionGainsTypebyIndex(i);
 					int affectionGainsValuebyIndex = spiritsByID.GetAffectionGainsValuebyIndex(i);
-					num += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(affectionGainsTypebyIndex, affectionGainsValuebyIndex);
+					combatValue += Games.LogicObj.Obj_Char.CalculateCombatValueByAttrType(affectionGainsTypebyIndex, affectionGainsValuebyIndex);
 				}
 			}
 		}
-		return num;
+		return combatValue;
 	}
 
 	public static float GetTotalTrainCombatValue()
@@ -1026,17 +1023,17 @@ public class SpiritsData
 		{
 			return 0f;
 		}
-		float num = 0f;
+		float combatValue = 0f;
 		System.Collections.Generic.Dictionary<int, SpiritsInfo>.ValueCollection.Enumerator enumerator = SpiritsData.spiritsMap.Values.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
 			SpiritsInfo current = enumerator.Current;
 			if (current.isOwned)
 			{
-				num += current.GetCombatValueCurTrain();
+				combatValue += current.GetCombatValueCurTrain();
 			}
 		}
-		return num;
+		return combatValue;
 	}
 
 	public static int GetTotalTrainNum()
@@ -1045,7 +1042,7 @@ public class SpiritsData
 		{
 			return 0;
 		}
-		int num = 0;
+		int trainedCount = 0;
 		System.Collections.Generic.Dictionary<int, SpiritsInfo>.ValueCollection.Enumerator enumerator = SpiritsData.spiritsMap.Values.GetEnumerator();
 		while (enumerator.MoveNext())
 		{
@@ -1055,11 +1052,11 @@ public class SpiritsData
 				// A card counts as trained when it has any extra attribute or extra bond.
 				if (current.additionAttrList.Count > 0 || current.additionLoveList.Count > 0)
 				{
-					num++;
+					trainedCount++;
 				}
 			}
 		}
-		return num;
+		return trainedCount;
 	}
 
 	public static void ReleaseSpiritsCache()
@@ -1099,9 +1096,9 @@ public class SpiritsData
 		{
 			// The asset name inside the bundle is the last path segment: "ui\\cards\\abc" becomes
 			// "abc".
-			string text = filePath.Replace('\\', '/');
-			int num = text.LastIndexOf('/');
-			string name = text.Substring(num + 1);
+			string slashPath = filePath.Replace('\\', '/');
+			int lastSlash = slashPath.LastIndexOf('/');
+			string name = slashPath.Substring(lastSlash + 1);
 			UnityEngine.AssetBundle assetBundle = UnityEngine.AssetBundle.LoadFromFile(path);
 			if (null != assetBundle)
 			{
@@ -1137,36 +1134,36 @@ public class SpiritsData
 		// A copy per widget keeps one card's textures from showing on every widget that uses the
 		// shared material.
 		targetTex.material = (UnityEngine.Object.Instantiate(material) as UnityEngine.Material);
-		UnityEngine.Texture2D texture2D = null;
-		UnityEngine.Texture2D texture2D2 = null;
+		UnityEngine.Texture2D cardTexture = null;
+		UnityEngine.Texture2D maskTexture = null;
 		if (SpiritsData.m_spiritsTexCache.ContainsKey(texPath))
 		{
-			texture2D = SpiritsData.m_spiritsTexCache[texPath];
+			cardTexture = SpiritsData.m_spiritsTexCache[texPath];
 		}
 		if (SpiritsData.m_spiritsTexCache.ContainsKey(maskPath))
 		{
-			texture2D2 = SpiritsData.m_spiritsTexCache[maskPath];
+			maskTexture = SpiritsData.m_spiritsTexCache[maskPath];
 		}
-		if (null == texture2D)
+		if (null == cardTexture)
 		{
-			string path = string.Concat(new string[]
+			string cardBundlePath = string.Concat(new string[]
 			{
 				AssetManager.ResDownloadPath,
 				"/ui/",
 				texPath.ToLower(),
 				".data"
 			});
-			if (System.IO.File.Exists(path))
+			if (System.IO.File.Exists(cardBundlePath))
 			{
-				string text = texPath.Replace('\\', '/');
-				int num = text.LastIndexOf('/');
-				string name = text.Substring(num + 1);
-				UnityEngine.AssetBundle assetBundle = UnityEngine.AssetBundle.LoadFromFile(path);
-				if (null != assetBundle)
+				string cardSlashPath = texPath.Replace('\\', '/');
+				int cardLastSlash = cardSlashPath.LastIndexOf('/');
+				string cardName = cardSlashPath.Substring(cardLastSlash + 1);
+				UnityEngine.AssetBundle cardBundle = UnityEngine.AssetBundle.LoadFromFile(cardBundlePath);
+				if (null != cardBundle)
 				{
-					texture2D = (assetBundle.LoadAsset(name) as UnityEngine.Texture2D);
-					SpiritsData.m_spiritsTexCache.Add(texPath, texture2D);
-					assetBundle.Unload(false);
+					cardTexture = (cardBundle.LoadAsset(cardName) as UnityEngine.Texture2D);
+					SpiritsData.m_spiritsTexCache.Add(texPath, cardTexture);
+					cardBundle.Unload(false);
 				}
 				else
 				{
@@ -1175,29 +1172,29 @@ public class SpiritsData
 			}
 			else
 			{
-				texture2D = (UnityEngine.Resources.Load(texPath) as UnityEngine.Texture2D);
+				cardTexture = (UnityEngine.Resources.Load(texPath) as UnityEngine.Texture2D);
 			}
 		}
-		if (null == texture2D2)
+		if (null == maskTexture)
 		{
-			string path2 = string.Concat(new string[]
+			string maskBundlePath = string.Concat(new string[]
 			{
 				AssetManager.ResDownloadPath,
 				"/ui/",
 				maskPath.ToLower(),
 				".data"
 			});
-			if (System.IO.File.Exists(path2))
+			if (System.IO.File.Exists(maskBundlePath))
 			{
-				string text2 = maskPath.Replace('\\', '/');
-				int num2 = text2.LastIndexOf('/');
-				string name2 = text2.Substring(num2 + 1);
-				UnityEngine.AssetBundle assetBundle2 = UnityEngine.AssetBundle.LoadFromFile(path2);
-				if (null != assetBundle2)
+				string maskSlashPath = maskPath.Replace('\\', '/');
+				int maskLastSlash = maskSlashPath.LastIndexOf('/');
+				string maskName = maskSlashPath.Substring(maskLastSlash + 1);
+				UnityEngine.AssetBundle maskBundle = UnityEngine.AssetBundle.LoadFromFile(maskBundlePath);
+				if (null != maskBundle)
 				{
-					texture2D2 = (assetBundle2.LoadAsset(name2) as UnityEngine.Texture2D);
-					SpiritsData.m_spiritsTexCache.Add(maskPath, texture2D2);
-					assetBundle2.Unload(false);
+					maskTexture = (maskBundle.LoadAsset(maskName) as UnityEngine.Texture2D);
+					SpiritsData.m_spiritsTexCache.Add(maskPath, maskTexture);
+					maskBundle.Unload(false);
 				}
 				else
 				{
@@ -1206,11 +1203,11 @@ public class SpiritsData
 			}
 			else
 			{
-				texture2D2 = (UnityEngine.Resources.Load(maskPath) as UnityEngine.Texture2D);
+				maskTexture = (UnityEngine.Resources.Load(maskPath) as UnityEngine.Texture2D);
 			}
 		}
-		targetTex.material.SetTexture("_MainTex", texture2D);
+		targetTex.material.SetTexture("_MainTex", cardTexture);
 		// The property names must match the SpiritsCard shader as spelled, including "_Msak".
-		targetTex.material.SetTexture("_Msak", texture2D2);
+		targetTex.material.SetTexture("_Msak", maskTexture);
 	}
 }
