@@ -637,8 +637,8 @@ namespace Games.Scene
 							// Time of day is packed as hours * 100 + minutes, so 14:35 becomes
 							// 1435; the begin and end values are compared in the same form and
 							// both ends are inclusive.
-							int num = serverDateTime.Hour * 100 + serverDateTime.Minute;
-							if (num >= sceneRuleByID.IgnorePKValueBeginTimeDay && num <= sceneRuleByID.IgnorePKValueEndTimeDay)
+							int timeOfDay = serverDateTime.Hour * 100 + serverDateTime.Minute;
+							if (timeOfDay >= sceneRuleByID.IgnorePKValueBeginTimeDay && timeOfDay <= sceneRuleByID.IgnorePKValueEndTimeDay)
 							{
 								return false;
 							}
@@ -687,14 +687,13 @@ namespace Games.Scene
 			// hidden stay as they are.
 			if (Display.DeviceClassify == GlobeDefine.DEVICE_CLASSIFY.LOW || Display.DeviceClassify == GlobeDefine.DEVICE_CLASSIFY.MIDDLE)
 			{
-				GameObject[] array = UnityEngine.Object.FindObjectsOfType(typeof(GameObject)) as GameObject[];
-				GameObject[] array2 = array;
-				for (int i = 0; i < array2.Length; i++)
+				GameObject[] activeObjects = UnityEngine.Object.FindObjectsOfType(typeof(GameObject)) as GameObject[];
+				for (int i = 0; i < activeObjects.Length; i++)
 				{
-					GameObject gameObject = array2[i];
+					GameObject gameObject = activeObjects[i];
 					if (null != gameObject)
 					{
-						if (gameObject.layer == 8 || gameObject.layer == 24)
+						if (gameObject.layer == (int)GlobeDefine.EditorLayer.SCENECULL_NEAR || gameObject.layer == (int)GlobeDefine.EditorLayer.SCENEGRASS)
 						{
 							gameObject.SetActive(false);
 						}
@@ -862,10 +861,10 @@ namespace Games.Scene
 			{
 				LogModule.WarningLog("can not find UICamera in curscene");
 			}
-			GameObject gameObject2 = GameObject.Find("Camera-HeadInfo");
-			if (null != gameObject2)
+			GameObject headInfoCameraObj = GameObject.Find("Camera-HeadInfo");
+			if (null != headInfoCameraObj)
 			{
-				this.m_HeadInfoCamera = gameObject2.GetComponent<Camera>();
+				this.m_HeadInfoCamera = headInfoCameraObj.GetComponent<Camera>();
 			}
 			this.m_SceneRoot = GameObject.Find("Scene");
 			if (null == this.m_SceneRoot)
@@ -876,14 +875,14 @@ namespace Games.Scene
 			{
 				this.SetLightMapStateByDevice();
 			}
-			GameObject gameObject3 = GameObject.Find("NameBoardRoot");
-			if (gameObject3 == null)
+			GameObject nameBoardRoot = GameObject.Find("NameBoardRoot");
+			if (nameBoardRoot == null)
 			{
-				gameObject3 = AssetManager.LoadObjAndBindToParent("Prefab/Pool/NameBoardRoot", this.m_UIRoot.transform, "NameBoardRoot");
+				nameBoardRoot = AssetManager.LoadObjAndBindToParent("Prefab/Pool/NameBoardRoot", this.m_UIRoot.transform, "NameBoardRoot");
 			}
-			if (null != gameObject3)
+			if (null != nameBoardRoot)
 			{
-				this.m_NameBoardRoot = gameObject3.transform;
+				this.m_NameBoardRoot = nameBoardRoot.transform;
 			}
 			if (this.m_NameBoardPool == null)
 			{
@@ -895,15 +894,15 @@ namespace Games.Scene
 			{
 				this.m_NameBoardPool.ClearAllPool();
 			}
-			GameObject gameObject4 = GameObject.Find("TeleportNameBoardRoot");
-			if (gameObject4 == null && null != this.m_UIRoot)
+			GameObject teleportNameBoardRoot = GameObject.Find("TeleportNameBoardRoot");
+			if (teleportNameBoardRoot == null && null != this.m_UIRoot)
 			{
-				gameObject4 = AssetManager.LoadObjAndBindToParent("Prefab/Pool/NameBoardRoot", this.m_UIRoot.transform, "TeleportNameBoardRoot");
+				teleportNameBoardRoot = AssetManager.LoadObjAndBindToParent("Prefab/Pool/NameBoardRoot", this.m_UIRoot.transform, "TeleportNameBoardRoot");
 			}
-			if (null != gameObject4)
+			if (null != teleportNameBoardRoot)
 			{
-				this.m_TeleportNameBoardRoot = gameObject4.transform;
-				UIPanel component = gameObject4.GetComponent<UIPanel>();
+				this.m_TeleportNameBoardRoot = teleportNameBoardRoot.transform;
+				UIPanel component = teleportNameBoardRoot.GetComponent<UIPanel>();
 				if (null != component)
 				{
 					// Raising the depth by one draws teleport name boards above the regular name
@@ -911,70 +910,70 @@ namespace Games.Scene
 					component.depth++;
 				}
 			}
-			GameObject gameObject5 = GameObject.Find("DamageBoardRoot");
-			if (gameObject5 == null)
+			GameObject damageBoardRoot = GameObject.Find("DamageBoardRoot");
+			if (damageBoardRoot == null)
 			{
 				// Damage boards hang under this component and are scaled to 0.015, so UI-sized
 				// labels can sit in world space.
-				gameObject5 = AssetManager.LoadObjAndBindToParent("Prefab/Pool/DamageBoardRoot", base.transform, "DamageBoardRoot");
-				if (gameObject5 != null)
+				damageBoardRoot = AssetManager.LoadObjAndBindToParent("Prefab/Pool/DamageBoardRoot", base.transform, "DamageBoardRoot");
+				if (damageBoardRoot != null)
 				{
-					gameObject5.transform.localScale = new Vector3(0.015f, 0.015f, 0.015f);
+					damageBoardRoot.transform.localScale = new Vector3(0.015f, 0.015f, 0.015f);
 				}
 			}
-			if (null != gameObject5)
+			if (null != damageBoardRoot)
 			{
-				this.m_DamageBoardRoot = gameObject5.transform;
+				this.m_DamageBoardRoot = damageBoardRoot.transform;
 			}
-			this.m_DamageBoardManager = Utils.TryAddComponent<DamageBoardManager>(gameObject5);
-			GameObject gameObject6 = GameObject.Find("DropItemBoardRoot");
-			if (gameObject6 == null)
+			this.m_DamageBoardManager = Utils.TryAddComponent<DamageBoardManager>(damageBoardRoot);
+			GameObject dropItemBoardRoot = GameObject.Find("DropItemBoardRoot");
+			if (dropItemBoardRoot == null)
 			{
-				gameObject6 = AssetManager.LoadObjAndBindToParent("Prefab/Pool/DropItemBoardRoot", base.transform, "DropItemBoardRoot");
+				dropItemBoardRoot = AssetManager.LoadObjAndBindToParent("Prefab/Pool/DropItemBoardRoot", base.transform, "DropItemBoardRoot");
 			}
 			// Assumes the drop-item root either exists or loads; a failed load throws here.
-			this.m_DropItemBoardRoot = gameObject6.transform;
-			GameObject gameObject7 = GameObject.Find("CharRoot");
-			if (gameObject7 == null)
+			this.m_DropItemBoardRoot = dropItemBoardRoot.transform;
+			GameObject charRoot = GameObject.Find("CharRoot");
+			if (charRoot == null)
 			{
-				gameObject7 = new GameObject("CharRoot");
-				gameObject7.transform.parent = base.transform;
+				charRoot = new GameObject("CharRoot");
+				charRoot.transform.parent = base.transform;
 			}
-			this.m_charRoot = gameObject7.transform;
-			GameObject gameObject8 = GameObject.Find("TeleportRoot");
-			if (gameObject8 == null)
+			this.m_charRoot = charRoot.transform;
+			GameObject teleportRoot = GameObject.Find("TeleportRoot");
+			if (teleportRoot == null)
 			{
-				gameObject8 = new GameObject("TeleportRoot");
-				gameObject8.transform.parent = base.transform;
+				teleportRoot = new GameObject("TeleportRoot");
+				teleportRoot.transform.parent = base.transform;
 			}
-			this.m_TeleportRoot = gameObject8.transform;
+			this.m_TeleportRoot = teleportRoot.transform;
 			this.LoadSceneTeleport(GameManager.RunningScene);
-			GameObject gameObject9 = GameObject.Find("FakeObjRoot");
-			if (gameObject9 == null && null != GameSceneLogic.Instance())
+			GameObject fakeObjRoot = GameObject.Find("FakeObjRoot");
+			if (fakeObjRoot == null && null != GameSceneLogic.Instance())
 			{
-				gameObject9 = GameSceneLogic.Instance().CreateFakeObjRoot();
+				fakeObjRoot = GameSceneLogic.Instance().CreateFakeObjRoot();
 			}
-			if (null != gameObject9)
+			if (null != fakeObjRoot)
 			{
 				// The fake-object root is parked at (300, 300, 300), away from normal scene
 				// content, so its models and camera are kept apart.
-				gameObject9.transform.localPosition = new Vector3(300f, 300f, 300f);
-				this.m_FakeObjRoot = gameObject9.transform;
+				fakeObjRoot.transform.localPosition = new Vector3(300f, 300f, 300f);
+				this.m_FakeObjRoot = fakeObjRoot.transform;
 				this.m_FakeCamera = this.m_FakeObjRoot.FindChild("Camera");
 				this.m_FakeObjModelRoot = this.m_FakeObjRoot.FindChild("ModelRoot");
 			}
-			GameObject gameObject10 = GameObject.Find("EffectCameraRoot");
-			if (gameObject10 == null)
+			GameObject effectCameraRoot = GameObject.Find("EffectCameraRoot");
+			if (effectCameraRoot == null)
 			{
 				AssetManager.LoadObjAndBindToParent("Prefab/Effect/EffectCameraRoot", base.transform, "EffectCameraRoot");
 			}
-			GameObject gameObject11 = GameObject.Find("PickItemsRoot");
-			if (gameObject11 == null)
+			GameObject pickItemsRoot = GameObject.Find("PickItemsRoot");
+			if (pickItemsRoot == null)
 			{
-				gameObject11 = new GameObject("PickItemsRoot");
-				gameObject11.transform.parent = base.transform;
+				pickItemsRoot = new GameObject("PickItemsRoot");
+				pickItemsRoot.transform.parent = base.transform;
 			}
-			this.m_PickItemsRoot = gameObject11.transform;
+			this.m_PickItemsRoot = pickItemsRoot.transform;
 			if (!GameManager.m_OnLineState)
 			{
 				GameManager.CurActiveScene = this;
@@ -993,12 +992,12 @@ namespace Games.Scene
 			// than the previous scene's height.
 			ActiveSceneLogic.MAX_FLY_HEIGHT = 0f;
 			ActiveSceneLogic.GetSceneMaxFlyHeight();
-			GameObject gameObject12 = GameObject.Find("CutsceneManager");
-			if (gameObject12 == null)
+			GameObject cutsceneManagerObj = GameObject.Find("CutsceneManager");
+			if (cutsceneManagerObj == null)
 			{
-				gameObject12 = AssetManager.LoadObjAndBindToParent("Prefab/Logic/CutsceneManager", base.transform, "CutsceneManager");
+				cutsceneManagerObj = AssetManager.LoadObjAndBindToParent("Prefab/Logic/CutsceneManager", base.transform, "CutsceneManager");
 			}
-			this.m_CutsceneManager = Utils.TryAddComponent<CutsceneManager>(gameObject12);
+			this.m_CutsceneManager = Utils.TryAddComponent<CutsceneManager>(cutsceneManagerObj);
 			this.m_TVRoot = GameObject.Find("TV");
 			if (this.m_TVRoot == null)
 			{
@@ -1067,13 +1066,13 @@ namespace Games.Scene
 		/// </summary>
 		public static Vector3 GetNavMeshNormalPosition(Vector3 orgPosition)
 		{
-			bool flag = false;
-			return ActiveSceneLogic.GetNavMeshPosition(orgPosition, ActiveSceneLogic.WALK_MASK, out flag);
+			bool hit = false;
+			return ActiveSceneLogic.GetNavMeshPosition(orgPosition, ActiveSceneLogic.WALK_MASK, out hit);
 		}
 		public static Vector3 GetNavMeshFlyPosition(Vector3 orgPosition)
 		{
-			bool flag = false;
-			return ActiveSceneLogic.GetNavMeshPosition(orgPosition, ActiveSceneLogic.FLY_MASK, out flag);
+			bool hit = false;
+			return ActiveSceneLogic.GetNavMeshPosition(orgPosition, ActiveSceneLogic.FLY_MASK, out hit);
 		}
 		/// <summary>
 		/// Probes upward one unit at a time, 100 times, from y = 0 to y = 100 at the given x/z. The
@@ -1087,12 +1086,12 @@ namespace Games.Scene
 			result.y = 0f;
 			for (int i = 100, j = 0; j < i; j++)
 			{
-				Vector3 orgPosition2 = result;
-				orgPosition2.y = (float)j;
-				Vector3 orgPosition3 = result;
-				orgPosition3.y = (float)(j + 1);
+				Vector3 rayStart = result;
+				rayStart.y = (float)j;
+				Vector3 rayEnd = result;
+				rayEnd.y = (float)(j + 1);
 				NavMeshHit navMeshHit;
-				NavMesh.Raycast(orgPosition2, orgPosition3, out navMeshHit, nMask);
+				NavMesh.Raycast(rayStart, rayEnd, out navMeshHit, nMask);
 				// The comparison is equality, not a bit test, so an area carrying extra mask bits
 				// besides nMask does not count as a hit.
 				if (navMeshHit.mask == nMask)
@@ -1102,12 +1101,12 @@ namespace Games.Scene
 					return result;
 				}
 			}
-			NavMeshHit navMeshHit2;
-			NavMesh.SamplePosition(orgPosition, out navMeshHit2, 100f, nMask);
-			if (navMeshHit2.mask == nMask)
+			NavMeshHit sampleHit;
+			NavMesh.SamplePosition(orgPosition, out sampleHit, 100f, nMask);
+			if (sampleHit.mask == nMask)
 			{
 				bHit = true;
-				result = navMeshHit2.position;
+				result = sampleHit.position;
 				return result;
 			}
 			bHit = false;
@@ -1145,8 +1144,8 @@ namespace Games.Scene
 		}
 		public static Vector3 GetTerrainPosition(Vector3 orgPosition)
 		{
-			bool flag = false;
-			return ActiveSceneLogic.GetTerrainPosition(orgPosition, out flag);
+			bool hit = false;
+			return ActiveSceneLogic.GetTerrainPosition(orgPosition, out hit);
 		}
 		public static float GetTerrainHeight(Vector3 pos)
 		{
@@ -1287,33 +1286,33 @@ namespace Games.Scene
 				// Children are copied into an array first, so destroying them cannot shift the
 				// indices being read. Destroy is deferred to the end of the frame, so childCount
 				// is still the old value during this call.
-				GameObject[] array = new GameObject[this.DropItemBoardRoot.childCount];
+				GameObject[] dropItemBoards = new GameObject[this.DropItemBoardRoot.childCount];
 				for (int i = 0; i < this.DropItemBoardRoot.childCount; i++)
 				{
-					array[i] = this.DropItemBoardRoot.GetChild(i).gameObject;
+					dropItemBoards[i] = this.DropItemBoardRoot.GetChild(i).gameObject;
 				}
-				for (int i = 0; i < array.Length; i++)
+				for (int i = 0; i < dropItemBoards.Length; i++)
 				{
-					GameObject gameObject = array[i];
-					if (null != gameObject)
+					GameObject dropItemBoard = dropItemBoards[i];
+					if (null != dropItemBoard)
 					{
-						UnityEngine.Object.Destroy(gameObject);
+						UnityEngine.Object.Destroy(dropItemBoard);
 					}
 				}
 			}
 			if (null != this.NameBoardRoot)
 			{
-				GameObject[] array2 = new GameObject[this.NameBoardRoot.childCount];
+				GameObject[] nameBoards = new GameObject[this.NameBoardRoot.childCount];
 				for (int i = 0; i < this.NameBoardRoot.childCount; i++)
 				{
-					array2[i] = this.NameBoardRoot.GetChild(i).gameObject;
+					nameBoards[i] = this.NameBoardRoot.GetChild(i).gameObject;
 				}
-				for (int i = 0; i < array2.Length; i++)
+				for (int i = 0; i < nameBoards.Length; i++)
 				{
-					GameObject gameObject2 = array2[i];
-					if (null != gameObject2)
+					GameObject nameBoard = nameBoards[i];
+					if (null != nameBoard)
 					{
-						UnityEngine.Object.Destroy(gameObject2);
+						UnityEngine.Object.Destroy(nameBoard);
 					}
 				}
 			}
@@ -1322,33 +1321,33 @@ namespace Games.Scene
 			this.NameBoardPool.ClearAllPool();
 			if (null != this.m_TeleportNameBoardRoot && this.m_TeleportNameBoardRoot.childCount > 0)
 			{
-				GameObject[] array3 = new GameObject[this.m_TeleportNameBoardRoot.childCount];
+				GameObject[] teleportNameBoards = new GameObject[this.m_TeleportNameBoardRoot.childCount];
 				for (int i = 0; i < this.m_TeleportNameBoardRoot.childCount; i++)
 				{
-					array3[i] = this.m_TeleportNameBoardRoot.GetChild(i).gameObject;
+					teleportNameBoards[i] = this.m_TeleportNameBoardRoot.GetChild(i).gameObject;
 				}
-				for (int i = 0; i < array3.Length; i++)
+				for (int i = 0; i < teleportNameBoards.Length; i++)
 				{
-					GameObject gameObject3 = array3[i];
-					if (null != gameObject3)
+					GameObject teleportNameBoard = teleportNameBoards[i];
+					if (null != teleportNameBoard)
 					{
-						UnityEngine.Object.Destroy(gameObject3);
+						UnityEngine.Object.Destroy(teleportNameBoard);
 					}
 				}
 			}
 			if (null != this.m_DamageBoardRoot)
 			{
-				GameObject[] array4 = new GameObject[this.m_DamageBoardRoot.childCount];
+				GameObject[] damageBoards = new GameObject[this.m_DamageBoardRoot.childCount];
 				for (int i = 0; i < this.m_DamageBoardRoot.childCount; i++)
 				{
-					array4[i] = this.m_DamageBoardRoot.GetChild(i).gameObject;
+					damageBoards[i] = this.m_DamageBoardRoot.GetChild(i).gameObject;
 				}
-				for (int i = 0; i < array4.Length; i++)
+				for (int i = 0; i < damageBoards.Length; i++)
 				{
-					GameObject gameObject4 = array4[i];
-					if (null != gameObject4)
+					GameObject damageBoard = damageBoards[i];
+					if (null != damageBoard)
 					{
-						UnityEngine.Object.Destroy(gameObject4);
+						UnityEngine.Object.Destroy(damageBoard);
 					}
 				}
 			}
@@ -1373,10 +1372,10 @@ namespace Games.Scene
 					{
 						for (int j = 0; j < child.childCount; j++)
 						{
-							Transform child2 = child.GetChild(j);
-							if (!(null == child2))
+							Transform grandChild = child.GetChild(j);
+							if (!(null == grandChild))
 							{
-								GameObject gameObject = child2.gameObject;
+								GameObject gameObject = grandChild.gameObject;
 								if (null != gameObject)
 								{
 									// Lightmaps are cleared only on low devices and only under
@@ -1827,9 +1826,9 @@ namespace Games.Scene
 			// the running one.
 			foreach (KeyValuePair<int, List<Tab_Teleport>> current in TableManager.GetTeleport())
 			{
-				foreach (Tab_Teleport current2 in current.Value)
+				foreach (Tab_Teleport teleport in current.Value)
 				{
-					this.CreateTeleport(current2);
+					this.CreateTeleport(teleport);
 				}
 			}
 			this.CreateTeleportFeiTian();
