@@ -240,16 +240,16 @@ public class PowerUpTips_SpiritsMatrixLogic : MonoBehaviour
             return;
         }
 
-        string text1 = string.Empty;
-        string text2 = string.Empty;
-        string nLevel = "Lv.";
-        string text4 = string.Empty;
-        string text5 = string.Empty;
+        string slotText = string.Empty;
+        string attrText = string.Empty;
+        string levelText = "Lv.";
+        string attrName = string.Empty;
+        string attrValue = string.Empty;
 
         // The modulo maps both halves onto the same dictionary strings. Example: button 7 reads
         // ids 7253 and 3381.
-        text1 = StrDictionary.GetDicByID(7251 + nIndex % ATTRMAX_COUNT);
-        text2 = StrDictionary.GetDicByID(3379 + nIndex % ATTRMAX_COUNT);
+        slotText = StrDictionary.GetDicByID(7251 + nIndex % ATTRMAX_COUNT);
+        attrText = StrDictionary.GetDicByID(3379 + nIndex % ATTRMAX_COUNT);
 
         //显示目标属性
         if (nIndex < ATTRMAX_COUNT)
@@ -266,14 +266,14 @@ public class PowerUpTips_SpiritsMatrixLogic : MonoBehaviour
                 return;
             }
             int targetAttrLevel = levelUpLine.GetTypeLevelbyIndex(nIndex);
-            nLevel = targetAttrLevel.ToString();
+            levelText = targetAttrLevel.ToString();
             // A target level below 1 is clamped so the value lookup index cannot go negative. The
             // shown level keeps the raw table value.
             if (targetAttrLevel - 1 < 0)
             {
                 targetAttrLevel = 1;
             }
-            text4 = GlobeVar.GetCombatAttrNameByType(matrixLevelUpTable.GetAttrTypebyIndex(nIndex));//CombatAttr
+            attrName = GlobeVar.GetCombatAttrNameByType(matrixLevelUpTable.GetAttrTypebyIndex(nIndex));//CombatAttr
             int attrLevelID = matrixLevelUpTable.GetAttrLevelUpIDbyIndex(nIndex);
             var attrTable = TableManager.GetSpiritsMatrixAttrLevelByID(attrLevelID, 0);
             if (null == attrTable)
@@ -282,7 +282,7 @@ public class PowerUpTips_SpiritsMatrixLogic : MonoBehaviour
             }
 
             // Level L reads its value from index L-1 of the level table.
-            text5 = attrTable.GetAttrValuebyIndex(targetAttrLevel - 1).ToString();
+            attrValue = attrTable.GetAttrValuebyIndex(targetAttrLevel - 1).ToString();
         }
         //显示当前属性
         else if (nIndex <= 9)
@@ -311,8 +311,8 @@ public class PowerUpTips_SpiritsMatrixLogic : MonoBehaviour
                 return;
             }
 
-            nLevel = (matrix.attrLevels[nIndex] + 1).ToString();
-            text4 = GlobeVar.GetCombatAttrNameByType(matrixTable.GetAttrTypebyIndex(nIndex));//CombatAttr
+            levelText = (matrix.attrLevels[nIndex] + 1).ToString();
+            attrName = GlobeVar.GetCombatAttrNameByType(matrixTable.GetAttrTypebyIndex(nIndex));//CombatAttr
             int attrLevelID = matrixTable.GetAttrLevelUpIDbyIndex(nIndex);
             var attrTable = TableManager.GetSpiritsMatrixAttrLevelByID(attrLevelID, 0);
             if (null == attrTable)
@@ -321,10 +321,10 @@ public class PowerUpTips_SpiritsMatrixLogic : MonoBehaviour
             }
 
             // The stored level is already zero-based, so it is used as the index directly.
-            text5 = attrTable.GetAttrValuebyIndex(matrix.attrLevels[nIndex]).ToString();
+            attrValue = attrTable.GetAttrValuebyIndex(matrix.attrLevels[nIndex]).ToString();
         }
 
-        string result = text1 + " " + text2 + "Lv." + nLevel + " " + text4 + "+" + text5;
+        string result = slotText + " " + attrText + "Lv." + levelText + " " + attrName + "+" + attrValue;
         labelCurAttrTip.text = result;
         m_TipLeftStayTime = TipStayTime;
         objAttrTipItem.SetActive(true);
