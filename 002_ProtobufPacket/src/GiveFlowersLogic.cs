@@ -119,10 +119,10 @@ public class GiveFlowersLogic : MonoBehaviour
         Utils.CleanGrid(m_ItemRoot.gameObject);
 
         int smallFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(SmallFlowerID);
-        GameObject obj = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 1.ToString());
-        if (obj != null)
+        GameObject smallItemObj = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 1.ToString());
+        if (smallItemObj != null)
         {
-            GiveFlowersItem item = obj.GetComponent<GiveFlowersItem>();
+            GiveFlowersItem item = smallItemObj.GetComponent<GiveFlowersItem>();
             if (item != null)
             {
                 item.InitItem(SmallFlowerID, smallFlowerCount, (int)SendFlowerType.FLOWER_FRIENDPOINT, this);
@@ -130,10 +130,10 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int mediumFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(MidiumFlowerID);
-        GameObject obj2 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 2.ToString());
-        if (obj2 != null)
+        GameObject mediumItemObj = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 2.ToString());
+        if (mediumItemObj != null)
         {
-            GiveFlowersItem item = obj2.GetComponent<GiveFlowersItem>();
+            GiveFlowersItem item = mediumItemObj.GetComponent<GiveFlowersItem>();
             if (item != null)
             {
                 item.InitItem(MidiumFlowerID, mediumFlowerCount, (int)SendFlowerType.FLOWER_FRIENDPOINT, this);
@@ -141,11 +141,11 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int bigFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(BigFlowerID);
-        GameObject obj3 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 3.ToString());
+        GameObject bigItemObj = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 3.ToString());
 
-        if (obj3 != null)
+        if (bigItemObj != null)
         {
-            GiveFlowersItem item = obj3.GetComponent<GiveFlowersItem>();
+            GiveFlowersItem item = bigItemObj.GetComponent<GiveFlowersItem>();
             if (item != null)
             {
                 item.InitItem(BigFlowerID, bigFlowerCount, (int)SendFlowerType.FLOWER_FRIENDPOINT, this);
@@ -154,10 +154,10 @@ public class GiveFlowersLogic : MonoBehaviour
 
         //情人节
         int ValentineSmallFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(ValentineSmallFlowerID);
-        GameObject obj4 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 4.ToString());
-        if (obj4 != null)
+        GameObject valentineSmallItemObj = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 4.ToString());
+        if (valentineSmallItemObj != null)
         {
-            GiveFlowersItem item = obj4.GetComponent<GiveFlowersItem>();
+            GiveFlowersItem item = valentineSmallItemObj.GetComponent<GiveFlowersItem>();
             if (item != null)
             {
                 item.InitItem(ValentineSmallFlowerID, ValentineSmallFlowerCount, (int)SendFlowerType.FLOWER_VALENTINE, this);
@@ -165,10 +165,10 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int ValentineMediumFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(ValentineMidiumFlowerID);
-        GameObject obj5 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 5.ToString());
-        if (obj5 != null)
+        GameObject valentineMediumItemObj = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 5.ToString());
+        if (valentineMediumItemObj != null)
         {
-            GiveFlowersItem item = obj5.GetComponent<GiveFlowersItem>();
+            GiveFlowersItem item = valentineMediumItemObj.GetComponent<GiveFlowersItem>();
             if (item != null)
             {
                 item.InitItem(ValentineMidiumFlowerID, ValentineMediumFlowerCount, (int)SendFlowerType.FLOWER_VALENTINE, this);
@@ -176,10 +176,10 @@ public class GiveFlowersLogic : MonoBehaviour
         }
 
         int ValentineBigFlowerCount = GameManager.PlayerDataPool.BackPack.GetItemCountByDataId(ValentineBigFlowerID);
-        GameObject obj6 = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 6.ToString());
-        if (obj6 != null)
+        GameObject valentineBigItemObj = AssetManager.InstantiateObjToParent(m_FlowerItem.gameObject, m_ItemRoot.gameObject.transform, 6.ToString());
+        if (valentineBigItemObj != null)
         {
-            GiveFlowersItem item = obj6.GetComponent<GiveFlowersItem>();
+            GiveFlowersItem item = valentineBigItemObj.GetComponent<GiveFlowersItem>();
             if (item != null)
             {
                 item.InitItem(ValentineBigFlowerID, ValentineBigFlowerCount, (int)SendFlowerType.FLOWER_VALENTINE, this);
