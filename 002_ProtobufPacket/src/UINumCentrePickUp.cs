@@ -73,7 +73,7 @@ public class UINumCentrePickUp : MonoBehaviour
 	public void InitNumAutoRefineSet(AutoRefineSet ins, int minNum, int maxNum, UINumCentrePickUp.NUMPICKERTYPE type, int curVal)
 	{
 		Utils.CleanGrid(this.m_PickerRoot.gameObject);
-		int num = 0;
+		int itemsUpToCurVal = 0;
 		for (int i = minNum; i <= maxNum; i++)
 		{
 			GameObject gameObject = AssetManager.InstantiateObjToParent(this.m_NumItem.gameObject, this.m_PickerRoot.gameObject.transform, (i + 1000).ToString());
@@ -92,10 +92,11 @@ public class UINumCentrePickUp : MonoBehaviour
 					{
 						component.Init(i, false);
 					}
-					// num counts the items at or below curVal and sets the starting scroll below.
+					// itemsUpToCurVal counts the items at or below curVal and sets the starting
+					// scroll below.
 					if (curVal >= i)
 					{
-						num++;
+						itemsUpToCurVal++;
 					}
 				}
 			}
@@ -108,16 +109,16 @@ public class UINumCentrePickUp : MonoBehaviour
 		this.m_ScrollView.ResetPosition();
 		this.m_ScrollView.DisableSpring();
 		Vector3 v = default(Vector3);
-		// Each item takes 26 units. With curVal 3 and minNum -1, num is 5 and y = 5*26-130 = 0;
-		// num 10 gives 130.
-		v.y = (float)(num * 26 - 130);
+		// Each item takes 26 units. With curVal 3 and minNum -1, itemsUpToCurVal is 5 and
+		// y = 5*26-130 = 0; itemsUpToCurVal 10 gives 130.
+		v.y = (float)(itemsUpToCurVal * 26 - 130);
 		this.m_ScrollView.MoveRelative(v);
 	}
 
 	public void InitNumAutoPerfusion(AutoPerfusionSet ins, int minNum, int maxNum, int curVal)
 	{
 		Utils.CleanGrid(this.m_PickerRoot.gameObject);
-		int num = 0;
+		int itemsUpToCurVal = 0;
 		for (int i = minNum; i <= maxNum; i += 10)
 		{
 			GameObject gameObject = AssetManager.InstantiateObjToParent(this.m_NumItem.gameObject, this.m_PickerRoot.gameObject.transform, (i + 1000).ToString());
@@ -132,7 +133,7 @@ public class UINumCentrePickUp : MonoBehaviour
 				// without PickUpNumItemLogic.
 				if (curVal >= i)
 				{
-					num++;
+					itemsUpToCurVal++;
 				}
 			}
 		}
@@ -143,7 +144,7 @@ public class UINumCentrePickUp : MonoBehaviour
 		this.m_ScrollView.ResetPosition();
 		this.m_ScrollView.DisableSpring();
 		Vector3 v = default(Vector3);
-		v.y = (float)(num * 26 - 130);
+		v.y = (float)(itemsUpToCurVal * 26 - 130);
 		this.m_ScrollView.MoveRelative(v);
 	}
 
@@ -168,7 +169,7 @@ public class UINumCentrePickUp : MonoBehaviour
 			}
 			return;
 		}
-		int num = 0;
+		int pickedValue = 0;
 		// The min-level type reads the stored item value. Every other type parses the label text,
 		// so a non-numeric label stops here.
 		if (this.m_curSelectType == UINumCentrePickUp.NUMPICKERTYPE.TYPE_CHOOSEMINLEVEL)
@@ -178,16 +179,16 @@ public class UINumCentrePickUp : MonoBehaviour
 			{
 				return;
 			}
-			num = component.mVal;
+			pickedValue = component.mVal;
 		}
 		else
 		{
-			UILabel component2 = this.GetNowCentredObj().GetComponent<UILabel>();
-			if (null == component2)
+			UILabel label = this.GetNowCentredObj().GetComponent<UILabel>();
+			if (null == label)
 			{
 				return;
 			}
-			if (!int.TryParse(component2.text, out num))
+			if (!int.TryParse(label.text, out pickedValue))
 			{
 				return;
 			}
@@ -195,13 +196,13 @@ public class UINumCentrePickUp : MonoBehaviour
 		switch (this.m_curSelectType)
 		{
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_CHOOSEPERCENTMP:
-			this.m_instance.OnMPPercentNumBeSelected(num);
+			this.m_instance.OnMPPercentNumBeSelected(pickedValue);
 			break;
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_CHOOSEPERCENTHP:
-			this.m_instance.OnPercentNumBeSelected(num);
+			this.m_instance.OnPercentNumBeSelected(pickedValue);
 			break;
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_CHOOSEMINLEVEL:
-			this.m_instance.OnMinLevelNumBeSelected(num);
+			this.m_instance.OnMinLevelNumBeSelected(pickedValue);
 			break;
 		// Max-level picks reach this point but are not passed to the owner.
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_CHOSSEMAXLEVEL:
@@ -233,24 +234,24 @@ public class UINumCentrePickUp : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
+		int pickedLevel = 0;
 		// "999" is the item made for -1. Its label holds dictionary text, not a number.
 		if (this.GetNowCentredObj().name == "999")
 		{
-			num = -1;
+			pickedLevel = -1;
 		}
 		else
 		{
-			// If parsing fails, TryParse leaves num at 0, and that 0 is still passed on.
-			int.TryParse(component.text, out num);
+			// If parsing fails, TryParse leaves pickedLevel at 0, and that 0 is still passed on.
+			int.TryParse(component.text, out pickedLevel);
 		}
 		switch (this.m_curSelectType)
 		{
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_AUTOREFINE_MINLEVEL:
-			this.m_AutoRefineSet.SetRefineMinLevel(num);
+			this.m_AutoRefineSet.SetRefineMinLevel(pickedLevel);
 			break;
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_AUTOREFINE_MAXLEVEL:
-			this.m_AutoRefineSet.SetRefineMaxLevel(num);
+			this.m_AutoRefineSet.SetRefineMaxLevel(pickedLevel);
 			break;
 		}
 	}
@@ -278,23 +279,23 @@ public class UINumCentrePickUp : MonoBehaviour
 		{
 			return;
 		}
-		int num = 0;
+		int pickedLevel = 0;
 		if (this.GetNowCentredObj().name == "999")
 		{
-			num = -1;
+			pickedLevel = -1;
 		}
 		else
 		{
 			// As in the refine handler, a failed parse passes 0 on.
-			int.TryParse(component.text, out num);
+			int.TryParse(component.text, out pickedLevel);
 		}
 		switch (this.m_curSelectType)
 		{
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_AUTOPOLISH_MINLEVEL:
-			this.m_AutoPolishSet.SetPolishMinLevel(num);
+			this.m_AutoPolishSet.SetPolishMinLevel(pickedLevel);
 			break;
 		case UINumCentrePickUp.NUMPICKERTYPE.TYPE_AUTOPOLISH_MAXLEVEL:
-			this.m_AutoPolishSet.SetPolishMaxLevel(num);
+			this.m_AutoPolishSet.SetPolishMaxLevel(pickedLevel);
 			break;
 		}
 	}
@@ -326,7 +327,7 @@ public class UINumCentrePickUp : MonoBehaviour
 	public void InitNumAutoPolishSet(AutoPolishSet ins, int minNum, int maxNum, UINumCentrePickUp.NUMPICKERTYPE type, int curVal)
 	{
 		Utils.CleanGrid(this.m_PickerRoot.gameObject);
-		int num = 0;
+		int itemsUpToCurVal = 0;
 		for (int i = minNum; i <= maxNum; i++)
 		{
 			GameObject gameObject = AssetManager.InstantiateObjToParent(this.m_NumItem.gameObject, this.m_PickerRoot.gameObject.transform, (i + 1000).ToString());
@@ -345,7 +346,7 @@ public class UINumCentrePickUp : MonoBehaviour
 					}
 					if (curVal >= i)
 					{
-						num++;
+						itemsUpToCurVal++;
 					}
 				}
 			}
@@ -356,7 +357,7 @@ public class UINumCentrePickUp : MonoBehaviour
 		this.m_ScrollView.ResetPosition();
 		this.m_ScrollView.DisableSpring();
 		Vector3 v = default(Vector3);
-		v.y = (float)(num * 26 - 130);
+		v.y = (float)(itemsUpToCurVal * 26 - 130);
 		this.m_ScrollView.MoveRelative(v);
 	}
 }
