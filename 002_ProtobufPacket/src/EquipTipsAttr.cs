@@ -109,12 +109,12 @@ public class EquipTipsAttr : MonoBehaviour
 		{
 			this.m_MainAttrLabel[i].transform.parent.gameObject.SetActive(false);
 		}
-		int num = 0;
+		int row = 0;
 		// 29 is the number of combat attribute types checked here, the same bound used for
 		// perfusion ids.
 		for (int j = 0; j < 29; j++)
 		{
-			if (item.GetMainAttr(j) > 0 && num < this.m_MainAttrLabel.Length && num < this.m_MainAttrArrow.Length)
+			if (item.GetMainAttr(j) > 0 && row < this.m_MainAttrLabel.Length && row < this.m_MainAttrArrow.Length)
 			{
 				string clientDictionaryString = StrDictionary.GetClientDictionaryString(Games.GlobeDefine.GlobeVar.CombatAttrDic[j], new object[0]);
 				string text = string.Format("{0} +{1}", clientDictionaryString, item.GetMainAttr(j));
@@ -143,10 +143,10 @@ public class EquipTipsAttr : MonoBehaviour
 						text = text + "[ffde62]+" + ((int)polishAddValue).ToString();
 					}
 				}
-				this.m_MainAttrLabel[num].text = text;
-				this.m_MainAttrLabel[num].transform.parent.gameObject.SetActive(true);
-				this.m_MainAttrArrow[num].gameObject.SetActive(false);
-				num++;
+				this.m_MainAttrLabel[row].text = text;
+				this.m_MainAttrLabel[row].transform.parent.gameObject.SetActive(true);
+				this.m_MainAttrArrow[row].gameObject.SetActive(false);
+				row++;
 			}
 		}
 	}
@@ -211,9 +211,9 @@ public class EquipTipsAttr : MonoBehaviour
 			}
 			return;
 		}
-		bool flag = false;
+		bool anyRowShown = false;
 		Games.GlobeDefine.PerfusionAttr[] pFAttr = item.PFAttr;
-		int num = 0;
+		int row = 0;
 		for (int i = 0; i < pFAttr.Length; i++)
 		{
 			if (pFAttr[i] != null)
@@ -223,31 +223,31 @@ public class EquipTipsAttr : MonoBehaviour
 				{
 					Games.Table.Tab_PerfusionLevelAttr perfusionLevelAttrByID = Games.Table.TableManager.GetPerfusionLevelAttrByID(attrId, 0);
 					string combatAttrNameByType = Games.GlobeDefine.GlobeVar.GetCombatAttrNameByType(attrId);
-					if (perfusionLevelAttrByID != null && combatAttrNameByType != null && num < this.m_PerfusionAttrLabel.Length)
+					if (perfusionLevelAttrByID != null && combatAttrNameByType != null && row < this.m_PerfusionAttrLabel.Length)
 					{
 						// CurLevel counts from 1. A CurLevel of 0 would ask the table for index
 						// -1.
 						int valuebyIndex = perfusionLevelAttrByID.GetValuebyIndex(pFAttr[i].CurLevel - 1);
-						this.m_PerfusionAttrLabel[num].text = string.Format("(+{0}){1}+{2}", pFAttr[i].CurLevel, combatAttrNameByType, valuebyIndex);
-						this.m_PerfusionAttrLabel[num].gameObject.SetActive(true);
-						flag = true;
-						num++;
+						this.m_PerfusionAttrLabel[row].text = string.Format("(+{0}){1}+{2}", pFAttr[i].CurLevel, combatAttrNameByType, valuebyIndex);
+						this.m_PerfusionAttrLabel[row].gameObject.SetActive(true);
+						anyRowShown = true;
+						row++;
 					}
 				}
 			}
 		}
 		// Leftover labels are hidden only when at least one row was filled. When none were, the
 		// whole panel is hidden instead.
-		if (flag)
+		if (anyRowShown)
 		{
-			for (int j = num; j < this.m_PerfusionAttrLabel.Length; j++)
+			for (int j = row; j < this.m_PerfusionAttrLabel.Length; j++)
 			{
 				this.m_PerfusionAttrLabel[j].gameObject.SetActive(false);
 			}
 		}
 		if (this.m_PerfusionAttr != null)
 		{
-			this.m_PerfusionAttr.SetActive(flag);
+			this.m_PerfusionAttr.SetActive(anyRowShown);
 		}
 	}
 
@@ -281,7 +281,7 @@ public class EquipTipsAttr : MonoBehaviour
 				gemData = UIControllerBase<PowerUpTips_EquipGemLogic>.Instance().TarGemData;
 			}
 		}
-		int num = 0;
+		int gemRow = 0;
 		int equipPackIndex = equip.GetEquipPackIndex();
 		// Each equipment slot has 4 gem sockets, and a gem id of -1 means the socket is empty.
 		for (int j = 0; j < 4; j++)
@@ -304,18 +304,18 @@ public class EquipTipsAttr : MonoBehaviour
 					});
 				}
 				string gemAttrString = GemData.GetGemAttrString(gemId);
-				if (num >= 0 && num < this.m_GemAttrLabel.Length && num < this.m_GemIcon.Length)
+				if (gemRow >= 0 && gemRow < this.m_GemAttrLabel.Length && gemRow < this.m_GemIcon.Length)
 				{
-					this.m_GemAttrLabel[num].text = text + gemAttrString;
-					this.m_GemAttrLabel[num].gameObject.SetActive(true);
-					item.SetIcon(this.m_GemIcon[num]);
-					this.m_GemIcon[num].gameObject.SetActive(true);
-					this.m_GemAttrLabel[num].transform.parent.gameObject.SetActive(true);
-					num++;
+					this.m_GemAttrLabel[gemRow].text = text + gemAttrString;
+					this.m_GemAttrLabel[gemRow].gameObject.SetActive(true);
+					item.SetIcon(this.m_GemIcon[gemRow]);
+					this.m_GemIcon[gemRow].gameObject.SetActive(true);
+					this.m_GemAttrLabel[gemRow].transform.parent.gameObject.SetActive(true);
+					gemRow++;
 				}
 			}
 		}
-		if (num > 0)
+		if (gemRow > 0)
 		{
 			this.m_GemAttr.gameObject.SetActive(true);
 		}
@@ -395,8 +395,8 @@ public class EquipTipsAttr : MonoBehaviour
 						{
 							// Bonus j unlocks at j + 2 equipped pieces, so the first bonus needs 2
 							// pieces.
-							int num = j + 2;
-							if (equipCountBySetId >= num)
+							int piecesNeeded = j + 2;
+							if (equipCountBySetId >= piecesNeeded)
 							{
 								this.m_EquipSetAttrLabel[j].text = "[FF9933]";
 							}
@@ -443,19 +443,19 @@ public class EquipTipsAttr : MonoBehaviour
 		{
 			this.m_MainAttrLabel[i].transform.parent.gameObject.SetActive(false);
 		}
-		int num = 0;
+		int row = 0;
 		for (int j = 0; j < 29; j++)
 		{
-			if (item.GetMainAttr(j) > 0 && num < this.m_MainAttrLabel.Length && num < this.m_MainAttrArrow.Length)
+			if (item.GetMainAttr(j) > 0 && row < this.m_MainAttrLabel.Length && row < this.m_MainAttrArrow.Length)
 			{
 				string clientDictionaryString = StrDictionary.GetClientDictionaryString(Games.GlobeDefine.GlobeVar.CombatAttrDic[j], new object[0]);
 				// Talisman level 0 is read as level 1 so the table lookup still finds a row. The
 				// value comes from the level table, not from the item.
 				string text = string.Format("{0} +{1}", clientDictionaryString, this.GetMainAttr(j, (item.TalismanAttr.TalismanLevel == 0) ? 1 : item.TalismanAttr.TalismanLevel));
-				this.m_MainAttrLabel[num].text = text;
-				this.m_MainAttrLabel[num].transform.parent.gameObject.SetActive(true);
-				this.m_MainAttrArrow[num].gameObject.SetActive(false);
-				num++;
+				this.m_MainAttrLabel[row].text = text;
+				this.m_MainAttrLabel[row].transform.parent.gameObject.SetActive(true);
+				this.m_MainAttrArrow[row].gameObject.SetActive(false);
+				row++;
 			}
 		}
 	}
@@ -475,18 +475,18 @@ public class EquipTipsAttr : MonoBehaviour
 		{
 			this.m_MainAttrLabel[i].transform.parent.gameObject.SetActive(false);
 		}
-		int num = 0;
+		int row = 0;
 		for (int j = 0; j < 29; j++)
 		{
 			Games.GlobeDefine.ItemRandAttr randAttrValByAttrId = item.GetRandAttrValByAttrId(j);
-			if (randAttrValByAttrId != null && num < this.m_MainAttrLabel.Length && num < this.m_MainAttrArrow.Length)
+			if (randAttrValByAttrId != null && row < this.m_MainAttrLabel.Length && row < this.m_MainAttrArrow.Length)
 			{
 				string clientDictionaryString = StrDictionary.GetClientDictionaryString(Games.GlobeDefine.GlobeVar.CombatAttrDic[j], new object[0]);
 				string text = string.Format("{0} +{1}", clientDictionaryString, randAttrValByAttrId.AttrVal);
-				this.m_MainAttrLabel[num].text = text;
-				this.m_MainAttrLabel[num].transform.parent.gameObject.SetActive(true);
-				this.m_MainAttrArrow[num].gameObject.SetActive(false);
-				num++;
+				this.m_MainAttrLabel[row].text = text;
+				this.m_MainAttrLabel[row].transform.parent.gameObject.SetActive(true);
+				this.m_MainAttrArrow[row].gameObject.SetActive(false);
+				row++;
 			}
 		}
 	}
@@ -704,37 +704,37 @@ public class EquipTipsAttr : MonoBehaviour
 		this.m_TalismanSkillNamelb.text = magicWeaponItemByID.TalismanSkillName;
 		// The level counts from 1, but the skill id index counts from 0. A level of 0, which comes
 		// back when there is no table row, is clamped to index 0.
-		int num = this.GetTalismanSkillLevel(item);
-		num--;
-		if (num < 0)
+		int skillIndex = this.GetTalismanSkillLevel(item);
+		skillIndex--;
+		if (skillIndex < 0)
 		{
-			num = 0;
+			skillIndex = 0;
 		}
-		int initiativeSkillBaseIdbyIndex = magicWeaponItemByID.GetInitiativeSkillBaseIdbyIndex(num);
+		int initiativeSkillBaseIdbyIndex = magicWeaponItemByID.GetInitiativeSkillBaseIdbyIndex(skillIndex);
 		Games.Table.Tab_SkillEx skillExByID = Games.Table.TableManager.GetSkillExByID(initiativeSkillBaseIdbyIndex, 0);
 		if (skillExByID == null)
 		{
 			return;
 		}
 		string skillDesc = skillExByID.SkillDesc;
-		char[] array = skillDesc.ToCharArray();
+		char[] descChars = skillDesc.ToCharArray();
 		string text = string.Empty;
-		bool flag = false;
+		bool inTag = false;
 		// Drops every character from '[' through the next ']', which removes the label color tags
 		// from the description. An unclosed '[' drops everything after it.
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < descChars.Length; i++)
 		{
-			if (array[i] == '[')
+			if (descChars[i] == '[')
 			{
-				flag = true;
+				inTag = true;
 			}
-			if (!flag)
+			if (!inTag)
 			{
-				text += array[i].ToString();
+				text += descChars[i].ToString();
 			}
-			if (array[i] == ']')
+			if (descChars[i] == ']')
 			{
-				flag = false;
+				inTag = false;
 			}
 		}
 		this.m_TalismanSkillDeslb.text = text;
@@ -772,21 +772,21 @@ public class EquipTipsAttr : MonoBehaviour
 		{
 			return string.Empty;
 		}
-		int num = item.TalismanAttr.TalismanBloodAttrType[index];
-		if (num < 0 || num >= Games.GlobeDefine.GlobeVar.CombatAttrDic.Length)
+		int attrType = item.TalismanAttr.TalismanBloodAttrType[index];
+		if (attrType < 0 || attrType >= Games.GlobeDefine.GlobeVar.CombatAttrDic.Length)
 		{
 			return string.Empty;
 		}
-		string text = StrDictionary.GetClientDictionaryString(Games.GlobeDefine.GlobeVar.CombatAttrDic[num], new object[0]);
-		Games.Table.Tab_TalismanBloodRefineRand talismanBloodRefineRandByID = Games.Table.TableManager.GetTalismanBloodRefineRandByID(num, 0);
+		string text = StrDictionary.GetClientDictionaryString(Games.GlobeDefine.GlobeVar.CombatAttrDic[attrType], new object[0]);
+		Games.Table.Tab_TalismanBloodRefineRand talismanBloodRefineRandByID = Games.Table.TableManager.GetTalismanBloodRefineRandByID(attrType, 0);
 		if (talismanBloodRefineRandByID == null)
 		{
 			return string.Empty;
 		}
-		int bloodAttrLevelByGrowValue = this.GetBloodAttrLevelByGrowValue(num, item.TalismanAttr.TalismanBloodAttrValue[index]);
+		int bloodAttrLevelByGrowValue = this.GetBloodAttrLevelByGrowValue(attrType, item.TalismanAttr.TalismanBloodAttrValue[index]);
 		// The value shown is level times LevelFactor plus the item's own refix value for this
 		// attribute. For example, level 3 with a factor of 10 and a refix of 5 shows "+35".
-		text = text + " + " + (bloodAttrLevelByGrowValue * talismanBloodRefineRandByID.LevelFactor + item.GetTalismanBloodRefixValue(num));
+		text = text + " + " + (bloodAttrLevelByGrowValue * talismanBloodRefineRandByID.LevelFactor + item.GetTalismanBloodRefixValue(attrType));
 		return text;
 	}
 
@@ -832,13 +832,13 @@ public class EquipTipsAttr : MonoBehaviour
 		int i;
 		for (i = 1; i < count; i++)
 		{
-			Games.Table.Tab_TalismanBloodRefineLevelInfo talismanBloodRefineLevelInfoByID = Games.Table.TableManager.GetTalismanBloodRefineLevelInfoByID(i - 1, 0);
-			if (talismanBloodRefineLevelInfoByID != null)
+			Games.Table.Tab_TalismanBloodRefineLevelInfo lowerLevelInfo = Games.Table.TableManager.GetTalismanBloodRefineLevelInfoByID(i - 1, 0);
+			if (lowerLevelInfo != null)
 			{
-				Games.Table.Tab_TalismanBloodRefineLevelInfo talismanBloodRefineLevelInfoByID2 = Games.Table.TableManager.GetTalismanBloodRefineLevelInfoByID(i, 0);
-				if (talismanBloodRefineLevelInfoByID2 != null)
+				Games.Table.Tab_TalismanBloodRefineLevelInfo upperLevelInfo = Games.Table.TableManager.GetTalismanBloodRefineLevelInfoByID(i, 0);
+				if (upperLevelInfo != null)
 				{
-					if (attyValue >= talismanBloodRefineLevelInfoByID.EXP && attyValue < talismanBloodRefineLevelInfoByID2.EXP)
+					if (attyValue >= lowerLevelInfo.EXP && attyValue < upperLevelInfo.EXP)
 					{
 						break;
 					}
