@@ -410,8 +410,8 @@ public class GemLevelUp : MonoBehaviour
                         return;
                     }
                     int mod = first.gemNum % compoundRate;
-                    int num2 = first.gemNum / compoundRate;
-                    if (num2 > 0)
+                    int wholeGemNum = first.gemNum / compoundRate;
+                    if (wholeGemNum > 0)
                     {
                         if (mod > 0)
                         {
@@ -421,7 +421,7 @@ public class GemLevelUp : MonoBehaviour
                         }
 
                         first.gemId = id;
-                        first.gemNum = num2;
+                        first.gemNum = wholeGemNum;
                         first.ybshopId = ybshopId;
                         first.ybshopprice = ybshopprice;
                         first.isbind = isbind;
