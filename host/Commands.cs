@@ -81,11 +81,11 @@ namespace Host
                 {
                     case "call": Call(words); break;
                     case "set": SetField(words, line); break;
-                    case "tap": m_Gesture = Touches(P(words, 0), P(words, 1), P(words, 0), P(words, 1), 0f); break;
-                    case "drag": m_Gesture = Touches(P(words, 0), P(words, 1), P(words, 2), P(words, 3), P(words, 4)); break;
-                    case "pinch": m_Gesture = Pinch(P(words, 0), P(words, 1), P(words, 2), P(words, 3), P(words, 4)); break;
+                    case "tap": m_Gesture = Touches(FloatArg(words, 0), FloatArg(words, 1), FloatArg(words, 0), FloatArg(words, 1), 0f); break;
+                    case "drag": m_Gesture = Touches(FloatArg(words, 0), FloatArg(words, 1), FloatArg(words, 2), FloatArg(words, 3), FloatArg(words, 4)); break;
+                    case "pinch": m_Gesture = Pinch(FloatArg(words, 0), FloatArg(words, 1), FloatArg(words, 2), FloatArg(words, 3), FloatArg(words, 4)); break;
                     case "key": Input.SetKey((KeyCode)Enum.Parse(typeof(KeyCode), words[0], true), words[1] == "down"); break;
-                    case "wait": m_WaitUntil = Time.time + P(words, 0); break;
+                    case "wait": m_WaitUntil = Time.time + FloatArg(words, 0); break;
                     case "look": Look(words.Count > 0 ? words[0] : null); break;
                     default: m_Out.WriteLine("[cmd] unknown command: " + verb); break;
                 }
@@ -100,7 +100,7 @@ namespace Host
             }
         }
 
-        static float P(List<string> words, int i) { return float.Parse(words[i], CultureInfo.InvariantCulture); }
+        static float FloatArg(List<string> words, int i) { return float.Parse(words[i], CultureInfo.InvariantCulture); }
 
         // Words split at spaces; "quoted text" is one word.
         static List<string> Split(string line)
