@@ -99,7 +99,7 @@ namespace Host
                 if (prefab != null)
                 {
                     GameObject uiRoot = GameObject.Find("UI Root") ?? new GameObject("UI Root");
-                    GameObject login = (GameObject)Object.Instantiate(prefab, uiRoot.transform);
+                    GameObject login = Object.Instantiate(prefab, uiRoot.transform);
                     login.name = prefab.name;
                 }
                 Add("LoginSceneLogic");
@@ -148,7 +148,7 @@ namespace Host
             string file = Path.Combine(Application.dataPath, "Scenes", level + ".scene");
             if (!File.Exists(file)) return new GameObject("Scene").transform;
             GameObject asset = Prefab.Build(File.ReadAllLines(file), level + ".scene", true);
-            GameObject scene = (GameObject)Object.Instantiate(asset);
+            GameObject scene = Object.Instantiate(asset);
             scene.name = asset.name;
             Transform terrain = scene.transform.Find("Scene");
             if (terrain != null) return terrain;

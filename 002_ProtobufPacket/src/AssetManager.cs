@@ -52,7 +52,7 @@ public class AssetManager
     public static GameObject LoadObj(string path, string name)
     {
         GameObject prefab = LoadResource(path, typeof(GameObject)) as GameObject;
-        GameObject obj = null != prefab ? Object.Instantiate(prefab) as GameObject : new GameObject();
+        GameObject obj = null != prefab ? Object.Instantiate(prefab) : new GameObject();
         if (null != obj && !string.IsNullOrEmpty(name))
         {
             obj.name = name;
@@ -63,7 +63,7 @@ public class AssetManager
     public static GameObject LoadObjAndBindToParent(string path, Transform parent, string name = null)
     {
         GameObject prefab = LoadResource(path, typeof(GameObject)) as GameObject;
-        GameObject obj = null != prefab ? Object.Instantiate(prefab) as GameObject : new GameObject(System.IO.Path.GetFileName(path));
+        GameObject obj = null != prefab ? Object.Instantiate(prefab) : new GameObject(System.IO.Path.GetFileName(path));
         BindToParent(obj, parent, name);
         return obj;
     }

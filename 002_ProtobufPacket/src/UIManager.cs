@@ -291,7 +291,7 @@ public class UIManager : MonoBehaviour
 		{
 			CloseOtherPops(pathData);
 		}
-		GameObject obj = Object.Instantiate(prefab) as GameObject;
+		GameObject obj = Object.Instantiate(prefab);
 		if (null == obj)
 		{
 			return null;
@@ -310,7 +310,7 @@ public class UIManager : MonoBehaviour
 			{
 				return null;
 			}
-			shared = Object.Instantiate(prefab) as GameObject;
+			shared = Object.Instantiate(prefab);
 			if (null == shared)
 			{
 				return null;

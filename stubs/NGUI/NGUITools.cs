@@ -32,7 +32,7 @@ public static class NGUITools
 	/// A copy of 'prefab' under 'parent', on its layer, with an identity local transform.
 	public static GameObject AddChild(GameObject parent, GameObject prefab)
 	{
-		GameObject go = Object.Instantiate(prefab) as GameObject;
+		GameObject go = Object.Instantiate(prefab);
 		if (go != null) Attach(parent, go);
 		return go;
 	}

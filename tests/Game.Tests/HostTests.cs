@@ -86,7 +86,7 @@ namespace Game.Tests
             Assert.NotNull(window.m_tabBtn[2]);
             Assert.Null(window.m_ScrollView);
             Assert.Null(window.m_tabLable[0]);
-            GameObject copy = (GameObject)UnityEngine.Object.Instantiate(prefab);
+            GameObject copy = UnityEngine.Object.Instantiate(prefab);
             Assert.Equal("m_tabBtn2", copy.GetComponent<NoticWindow>().m_tabBtn[2].name);
             Assert.Throws<FormatException>(() => Prefab.Build(new[] { "Root: NoSuchComponent" }, "bad", true));
         }
