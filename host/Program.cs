@@ -7,6 +7,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using Games.GlobeDefine;
 using UnityEngine;
 using Object = UnityEngine.Object;
 
@@ -54,7 +55,7 @@ namespace Host
         {
             EnginePlayer.SetPaths(data, streaming, persistent, Path.Combine(data, "Resources"));
             EnginePlayer.SceneLoader = Scenes.Build;
-            Scenes.Build(0);
+            Scenes.Build((int)SCENE_DEFINE.SCENE_LAUNCH);
         }
 
         // Nothing is drawn, so the launch scene's loading tip is printed when it changes.
@@ -87,12 +88,12 @@ namespace Host
         public static void Build(int level)
         {
             Console.WriteLine("[host] scene " + level);
-            if (level == 0)
+            if (level == (int)SCENE_DEFINE.SCENE_LAUNCH)
             {
                 Component launch = Add("LaunchSceneLogic");
                 LaunchTip = launch == null ? null : launch.GetType().GetField("loadingTip").GetValue(launch) as UILabel;
             }
-            else if (level == 1)
+            else if (level == (int)SCENE_DEFINE.SCENE_LOGIN)
             {
                 // The login scene's UI (LoginController and its windows) stands under the UI root.
                 GameObject prefab = Resources.Load("Prefab/UI/LoginRoot", typeof(GameObject)) as GameObject;
@@ -104,7 +105,7 @@ namespace Host
                 }
                 Add("LoginSceneLogic");
             }
-            else if (level == 2)
+            else if (level == (int)SCENE_DEFINE.SCENE_LOADINGSCENE)
             {
                 // The loading scene holds the game scene logic, which stays for the game scenes with
                 // its UI root (its uiRoot, where the windows open).
@@ -125,7 +126,7 @@ namespace Host
                 }
                 GameObject ground = new GameObject("Ground");
                 ground.transform.parent = terrain;
-                ground.layer = 11;
+                ground.layer = (int)EditorLayer.MOVELAYER;
                 ground.AddComponent<BoxCollider>().size = new Vector3(2000f, 0f, 2000f);
                 // The scene's UI camera (found by name), whose UICamera turns touches into the UI's
                 // messages: orthographic, one unit a screen pixel.
