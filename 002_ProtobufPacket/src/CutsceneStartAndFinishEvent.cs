@@ -6,8 +6,8 @@
 /// </summary>
 public static class CutsceneStartAndFinishEvent
 {
-    public const int Pakced_SDFBPlayCG = 85;
-    public const int Packed_SDFBMountTV = 109;
-    public const int PackedID_MountTV = 137;
-    public const int Packed_GSZX = 163;
+    public const int Pakced_SDFBPlayCG = Games.GlobeDefine.GlobeVar.SDFBCGCUTSCENE_ID;
+    public const int Packed_SDFBMountTV = Games.GlobeDefine.GlobeVar.FIRSTCUTSCENE_ID;
+    public const int PackedID_MountTV = Games.GlobeDefine.GlobeVar.SDFBMOUNTTV_ID;
+    public const int Packed_GSZX = Games.GlobeDefine.GlobeVar.GSYX_TVID;
 }
