@@ -6,9 +6,9 @@
 /// </summary>
 public static class CREATE_ROLE_RESULT
 {
-    public const int CREATE_ROLE_SUCCESSFUL = 0;
-    public const int CREATE_ROLE_ALREADY_EXIST = 2;
-    public const int CREATE_ROLE_KEYWORD = 3;
-    public const int CREATE_ROLE_NAMECOMPLEXITY = 4;
+    public const int CREATE_ROLE_SUCCESSFUL = (int)ProtobufPacket.GC_CREATE_ROLE_RET.CREATE_ROLE_RESULT.CREATE_ROLE_SUCCESS;
+    public const int CREATE_ROLE_ALREADY_EXIST = (int)ProtobufPacket.GC_CREATE_ROLE_RET.CREATE_ROLE_RESULT.CREATE_ROLE_FAIL_NAMEEXIST;
+    public const int CREATE_ROLE_KEYWORD = (int)ProtobufPacket.GC_CREATE_ROLE_RET.CREATE_ROLE_RESULT.CREATE_ROLE_FAIL_NAMESCREENING;
+    public const int CREATE_ROLE_NAMECOMPLEXITY = (int)ProtobufPacket.GC_CREATE_ROLE_RET.CREATE_ROLE_RESULT.CREATE_ROLE_FAIL_LONGNAME;
     public const int CREATE_ROLE_SYS_MAINTAIN = 8;
 }
