@@ -4,5 +4,5 @@
 /// </summary>
 public enum ENUM_SCENE
 {
-    ENUM_DUEL_SCENE = 23,
+    ENUM_DUEL_SCENE = (int)Games.GlobeDefine.SCENE_DEFINE.SCENE_LEITAI,
 }
