@@ -3,7 +3,7 @@
 /// </summary>
 public enum PVP_ANSWER
 {
-    ANSWER_OK = 0,
-    ANSWER_CANCEL = 1,
-    ANSWER_WAIT = 3,
+    ANSWER_OK = (int)Games.GlobeDefine.PVPANSWERTYPETYPE.TYPE_OK,
+    ANSWER_CANCEL = (int)Games.GlobeDefine.PVPANSWERTYPETYPE.TYPE_CANCEL,
+    ANSWER_WAIT = (int)Games.GlobeDefine.PVPANSWERTYPETYPE.TYPE_OK_WAIT,
 }

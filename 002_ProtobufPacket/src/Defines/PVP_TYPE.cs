@@ -3,6 +3,6 @@
 /// </summary>
 public enum PVP_TYPE
 {
-    PVPTYPE_DUEL = 0,
-    PVPTYPE_FIGHT = 1,
+    PVPTYPE_DUEL = (int)Games.GlobeDefine.PVPTYPE.TYPE_DUEL,
+    PVPTYPE_FIGHT = (int)Games.GlobeDefine.PVPTYPE.TYPE_FIGHT,
 }
