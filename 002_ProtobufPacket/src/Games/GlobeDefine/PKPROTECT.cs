@@ -5,10 +5,10 @@ namespace Games.GlobeDefine
     /// </summary>
     public enum PKPROTECT
     {
-        PkProtect_Guild = 1,
-        PkProtect_Family = 2,
-        PkProtect_White = 4,
-        PkProtect_Other = 8,
-        PkProtect_World = 16,
+        PkProtect_Guild = (int)PKPROTECTMODE.PK_GUILD,
+        PkProtect_Family = (int)PKPROTECTMODE.PK_FAMILY,
+        PkProtect_White = (int)PKPROTECTMODE.PK_WHITE,
+        PkProtect_Other = (int)PKPROTECTMODE.PK_REDANDORANGE,
+        PkProtect_World = (int)PKPROTECTMODE.PK_SAMESERVER,
     }
 }
