@@ -3,7 +3,7 @@
 /// </summary>
 public enum Profession
 {
-    SHAMAN = 0,
+    SHAMAN = (int)Games.GlobeDefine.PROFESSION.QINGYUN,
     DAIYAN,
     BUDDHA,
     SHANCAI,

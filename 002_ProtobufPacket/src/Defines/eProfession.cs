@@ -3,7 +3,7 @@
 /// </summary>
 public enum eProfession
 {
-    qingyun = 0,
+    qingyun = (int)Games.GlobeDefine.PROFESSION.QINGYUN,
     tianyin,
     guiwang,
     hehuan,
