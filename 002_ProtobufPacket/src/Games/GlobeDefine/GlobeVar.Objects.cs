@@ -14,8 +14,8 @@ namespace Games.GlobeDefine
 		// sex as the server sends it (same numbers as SEXTYPE)
 		public enum SEX_TYPE
 		{
-			SEX_M = 0,
-			SEX_F = 1,
+			SEX_M = (int)SEXTYPE.MALE,
+			SEX_F = (int)SEXTYPE.FEMALE,
 		}
 
 		// PlayerPreferenceData.SystemSoundEffect: 1 on, 0 off
