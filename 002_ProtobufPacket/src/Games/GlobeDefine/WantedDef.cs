@@ -5,8 +5,8 @@ namespace Games.GlobeDefine
     /// </summary>
     public enum WantedDef
     {
-        WHITE = 0,
-        ORANGE = 1,
+        WHITE = (int)PKSTATE.TYPE_WHITE,
+        ORANGE = (int)PKSTATE.TYPE_ORANGE,
         GREEN = 3,
     }
 }
