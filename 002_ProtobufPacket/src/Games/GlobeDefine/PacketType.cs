@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
     /// </summary>
     public enum PacketType
     {
-        PACKET_EX_BACKPACK = 0,
-        PACKET_EX_EQUIP = 1,
+        PACKET_EX_BACKPACK = (int)Games.Item.ItemPack.Type.TYPE_BACKPACK,
+        PACKET_EX_EQUIP = (int)Games.Item.ItemPack.Type.TYPE_EQUIPPACK,
     }
 }

@@ -5,7 +5,7 @@ namespace Games.GlobeDefine
     /// </summary>
     public enum Packet_Pack_Type
     {
-        TYPE_BACKPACK = 0,
-        TYPE_EQUIP_WEAPON = 1,
+        TYPE_BACKPACK = (int)Games.Item.ItemPack.Type.TYPE_BACKPACK,
+        TYPE_EQUIP_WEAPON = (int)Games.Item.ItemPack.Type.TYPE_EQUIPPACK,
     }
 }
