@@ -5,10 +5,10 @@ namespace Games.GlobeDefine
     /// </summary>
     public enum USETYPE
     {
-        USETYPE_SELF = 0x01,
-        USETYPE_TEAM = 0x02,
-        USETYPE_ENEMY = 0x04,
-        USETYPE_FRIENDLY_PLAYER = 0x08,
-        USETYPE_FRIENDLY_NPC = 0x10,
+        USETYPE_SELF = (int)TARGETTYPE.SELF,
+        USETYPE_TEAM = (int)TARGETTYPE.TEAMEM,
+        USETYPE_ENEMY = (int)TARGETTYPE.ENEMY,
+        USETYPE_FRIENDLY_PLAYER = (int)TARGETTYPE.FRIENDPLAYER,
+        USETYPE_FRIENDLY_NPC = (int)TARGETTYPE.FRIENDCOMBATNPC,
     }
 }
