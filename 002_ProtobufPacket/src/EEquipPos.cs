@@ -6,10 +6,10 @@ using System;
 /// </summary>
 public enum EEquipPos
 {
-    Hand_Weapon = 0,
-    Hand_Hat = 1,
-    Hand_Armor = 2,
-    Hand_Pants = 3,
-    Hand_Glove = 4,
-    Hand_Shoes = 5,
+    Hand_Weapon = (int)Games.GlobeDefine.EquipPackSlot.Slot_WEAPON,
+    Hand_Hat = (int)Games.GlobeDefine.EquipPackSlot.Slot_HAT,
+    Hand_Armor = (int)Games.GlobeDefine.EquipPackSlot.Slot_ARMOR,
+    Hand_Pants = (int)Games.GlobeDefine.EquipPackSlot.Slot_PANTS,
+    Hand_Glove = (int)Games.GlobeDefine.EquipPackSlot.Slot_GLOVE,
+    Hand_Shoes = (int)Games.GlobeDefine.EquipPackSlot.Slot_SHOES,
 }
