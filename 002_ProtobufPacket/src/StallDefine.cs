@@ -6,8 +6,8 @@ using System;
 /// </summary>
 public enum StallSellType
 {
-    ST_ITEM = 0,
-    ST_FELLOW = 1,
+    ST_ITEM = (int)Games.GlobeDefine.STALL_TYPE.E_STALL_ITEM,
+    ST_FELLOW = (int)Games.GlobeDefine.STALL_TYPE.E_STALL_FELLOW,
 }
 
 /// <summary>
