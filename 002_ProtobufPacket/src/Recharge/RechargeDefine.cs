@@ -9,9 +9,9 @@ namespace Recharge
         /// </summary>
         public enum RechargeType
         {
-            APPSTORE_PAY = 0,
-            PAYACT = 3,
-            APPSTORE_PAY_ANYNUM = 5,
+            APPSTORE_PAY = (int)Games.Table.Tab_Recharge.eProductType.Normal,
+            PAYACT = (int)Games.Table.Tab_Recharge.eProductType.GrowUp,
+            APPSTORE_PAY_ANYNUM = (int)Games.Table.Tab_Recharge.eProductType.AnyAmount,
         }
     }
 }
