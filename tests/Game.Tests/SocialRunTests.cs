@@ -8,6 +8,7 @@ using Games.Chat;
 using Games.LogicObj;
 using Games.Scene;
 using Games.Table;
+using MessageID;
 using Network;
 using ProtobufPacket;
 using UnityEngine;
@@ -136,7 +137,7 @@ namespace Game.Tests
 
             chat.m_ChatInput.value = "Hello everyone";
             chat.OnSendBtnClick();
-            CG_CHAT sent = Received<CG_CHAT>(2096, CG_CHAT.Deserialize);
+            CG_CHAT sent = Received<CG_CHAT>((short)CGMessageID.CG_CHAT, CG_CHAT.Deserialize);
             Assert.Equal("Hello everyone", sent.Content);
             Assert.Equal((int)GC_CHAT.CHANNELTYPE.CHANNEL_WORLD, sent.Channel);
 
@@ -147,7 +148,7 @@ namespace Game.Tests
             line.SenderName = "Bob";
             line.ReceiverGuid = 1002;
             line.ReceiverName = "Mira";
-            Send(161, GC_CHAT.SerializeToBytes(line));
+            Send((short)ESERVER_MSG.GC_CHAT, GC_CHAT.SerializeToBytes(line));
             FrameUntil(() => chat.m_ChatItemTable.GetComponentInChildren<ChatInfoItem>() != null);
             Assert.Equal("[491B0E]Bob whispers to you: Hi Mira, I read you.[-]", chat.m_ChatItemTable.GetComponentInChildren<ChatInfoItem>().m_ChatLabel.text);
         }
@@ -159,7 +160,7 @@ namespace Game.Tests
             friends.guid.Add(2001);
             friends.Name.Add("Bob");
             friends.State.Add(1);
-            Send(104, GC_SYC_FULL_FRIEND_LIST.SerializeToBytes(friends));
+            Send((short)ESERVER_MSG.GC_SYC_FULL_FRIEND_LIST, GC_SYC_FULL_FRIEND_LIST.SerializeToBytes(friends));
             FrameUntil(() => GameManager.PlayerDataPool.FriendList.IsExist(2001));
             Open<SocialRootController>(UIInfo.SocialRoot);
             RelationController relation = UnityEngine.Object.FindObjectOfType<RelationController>();
@@ -172,14 +173,14 @@ namespace Game.Tests
             added.LittleHeadPicName = added.MediumHeadPicName = added.LargeHeadPicName = "";
             added.VoiceSignName = added.TextSign = added.Birthday = added.PersonalLocation = "";
             added.guildname = added.loverName = "";
-            Send(96, GC_ADDFRIEND.SerializeToBytes(added));
+            Send((short)ESERVER_MSG.GC_ADDFRIEND, GC_ADDFRIEND.SerializeToBytes(added));
             FrameUntil(() => relation.m_FriendListGrid.GetComponentsInChildren<FriendListItemLogic>().Length == 2);
 
             ObjManager.MainPlayer.ReqDelFriend(2001);
-            Assert.Equal(2001UL, Received<CG_DELFRIEND>(2107, CG_DELFRIEND.Deserialize).guid);
+            Assert.Equal(2001UL, Received<CG_DELFRIEND>((short)CGMessageID.CG_DELFRIEND, CG_DELFRIEND.Deserialize).guid);
             GC_DELFRIEND deleted = new GC_DELFRIEND();
             deleted.guid = 2001;
-            Send(100, GC_DELFRIEND.SerializeToBytes(deleted));
+            Send((short)ESERVER_MSG.GC_DELFRIEND, GC_DELFRIEND.SerializeToBytes(deleted));
             FrameUntil(() => relation.m_FriendListGrid.GetComponentsInChildren<FriendListItemLogic>().Length == 1);
             Assert.Equal("Cara", relation.m_FriendListGrid.GetComponentInChildren<FriendListItemLogic>().m_NameLabel.text);
         }
@@ -193,7 +194,7 @@ namespace Game.Tests
             team.memberName.Add("Mira");
             team.memberGuid.Add(2001);
             team.memberName.Add("Bob");
-            Send(73, GC_TEAM_SYNC_TEAMINFO.SerializeToBytes(team));
+            Send((short)ESERVER_MSG.GC_TEAM_SYNC_TEAMINFO, GC_TEAM_SYNC_TEAMINFO.SerializeToBytes(team));
             FrameUntil(() => GameManager.PlayerDataPool.IsHaveTeam());
             MyTeamController myTeam = Open<MyTeamController>(UIInfo.Team);
             Assert.Equal("Bob", myTeam.m_TeamMemberUI[1].LabelName.text);
@@ -237,7 +238,7 @@ namespace Game.Tests
             guilds.guildName.Add("Dawn");
             guilds.guildLevel.Add(3);
             guilds.guildChiefName.Add("Orin");
-            Send(28, GC_GUILD_RET_LIST.SerializeToBytes(guilds));
+            Send((short)ESERVER_MSG.GC_GUILD_RET_LIST, GC_GUILD_RET_LIST.SerializeToBytes(guilds));
             FrameUntil(() => list.GetComponentInChildren<GuildListItemLogic>() != null);
             Assert.Equal("Dawn", list.GetComponentInChildren<GuildListItemLogic>().m_GuildNameLabel.text);
 
@@ -245,7 +246,7 @@ namespace Game.Tests
             Assert.Equal(3001UL, Received<CG_GUILD_JOIN>(36, CG_GUILD_JOIN.Deserialize).guildGuid);
             GC_NOTICE notice = new GC_NOTICE();
             notice.notice = "#{3038}*Dawn";
-            Send(14, GC_NOTICE.SerializeToBytes(notice));
+            Send((short)ESERVER_MSG.GC_NOTICE, GC_NOTICE.SerializeToBytes(notice));
             FrameUntil(() => UnityEngine.Object.FindObjectOfType<CentreNoticeController>() != null
                 && UnityEngine.Object.FindObjectOfType<CentreNoticeController>().m_NoticeLabel[1].text == "You joined the guild Dawn.");
         }
@@ -254,7 +255,7 @@ namespace Game.Tests
         public void TheRankWindowAsksForTheChosenBoardAndListsTheAnswer()
         {
             RankWindow.ShowRankWindow(1);
-            CG_ASK_RANK asked = Received<CG_ASK_RANK>(2057, CG_ASK_RANK.Deserialize);
+            CG_ASK_RANK asked = Received<CG_ASK_RANK>((short)CGMessageID.CG_ASK_RANK, CG_ASK_RANK.Deserialize);
             Assert.Equal(1, asked.nType);
             Assert.Equal(0, asked.nPage);
 
@@ -265,7 +266,7 @@ namespace Game.Tests
             rank.Name.Add("Orin");
             rank.Guid.Add(4001);
             rank.Val.Add(60);
-            Send(159, GC_RET_RANK.SerializeToBytes(rank));
+            Send((short)ESERVER_MSG.GC_RET_RANK, GC_RET_RANK.SerializeToBytes(rank));
             FrameUntil(() => UnityEngine.Object.FindObjectOfType<LvRankItem>() != null);
             Assert.Equal("Orin", UnityEngine.Object.FindObjectOfType<LvRankItem>().m_Lv_Name.text);
             Assert.Equal("Lv.60", UnityEngine.Object.FindObjectOfType<LvRankItem>().m_Lv_Lv.text);
