@@ -55,12 +55,12 @@ namespace Game.Tests
             recharge.baseleftyuan6 = 3;
             recharge.isinact = true;
             recharge.actend = 1700000000;
-            Send(761, GC_SYNC_RECHARGEDOUBLE.SerializeToBytes(recharge));
+            Send((short)ESERVER_MSG.GC_SYNC_RECHARGEDOUBLE, GC_SYNC_RECHARGEDOUBLE.SerializeToBytes(recharge));
 
             GC_SYNC_COMMONDATA common = new GC_SYNC_COMMONDATA();
             common.nIndex.Add((int)COMMONDATA.CD_GUILDCHECK_STARTTIME);
             common.nValue.Add(42);
-            Send(133, GC_SYNC_COMMONDATA.SerializeToBytes(common));
+            Send((short)ESERVER_MSG.GC_SYNC_COMMONDATA, GC_SYNC_COMMONDATA.SerializeToBytes(common));
 
             FrameUntil(() => PlayerCommonData.GetCommonData(COMMONDATA.CD_GUILDCHECK_STARTTIME) == 42);
             Assert.True(GameManager.PlayerDataPool.IsOpenRechargeDouble);
@@ -87,7 +87,7 @@ namespace Game.Tests
             ret.rolefacevisuallist.Add(0);
             ret.rolehairvisuallist.Add(0);
             LoginData.listRoleData.Clear();
-            Send(2, GC_LOGIN_RET.SerializeToBytes(ret));
+            Send((short)ESERVER_MSG.GC_LOGIN_RET, GC_LOGIN_RET.SerializeToBytes(ret));
 
             FrameUntil(() => LoginData.listRoleData.Count == 1);
             Assert.Equal(1001UL, LoginData.listRoleData[0].guid);
