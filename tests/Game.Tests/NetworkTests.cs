@@ -118,8 +118,8 @@ namespace Game.Tests
                 GC_LOGIN_RET ret = new GC_LOGIN_RET();
                 ret.result = 1;
                 ret.validatefailmsg = "";
-                byte[] first = PacketFrame.Build(2, GC_LOGIN_RET.SerializeToBytes(ret));
-                byte[] second = PacketFrame.Build(9, new byte[0]);
+                byte[] first = PacketFrame.Build((short)ESERVER_MSG.GC_LOGIN_RET, GC_LOGIN_RET.SerializeToBytes(ret));
+                byte[] second = PacketFrame.Build((short)ESERVER_MSG.GC_LOGIN_QUEUE_STATUS, new byte[0]);
                 server.GetStream().Write(first, 0, first.Length);
                 server.GetStream().Write(second, 0, second.Length);
 
@@ -129,10 +129,10 @@ namespace Game.Tests
 
                 NetworkLogic.StartReceivePacket();
                 Assert.True(NetworkLogic.TryTakePacket(out packet));
-                Assert.Equal(2, packet.messageID);
+                Assert.Equal((short)ESERVER_MSG.GC_LOGIN_RET, packet.messageID);
                 Assert.Equal(1, GC_LOGIN_RET.Deserialize(packet.body).result);
                 Assert.True(NetworkLogic.TryTakePacket(out packet));
-                Assert.Equal(9, packet.messageID);
+                Assert.Equal((short)ESERVER_MSG.GC_LOGIN_QUEUE_STATUS, packet.messageID);
                 Assert.Empty(packet.body);
             }
         }
