@@ -5,6 +5,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Runtime.CompilerServices;
 using Games.Table;
+using MessageID;
 using Network;
 using ProtobufPacket;
 using UnityEngine;
@@ -78,7 +79,7 @@ namespace Game.Tests
             update.item.dataid = dataId;
             update.item.guid = guid;
             update.item.stackcount = count;
-            byte[] frame = PacketFrame.Build(149, GC_UPDATEITEM.SerializeToBytes(update));
+            byte[] frame = PacketFrame.Build((short)ESERVER_MSG.GC_UPDATEITEM, GC_UPDATEITEM.SerializeToBytes(update));
             m_server.GetStream().Write(frame, 0, frame.Length);
         }
 
@@ -114,7 +115,7 @@ namespace Game.Tests
             Tap("Knapsack/ItemGrid/1002");
             Assert.Equal("Iron Ore", ItemTipsController.Instance().m_ItemName.text);
             ItemTipsController.Instance().m_ItemButton.OnClickSale();
-            CG_STATICSYSTEMSHOP_SELL sell = CG_STATICSYSTEMSHOP_SELL.Deserialize(Receive(2348));
+            CG_STATICSYSTEMSHOP_SELL sell = CG_STATICSYSTEMSHOP_SELL.Deserialize(Receive((short)CGMessageID.CG_STATICSYSTEMSHOP_SELL));
             Assert.Equal(0, sell.packtype);
             Assert.Equal(5003UL, sell.itemguid);
 
