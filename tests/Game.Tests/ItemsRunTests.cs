@@ -103,8 +103,8 @@ namespace Game.Tests
         [Fact]
         public void BagShowsTheServersItemsTheTipsNameOneAndSellingSendsItsRequest()
         {
-            SendItem(0, 0, 20001, 5001, 5);
-            SendItem(0, 2, 30001, 5003, 20);
+            SendItem((int)Games.Item.ItemPack.Type.TYPE_BACKPACK, 0, 20001, 5001, 5);
+            SendItem((int)Games.Item.ItemPack.Type.TYPE_BACKPACK, 2, 30001, 5003, 20);
             FrameUntil(() => GameManager.PlayerDataPool.BackPack.GetItem(2).IsValid());
 
             Assert.True(UIManager.ShowUI(UIInfo.Knapsack));
@@ -116,11 +116,11 @@ namespace Game.Tests
             Assert.Equal("Iron Ore", ItemTipsController.Instance().m_ItemName.text);
             ItemTipsController.Instance().m_ItemButton.OnClickSale();
             CG_STATICSYSTEMSHOP_SELL sell = CG_STATICSYSTEMSHOP_SELL.Deserialize(Receive((short)CGMessageID.CG_STATICSYSTEMSHOP_SELL));
-            Assert.Equal(0, sell.packtype);
+            Assert.Equal((int)Games.Item.ItemPack.Type.TYPE_BACKPACK, sell.packtype);
             Assert.Equal(5003UL, sell.itemguid);
 
             // the server's answer empties the slot
-            SendItem(0, 2, -1, 0, 0);
+            SendItem((int)Games.Item.ItemPack.Type.TYPE_BACKPACK, 2, -1, 0, 0);
             FrameUntil(() => KnapsackWindow.Instance().m_BackPackSize.text == "1/85");
             Assert.False(KnapsackWindow.Instance().m_ItemGrid.transform.Find("1002/m_Count").gameObject.activeSelf);
         }
