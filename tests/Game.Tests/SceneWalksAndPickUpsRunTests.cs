@@ -6,11 +6,11 @@ namespace Game.Tests
     /// <summary>
     /// The second and third game scene runs as a person makes them: the tracker's tap walks to the
     /// elder and the arrival event opens his dialog, the scene map's walk plays the field's cutscene,
-    /// the basket is picked, and a chat line's path link walks to the boar (scene2); the drop
+    /// the basket is picked, and a chat line's path link walks to the boar (scene-walks); the drop
     /// and the basket are picked up, the mission window's pages list their missions, the guide's
-    /// first step shows, the map changes the line (scene3).
+    /// first step shows, the map changes the line (scene-pickups).
     /// </summary>
-    public class SceneRun2Tests : IDisposable
+    public class SceneWalksAndPickUpsRunTests : IDisposable
     {
         readonly HostRun m_Run = new HostRun();
 
@@ -22,8 +22,8 @@ namespace Game.Tests
         [Fact]
         public void TrackerTapWalksToTheElderWhoseDialogCommits()
         {
-            m_Run.StartServer("scene2.script");
-            m_Run.Start("scene2.txt");
+            m_Run.StartServer("scene-walks.script");
+            m_Run.Start("scene-walks.txt");
             m_Run.Until(() => m_Run.Client.Contains("[look] DialogUI"), "the tracker's path did not open the elder's dialog");
             Assert.Contains("Text: \"Well done. The fields are quiet again.\"", m_Run.Client);
             m_Run.Until(() => m_Run.Server.Contains("GC_MISSION_COMMIT_RET"), "the dialog did not commit");
@@ -41,8 +41,8 @@ namespace Game.Tests
         [Fact]
         public void PickUpsMissionPagesGuideAndTheMapsLineChange()
         {
-            m_Run.StartServer("scene3.script");
-            m_Run.Start("scene3.txt");
+            m_Run.StartServer("scene-pickups.script");
+            m_Run.Start("scene-pickups.txt");
             m_Run.ToEnd();
             string client = m_Run.Client, server = m_Run.Server;
             Assert.Contains("CG_ASK_PICKUP_ITEM {objId=20001}", server);
