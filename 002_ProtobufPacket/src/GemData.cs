@@ -218,7 +218,7 @@ public class GemData
         {
             return 0;
         }
-        int num = 1;
+        int level1Count = 1;
         int cur = GetGemIdByAttrAndLevel(gem.AttrClass, 1);
         int guard = 0;
         while (cur != -1 && cur != gemId && guard++ < 100)
@@ -229,10 +229,10 @@ public class GemData
             {
                 return 0;
             }
-            num *= need;
+            level1Count *= need;
             cur = next;
         }
-        return cur == gemId ? num : 0;
+        return cur == gemId ? level1Count : 0;
     }
 
     /// <summary>
