@@ -61,16 +61,16 @@ namespace UnityEngine
         public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime, float maxSpeed, float deltaTime)
         {
             smoothTime = Max(0.0001f, smoothTime);
-            float num = 2f / smoothTime;
-            float x = num * deltaTime;
+            float omega = 2f / smoothTime;
+            float x = omega * deltaTime;
             float e = 1f / (1f + x + 0.48f * x * x + 0.235f * x * x * x);
             float change = current - target;
             float orig = target;
             float maxChange = maxSpeed * smoothTime;
             change = Clamp(change, -maxChange, maxChange);
             target = current - change;
-            float temp = (currentVelocity + num * change) * deltaTime;
-            currentVelocity = (currentVelocity - num * temp) * e;
+            float temp = (currentVelocity + omega * change) * deltaTime;
+            currentVelocity = (currentVelocity - omega * temp) * e;
             float result = target + (change + temp) * e;
             if (orig - current > 0f == result > orig) { result = orig; currentVelocity = (result - orig) / deltaTime; }
             return result;
