@@ -34,7 +34,7 @@ namespace GameServer
                         return;    // stopped
                     }
                     string authorization = context.Request.Headers["Authorization"];
-                    int status = 200;
+                    int status = (int)HttpStatusCode.OK;
                     string body;
                     if (context.Request.HttpMethod == "GET")
                     {
@@ -42,7 +42,7 @@ namespace GameServer
                     }
                     else
                     {
-                        status = 405;
+                        status = (int)HttpStatusCode.MethodNotAllowed;
                         body = string.Empty;
                     }
                     log("http <- " + context.Request.HttpMethod + " " + context.Request.RawUrl + " Authorization: " + authorization);
