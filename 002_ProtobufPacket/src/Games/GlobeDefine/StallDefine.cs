@@ -26,7 +26,7 @@ namespace Games.GlobeDefine
     {
         public const int PAGE_CUR = 1;
         public const int READ_PAGE = 5;
-        public const int VALID_FAVOINT = 0;
+        public const int VALID_FAVOINT = (int)STALL_FRAME_INDEX.INDEX_FAVORITE;
     }
 
     /// <summary>
