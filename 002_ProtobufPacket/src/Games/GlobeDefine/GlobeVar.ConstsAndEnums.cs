@@ -28,7 +28,7 @@ namespace Games.GlobeDefine
 		// the four professions, in the order of PROFESSION_DICNUM / PROFESSIONICON
 		public enum PROFESSION
 		{
-			QINGYUN = 0,
+			QINGYUN = (int)Games.GlobeDefine.PROFESSION.QINGYUN,
 			TIANYIN,
 			GUIWANG,
 			HEHUAN,
