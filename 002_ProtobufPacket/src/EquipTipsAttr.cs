@@ -110,9 +110,8 @@ public class EquipTipsAttr : MonoBehaviour
 			this.m_MainAttrLabel[i].transform.parent.gameObject.SetActive(false);
 		}
 		int row = 0;
-		// 29 is the number of combat attribute types checked here, the same bound used for
-		// perfusion ids.
-		for (int j = 0; j < 29; j++)
+		// Every combat attribute type, the same bound used for perfusion ids.
+		for (int j = 0; j < (int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTR_MAXNUM; j++)
 		{
 			if (item.GetMainAttr(j) > 0 && row < this.m_MainAttrLabel.Length && row < this.m_MainAttrArrow.Length)
 			{
@@ -219,7 +218,7 @@ public class EquipTipsAttr : MonoBehaviour
 			if (pFAttr[i] != null)
 			{
 				int attrId = pFAttr[i].AttrId;
-				if (attrId >= 0 && attrId < 29)
+				if (attrId >= 0 && attrId < (int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTR_MAXNUM)
 				{
 					Games.Table.Tab_PerfusionLevelAttr perfusionLevelAttrByID = Games.Table.TableManager.GetPerfusionLevelAttrByID(attrId, 0);
 					string combatAttrNameByType = Games.GlobeDefine.GlobeVar.GetCombatAttrNameByType(attrId);
@@ -444,7 +443,7 @@ public class EquipTipsAttr : MonoBehaviour
 			this.m_MainAttrLabel[i].transform.parent.gameObject.SetActive(false);
 		}
 		int row = 0;
-		for (int j = 0; j < 29; j++)
+		for (int j = 0; j < (int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTR_MAXNUM; j++)
 		{
 			if (item.GetMainAttr(j) > 0 && row < this.m_MainAttrLabel.Length && row < this.m_MainAttrArrow.Length)
 			{
@@ -476,7 +475,7 @@ public class EquipTipsAttr : MonoBehaviour
 			this.m_MainAttrLabel[i].transform.parent.gameObject.SetActive(false);
 		}
 		int row = 0;
-		for (int j = 0; j < 29; j++)
+		for (int j = 0; j < (int)Games.GlobeDefine.COMBATATTRTYPE.COMBATATTR_MAXNUM; j++)
 		{
 			Games.GlobeDefine.ItemRandAttr randAttrValByAttrId = item.GetRandAttrValByAttrId(j);
 			if (randAttrValByAttrId != null && row < this.m_MainAttrLabel.Length && row < this.m_MainAttrArrow.Length)
