@@ -86,7 +86,7 @@ public class FuncBtnLock : MonoBehaviour {
     }
 
 	/// <summary>
-	/// The sprite and grey state follow the task here, while Locked keeps its earlier value.
+	/// The sprite, grey state and Locked follow the task here.
 	/// </summary>
 	public void HandleMissionDone()
 	{
@@ -104,6 +104,7 @@ public class FuncBtnLock : MonoBehaviour {
 		{
 			m_LockSprite.SetActive( !Games.Mission.MissionManager.IsMisDone( m_UnlockMission ) );
 			Utils.FadeToGray( !Games.Mission.MissionManager.IsMisDone( m_UnlockMission ), gameObject );
+			m_bLocked = !Games.Mission.MissionManager.IsMisDone( m_UnlockMission );
 		}
 	}
 
