@@ -410,7 +410,7 @@ public class PKOnlineController : MonoBehaviour
                 // 最近15场战斗结果
                 for (int i = 0; i < m_SelfWinFlags.Length; ++i)
                 {
-                    // Results map to sprites: -1 draw or no data, 0 win sprite "17", 1 loss sprite
+                    // Results map to sprites: -1 draw or no data, 1 win sprite "17", 0 loss sprite
                     // "16", -2 unfinished. Slots past the played count come back as -1 and show
                     // the draw sprite.
                     int iRtn = GetWinFlag(pak, i);
@@ -419,11 +419,11 @@ public class PKOnlineController : MonoBehaviour
                     {
                         m_SelfWinFlags[i].spriteName = "18";   // 平局
                     }
-                    else if (iRtn == 0)
+                    else if (iRtn == 1)
                     {
                         m_SelfWinFlags[i].spriteName = "17";   // 胜
                     }
-                    else if (iRtn == 1)
+                    else if (iRtn == 0)
                     {
                         m_SelfWinFlags[i].spriteName = "16";   // 败
                     }
