@@ -336,7 +336,7 @@ public class BWSceneBossLogic : UIControllerBase<BWSceneBossLogic> {
 
     public void CloseWindow()
     {
-        UIManager.CloseUI(UIInfo.PoXiongZhou);
+        UIManager.CloseUI(UIInfo.BWSceneBossRoot);
         UIManager.ShowUI(UIInfo.CopySceneRoot);
     }
 
