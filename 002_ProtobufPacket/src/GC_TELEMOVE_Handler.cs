@@ -43,8 +43,8 @@ public class GC_TELEMOVE_Handler
             {
                 move.ResetAutoMove();
             }
-            targetObj.MoveTo(targetPos, null, 0.0f);
         }
+        targetObj.MoveTo(targetPos, null, 0.0f);
 
         if (packet.has_animaId)
         {

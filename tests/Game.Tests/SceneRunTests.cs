@@ -259,6 +259,14 @@ namespace Game.Tests
             GC_MOVE_Handler.ReceivePacket(move);
             Frames(60);
             Assert.True(kato.Position.x > 22f);
+            // A teleport move (GC_TELEMOVE) takes him on to its point as well.
+            GC_TELEMOVE tele = new GC_TELEMOVE();
+            tele.objId = KatoId;
+            tele.targetPosX = 24f;
+            tele.targetPosZ = 33f;
+            GC_TELEMOVE_Handler.ReceivePacket(tele);
+            Frames(60);
+            Assert.True(kato.Position.z > 32f);
 
             GC_DELETE_OBJ del = new GC_DELETE_OBJ();
             del.serverId = KatoId;
