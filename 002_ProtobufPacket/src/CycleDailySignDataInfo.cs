@@ -408,7 +408,9 @@ public class CycleDailySignDataInfo : MonoBehaviour
         {
             return;
         }
-        if (CycleDailySignLogic.Instance() != null)
+        // Only a success (ret 0) marks the day signed and moves the selection on; a refused claim
+        // leaves both as they were.
+        if (0 == Ret && CycleDailySignLogic.Instance() != null)
         {
             // Order matters here: the logic handles the current item before the data moves the
             // selection forward, and the success refresh runs afterwards.
@@ -416,7 +418,7 @@ public class CycleDailySignDataInfo : MonoBehaviour
             GainDaySignRewardSuccessfullly();
             CycleDailySignLogic.Instance().GainRewardSucessfully();
         }
-        else
+        else if (0 == Ret)
         {
             GainDaySignRewardSuccessfullly();
         }

@@ -70,5 +70,19 @@ namespace Game.Tests
             Assert.DoesNotContain("CG_ASK_CASHBACK_OLDACCOUNTPACKET", server);
             Assert.Contains("Recharge 180 more to get the cash back.", Look(looks, "CentreNoticeRoot", 2));
         }
+
+        [Fact]
+        public void RefusedSignInClaimsLeaveTheDayToSign()
+        {
+            m_Run.StartServer("welfare-refuse.script");
+            m_Run.Start("welfare-refuse.txt");
+            m_Run.ToEnd();
+            m_Run.Until(() => m_Run.Server.Contains("GC_RET_GETREWARDFORSIGNIN_DAILY {ret=1}"), "the server did not refuse the daily claim");
+            string[] looks = m_Run.Client.Split("[look] ");
+
+            // The daily sign-in cycle: the refused day 3 stays to sign, and its button asks again.
+            Assert.Contains("Signed: \"Signed this month: 2\"", Look(looks, "QianDao", 1));
+            Assert.Contains("[button] GetAward", Look(looks, "QianDao", 1));
+        }
     }
 }
