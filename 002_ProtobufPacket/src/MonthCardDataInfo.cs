@@ -337,7 +337,8 @@ public class MonthCardDataInfo
     /// <summary>
     /// The order matters. The cell visuals read the old status before
     /// GainDaySignRewardSuccessfullly changes it, and the screen then moves its selection. If the
-    /// welfare root is closed, nothing is updated.
+    /// welfare root is closed, or the server refuses the claim (ret other than 0), nothing is
+    /// updated.
     /// </summary>
     public void HandlePacket(GC_RET_GETREWARDFORSIGNIN packet)
     {
@@ -346,13 +347,13 @@ public class MonthCardDataInfo
         if (null == FuLiRootController.Instance())
             return;
 
-        if (MonthCardSignLogic.Instance() != null)
+        if (0 == msg && MonthCardSignLogic.Instance() != null)
         { 
             MonthCardSignLogic.Instance().dealWithCurrentItem();
             GainDaySignRewardSuccessfullly();
             MonthCardSignLogic.Instance().GainRewardSucessfully();
         }
-        else
+        else if (0 == msg)
         {
             GainDaySignRewardSuccessfullly();
         }

@@ -80,7 +80,9 @@ namespace Game.Tests
             m_Run.Until(() => m_Run.Server.Contains("GC_RET_GETREWARDFORSIGNIN_DAILY {ret=1}"), "the server did not refuse the daily claim");
             string[] looks = m_Run.Client.Split("[look] ");
 
-            // The daily sign-in cycle: the refused day 3 stays to sign, and its button asks again.
+            // The month card and the daily sign-in cycle: the refused day 3 stays to sign, and its
+            // button asks again.
+            Assert.Contains("[button] GetAward", Look(looks, "YueKa", 1));
             Assert.Contains("Signed: \"Signed this month: 2\"", Look(looks, "QianDao", 1));
             Assert.Contains("[button] GetAward", Look(looks, "QianDao", 1));
         }
