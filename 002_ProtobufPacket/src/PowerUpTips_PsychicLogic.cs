@@ -59,10 +59,17 @@ public class PowerUpTips_PsychicLogic : MonoBehaviour
 
         int nTotalCombat = GameManager.PlayerDataPool.PlayerPsychic.GetPsychicTotalRefixCombat(); // 获取灵术战力
         
+        // Player slots are rebuilt from their index alone, before any return below, whether or not a
+        // row matched.
+        for(int nIndex = 0; nIndex < m_PlayerPsychic.Count; ++nIndex)
+        {
+            m_PlayerPsychic[nIndex].Init(nIndex);
+        }
+
         var tipsData = TableManager.GetPowerUpTipsPsychic();
 
-		// Cleared first so that a player who matches no row leaves the panel untouched instead of
-		// showing the previous row.
+		// Cleared first so that a player who matches no row leaves the target side untouched instead
+		// of showing the previous row.
 		m_CurTabTips = null;
         // Picks the first row whose level and VIP ranges fit the player and whose combat band
         // holds the current power. A row that fits level and VIP but not the band is remembered as
@@ -161,12 +168,6 @@ public class PowerUpTips_PsychicLogic : MonoBehaviour
                 m_TargetPsychic[nIndex].InitStageIcon(nIndex);
                 m_TargetPsychic[nIndex].SetLock(true);
             }
-        }
-
-        // Player slots are rebuilt from their index alone, whether or not a row matched.
-        for(int nIndex = 0; nIndex < m_PlayerPsychic.Count; ++nIndex)
-        {
-            m_PlayerPsychic[nIndex].Init(nIndex);
         }
     }
 

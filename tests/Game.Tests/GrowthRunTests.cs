@@ -132,7 +132,9 @@ namespace Game.Tests
             at = Next(looks, at, "Choose how many pieces to exchange first.");
             Assert.Equal(1, HostRun.Count(server, "CG_PSYCHIC_EXCHANGEPIECE"));
             Assert.Contains("CG_PSYCHIC_EXCHANGEPIECE {SourceClass=0 TargetClass=1 TargetPiece=1}", server);
-            Next(looks, at, "Pieces/South: \"6\"");
+            at = Next(looks, at, "Pieces/South: \"6\"");
+            // The power-up tips' psychic page: no row fits her level, and her own slots still show her psychics.
+            Next(looks, at, "Mine/0/m_LevelLabel: \"Lv.2\"");
         }
     
         [Fact]
