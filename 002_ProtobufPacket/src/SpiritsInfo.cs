@@ -138,6 +138,8 @@ public class SpiritsInfo
     {
         Tab_Spirits spiritsInfo = TableManager.GetSpiritsByID(this.id, 0);
         if(null == spiritsInfo) return false;
+        // A creature outside any formation (matrixID -1) has no active bond.
+        if(this.matrixID < 0) return false;
 
         // True as soon as any bond partner, from the table or from training, is in the same
         // formation. Ownership is not checked here, unlike the combat-value methods.
@@ -147,8 +149,6 @@ public class SpiritsInfo
             if(targetSpiritsID < 0) continue;
             if(!SpiritsData.spiritsMap.ContainsKey(targetSpiritsID)) continue;
             SpiritsInfo targetSpirits = SpiritsData.spiritsMap[targetSpiritsID];
-            // With both matrixID values at -1, two creatures outside any formation also count as
-            // matched.
             if(targetSpirits.matrixID == this.matrixID)
                 return true;
         }
