@@ -174,6 +174,8 @@ public class SpiritsInfo
     {
         Tab_Spirits spiritsInfo = TableManager.GetSpiritsByID(this.id, 0);
         if(null == spiritsInfo) return false;
+        // A creature outside any formation (matrixID -1) has no active bond.
+        if(this.matrixID < 0) return false;
         
         for(int i=0; i<spiritsInfo.getAffectionConditonValueCount(); ++i)
         {
