@@ -60,7 +60,7 @@ public class ConfirmPlayerInfo : MonoBehaviour
         {
             m_SexIcon.gameObject.SetActive(false);
         }
-        m_GuildName.text = info.MediumPersonalHPUrl;
+        m_GuildName.text = info.GuildName;
         SetPro(info.Profession, info.m_AvatarInfo.PlayerSex, info.PersonalLHPUrl);
         
     }

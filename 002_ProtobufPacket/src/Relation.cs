@@ -33,6 +33,7 @@ public class Relation
     private string m_LoverName = string.Empty;
     private ulong m_LoverGuid = ulong.MaxValue;
     private int m_MasterMissionCount = 0;
+    private string m_GuildName = string.Empty;
 
     public SpaceAvatarInfo m_AvatarInfo = new SpaceAvatarInfo();
 
@@ -58,6 +59,7 @@ public class Relation
     public string LoverName { get { return m_LoverName; } set { m_LoverName = value; } }
     public ulong LoverGuid { get { return m_LoverGuid; } set { m_LoverGuid = value; } }
     public int MasterMissionCount { get { return m_MasterMissionCount; } set { m_MasterMissionCount = value; } }
+    public string GuildName { get { return m_GuildName; } set { m_GuildName = value; } }
 
     /// <summary>
     /// A relation names a player: its guid is neither 0 nor ulong.MaxValue.
@@ -101,6 +103,7 @@ public class Relation
         m_LoverName = src.m_LoverName;
         m_LoverGuid = src.m_LoverGuid;
         m_MasterMissionCount = src.m_MasterMissionCount;
+        m_GuildName = src.m_GuildName;
         m_AvatarInfo.BodyId = src.m_AvatarInfo.BodyId;
         m_AvatarInfo.FaceId = src.m_AvatarInfo.FaceId;
         m_AvatarInfo.HairId = src.m_AvatarInfo.HairId;

@@ -99,6 +99,9 @@ namespace Game.Tests
             Assert.Contains("CG_PRESENT_ADD {FriendGuid=2001 GoodsId=2 GoodsCount=1}", server);
             Assert.Contains("Goods/0/Name: \"Healing Herb\"", client);
             Assert.Contains("CG_PRESENT_RECEIVE {BillGuid=60401}", server);
+            // Orin's friend request: the box shows his guild (not his head picture's name); cancel refuses him.
+            Assert.Contains("PlayerInfo/m_GuildName: \"Oakhold\"", client);
+            Assert.Contains("CG_ADDFRIEND {guid=60001 realAddFrienType=2 ", server);
         }
 
         [Fact]

@@ -512,6 +512,7 @@ namespace Games.LogicObj
             relationinfo.LoverName = packet.loverName;
             relationinfo.LoverGuid = packet.loverGuid;
             relationinfo.MasterMissionCount = packet.MasterMissionCount;
+            relationinfo.GuildName = packet.guildname;
 
             // The server reply type decides the outcome. TRYADD queues an incoming request with
             // its verification code. The two add types store the friend; only AUTOADD sends the
