@@ -565,6 +565,14 @@ public class ServerChooseWindow : MonoBehaviour
 
             if (LoginData.listRoleData.Count > 0)
             {
+                // An existing-role entry's login enters with its role; OnAutoSelectRole closes the
+                // wait box and re-enables the button.
+                if (m_bAutoLogin)
+                {
+                    LoginData.SendSelectRole(m_autoLoginGuid, (int result, int param) => { OnAutoSelectRole(0 == result); });
+                    GC_ENTER_SCENE_Handler.isNeedSubmitRoleData = true;
+                    return;
+                }
                 UIManager.CloseUI(UIInfo.MessageBox);
                 ResumeEnterGameButton();
                 UIControllerBase<LoginController>.Instance().ShowChooseRole();

@@ -18,7 +18,7 @@ namespace Game.Tests
     /// The login run as a person makes it: the server stand-in with example.script (and the sign-in's
     /// account server) over loopback, the host's scenes and the typed commands of
     /// stubs/GameServer/login.txt, from the launch scene to the game scene's HUD; then a second start
-    /// (again.txt) that reads the last account and server back.
+    /// (again.txt) that reads the last account and server back and enters with the account's role there.
     /// </summary>
     public class LoginRunTests : IDisposable
     {
@@ -74,6 +74,10 @@ namespace Game.Tests
             Assert.Contains("FirstWindow/ServerName: \"Local\"", looks[1]);
             Assert.Contains("UserRecord/Grid/1/labelRoleName: \"Mira\"", looks[2]);
             Assert.Contains("UserRecord/Grid/1/labelRoleLevel: \"Lv.25\"", looks[2]);
+            // A tap on that role's entry logs in and enters the game with the role, without the role choice.
+            Assert.Equal(2, HostRun.Count(m_Run.Server, "CG_SELECT_ROLE {roleguid=1002}"));
+            Assert.DoesNotContain("RoleChooseWindow/", m_Run.Client);
+            Assert.Equal("[host] scene 5", LastScene());
         }
 
         // The scene the program loaded last.
