@@ -69,8 +69,8 @@ public class QcloudHelper : MonoBehaviour
 
     public class PicCloud
     {
-        public const string PICAPI_CGI_URL = "http://web.image.myqcloud.com/photos/v2/";
-        public const string DETECTIONAPI_CGI_URL = "http://service.image.myqcloud.com/detection/pornDetect";
+        public const string PICAPI_CGI_URL = "https://web.image.myqcloud.com/photos/v2/";
+        public const string DETECTIONAPI_CGI_URL = "https://service.image.myqcloud.com/detection/pornDetect";
         /// <summary>
         /// Seconds; Request multiplies by 1000 for HttpWebRequest.Timeout.
         /// </summary>
