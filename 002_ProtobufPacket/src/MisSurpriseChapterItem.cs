@@ -39,8 +39,8 @@ public class MisSurpriseChapterItem : MonoBehaviour
     }
 
     /// <summary>
-    /// Section and chapter ids are reset to -1 here and never set again in this class, so the click
-    /// below always sends -1, -1.
+    /// Section and chapter ids are reset to -1 here; UpdateUI then sets them, so the click below
+    /// names this chapter.
     /// </summary>
     private void CleanUp()
     {
@@ -51,9 +51,11 @@ public class MisSurpriseChapterItem : MonoBehaviour
         IsFold = false;
     }
 
-    public void UpdateUI(string strName, bool bisDone)
+    public void UpdateUI(int nSectionID, int nChapterID, string strName, bool bisDone)
     {
         CleanUp();
+        m_nSectionID = nSectionID;
+        m_nChapterID = nChapterID;
         m_NameLabel.text = strName;
 
         if (bisDone)

@@ -283,7 +283,7 @@ public class MisSurpriseInfo : MonoBehaviour
                     if (MisItem != null)
                     {
                         MisItem.IntUI(vChapter.MisID, MISTYPE.MISTYPE_SURPRISE);
-                        ChapterItem.UpdateUI(vResRecord.ChapterName, false);
+                        ChapterItem.UpdateUI(Pair.Key, vChapter.ChapterID - vSectionRecord.ChapterID, vResRecord.ChapterName, false);
                         ChapterItem.PlayUnfold();
                         if (bFirstOne)
                         {
@@ -296,7 +296,7 @@ public class MisSurpriseInfo : MonoBehaviour
                     }
                 }
 
-                ChapterItem.UpdateUI(vResRecord.ChapterName, true);
+                ChapterItem.UpdateUI(Pair.Key, vChapter.ChapterID - vSectionRecord.ChapterID, vResRecord.ChapterName, true);
             }
         }
 

@@ -49,6 +49,7 @@ namespace Game.Tests
             Assert.Contains("CG_MISSION_STATE {nMisID=20002 State=2}", server);
             Assert.Contains("List/Table/20001/Missions/20002/Name: \"The Lost Basket\"", client);
             Assert.Contains("List/Table/1/Missions/20003/Name: \"The Hermit's Jar\"", client);
+            Assert.Contains("ChapterDec/Label: \"A hermit lives in the hills above Heyang.\"", client);
             Assert.Contains("List/Table/0/Missions/20004/Name: \"Heyang Patrol\"", client);
             Assert.Contains("List/Table/2020/Name: \"The Guild Store\"", client);
             Assert.Contains("List/Table/8001/Name: \"Lanterns for the Fair\"", client);
