@@ -38,7 +38,7 @@ public class OtherRoleViewController : MonoBehaviour
 	
 	private static OtherRoleViewController m_instance;
 
-    private GemData m_OtherGemInfo;
+    private GemData m_OtherGemInfo = new GemData();
 
     /// <summary>
     /// Static so the caller can set it before the view exists; it is reset to invalid after every
