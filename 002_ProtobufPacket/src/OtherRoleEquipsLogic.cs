@@ -135,8 +135,6 @@ public class OtherRoleEquipsLogic : MonoBehaviour
         {
             m_ModelFakeObj.Profession = Profession;
             m_ModelFakeObj.SexType = PlayerSex;
-            // Hair, polish and body-color effects are compared nowhere in this branch, so on reuse
-            // those keep what the first creation set.
             if (info.m_BodyId != m_ModelFakeObj.FakeAvatar.BodyId)
             {
                 m_ModelFakeObj.ChangeBodyVisual(BodyId);
@@ -145,6 +143,11 @@ public class OtherRoleEquipsLogic : MonoBehaviour
             if (info.m_FaceId != m_ModelFakeObj.FakeAvatar.FaceId)
             {
                 m_ModelFakeObj.ChangeFaceVisual(FaceId);
+            }
+
+            if (info.m_HairId != m_ModelFakeObj.FakeAvatar.HairId)
+            {
+                m_ModelFakeObj.ChangeHairVisual(HairId);
             }
 
             if (info.m_WeaponId != m_ModelFakeObj.FakeAvatar.WeaponId)
@@ -161,6 +164,17 @@ public class OtherRoleEquipsLogic : MonoBehaviour
                 || info.m_WeaponRefineEffect_LHand != m_ModelFakeObj.FakeAvatar.WeaponRefineEffect_LHand)
             {
                 m_ModelFakeObj.ChangeWeaponRefineVisual(WeaponRefineVisual);
+            }
+
+            if (info.m_WeaponPolishEffect_RHand != m_ModelFakeObj.FakeAvatar.WeaponPolishEffect_RHand
+                || info.m_WeaponPolishEffect_LHand != m_ModelFakeObj.FakeAvatar.WeaponPolishEffect_LHand)
+            {
+                m_ModelFakeObj.ChangeWeaponPolishVisual(WeaponPolishVisual);
+            }
+
+            if (info.m_BodyColorEffect != m_ModelFakeObj.FakeAvatar.BodyColorEffect)
+            {
+                m_ModelFakeObj.ChangeBodyColorEffectVisual(BodyColorEffectVisual);
             }
         }
 

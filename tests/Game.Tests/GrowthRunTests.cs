@@ -191,6 +191,9 @@ namespace Game.Tests
         {
             string[] looks = Run("roleview");
             string server = m_Run.Server;
+            // Bob's view, then Dax's with it open: the preview takes Dax's hair.
+            Next(looks, 0, "AttrInfo/Other/0/Value: \"00000000-000007D3\"");
+            Assert.Contains("asset not found: Bundle/Model/hair_dax", m_Run.Client);
             int at = Next(looks, 0, "m_GeneExpLabel: \"Experience 100/300\"");
             at = Next(looks, at, "This is the first stage.");
             Assert.Equal(1, HostRun.Count(server, "CG_GENE_INCEXP"));
