@@ -270,8 +270,9 @@ public class MisSurpriseInfo : MonoBehaviour
                 }
                 // The record index is the chapter's offset from the section's first chapter, which
                 // assumes the chapter IDs in a section are consecutive. E.g. first chapter 10 and
-                // chapter 12 give index 2.
-                Tab_MisSurpriseInfo vResRecord = TableManager.GetMisSurpriseInfoByID(Pair.Key, vChapter.ChapterID - vSectionRecord.ChapterID);
+                // chapter 12 give index 2. The chapter item keeps the same section and index for its click.
+                int nChapterIndex = vChapter.ChapterID - vSectionRecord.ChapterID;
+                Tab_MisSurpriseInfo vResRecord = TableManager.GetMisSurpriseInfoByID(Pair.Key, nChapterIndex);
                 if (vResRecord == null)
                 {
                     continue;
@@ -283,7 +284,7 @@ public class MisSurpriseInfo : MonoBehaviour
                     if (MisItem != null)
                     {
                         MisItem.IntUI(vChapter.MisID, MISTYPE.MISTYPE_SURPRISE);
-                        ChapterItem.UpdateUI(Pair.Key, vChapter.ChapterID - vSectionRecord.ChapterID, vResRecord.ChapterName, false);
+                        ChapterItem.UpdateUI(Pair.Key, nChapterIndex, vResRecord.ChapterName, false);
                         ChapterItem.PlayUnfold();
                         if (bFirstOne)
                         {
@@ -296,7 +297,7 @@ public class MisSurpriseInfo : MonoBehaviour
                     }
                 }
 
-                ChapterItem.UpdateUI(Pair.Key, vChapter.ChapterID - vSectionRecord.ChapterID, vResRecord.ChapterName, true);
+                ChapterItem.UpdateUI(Pair.Key, nChapterIndex, vResRecord.ChapterName, true);
             }
         }
 
